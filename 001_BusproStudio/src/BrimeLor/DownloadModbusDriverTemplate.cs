@@ -1,0 +1,95 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using CommonUserControl;
+using DeviceCommon;
+using DeviceCommon.GateWayCommon;
+using Newtonsoft.Json;
+
+namespace BrimeLor {
+    public class DownloadModbusDriverTemplate : CustomTask {
+        private ModbusCommonDriver ModbusCommonDriverTmp;
+
+
+        public DownloadModbusDriverTemplate( ModbusCommonDriver temp) {
+            ModbusCommonDriverTmp = temp;
+        }
+
+        protected override void PerformTask(object obj) {
+            try {
+                string fileFolder = Application.StartupPath + "\\ModbusCommon";
+                if( !Directory.Exists( fileFolder)) {
+                    Directory.CreateDirectory( fileFolder);
+                }
+                string fileName = fileFolder + "\\" + ModbusCommonDriverTmp.TemplateGuid.ToString() + ".ModbusTemplate";
+                if( File.Exists(fileName)) {
+                    File.Delete(fileName);
+                }
+                FileStream fs = new FileStream(fileName, FileMode.Create);
+                fs.Close();
+                FileStream fileStream = new FileStream(fileName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                HttpWebRequest rq1 = WebRequest.Create( ModbusCommonDriverTmp.acDriveTemplateFileUrl) as HttpWebRequest;
+                rq1.Timeout = 200000;
+                HttpWebResponse response = rq1.GetResponse() as HttpWebResponse;
+                long num = response.ContentLength;
+                System.IO.Stream stream = response.GetResponseStream();
+                byte[] bufData = new byte[10485760];
+                int num2 = stream.Read(bufData, 0, bufData.Length);
+                long downloadBytes = num2;
+                while( num2 > 0) {
+                    fileStream.Write(bufData, 0, num2);
+                    num2 = stream.Read(bufData, 0, bufData.Length);
+                    downloadBytes += num2;
+                    OnProgress((int)((downloadBytes * 80) / num));
+                }
+                bufData = null;
+                fileStream.Close();
+                stream.Close();
+                if( downloadBytes == num) {
+                    AccountInfo accountInfo = CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault();
+                    UploadProjectInfoToClound.SetModbusCommonDriverDownloadTime( ModbusCommonDriverTmp, accountInfo);
+                    FileStream GetStreamData = new FileStream( fileName, FileMode.Open);
+                    byte[] GetConfigRead = new byte[GetStreamData.Length];
+                    GetStreamData.Read(GetConfigRead, 0, GetConfigRead.Length);
+                    GetStreamData.Close();
+                    string str_Contenth = Encoding.UTF8.GetString(GetConfigRead);
+                    str_Contenth = DesEncrypt.Decrypt( GetConfigRead, str_Contenth);
+                    ModbusCommonDriver GetModbusCommonDriverTmp = JsonConvert.DeserializeObject<ModbusCommonDriver>(str_Contenth);
+                    if( GetModbusCommonDriverTmp != null) {
+                        if( CsConst.ModbusCommonDriverList.Contains(ModbusCommonDriverTmp)) {
+                            CsConst.ModbusCommonDriverList.Remove(ModbusCommonDriverTmp);
+                        }
+                        GetModbusCommonDriverTmp.TemplateGuid = ModbusCommonDriverTmp.TemplateGuid;
+                        GetModbusCommonDriverTmp.acDriveTemplateFileUrl = ModbusCommonDriverTmp.acDriveTemplateFileUrl;
+                        GetModbusCommonDriverTmp.acDriveTemplateId = ModbusCommonDriverTmp.acDriveTemplateId;
+                        GetModbusCommonDriverTmp.downloadCount = ModbusCommonDriverTmp.downloadCount + 1;
+                        GetModbusCommonDriverTmp.isCloundExit = true;
+                        GetModbusCommonDriverTmp.acDriveTemplateDesc = ModbusCommonDriverTmp.acDriveTemplateDesc;
+                        GetModbusCommonDriverTmp.acDriveTemplateName = ModbusCommonDriverTmp.acDriveTemplateName;
+                        GetModbusCommonDriverTmp.applicableBrand = ModbusCommonDriverTmp.applicableBrand;
+                        GetModbusCommonDriverTmp.applicableModel = ModbusCommonDriverTmp.applicableModel;
+                        GetModbusCommonDriverTmp.auditDesc = ModbusCommonDriverTmp.auditDesc;
+                        GetModbusCommonDriverTmp.auditStatus = ModbusCommonDriverTmp.auditStatus;
+                        GetModbusCommonDriverTmp.downloadCount = ModbusCommonDriverTmp.downloadCount;
+                        GetModbusCommonDriverTmp.userId = CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault().userId;
+                        CsConst.ModbusCommonDriverList.Add( GetModbusCommonDriverTmp);
+                        GetStreamData = new FileStream( fileName, FileMode.Create);
+                        str_Contenth = JsonConvert.SerializeObject(GetModbusCommonDriverTmp);                      
+                        GetConfigRead = DesEncrypt.Encrypt(str_Contenth);
+                        GetStreamData.Write(GetConfigRead, 0, GetConfigRead.Length);
+                        GetStreamData.Close();
+                        GetConfigRead = null;
+                    }
+                    OnProgress(100);
+                    OnFinished();
+                }
+            } catch( Exception ex) {
+                Debug.WriteLine(ex.ToString());
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using CommonUserControl;
+using System.Windows.Forms;
+
+namespace BrimeLor
+{
+    public partial class MetalPanelOverviewWithIconSetting : CustomUserControl
+    {
+        private void PageList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,325 @@
+using CommonUserControl;
+using DeviceCommon;
+using DeviceCommon.GateWayCommon;
+using NeoTabControlLibrary;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using TargetValueEnum = DeviceCommon.ControlTargets.TargetValueEnum;
+
+namespace Buspro_Studio
+{
+  public partial class UserPanelControl : CustomUserControl
+  {
+    public void UserFunctionControlTmp_AddTargets(
+      FunctionDataGridView dgvTmp,
+      TargetValueEnum TargetValueEnumTmp)
+    {
+      try
+      {
+        if (!this.Visible)
+          return;
+        if (this.tabConfig.SelectedTab == this.tabButton)
+        {
+          if (DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType) || MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType) || HotelACPanelDeviceTypeList.mintHotelACDeviceType.Contains<int>(this.PanelBasicTmp.DeviceType))
+          {
+            if (this.CurrentSelectedPage >= (byte) 1 && this.CurrentSelectedPage <= (byte) 6)
+            {
+              if (this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
+                return;
+              ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
+              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+            }
+            else if (this.CurrentSelectedPage == (byte) 101)
+            {
+              if (this.UserMetalSceneControlTmp == null)
+                return;
+              if (MatalMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType))
+                this.UserMetalSceneControlTmp.AddTargetToXTButton(TargetValueEnumTmp, dgvTmp, this.UserMetalSceneControlTmp.XTKnobButtonDataGridViewTmp, this.UserMetalSceneControlTmp.TargetDataGridViewTmp, this.UserMetalSceneControlTmp.lbHint1.Text);
+              else
+                this.UserMetalSceneControlTmp.AddTargetToButton(TargetValueEnumTmp, dgvTmp, this.UserMetalSceneControlTmp.ButtonDataGridViewTmp, this.UserMetalSceneControlTmp.TargetDataGridViewTmp, this.UserMetalSceneControlTmp.lbHint1.Text);
+            }
+            else if (this.CurrentSelectedPage == (byte) 102)
+            {
+              if (MatalMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType))
+              {
+                if (this.UserMetalSceneControlTmp == null)
+                  return;
+                this.UserMetalSceneControlTmp.AddTargetToXTButton(TargetValueEnumTmp, dgvTmp, this.UserMetalSceneControlTmp.XTKnobButtonDataGridViewTmp, this.UserMetalSceneControlTmp.TargetDataGridViewTmp, this.UserMetalSceneControlTmp.lbHint1.Text);
+              }
+              else
+              {
+                for (int index = 0; index < dgvTmp.RowCount; ++index)
+                {
+                  if (dgvTmp.Rows[index].Cells[1].Value.ToString().ToLower() == "true" && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value is DeviceBasic)
+                  {
+                    LightBasic lb = ((IEnumerable<LightBasic>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonLight).Where<LightBasic>((Func<LightBasic, bool>) (p => (int) p.FunctionEnable != 1)).FirstOrDefault<LightBasic>();
+                    if (lb == null)
+                    {
+                      for (byte index1 = (byte) 1; (int) index1 <= (int) ((MatalMultiFunction) this.PanelBasicTmp).LightButtonCount; ++index1)
+                      {
+                        if (((IEnumerable<LightBasic>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonLight).Where<LightBasic>((Func<LightBasic, bool>) (p => (int) p.LoopID == (int) index1)).Count<LightBasic>() <= 0)
+                        {
+                          lb = new LightBasic(this.PanelBasicTmp.DeviceGuid, this.PanelBasicTmp.ProjectGuid);
+                          lb.LoopID = (int) index1;
+                          ((MatalMultiFunction) this.PanelBasicTmp).myCommonLight.Add(lb);
+                        }
+                      }
+                    }
+                    if (lb == null)
+                      break;
+                    DeviceBasic obj = (DeviceBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value;
+                    lb.BindFunctionDeviceGuid = obj.DeviceGuid;
+                    lb.BindFunctionSubnetID = obj.SubnetID;
+                    lb.BindFunctionDeviceID = obj.DeviceID;
+                    lb.BindFunctionChannelID = (int) Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, (long) byte.MaxValue, (DataGridViewCell) null, false, false));
+                    if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
+                    {
+                      DeviceCommon.FunctionBasic basic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
+                      string str = dgvTmp.Rows[index].Cells[dgvTmp.clFunctionChannelRemark.Index].Value.ToString();
+                      if (basic != null)
+                      {
+                        lb.Name = str;
+                        lb.BindFunctionChannelID = (int) basic.LoopID;
+                        if (!((int) basic.Type != 256 && (int) basic.Type != 257 && (int) basic.Type != 258 && (int) basic.Type != 263) || (int) basic.Type == 259)
+                          lb.Type = basic.Type;
+                      }
+                    }
+                    lb.FunctionEnable = (byte) 1;
+                  }
+                }
+                this.UserMetalLightControlTmp.MetalLightDataGridViewTmp.ShowChannelInfo();
+              }
+            }
+            else if (this.CurrentSelectedPage == (byte) 109)
+            {
+              for (int index = 0; index < dgvTmp.RowCount; ++index)
+              {
+                if (dgvTmp.Rows[index].Cells[1].Value.ToString().ToLower() == "true" && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value is DeviceBasic)
+                {
+                  OtherPageFunction otherPageFunction = ((IEnumerable<OtherPageFunction>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonOther).Where<OtherPageFunction>((Func<OtherPageFunction, bool>) (p => (int) p.FunctionEnable != 1)).FirstOrDefault<OtherPageFunction>();
+                  if (otherPageFunction == null)
+                  {
+                    for (byte index1 = (byte) 1; (int) index1 <= (int) ((MatalMultiFunction) this.PanelBasicTmp).OtherButtonCount; ++index1)
+                    {
+                      if (((IEnumerable<OtherPageFunction>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonOther).Where<OtherPageFunction>((Func<OtherPageFunction, bool>) (p => (int) p.LoopID == (int) index1)).Count<OtherPageFunction>() <= 0)
+                      {
+                        otherPageFunction = new OtherPageFunction(this.PanelBasicTmp.DeviceGuid, this.PanelBasicTmp.ProjectGuid);
+                        otherPageFunction.LoopID = (int) index1;
+                        ((MatalMultiFunction) this.PanelBasicTmp).myCommonOther.Add(otherPageFunction);
+                        otherPageFunction.IconType = (byte) 1;
+                        otherPageFunction.isSaveIconType = true;
+                      }
+                    }
+                  }
+                  if (otherPageFunction == null)
+                    break;
+                  DeviceBasic deviceBasic = (DeviceBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value;
+                  otherPageFunction.BindFunctionDeviceGuid = deviceBasic.DeviceGuid;
+                  otherPageFunction.BindFunctionSubnetID = deviceBasic.SubnetID;
+                  otherPageFunction.BindFunctionDeviceID = deviceBasic.DeviceID;
+                  otherPageFunction.BindFunctionChannelID = (int) Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, (long) byte.MaxValue, (DataGridViewCell) null, false, false));
+                  if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
+                  {
+                    DeviceCommon.FunctionBasic basic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
+                    string str = dgvTmp.Rows[index].Cells[dgvTmp.clFunctionChannelRemark.Index].Value.ToString();
+                    if (basic != null)
+                    {
+                      otherPageFunction.Name = str;
+                      otherPageFunction.BindFunctionChannelID = (int) basic.LoopID;
+                    }
+                  }
+                  otherPageFunction.TargetType = (byte) 89;
+                  otherPageFunction.FunctionEnable = (byte) 1;
+                  otherPageFunction.IconType = (byte) 1;
+                  otherPageFunction.isSaveIconType = true;
+                }
+              }
+              this.UserMetalOtherPageControlTmp.MetalOtherPageDataGridViewTmp.ShowChannelInfo();
+            }
+            else if (this.CurrentSelectedPage == (byte) 103)
+            {
+              if (MatalMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType))
+              {
+                if (this.UserMetalSceneControlTmp == null)
+                  return;
+                this.UserMetalSceneControlTmp.AddTargetToXTButton(TargetValueEnumTmp, dgvTmp, this.UserMetalSceneControlTmp.XTKnobButtonDataGridViewTmp, this.UserMetalSceneControlTmp.TargetDataGridViewTmp, this.UserMetalSceneControlTmp.lbHint1.Text);
+              }
+              else
+              {
+                for (int index = 0; index < dgvTmp.RowCount; ++index)
+                {
+                  if (dgvTmp.Rows[index].Cells[1].Value.ToString().ToLower() == "true" && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
+                  {
+                    CurtainChannelBasic channelBasic = ((IEnumerable<CurtainChannelBasic>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonCurtain).Where<CurtainChannelBasic>((Func<CurtainChannelBasic, bool>) (p => (int) p.FunctionEnable != 1)).FirstOrDefault<CurtainChannelBasic>();
+                    if (channelBasic == null)
+                    {
+                      for (byte index1 = (byte) 1; (int) index1 <= (int) ((MatalMultiFunction) this.PanelBasicTmp).CurtainButtonCount; ++index1)
+                      {
+                        if (((IEnumerable<CurtainChannelBasic>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonCurtain).Where<CurtainChannelBasic>((Func<CurtainChannelBasic, bool>) (p => (int) p.LoopID == (int) index1)).Count<CurtainChannelBasic>() <= 0)
+                        {
+                          channelBasic = new CurtainChannelBasic(this.PanelBasicTmp.DeviceGuid, this.PanelBasicTmp.ProjectGuid);
+                          channelBasic.LoopID = (int) index1;
+                          ((MatalMultiFunction) this.PanelBasicTmp).myCommonCurtain.Add(channelBasic);
+                        }
+                      }
+                    }
+                    if (channelBasic == null)
+                      break;
+                    DeviceBasic device = (DeviceBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value;
+                    DeviceCommon.FunctionBasic basic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
+                    string str = dgvTmp.Rows[index].Cells[dgvTmp.clFunctionChannelRemark.Index].Value.ToString();
+                    if (device != null && basic != null)
+                    {
+                      channelBasic.FunctionEnable = (byte) 1;
+                      channelBasic.Name = str;
+                      if (Rs232DeviceTypeList.RS232DeviceListCurtaiReadConfigWithNormal.Contains<int>(device.DeviceType) || ModbusDeviceTypeList.HDLAcDeviceTypeList.Contains<int>(device.DeviceType))
+                      {
+                        if (basic.ThirdPartConfig.Count > 0)
+                          channelBasic.BindFunctionChannelID = (int) basic.ThirdPartConfig[0];
+                      }
+                      else
+                        channelBasic.BindFunctionChannelID = (int) basic.LoopID;
+                      channelBasic.BindFunctionDeviceGuid = device.DeviceGuid;
+                      channelBasic.BindFunctionSubnetID = device.SubnetID;
+                      channelBasic.BindFunctionDeviceID = device.DeviceID;
+                      if (!((int) basic.Type != 514 && (int) basic.Type != 513) || (int) basic.Type == 512)
+                        channelBasic.Type = basic.Type;
+                    }
+                    if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceTypeListWithOtherPage.Contains<int>(this.PanelBasicTmp.DeviceType) && channelBasic.StopButtonDisplay == (byte) 0)
+                    {
+                      channelBasic.StopButtonDisplay = (byte) 1;
+                      channelBasic.isSaveChannelPropertie = true;
+                    }
+                  }
+                }
+                this.UserMetalCurtainControlTmp.MetalCurtainDataGridViewTmp.ShowChannelInfo();
+              }
+            }
+            else
+            {
+              if (this.CurrentSelectedPage != (byte) 108 || this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
+                return;
+              ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
+              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+            }
+          }
+          else
+          {
+            if (SpeechControlPanelDeviceTypeList.HDLSpeechControlPanelDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType))
+            {
+              if (this.CurrentSelectedPage == (byte) 201)
+              {
+                if (this.UserGateWayBusProFunctionControlTmp == null)
+                  return;
+                this.UserGateWayBusProFunctionControlTmp.UserFunctionControlTmp_AddTargets(dgvTmp, TargetValueEnumTmp);
+              }
+              else
+              {
+                if (this.CurrentSelectedPage != (byte) 202)
+                  return;
+                sceneObj sceneObj = (sceneObj) this.UserSceneControlTmp.dgvChoose[this.UserSceneControlTmp.clSceneObj.Index, this.UserSceneControlTmp.dgvChoose.CurrentRow.Index].Value;
+                UserMainControl.AddGatewayBurproFunction(this.CompanyProjectTmp, this.ProjectStructTmp, (this.PanelBasicTmp as SpeechControlPanel).myGateway, dgvTmp, true, sceneObj, TargetValueEnumTmp, (string) null, (List<DeviceBasic>) null);
+                this.UserSceneControlTmp.dgvChoose_SelectionChanged((object) this.UserSceneControlTmp.dgvChoose, (EventArgs) null);
+              }
+            }
+            else
+            {
+              if (this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
+                return;
+              ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
+              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+            }
+          }
+        }
+        else
+        {
+          if (this.tabConfig.SelectedTab != this.tabDoorBellLed)
+            return;
+          ButtonBasic temp = ((IEnumerable<ButtonBasic>) (this.PanelBasicTmp as Doorbell).myHotelLEDIndicatorStatus.myLEDIndicatorTargets).Where<ButtonBasic>((Func<ButtonBasic, bool>) (p => (int) p.LoopID == this.userDryContactLEDControlTmp.cbIndicator.SelectedIndex + 1)).FirstOrDefault<ButtonBasic>();
+          if (temp == null)
+            return;
+          byte bytTmp = 0;
+          if (this.userDryContactLEDControlTmp.rbOFF.Checked)
+            bytTmp = (byte) 1;
+          for (int index = 0; index < dgvTmp.RowCount; ++index)
+          {
+            if (dgvTmp.Rows[index].Cells[1].Value.ToString().ToLower() == "true")
+            {
+              DeviceCommon.FunctionBasic functionBasic = (DeviceCommon.FunctionBasic) null;
+              if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
+                functionBasic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
+              DeviceBasic device = (DeviceBasic) null;
+              if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value != null)
+                device = (DeviceBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value;
+              CommonEnum.InvalidFunctionAndTargetAddDefine eenum = (CommonEnum.InvalidFunctionAndTargetAddDefine) dgvTmp.Rows[index].Cells[dgvTmp.clWallAppCurtainDirection.Index].Value;
+              int intOffset = 0;
+              if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value != null && ControlCommonFunction.IsNumeric(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString()))
+                intOffset = Convert.ToInt32(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value);
+              List<TargetBindInfo> targetBindInfo = CommonFunction.GetTargetBindInfo(this.ProjectStructTmp, device, (DeviceBasic) null, functionBasic, (ButtonBasic) null, TargetValueEnumTmp, intOffset, eenum, false);
+              foreach (TargetBindInfo targetBindInfo1 in targetBindInfo)
+              {
+                if (!this.SetDoorBellLEDAdditionTarget(TargetValueEnumTmp, temp, targetBindInfo1.DeviceBasicTmp, targetBindInfo1.FunctionBasicTmp, targetBindInfo1.PanelControEnumTmp, targetBindInfo1.isSetParam, targetBindInfo1.bytParam, targetBindInfo1.bytParam2, targetBindInfo1.TargetControlTypeTmp, false, (ControlTargets) null))
+                  break;
+              }
+            }
+          }
+          this.DryContactLEDTargets.ButtonBasicTmp = temp;
+          this.DryContactLEDTargets.ShowDoorbellLedAddtionTarget(bytTmp);
+        }
+      }
+      catch (Exception ex)
+      {
+        Debug.WriteLine(ex.ToString());
+      }
+    }
+
+    private bool SetDoorBellLEDAdditionTarget(
+      TargetValueEnum TargetValueEnumTmp,
+      ButtonBasic temp,
+      DeviceBasic DeviceTmp,
+      DeviceCommon.FunctionBasic FunctionItem,
+      CommonEnum.InvalidFunctionAndTargetAddDefine PanelControEnumTmp,
+      bool isSetParam,
+      int bytParam,
+      int bytParam2,
+      CommonEnum.TargetControlType TargetControlTypeTmp,
+      bool isPasteTarget = false,
+      ControlTargets PasteTmp = null)
+    {
+      byte bytTmp = 0;
+      if (this.userDryContactLEDControlTmp.rbOFF.Checked)
+        bytTmp = (byte) 1;
+      ControlTargets controlTargets;
+      if (isPasteTarget)
+      {
+        controlTargets = PasteTmp;
+      }
+      else
+      {
+        controlTargets = new ControlTargets(this.PanelBasicTmp.ProjectGuid, FunctionItem == null ? Guid.Empty : FunctionItem.FunctionGuid);
+        controlTargets.SetTargetInfo(DeviceTmp, (DeviceBasic) this.PanelBasicTmp, FunctionItem, PanelControEnumTmp, TargetValueEnumTmp, isSetParam, bytParam, bytParam2, TargetControlTypeTmp, false);
+      }
+      if (((IEnumerable<ControlTargets>) temp.KeyTargets).Where<ControlTargets>((Func<ControlTargets, bool>) (p => ((int) p.ID >= 1 && (int) p.ID <= 10 && (int) bytTmp == 0 || (int) p.ID > 10 && (int) p.ID <= 20 && (int) bytTmp == 1) && ((int) p.SubnetID == (int) controlTargets.SubnetID && (int) p.DeviceID == (int) controlTargets.DeviceID && (int) p.Type == (int) controlTargets.Type && (int) p.Param1 == (int) controlTargets.Param1 && (int) p.Param2 == (int) controlTargets.Param2 && (int) p.Param3 == (int) controlTargets.Param3) && (int) p.Param4 == (int) controlTargets.Param4)).Count<ControlTargets>() <= 0)
+      {
+        ControlTargets controlTargets1 = ((IEnumerable<ControlTargets>) temp.KeyTargets).Where<ControlTargets>((Func<ControlTargets, bool>) (p => !p.isValidTarget && ((int) p.ID >= 1 && (int) p.ID <= 10 && (int) bytTmp == 0 || (int) p.ID > 10 && (int) p.ID <= 20 && (int) bytTmp == 1))).FirstOrDefault<ControlTargets>();
+        if (controlTargets1 != null)
+        {
+          controlTargets1.Type = controlTargets.Type;
+          controlTargets1.SubnetID = controlTargets.SubnetID;
+          controlTargets1.DeviceID = controlTargets.DeviceID;
+          controlTargets1.TargetDeviceGuid = controlTargets.TargetDeviceGuid;
+          controlTargets1.Param1 = controlTargets.Param1;
+          controlTargets1.Param2 = controlTargets.Param2;
+          controlTargets1.Param3 = controlTargets.Param3;
+          controlTargets1.Param4 = controlTargets.Param4;
+        }
+        else
+          return false;
+      }
+      return true;
+    }
+  }
+}
