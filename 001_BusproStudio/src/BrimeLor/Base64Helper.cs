@@ -3,7 +3,7 @@ using System.Text;
 using System.Drawing;
 using System.IO;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public class Base64Helper
     {

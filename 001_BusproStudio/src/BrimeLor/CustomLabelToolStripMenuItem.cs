@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using CommonUserControl;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public class CustomLabelToolStripMenuItem : CustomLabelToolStripMenuItemBase
     {

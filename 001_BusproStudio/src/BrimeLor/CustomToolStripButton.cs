@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
 	[ToolboxItem(false)]
 	public class CustomToolStripButton : System.Windows.Forms.ToolStripButton

@@ -10,7 +10,7 @@ using DeviceCommon;
 using DeviceCommon.GateWayCommon;
 using Newtonsoft.Json;
 
-namespace BrimeLor {
+namespace Buspro_Studio {
     public class DownloadModbusDriverTemplate : CustomTask {
         private ModbusCommonDriver ModbusCommonDriverTmp;
 

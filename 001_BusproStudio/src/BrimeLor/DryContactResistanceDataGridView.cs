@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     class DryContactResistanceDataGridView : BaseDataGirdViewControl

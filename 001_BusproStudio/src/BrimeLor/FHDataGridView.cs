@@ -1,4 +1,4 @@
-using BrimeLor.Properties;
+using Buspro_Studio.Properties;
 using CommonUserControl;
 using DeviceCommon;
 using DeviceCommon.HotelHost;
@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public class FHDataGridView : BaseDataGirdViewControl

@@ -9,7 +9,7 @@ using CommonUserControl;
 using DeviceCommon;
 using myCustonForm;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class FrmEditPanlePicture : CustomForm
     {

@@ -9,7 +9,7 @@ using System.Diagnostics;
 using NeoTabControlLibrary;
 using myCustonForm;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class FrmEditPanlePicture : CustomForm
     {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static CommonUserControl.ControlCommonCscont;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     /// <summary>
     /// 指标设定

@@ -12,13 +12,13 @@ using DeviceCommon;
 using myCustonForm;
 using SplashForm;
 using ShadowForm;
-using BrimeLor.LinkGateWay;
+using Buspro_Studio.LinkGateWay;
 
-using Action = BrimeLor.EditDevice.Action;
-using BrimeLor.Properties;
+using Action = Buspro_Studio.EditDevice.Action;
+using Buspro_Studio.Properties;
 using System.Runtime;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class FrmMain : CustomForm
     {
@@ -235,7 +235,7 @@ namespace BrimeLor
 
         public bool CheckProjectSavingBeforeCloseMainForm()
         {
-            VelverenConst.isCloseForm = true;
+            BusproConst.isCloseForm = true;
             for (int i = 0; i < pnlMainControl.Controls.Count; i++)
             {
                 if (pnlMainControl.Controls[i] is UserMainControl)
@@ -534,7 +534,7 @@ namespace BrimeLor
         private void tsbScenariMode_Click(object sender, EventArgs e)
         {
             if (!CheckProjectOrTemplateSelected(false)) return;
-            VelverenConst.FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[1494].Chinese, tsbScenariMode);
+            BusproConst.FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[1494].Chinese, tsbScenariMode);
             CurrentShowUserMainControl.ShowScenarioMode();
         }
 
@@ -545,7 +545,7 @@ namespace BrimeLor
         private void tsmVedio_Click(object sender, EventArgs e)
         {
             if (!CheckProjectOrTemplateSelected(false)) return;
-            VelverenConst.FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[2049].Chinese, tsmVedio);
+            BusproConst.FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[2049].Chinese, tsmVedio);
             CurrentShowUserMainControl.ShowHelperVideoTmp();
         }
         #endregion

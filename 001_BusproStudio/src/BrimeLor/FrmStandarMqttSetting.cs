@@ -14,7 +14,7 @@ using System.Windows.Forms;
 using static CommonUserControl.ControlCommonCscont;
 using myCustonForm;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class FrmStandarMqttSetting : AlphaForm
     {
@@ -63,9 +63,9 @@ namespace BrimeLor
             // The IP from objects wins only when objects exists and its address is non-empty.
             // Otherwise the gateway's own DeviceIP is used.
             if ((GateWayCommonTmp.objects != null) && GateWayCommonTmp.objects.ip_address != "")
-                GateWayCommonTmp.VelverenNetworkDeviceBasicTmp.DeviceIP = GateWayCommonTmp.objects.ip_address;
+                GateWayCommonTmp.BusproNetworkDeviceBasicTmp.DeviceIP = GateWayCommonTmp.objects.ip_address;
             else
-                GateWayCommonTmp.VelverenNetworkDeviceBasicTmp.DeviceIP = GateWayCommonTmp.DeviceIP;
+                GateWayCommonTmp.BusproNetworkDeviceBasicTmp.DeviceIP = GateWayCommonTmp.DeviceIP;
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             // The panel gets the same NetworkDeviceBasicTmp that the read and save chains use, so
             // both sides work on one shared object.
@@ -110,7 +110,7 @@ namespace BrimeLor
 
             if(isShowTimeOut)
             {
-                VelverenConst.frmProgramTmp.ShowTimeoutMessage("");
+                BusproConst.frmProgramTmp.ShowTimeoutMessage("");
             }
         }
 
@@ -156,7 +156,7 @@ namespace BrimeLor
 
                 if (isShowTimeOut)
                 {
-                    VelverenConst.frmProgramTmp.ShowTimeoutMessage("");
+                    BusproConst.frmProgramTmp.ShowTimeoutMessage("");
                 }
             }
         }

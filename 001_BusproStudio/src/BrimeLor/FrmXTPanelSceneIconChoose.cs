@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DeviceCommon;
 using CommonUserControl;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class FrmXTPanelSceneIconChoose : myCustonForm.CustomForm
     {

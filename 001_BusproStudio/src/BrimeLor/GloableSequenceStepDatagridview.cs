@@ -11,7 +11,7 @@ using Microsoft.Win32;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public class GloableSequenceStepDatagridview : BaseDataGirdViewControl

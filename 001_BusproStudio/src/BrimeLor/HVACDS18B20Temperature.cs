@@ -9,7 +9,7 @@ using DeviceCommon;
 using CommonUserControl;
 using System.Diagnostics;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
   [ToolboxItem(false)]
   internal class HVACDS18B20Temperature : BaseDataGirdViewControl

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public class HVACDataGridView : BaseDataGirdViewControl

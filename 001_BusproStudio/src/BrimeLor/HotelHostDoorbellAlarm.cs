@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [System.ComponentModel.ToolboxItem(false)]
     public partial class HotelHostDoorbellAlarm : CustomUserControl

@@ -10,7 +10,7 @@ using DeviceCommon;
 using CommonUserControl;
 using myCustonForm;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     /// <summary>
     /// HotelHost扩展通道配置面板

@@ -7,9 +7,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using DeviceCommon;
 using CommonUserControl;
-using BrimeLor.Properties;
+using Buspro_Studio.Properties;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [System.ComponentModel.ToolboxItem(false)]
     public class HotelHostFanDataGirdView : BaseDataGirdViewControl
@@ -770,7 +770,7 @@ namespace BrimeLor
                     path.Dispose();
                     e.Graphics.SmoothingMode = SmoothingMode.None;
                     RectangleF rectTransverse = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20,20);
-                    e.Graphics.DrawImage(BrimeLor.Properties.Resources.Drop1, rectTransverse.X, rectTransverse.Y);
+                    e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Drop1, rectTransverse.X, rectTransverse.Y);
                 }
             }
             e.PaintContent(e.CellBounds);

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
 	[ToolboxItem(false)]
 	internal class HotelHostGenerationTwoElmentBind : BaseDataGirdViewControl

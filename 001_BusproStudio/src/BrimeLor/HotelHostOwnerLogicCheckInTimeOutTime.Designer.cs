@@ -1,4 +1,4 @@
-namespace BrimeLor
+namespace Buspro_Studio
 {
     partial class HotelHostOwnerLogicCheckInTimeOutTime
     {

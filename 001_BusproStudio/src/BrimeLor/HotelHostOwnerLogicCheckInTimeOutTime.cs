@@ -10,7 +10,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public partial class HotelHostOwnerLogicCheckInTimeOutTime : CustomUserControl

@@ -7,7 +7,7 @@ using CommonUserControl;
 using System.Diagnostics;
 using SplashForm;
 using IPAddressControlLib;
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class IRDeviceLibrary : CustomUserControl
     {

@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 using System.Media;
 using CommonUserControl;
 using DeviceCommon;
-namespace BrimeLor
+namespace Buspro_Studio
 {
 	public partial class IRDeviceLibrary : CustomUserControl
 	{

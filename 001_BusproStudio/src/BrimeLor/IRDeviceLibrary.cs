@@ -4,7 +4,7 @@ using System.Linq;
 using DeviceCommon;
 using SplashForm;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class IRDeviceLibrary : CommonUserControl.CustomUserControl
     {

@@ -1,6 +1,6 @@
 using CommonUserControl;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     partial class MainDeviceList
     {
@@ -982,7 +982,7 @@ namespace BrimeLor
             this.btnAddBusFunction.Size = new System.Drawing.Size(136, 26);
             this.btnAddBusFunction.TabIndex = 66;
             this.btnAddBusFunction.Tag = "150:26:400:20:0";
-            this.btnAddBusFunction.Text = "+ Velveren function";
+            this.btnAddBusFunction.Text = "+ Buspro function";
             this.btnAddBusFunction.Visible = false;
             this.btnAddBusFunction.Click += new System.EventHandler(this.btnAddBusFunction_Click_1);
             // 

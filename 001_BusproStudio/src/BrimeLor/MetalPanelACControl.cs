@@ -6,7 +6,7 @@ using CommonUserControl;
 using DeviceCommon;
 using IPAddressControlLib;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public partial class MetalPanelACControl : CustomUserControl

@@ -11,7 +11,7 @@ using CommonUserControl;
 using IPAddressControlLib;
 using System.Drawing;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     /// <summary>
     /// 金属面板（FH）

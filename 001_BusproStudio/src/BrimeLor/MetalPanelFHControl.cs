@@ -18,7 +18,7 @@ using System.Diagnostics;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class MetalPanelFHControl : CustomUserControl
     {

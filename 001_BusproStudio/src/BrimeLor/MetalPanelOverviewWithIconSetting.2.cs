@@ -1,7 +1,7 @@
 using CommonUserControl;
 using System.Windows.Forms;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class MetalPanelOverviewWithIconSetting : CustomUserControl
     {

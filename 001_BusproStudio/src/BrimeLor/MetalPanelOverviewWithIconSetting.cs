@@ -15,7 +15,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class MetalPanelOverviewWithIconSetting : CustomUserControl
     {

@@ -1,10 +1,10 @@
 using DeviceCommon;
-using RENVETO_Velveren_Setup_Tool;
+using RENVETO_Buspro_Setup_Tool;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     /// <summary>
     /// 旧数据文件转换类 其他文件粘贴复制在该类中

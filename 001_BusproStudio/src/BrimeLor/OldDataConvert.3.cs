@@ -1,17 +1,17 @@
 using DeviceCommon;
-using RENVETO_Velveren_Setup_Tool;
+using RENVETO_Buspro_Setup_Tool;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class OldDataConvert
     {
         /// <summary>
         /// 将HDL.DMX 的数据转换到DeviceCommon.DMX
         /// </summary>
-        public static void ConvertDMXDataFunction(ProjectStruct project, RENVETO_Velveren_Setup_Tool.DMX DMXTmp, DeviceCommon.DMX NewDMXTmp)
+        public static void ConvertDMXDataFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.DMX DMXTmp, DeviceCommon.DMX NewDMXTmp)
         {
             //通道相关
             if ((DMXTmp.Chans != null) && (DMXTmp.Chans.Count > 0))
@@ -100,9 +100,9 @@ namespace BrimeLor
             #endregion
         }
 
-        private static void ConverDMXChannelFunction(ProjectStruct project, RENVETO_Velveren_Setup_Tool.DMX DMXTmp, DeviceCommon.LightDeviceBasic NewDMXTmp)
+        private static void ConverDMXChannelFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.DMX DMXTmp, DeviceCommon.LightDeviceBasic NewDMXTmp)
         {
-            foreach (RENVETO_Velveren_Setup_Tool.DMX.Channel temp in DMXTmp.Chans)
+            foreach (RENVETO_Buspro_Setup_Tool.DMX.Channel temp in DMXTmp.Chans)
             {
                 //强制新建ID。
                 LightDimmer newTemp = new LightDimmer(((DeviceBasic)NewDMXTmp).DeviceGuid, project.ProjectGuid);
@@ -114,12 +114,12 @@ namespace BrimeLor
                 NewDMXTmp.myLightDimmerList.Add(newTemp);
             }
         }
-        private static void ConverDMXZoneFunction(ProjectStruct project, RENVETO_Velveren_Setup_Tool.DMX DMXTmp, DeviceCommon.LightDeviceBasic NewDMXTmp)
+        private static void ConverDMXZoneFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.DMX DMXTmp, DeviceCommon.LightDeviceBasic NewDMXTmp)
         {
             if (DMXTmp.Areas != null && DMXTmp.Areas.Count > 0)
             {
-                List<RENVETO_Velveren_Setup_Tool.DMX.Area> temdata = DMXTmp.Areas.OrderBy(p => p.ID).ToList();
-                foreach (RENVETO_Velveren_Setup_Tool.DMX.Area temp in temdata)
+                List<RENVETO_Buspro_Setup_Tool.DMX.Area> temdata = DMXTmp.Areas.OrderBy(p => p.ID).ToList();
+                foreach (RENVETO_Buspro_Setup_Tool.DMX.Area temp in temdata)
                 {
                     ZoneRemark tempRemark = new ZoneRemark();
                     tempRemark.Remark = temp.Remark;
@@ -133,16 +133,16 @@ namespace BrimeLor
                 NewDMXTmp.TotalArea = Convert.ToByte(DMXTmp.Areas.Count);
             }
         }
-        private static void ConverDMXSceneFunction(ProjectStruct project, RENVETO_Velveren_Setup_Tool.DMX DMXTmp, DeviceCommon.LightDeviceBasic NewDMXTmp)
+        private static void ConverDMXSceneFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.DMX DMXTmp, DeviceCommon.LightDeviceBasic NewDMXTmp)
         {
             if (DMXTmp.Areas != null && DMXTmp.Areas.Count > 0)
             {
-                List<RENVETO_Velveren_Setup_Tool.DMX.Area> temdata = DMXTmp.Areas.OrderBy(p => p.ID).ToList();
-                foreach (RENVETO_Velveren_Setup_Tool.DMX.Area temp in temdata)
+                List<RENVETO_Buspro_Setup_Tool.DMX.Area> temdata = DMXTmp.Areas.OrderBy(p => p.ID).ToList();
+                foreach (RENVETO_Buspro_Setup_Tool.DMX.Area temp in temdata)
                 {
                     if (temp.Scen != null && temp.Scen.Count > 0)
                     {
-                        foreach (RENVETO_Velveren_Setup_Tool.DMX.Scene scene in temp.Scen)
+                        foreach (RENVETO_Buspro_Setup_Tool.DMX.Scene scene in temp.Scen)
                         {
                             if (NewDMXTmp.myLightSceneClass.Where(p => p.ZoneID == temp.ID && p.LoopID == scene.ID).Count() == 0)
                             {
@@ -163,16 +163,16 @@ namespace BrimeLor
                 }
             }
         }
-        private static void ConverDMXSequenceFunction(ProjectStruct project, RENVETO_Velveren_Setup_Tool.DMX DMXTmp, DeviceCommon.LightDeviceBasic NewDMXTmp)
+        private static void ConverDMXSequenceFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.DMX DMXTmp, DeviceCommon.LightDeviceBasic NewDMXTmp)
         {
             if (DMXTmp.Areas != null && DMXTmp.Areas.Count > 0)
             {
-                List<RENVETO_Velveren_Setup_Tool.DMX.Area> temdata = DMXTmp.Areas.OrderBy(p => p.ID).ToList();
-                foreach (RENVETO_Velveren_Setup_Tool.DMX.Area temp in temdata)
+                List<RENVETO_Buspro_Setup_Tool.DMX.Area> temdata = DMXTmp.Areas.OrderBy(p => p.ID).ToList();
+                foreach (RENVETO_Buspro_Setup_Tool.DMX.Area temp in temdata)
                 {
                     if (temp.Seq != null && temp.Seq.Count > 0)
                     {
-                        foreach (RENVETO_Velveren_Setup_Tool.DMX.Sequence seq in temp.Seq)
+                        foreach (RENVETO_Buspro_Setup_Tool.DMX.Sequence seq in temp.Seq)
                         {
                             if (NewDMXTmp.myLightSequenceClass.Where(p => p.ZoneID == temp.ID && p.LoopID == seq.ID).Count() == 0)
                             {
@@ -208,7 +208,7 @@ namespace BrimeLor
                 }
             }
         }
-        private static void ConvertDMXLogicLightFunction(ProjectStruct project, RENVETO_Velveren_Setup_Tool.DMX DMXTmp, DeviceCommon.DMX NewDMXTmp)
+        private static void ConvertDMXLogicLightFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.DMX DMXTmp, DeviceCommon.DMX NewDMXTmp)
         {
             if(DMXTmp.LogicType != null && DMXTmp.LogicType.Count > 0)
             {
@@ -226,7 +226,7 @@ namespace BrimeLor
                             if(DMXTmp.LogicLights[i].logicLightInfo!=null && DMXTmp.LogicLights[i].logicLightInfo.Count>0)
                             {
                                 TempTarget.myLogicLightLibrary.Clear();
-                                foreach (RENVETO_Velveren_Setup_Tool.DMX.LogicLightInfo temp in DMXTmp.LogicLights[i].logicLightInfo)
+                                foreach (RENVETO_Buspro_Setup_Tool.DMX.LogicLightInfo temp in DMXTmp.LogicLights[i].logicLightInfo)
                                 {
                                     DeviceCommon.LogicLightLibrary tempLLL = new LogicLightLibrary();
                                     tempLLL.ID = temp.ID;
@@ -261,34 +261,34 @@ namespace BrimeLor
         /// <summary>
         /// 将HDL.面板 的数据转换到DeviceCommon.Panel
         /// </summary>
-        public static void ConvertPanelDataFunction(ProjectStruct project, RENVETO_Velveren_Setup_Tool.Panel PanelTmp, DeviceCommon.PanelBasic NormalPanleTmp)
+        public static void ConvertPanelDataFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.Panel PanelTmp, DeviceCommon.PanelBasic NormalPanleTmp)
         {
             ConverPanelBsicDataFunction(project, PanelTmp, NormalPanleTmp);
-            if (PanelTmp is RENVETO_Velveren_Setup_Tool.DLP)
+            if (PanelTmp is RENVETO_Buspro_Setup_Tool.DLP)
             {
                 //NormalPanleTmp 是 DLP屏幕
                 if (NormalPanleTmp is DeviceCommon.DLPPanel)
                 {
                     #region DLP面板信息
-                    if ((PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).diyButton != null && (PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).diyButton.Length > 0)
+                    if ((PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).diyButton != null && (PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).diyButton.Length > 0)
                     {
                         for (byte i = 0; i < 4; i++)
                         {
-                            if ((PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).diyButton.Length > i)
+                            if ((PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).diyButton.Length > i)
                             {
-                                (NormalPanleTmp as DeviceCommon.DLPPanel).FYOLEDCustomButton.Add((PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).diyButton[i]);
+                                (NormalPanleTmp as DeviceCommon.DLPPanel).FYOLEDCustomButton.Add((PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).diyButton[i]);
                             }
                         }
                     }
-                    if ((NormalPanleTmp as DeviceCommon.DLPPanel) != null && (PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).arayPageCombinationWays != null && (PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).arayPageCombinationWays.Length > 0)
+                    if ((NormalPanleTmp as DeviceCommon.DLPPanel) != null && (PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).arayPageCombinationWays != null && (PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).arayPageCombinationWays.Length > 0)
                     {
                         for (byte i = 0; i < 4; i++)
                         {
-                            if ((PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).arayPageCombinationWays.Length > i * 2 + 1)
+                            if ((PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).arayPageCombinationWays.Length > i * 2 + 1)
                             {
                                 DeviceCommon.DLPPanel.PageCombinationWay temp = new DeviceCommon.DLPPanel.PageCombinationWay();
-                                temp.ID = (PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).arayPageCombinationWays[i * 2];
-                                temp.CombinationWay = (PanelTmp as RENVETO_Velveren_Setup_Tool.DLP).arayPageCombinationWays[i * 2 + 1];
+                                temp.ID = (PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).arayPageCombinationWays[i * 2];
+                                temp.CombinationWay = (PanelTmp as RENVETO_Buspro_Setup_Tool.DLP).arayPageCombinationWays[i * 2 + 1];
                                 (NormalPanleTmp as DeviceCommon.DLPPanel).PageCombinationWays.Add(temp);
                             }
                         }
@@ -297,7 +297,7 @@ namespace BrimeLor
                 }
 
                 #region 转换DLP屏音乐播放器到背景音乐器设备上
-                ConverDLPMusicDataFunction(project, (PanelTmp as RENVETO_Velveren_Setup_Tool.DLP), NormalPanleTmp);
+                ConverDLPMusicDataFunction(project, (PanelTmp as RENVETO_Buspro_Setup_Tool.DLP), NormalPanleTmp);
                 #endregion
             }
         }

@@ -1,8 +1,8 @@
-using RENVETO_Velveren_Setup_Tool;
+using RENVETO_Buspro_Setup_Tool;
 using System;
 using System.Linq;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class OldDataConvert
     {

@@ -10,12 +10,12 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BrimeLor.Properties;
+using Buspro_Studio.Properties;
 using static DeviceCommon.CommonEnum;
 using System.Drawing;
 
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public class Projecthelper
     {
@@ -564,7 +564,7 @@ namespace BrimeLor
                     File.Delete(strPath);
                 }
                 FileStream fs = new FileStream(strPath, FileMode.Create);
-                string paraFileData = JsonConvert.SerializeObject(VelverenConst.myFireWareList);
+                string paraFileData = JsonConvert.SerializeObject(BusproConst.myFireWareList);
                 //数据加密
                 byte[] fsbytes = DesEncrypt.Encrypt(paraFileData);
                 fs.Write(fsbytes, 0, fsbytes.Length);
@@ -595,9 +595,9 @@ namespace BrimeLor
                     fs.Read(array, 0, array.Length);//读取其内容
                     string strText = Encoding.UTF8.GetString(array);  //转成字符串 //解密文件
                     strText = DesEncrypt.Decrypt(array, strText);
-                    VelverenConst.myFireWareList = JsonConvert.DeserializeObject<ObservableCollection<DeviceCommon.CloundStruct.FireWareInfo>>(strText);
-                    if (VelverenConst.myFireWareList == null)
-                        VelverenConst.myFireWareList = new ObservableCollection<DeviceCommon.CloundStruct.FireWareInfo>();
+                    BusproConst.myFireWareList = JsonConvert.DeserializeObject<ObservableCollection<DeviceCommon.CloundStruct.FireWareInfo>>(strText);
+                    if (BusproConst.myFireWareList == null)
+                        BusproConst.myFireWareList = new ObservableCollection<DeviceCommon.CloundStruct.FireWareInfo>();
 
                     fs.Close();
                 }

@@ -9,14 +9,14 @@ using System.Linq;
 using System.Management;
 using System.Net;
 using System.Windows.Forms;
-using BrimeLor.Helper;
+using Buspro_Studio.Helper;
 using CommonUserControl;
 using DeviceCommon;
 using DeviceCommon.GVP;
 using Microsoft.Win32;
 using Squish;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public class PublicFunction
     {
@@ -2764,8 +2764,8 @@ namespace BrimeLor
                         var objects = Newtonsoft.Json.JsonConvert.DeserializeObject<List<CloundStruct.FireWareInfo>>(Newtonsoft.Json.JsonConvert.SerializeObject(oCMD.data));
                         if (objects == null)
                             objects = new List<CloundStruct.FireWareInfo>();
-                        VelverenConst.myFireWareList.Clear();
-                        objects.ForEach(t => VelverenConst.myFireWareList.Add(t));
+                        BusproConst.myFireWareList.Clear();
+                        objects.ForEach(t => BusproConst.myFireWareList.Add(t));
                         objects.Clear();
                     }
                 }

@@ -16,7 +16,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class ScenarioModeControl : CommonUserControl.CustomUserControl
     {
@@ -109,7 +109,7 @@ namespace BrimeLor
                     // mask is passed to ClearBit with the row's index, and the result is stored
                     // back. Every other binding is removed from BindFunctionGuidList outright.
                     if (t.BindFunctionInTargetTemplateTmp.ChooseBitParam1 != null && t.BindFunctionInTargetTemplateTmp.ChooseBitParam1.Count > 0
-                        && t.BindFunctionInTargetTemplateTmp.PanelControEnumTmp != Velveren.Enumeration.GatewayWirelessButtonNumberEnum.Z12_ColorFul_Gradient)
+                        && t.BindFunctionInTargetTemplateTmp.PanelControEnumTmp != Buspro.Enumeration.GatewayWirelessButtonNumberEnum.Z12_ColorFul_Gradient)
                     {
                         t.BindFunctionInTargetTemplateTmp.TargetChooseBitEnable = DeviceCommon.CommonFunction.ClearBit(t.BindFunctionInTargetTemplateTmp.TargetChooseBitEnable, t.ParamIndexTmp);
                     }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DeviceCommon;
 using System.Collections.Generic;
 using CommonUserControl;
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class ScenarioModeControl : CustomUserControl
     {
@@ -426,7 +426,7 @@ namespace BrimeLor
 
         public class ClipboardHealthScoreCollection : List<TargetTemplate>
         {
-            public static readonly string ItemCollectionFormat = "BrimeLor.ClipboardHealthScoreCollection";
+            public static readonly string ItemCollectionFormat = "Buspro_Studio.ClipboardHealthScoreCollection";
         }
     }
 }

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 using static CommonUserControl.ControlCommonCscont;
 using static CommonUserControl.ControlCommonFunction;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class TargetEditTool : CustomUserControl
     {

@@ -6,8 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using CommonUserControl;
-using BrimeLor.Properties;
-namespace BrimeLor
+using Buspro_Studio.Properties;
+namespace Buspro_Studio
 {
     public partial class TargetEditTool : CustomUserControl
     {

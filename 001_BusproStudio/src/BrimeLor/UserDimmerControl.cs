@@ -18,7 +18,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     /// <summary>
     /// Hidden from the toolbox. Only the three-argument constructor sets DimmerTmp,
@@ -1933,7 +1933,7 @@ namespace BrimeLor
                     // The arrow sits in the last 20 pixels of the box, where the column's 22-pixel
                     // right padding keeps the text clear.
                     RectangleF PlayRectangle = new RectangleF(B.X + B.Width - 20, B.Y + 4, 20, 20);
-                    e.Graphics.DrawImage(BrimeLor.Properties.Resources.Drop1, PlayRectangle.X, PlayRectangle.Y);
+                    e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Drop1, PlayRectangle.X, PlayRectangle.Y);
                 }
 
             }

@@ -6,7 +6,7 @@ using CommonUserControl;
 using DeviceCommon;
 using NeoTabControlLibrary;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserEnergyControl : CustomUserControl
     {

@@ -12,7 +12,7 @@ using CommonUserControl;
 using System.Diagnostics;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [System.ComponentModel.ToolboxItem(false)]
     public partial class UserGateWayFunctionControl : CommonUserControl.CustomUserControl
@@ -24,7 +24,7 @@ namespace BrimeLor
             this.lbHint.Left = this.MySwitch.Left + this.MySwitch.Width + 5;
         }
 
-        private void tsmExportVelveren_Click(object sender, EventArgs e)
+        private void tsmExportBuspro_Click(object sender, EventArgs e)
         {
             try
             {

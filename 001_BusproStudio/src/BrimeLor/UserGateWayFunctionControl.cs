@@ -8,9 +8,8 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
-    [ToolboxItem(false)]
     public partial class UserGateWayFunctionControl : CommonUserControl.CustomUserControl
     {
         #region Air
@@ -195,7 +194,7 @@ namespace BrimeLor
         {
 
             DeviceCommon.GateWayCommon.sidObject temp = (DeviceCommon.GateWayCommon.sidObject)MainGrid.Rows[MainGrid.CurrentRow.Index].Cells[this.clObjectIndex.Index].Value;
-            FrmSetVelverenBigAndSmall frm = new FrmSetVelverenBigAndSmall(GateWayCommonTmp, temp);
+            FrmSetBusproBigAndSmall frm = new FrmSetBusproBigAndSmall(GateWayCommonTmp, temp);
             frm.ShowDialog(this.ParentForm);
         }
 

@@ -1,6 +1,6 @@
 using CommonUserControl;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     partial class UserIOUHVACFunctionControl
     {

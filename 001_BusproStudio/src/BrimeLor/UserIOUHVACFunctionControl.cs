@@ -15,7 +15,7 @@ using CommonUserControl;
 using System.ComponentModel;
 using NeoTabControlLibrary;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public partial class UserIOUHVACFunctionControl : CustomUserControl

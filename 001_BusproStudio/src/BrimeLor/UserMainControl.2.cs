@@ -7,7 +7,7 @@ using myCustonForm;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserMainControl : CommonUserControl.CustomUserControl
     {

@@ -1,6 +1,6 @@
 #pragma warning disable IDE1006 // 命名样式
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     using myCustonForm;
     using System;
@@ -90,195 +90,195 @@ namespace BrimeLor
                             }
 
                             //配置菜单里的条目
-                            if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.Library && isShowLibrary)
+                            if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.Library && isShowLibrary)
                             {
                                 e.Graphics.DrawString(strLibrary, pnlConfig1.Font,
-                                   ((CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.Library) ? tmpBrushWhite : tmpBrush),
+                                   ((CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.Library) ? tmpBrushWhite : tmpBrush),
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.ProjectInfo && isShowProjectInfo)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.ProjectInfo && isShowProjectInfo)
                             {
                                 e.Graphics.DrawString(strProjectInfo,
                                     pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.ProjectInfo) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.ProjectInfo) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.FirmwareUpgrade && isShowFirmwareUpgrade)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.FirmwareUpgrade && isShowFirmwareUpgrade)
                             {
                                 e.Graphics.DrawString(strUpgrade,
                                     pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.FirmwareUpgrade
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.FirmwareUpgrade
                                     && isShowFirmwareUpgrade) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HotelHostUpgrade && isShowHotelHostUpgrade)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HotelHostUpgrade && isShowHotelHostUpgrade)
                             {
                                 e.Graphics.DrawString(strHostUpgrade,
                                     pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HotelHostUpgrade
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HotelHostUpgrade
                                     && isShowHotelHostUpgrade) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.LoadTest && isShowLoadTest)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.LoadTest && isShowLoadTest)
                             {
                                 e.Graphics.DrawString(strLoadTest,
                                     pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.LoadTest) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.LoadTest) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.Initialize && isShowInitialize)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.Initialize && isShowInitialize)
                             {
                                 e.Graphics.DrawString(strInitialize,
                                     pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.Initialize) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.Initialize) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.MeshIP && isShowMeshIP)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.MeshIP && isShowMeshIP)
                             {
                                 e.Graphics.DrawString(strMeshIP, pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.MeshIP) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.MeshIP) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.UploadData && isShowUploadData)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.UploadData && isShowUploadData)
                             {
                                 e.Graphics.DrawString(strUploadData,
                                     pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.UploadData) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.UploadData) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HotelHostRestore && isHotelRestore)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HotelHostRestore && isHotelRestore)
                             {
                                 e.Graphics.DrawString(strHotelHostRestore, pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HotelHostRestore) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HotelHostRestore) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.RestoreDevice && isRestoreDeviceTmp)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.RestoreDevice && isRestoreDeviceTmp)
                             {
                                 e.Graphics.DrawString(strRestoreDevice, pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.RestoreDevice) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.RestoreDevice) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.ReadDeviceConfig && isShowReadDeviceConfig)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.ReadDeviceConfig && isShowReadDeviceConfig)
                             {
                                 e.Graphics.DrawString(strReadDeviceConfig, pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.ReadDeviceConfig) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.ReadDeviceConfig) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.IRLearner && isShowIRLearner)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.IRLearner && isShowIRLearner)
                             {
                                 e.Graphics.DrawString(strIRLearner, pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.IRLearner) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.IRLearner) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.MacManage && isShowMacManageTmp)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.MacManage && isShowMacManageTmp)
                             {
                                 e.Graphics.DrawString(strMacManage, pnlConfig1.Font,
-                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.MacManage) ? tmpBrushWhite : tmpBrush,
+                                    (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.MacManage) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if(AdditionOrder[i].ConfigAndFunctionTmp== CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.TargetEditTool && isShowTargetEditTool)
+                            else if(AdditionOrder[i].ConfigAndFunctionTmp== CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.TargetEditTool && isShowTargetEditTool)
                             {
                                 e.Graphics.DrawString(strTargetEditTool, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.TargetEditTool) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.TargetEditTool) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if(AdditionOrder[i].ConfigAndFunctionTmp== CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HKUpgradeTool && isShowHKUpgradeTool)
+                            else if(AdditionOrder[i].ConfigAndFunctionTmp== CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HKUpgradeTool && isShowHKUpgradeTool)
                             {
                                 e.Graphics.DrawString(strHKUpgradeTool, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HKUpgradeTool) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HKUpgradeTool) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if(AdditionOrder[i].ConfigAndFunctionTmp== CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.RawUploadTool&& isShowRawUploadTool)
+                            else if(AdditionOrder[i].ConfigAndFunctionTmp== CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.RawUploadTool&& isShowRawUploadTool)
                             {
                                 e.Graphics.DrawString(strRawUploadTool, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.RawUploadTool) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.RawUploadTool) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.FloorAndRoom && isShowFloorAndRoom)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.FloorAndRoom && isShowFloorAndRoom)
                             {
                                 e.Graphics.DrawString(strFloorAndRoom, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.FloorAndRoom) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.FloorAndRoom) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HotelSmartSpeaker && isShowHotelSmartSpeaker)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HotelSmartSpeaker && isShowHotelSmartSpeaker)
                             {
                                 e.Graphics.DrawString(strHotelSpeaker, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HotelSmartSpeaker) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HotelSmartSpeaker) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HelperVideo && isShowHelperVideoTmp)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HelperVideo && isShowHelperVideoTmp)
                             {
                                 e.Graphics.DrawString(strHelperVideo, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.HelperVideo) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.HelperVideo) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.ModbusCommonDriverTemplate && isShowModbusCommonDriverTemplate)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.ModbusCommonDriverTemplate && isShowModbusCommonDriverTemplate)
                             {
                                 e.Graphics.DrawString(strModbusCommonDriverTemplate, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.ModbusCommonDriverTemplate) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.ModbusCommonDriverTemplate) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.ScenarioModel && isShowScenarioMode)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.ScenarioModel && isShowScenarioMode)
                             {
                                 e.Graphics.DrawString(strScenariMode, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.ScenarioModel) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.ScenarioModel) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.Scene && isShowScene)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.Scene && isShowScene)
                             {
                                 e.Graphics.DrawString(strScene, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.Scene) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.Scene) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.GroupControl && isShowGroupControl)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.GroupControl && isShowGroupControl)
                             {
                                 e.Graphics.DrawString(strGroupControl, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.GroupControl) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.GroupControl) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.LogicTask && isShowAutoLogic)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.LogicTask && isShowAutoLogic)
                             {
                                 e.Graphics.DrawString(strAuto, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.LogicTask) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.LogicTask) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.Security && isShowSecurity)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.Security && isShowSecurity)
                             {
                                 e.Graphics.DrawString(strSecurity, pnlConfig1.Font,
                                     (CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.Security) ? tmpBrushWhite : tmpBrush,
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.Security) ? tmpBrushWhite : tmpBrush,
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.SearchDevice && isShowSearchDevice)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.SearchDevice && isShowSearchDevice)
                             {
                                 e.Graphics.DrawString(strSearchDevice, pnlConfig1.Font,
                                     ((CurrentSelectedConfig != null && CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.SearchDevice) ? tmpBrushWhite : tmpBrush),
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.SearchDevice) ? tmpBrushWhite : tmpBrush),
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.SearchMac && isShowSearchMac)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.SearchMac && isShowSearchMac)
                             {
                                 e.Graphics.DrawString(strSearchMac, pnlConfig1.Font,
                                     ((CurrentSelectedConfig != null && CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.SearchMac) ? tmpBrushWhite : tmpBrush),
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.SearchMac) ? tmpBrushWhite : tmpBrush),
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
-                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.SearchNetworkDevice && isShowSearchNetworkDevice)
+                            else if (AdditionOrder[i].ConfigAndFunctionTmp == CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.SearchNetworkDevice && isShowSearchNetworkDevice)
                             {
                                 e.Graphics.DrawString(strSearchNetworkDevice, pnlConfig1.Font,
                                     ((CurrentSelectedConfig != null && CurrentSelectedConfig != null && CurrentSelectedConfig.ConfigAndFunctionTmp ==
-                                    CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction.SearchNetworkDevice) ? tmpBrushWhite : tmpBrush),
+                                    CommonUserControl.BusproConfigAndFunction.ConfigAndFunction.SearchNetworkDevice) ? tmpBrushWhite : tmpBrush),
                                     AdditionOrder[i].CurrentRectangle.X, AdditionOrder[i].CurrentRectangle.Y);
                             }
                             else if (AdditionOrder[i].DeviceBasicTmp != null)
@@ -306,7 +306,7 @@ namespace BrimeLor
 
             if (this.ConfigTitleSizeExtend)
             {
-                RectangleF rectF12 = new RectangleF(lbFloor2.Left + lbFloor2.Width + 32, (pnlConfig1.Height - BrimeLor.Properties.Resources.Drop3.Height) / 2, LineWidth, LineWidth);
+                RectangleF rectF12 = new RectangleF(lbFloor2.Left + lbFloor2.Width + 32, (pnlConfig1.Height - Buspro_Studio.Properties.Resources.Drop3.Height) / 2, LineWidth, LineWidth);
                 if (this.ConfigTitleSizeExtendMouseEnter1)
                 {
                     using (Brush SolBrush = new SolidBrush(CommonUserControl.ControlCommonCscont.MouseEnterColor))
@@ -314,8 +314,8 @@ namespace BrimeLor
                         e.Graphics.FillRectangle(SolBrush, rectF12);
                     }
                 }
-                e.Graphics.DrawImage(BrimeLor.Properties.Resources.Drop3, lbFloor2.Left + lbFloor2.Width + 32, (pnlConfig1.Height - BrimeLor.Properties.Resources.Drop3.Height) / 2);
-                RectangleF rectF = new RectangleF(copyRightWidth, (pnlConfig1.Height - BrimeLor.Properties.Resources.Drop2.Height) / 2, LineWidth, LineWidth);
+                e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Drop3, lbFloor2.Left + lbFloor2.Width + 32, (pnlConfig1.Height - Buspro_Studio.Properties.Resources.Drop3.Height) / 2);
+                RectangleF rectF = new RectangleF(copyRightWidth, (pnlConfig1.Height - Buspro_Studio.Properties.Resources.Drop2.Height) / 2, LineWidth, LineWidth);
                 if (this.ConfigTitleSizeExtendMouseEnter2)
                 {
                     using (Brush SolBrush = new SolidBrush(CommonUserControl.ControlCommonCscont.MouseEnterColor))
@@ -323,7 +323,7 @@ namespace BrimeLor
                         e.Graphics.FillRectangle(SolBrush, rectF);
                     }
                 }
-                e.Graphics.DrawImage(BrimeLor.Properties.Resources.Drop2, pnlConfig1.Width - CommonUserControl.ControlCommonFunction.MeasureString(countText, new Font(pnlConfig1.Font.FontFamily, 12f, GraphicsUnit.Pixel)).Width - 12 - 2 * LineWidth, (pnlConfig1.Height - BrimeLor.Properties.Resources.Drop2.Height) / 2);
+                e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Drop2, pnlConfig1.Width - CommonUserControl.ControlCommonFunction.MeasureString(countText, new Font(pnlConfig1.Font.FontFamily, 12f, GraphicsUnit.Pixel)).Width - 12 - 2 * LineWidth, (pnlConfig1.Height - Buspro_Studio.Properties.Resources.Drop2.Height) / 2);
             }
             #endregion
         }

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static DeviceCommon.CommonEnum;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserMainControl : CustomUserControl
     {

@@ -2,7 +2,7 @@
  * Handles the main panel's menu actions and keeps the function control sized to it. Both menu
  * handlers act only on the first selected device of the current project, and only when that device
  * was added automatically. Search also requires a HotelHost and hands it over through static
- * fields on VelverenConst before calling SearchEvent. The pointing action asks the device itself to
+ * fields on BusproConst before calling SearchEvent. The pointing action asks the device itself to
  * identify through QuickFindDevice.
  */
 using System;
@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserMainControl : CustomUserControl
     {
@@ -28,9 +28,9 @@ namespace BrimeLor
                     {
                         // These shared fields must be set before SearchEvent runs so that the
                         // search targets this hotel host.
-                        VelverenConst.isSearchDeviceUnderHotelHost = true;
-                        VelverenConst.HotelHostDeviceBasicTmp = tempDevice;
-                        VelverenConst.FrmMainTmp.SearchEvent();
+                        BusproConst.isSearchDeviceUnderHotelHost = true;
+                        BusproConst.HotelHostDeviceBasicTmp = tempDevice;
+                        BusproConst.FrmMainTmp.SearchEvent();
                     }
                 }
             }

@@ -5,8 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
-using ConfigAndFunction = CommonUserControl.VelverenConfigAndFunction.ConfigAndFunction;
-namespace BrimeLor
+using ConfigAndFunction = CommonUserControl.BusproConfigAndFunction.ConfigAndFunction;
+namespace Buspro_Studio
 {
     ///<summary>
     ///主界面，配置功能，工程路径，产品设定，设备

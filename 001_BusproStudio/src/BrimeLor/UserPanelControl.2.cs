@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserPanelControl : CommonUserControl.CustomUserControl
     {

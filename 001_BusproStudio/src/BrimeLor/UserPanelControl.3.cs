@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserPanelControl : CustomUserControl
     {

@@ -6,20 +6,10 @@ using System.Windows.Forms;
 using DeviceCommon;
 using CommonUserControl;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
-    [ToolboxItem(false)]
-    public class UserPanelControl : CustomUserControl
+    public partial class UserPanelControl : CustomUserControl
     {
-        private CustomRoundPathPanel pnlShort2;
-        private CustomRoundPathPanel pnlShort1;
-        private ImageCombo cbColorPage;
-        private BaseDataGirdViewControl dgvColor;
-        private LinkLabel lbSyncColor;
-        private CustomComboBoxDatagridvieColumn clSensitivity;
-        private CustomComboBoxDatagridvieColumn clRGB;
-        private CustomComboBoxDatagridvieColumn clLightType;
-        public PanelBasic PanelBasicTmp { get; set; }
         private void ShowSensitivityAndColorSetup()
         {
             try

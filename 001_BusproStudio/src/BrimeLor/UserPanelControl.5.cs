@@ -8,8 +8,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace BrimeLor {
-    [ToolboxItem(false)]
+namespace Buspro_Studio {
     public partial class UserPanelControl : CustomUserControl {
         private void dgvColor_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e) {
             if (e.RowIndex < 0 || e.ColumnIndex <= 0) {

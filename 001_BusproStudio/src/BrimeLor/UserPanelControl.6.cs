@@ -9,9 +9,8 @@ using myCustonForm;
 using CommonUserControl;
 using System.Runtime.InteropServices;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
-    [ToolboxItem(false)]
     public partial class UserPanelControl : CommonUserControl.CustomUserControl
     {
         private System.ComponentModel.IContainer components;

@@ -4,7 +4,7 @@ using System.Resources;
 using CommonUserControl;
 using DeviceCommon;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserPanelControl : CustomUserControl
     {

@@ -11,7 +11,7 @@ using System.Drawing;
 using CommonUserControl;
 using CommonUserControl.ControlCommonCscont;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserPanelControl : CustomUserControl
     {

@@ -7,7 +7,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserRS232Control : CommonUserControl.CustomUserControl
     {

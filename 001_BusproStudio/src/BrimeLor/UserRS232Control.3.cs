@@ -10,9 +10,8 @@ using CommonUserControl.ControlCommonCscont;
 using CommonUserControl;
 using myCustonForm;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
-    [ToolboxItem(false)]
     public partial class UserRS232Control : CustomUserControl
     {
 

@@ -1,7 +1,7 @@
-namespace BrimeLor
+namespace Buspro_Studio
 {
     using DeviceCommon;
-    using BrimeLor.Properties;
+    using Buspro_Studio.Properties;
     using CommonUserControl;
     using IPAddressControlLib;
     using Newtonsoft.Json;
@@ -509,7 +509,7 @@ namespace BrimeLor
             }
             else
             {
-                VelverenConst.frmProgramTmp.ShowTimeoutMessage("");
+                BusproConst.frmProgramTmp.ShowTimeoutMessage("");
             }
         }
 
@@ -530,7 +530,7 @@ namespace BrimeLor
             }
             else
             {
-                VelverenConst.frmProgramTmp.ShowTimeoutMessage("");
+                BusproConst.frmProgramTmp.ShowTimeoutMessage("");
             }
         }
     }

@@ -9,7 +9,7 @@ using System.Timers;
 using System.Windows.Forms;
 using static CommonUserControl.ControlCommonCscont;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserRS232Control : CommonUserControl.CustomUserControl
     {
@@ -521,11 +521,11 @@ namespace BrimeLor
             }
             if (CommonUserControl.ControlCommonCscont.isJALRITRO)
             {
-                tabRS232ToBus.Text = tabRS232ToBus.Text.Replace("Velveren", "T-BUS");
-                tabRS232ToBus.ToolTipText = tabRS232ToBus.Text.Replace("Velveren", "T-BUS");
+                tabRS232ToBus.Text = tabRS232ToBus.Text.Replace("Buspro", "T-BUS");
+                tabRS232ToBus.ToolTipText = tabRS232ToBus.Text.Replace("Buspro", "T-BUS");
 
-                tabBusToRS232.Text = tabBusToRS232.Text.Replace("Velveren", "T-BUS");
-                tabBusToRS232.ToolTipText = tabBusToRS232.Text.Replace("Velveren", "T-BUS");
+                tabBusToRS232.Text = tabBusToRS232.Text.Replace("Buspro", "T-BUS");
+                tabBusToRS232.ToolTipText = tabBusToRS232.Text.Replace("Buspro", "T-BUS");
             }
         }
     }

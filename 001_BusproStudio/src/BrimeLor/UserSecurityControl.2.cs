@@ -10,7 +10,7 @@ using DeviceCommon;
 using System.Drawing.Drawing2D;
 using Newtonsoft.Json;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserSecurityControl : CustomUserControl
     {

@@ -4,7 +4,7 @@ using LanguageService;
 using System.Drawing;
 using CommonUserControl;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     partial class UserSecurityControl
     {

@@ -10,7 +10,7 @@ using myLanguage;
 using myCustonForm;
 using SplashForm;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class UserSecurityControl : CustomUserControl
     {

@@ -21,7 +21,7 @@ using CommonUserControl;
 using DeviceCommon;
 using Newtonsoft.Json;
 using SplashForm;
-namespace BrimeLor
+namespace Buspro_Studio
 {
 	[ToolboxItem(false)]
 	public partial class UserWirelessRemoteControl : CustomUserControl

@@ -28,7 +28,7 @@ using Newtonsoft.Json;
 
 using System.ComponentModel;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public partial class UserZigbeeDoorLockControl : CustomUserControl
@@ -48,7 +48,7 @@ namespace BrimeLor
         /// Converter that holds this lock and carries the flags shared with this control:
         /// isReadTargetList, Downloading, Uploading and the currently clicked user.
         /// </summary>
-        private ZigbeeToVelverenConverter ZigbeeToVelverenConverterTmp;
+        private ZigbeeToBusproConverter ZigbeeToBusproConverterTmp;
         /// <summary>
         /// Lock whose user, target and history lists every grid here is built from and written back
         /// to.
@@ -74,15 +74,15 @@ namespace BrimeLor
         /// <param name="control">UserMainControl</param>
         /// <param name="temp">Buspro控制对象</param>
         /// <param name="project">工程/小区对象</param>
-        public UserZigbeeDoorLockControl(UserConfigControl userConfig, UserMainControl control, ZigbeeToVelverenConverter temp, AlteVoZigbeeDoorLock doorlock, ProjectStruct project)
+        public UserZigbeeDoorLockControl(UserConfigControl userConfig, UserMainControl control, ZigbeeToBusproConverter temp, AlteVoZigbeeDoorLock doorlock, ProjectStruct project)
         {
             // Sets the converter's selected lock to the same object this control edits, so both
             // refer to one lock.
             this.UserConfigControlTmp = userConfig;
 
             this.UserMainControlTmp = control;
-            this.ZigbeeToVelverenConverterTmp = temp;
-            this.ZigbeeToVelverenConverterTmp.CurrenSelectedAlteVoZigbeeDoorLock = doorlock;
+            this.ZigbeeToBusproConverterTmp = temp;
+            this.ZigbeeToBusproConverterTmp.CurrenSelectedAlteVoZigbeeDoorLock = doorlock;
             this.ZigbeeDoorLockTmp = doorlock;
             this.ProjectStructTmp = project;
 
@@ -163,7 +163,7 @@ namespace BrimeLor
                 // dgvUser_SelectionChanged sets isReadTargetList when it had to request a user's
                 // targets. On the follow-up call only the target grid of the still-selected row is
                 // refreshed, because ShowUserList would clear dgvUser and lose the selection.
-                if (!ZigbeeToVelverenConverterTmp.isReadTargetList)
+                if (!ZigbeeToBusproConverterTmp.isReadTargetList)
                 {
                     //显示用户列表
                     ShowUserList();
@@ -175,7 +175,7 @@ namespace BrimeLor
                 {
                     // The flag is cleared first, so the next ShowInfo rebuilds the whole tab
                     // again.
-                    ZigbeeToVelverenConverterTmp.isReadTargetList = false;
+                    ZigbeeToBusproConverterTmp.isReadTargetList = false;
 
                     if (this.dgvUser.CurrentRow != null && this.dgvUser.CurrentRow.Index >= 0)
                     {
@@ -676,14 +676,14 @@ namespace BrimeLor
             }
             else
             {
-                cmd = new ControlTargets(ZigbeeToVelverenConverterTmp.ProjectGuid, FunctionItem == null ? Guid.Empty : FunctionItem.FunctionGuid);
-                cmd.SetTargetInfo(DeviceTmp, ZigbeeToVelverenConverterTmp, FunctionItem, PanelControEnumTmp, TargetValueEnumTmp, isSetParam, bytParam, bytParam2, TargetControlTypeTmp);
+                cmd = new ControlTargets(ZigbeeToBusproConverterTmp.ProjectGuid, FunctionItem == null ? Guid.Empty : FunctionItem.FunctionGuid);
+                cmd.SetTargetInfo(DeviceTmp, ZigbeeToBusproConverterTmp, FunctionItem, PanelControEnumTmp, TargetValueEnumTmp, isSetParam, bytParam, bytParam2, TargetControlTypeTmp);
             }
 
             // TargetTmp starts detached and joins myControlTargets only in the new-slot branches
             // below. In the duplicate and no-free-ID cases, the field copy at the end therefore
             // changes nothing that is stored.
-            ControlTargets TargetTmp = new ControlTargets(ZigbeeToVelverenConverterTmp.ProjectGuid, FunctionItem == null ? Guid.Empty : FunctionItem.FunctionGuid);
+            ControlTargets TargetTmp = new ControlTargets(ZigbeeToBusproConverterTmp.ProjectGuid, FunctionItem == null ? Guid.Empty : FunctionItem.FunctionGuid);
             if (this.tabConfig.SelectedTab == this.tabBasic)
             {
                 // Duplicate test on the Basic tab: same user slot and same subnet, device, type
@@ -840,9 +840,9 @@ namespace BrimeLor
                         }
                         else
                         {
-                            if (!this.ZigbeeToVelverenConverterTmp.Downloading && !this.ZigbeeToVelverenConverterTmp.Uploading)
+                            if (!this.ZigbeeToBusproConverterTmp.Downloading && !this.ZigbeeToBusproConverterTmp.Uploading)
                             {
-                        	    ZigbeeToVelverenConverterTmp.isReadTargetList = true;
+                        	    ZigbeeToBusproConverterTmp.isReadTargetList = true;
                                 UserConfigControlTmp.Control_Shown();
                         	}
                         }
@@ -959,7 +959,7 @@ namespace BrimeLor
 
             AlteVoZigbeeDoorLock.UserInfo temp = this.dgvUser[this.clObject.Index, e.RowIndex].Value as AlteVoZigbeeDoorLock.UserInfo;
 
-            ZigbeeToVelverenConverterTmp.CurrenSelectedUserInfo = temp;
+            ZigbeeToBusproConverterTmp.CurrenSelectedUserInfo = temp;
             ZigbeeDoorLockTmp.bytUserReadTargetUserID = temp.UserID;
         }
     }

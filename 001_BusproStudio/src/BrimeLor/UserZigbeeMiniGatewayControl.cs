@@ -16,7 +16,7 @@ using DeviceCommon;
 using Renci.SshNet;
 using System.Timers;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [System.ComponentModel.ToolboxItem(false)]
     public partial class UserZigbeeMiniGatewayControl : CommonUserControl.CustomUserControl

@@ -6,19 +6,19 @@ using System.Windows.Forms;
 using CommonUserControl;
 using CommonUserControl.LoadControlsText;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
-    public class VelverenProjectCustomMenuStripMenuItem : CustomMenuStripMenuItem
+    public class BusproProjectCustomMenuStripMenuItem : CustomMenuStripMenuItem
     {
         [Browsable(false)]
         public BuildingStruct BuildingStructTmp { get; set; }
 
-        public VelverenProjectCustomMenuStripMenuItem()
+        public BusproProjectCustomMenuStripMenuItem()
         {
         }
 
-        public VelverenProjectCustomMenuStripMenuItem(string text)
+        public BusproProjectCustomMenuStripMenuItem(string text)
             : base(text)
         {
         }
@@ -43,7 +43,7 @@ namespace BrimeLor
                         strTmp = ControlCommonCscont.WholeTextsList.Where(p => p.English == strTmp).FirstOrDefault().Chinese;
                 }
 
-                VelverenConst.FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[2004].Chinese, this, true, strHint + "-" + strTmp);
+                BusproConst.FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[2004].Chinese, this, true, strHint + "-" + strTmp);
             }
 
             #endregion

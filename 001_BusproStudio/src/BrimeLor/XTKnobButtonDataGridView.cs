@@ -9,7 +9,7 @@ using CommonUserControl;
 using DeviceCommon;
 
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public class XTKnobButtonDataGridView : CommonUserControl.BaseDataGirdViewControl

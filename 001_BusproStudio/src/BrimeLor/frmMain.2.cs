@@ -10,20 +10,20 @@ using CommonUserControl;
 using DeviceCommon;
 using myCustonForm;
 using NPOI.SS.UserModel;
-using VelverenConst;
+using BusproConst;
 using Newtonsoft.Json;
 using Microsoft.Win32;
 using System.Management;
 using System.Net.Http;
 using System.Security.Cryptography;
 using Microsoft.Win32.Hooks;
-using static BrimeLor.VelverenControl.UserMainControl;
+using static Buspro_Studio.BusproControl.UserMainControl;
 using System.Resources;
 using PersonalUserControl;
-using BrimeLor.ExportToQA;
+using Buspro_Studio.ExportToQA;
 using System.Net.Sockets;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     public partial class FrmMain : myCustonForm.CustomForm
     {
@@ -175,7 +175,7 @@ namespace BrimeLor
         {
             if (!CheckProjectOrTemplateSelected(false))
                 return;
-            VelverenConst.FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[2295].Chinese, tsmVedio, false, "");
+            BusproConst.FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[2295].Chinese, tsmVedio, false, "");
 
             CurrentShowUserMainControl.ShowModbusCommonDriverTemplate();
         }

@@ -15,7 +15,7 @@ using DeviceCommon;
 using System.Device;
 using CommonUserControl;
 
-namespace BrimeLor
+namespace Buspro_Studio
 {
     [ToolboxItem(false)]
     public partial class userMetalPanelOtherSetting : CommonUserControl.CustomUserControl

@@ -7,7 +7,7 @@ using DeviceCommon;
 
 namespace Buspro_Studio
 {
-    public class OldDataConvert
+    public partial class OldDataConvert
     {
         public static void ConverEnviroPanelDataFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.EnviroPanel PanelTmp, EnviroPanel EnviroPanelTmp)
         {

@@ -12,7 +12,7 @@ namespace Buspro_Studio
     /// <summary>
     /// 旧的数据结构到新的数据结构的转换工具
     /// </summary>
-    public class OldDataConvert
+    public partial class OldDataConvert
     {
         /// <summary>
         /// 将微型传感器的旧数据 转换为 新数据

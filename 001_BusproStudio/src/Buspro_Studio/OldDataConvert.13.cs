@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Buspro_Studio
 {
-    public class OldDataConvert
+    public partial class OldDataConvert
     {
 
         /// <summary>

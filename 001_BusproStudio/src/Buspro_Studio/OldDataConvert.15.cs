@@ -5,7 +5,7 @@ using DeviceCommon;
 
 namespace Buspro_Studio
 {
-    public class OldDataConvert
+    public partial class OldDataConvert
     {
         public static void CoverRS232DataFunction(DeviceCommon.ProjectStruct project, RENVETO_Buspro_Setup_Tool.RS232 RS232Old, DeviceCommon.RS232 RS232Tmp)
         {

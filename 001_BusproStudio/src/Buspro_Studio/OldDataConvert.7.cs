@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Buspro_Studio
 {
-    public class OldDataConvert
+    public partial class OldDataConvert
     {
         private static void ConverPanelBsicDataFunction(ProjectStruct project, Panel PanelTmp, PanelBasic PanelBasicTmp)
         {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Buspro_Studio
 {
-    public class OldDataConvert
+    public partial class OldDataConvert
     {
         /// <summary>
         /// 旧版面板数据转换为金属多功能面板数据

@@ -22,7 +22,6 @@ using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace Buspro_Studio
 {
-    [ToolboxItem(false)]
     public partial class UserHotelHostControl : CustomUserControl
     {
         private void InitializeComponent()

@@ -27,7 +27,6 @@ using Squish;
 
 namespace Buspro_Studio
 {
-    [ToolboxItem(false)]
     public partial class UserHotelHostControl : CommonUserControl.CustomUserControl
     {
         #region 公共变量

@@ -14,7 +14,6 @@ using System.Diagnostics;
 
 namespace Buspro_Studio
 {   
-    [ToolboxItem(false)]
 
     public partial class UserMainControl : CustomUserControl
     {

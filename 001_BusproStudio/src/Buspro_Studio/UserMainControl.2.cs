@@ -11,7 +11,6 @@ using DeviceCommon;
 using System.ComponentModel;
 
 namespace Buspro_Studio {
-    [ToolboxItem(false)]
     public partial class UserMainControl : CustomUserControl
 
     {

@@ -24,7 +24,6 @@ namespace Buspro_Studio
     /// Represents the main control of the application.
     /// Provides various properties and methods for managing device configurations, projects, UI controls, and additional functions.
     /// </summary>
-    [ToolboxItem(false)]
     public partial class UserMainControl : CustomUserControl
     {
         private CommonUserControl.SimpleThReadLock SimpleThReadLockTmp4;

@@ -15,7 +15,6 @@ using Microsoft.Win32;
 
 namespace Buspro_Studio
 {
-    [ToolboxItem(false)]
     public partial class UserPanelControl : CustomUserControl
     {
 		private void pnlPanelView_Paint(object sender, PaintEventArgs e)

@@ -10,7 +10,6 @@ using LinkGateWay;
 
 namespace Buspro_Studio
 {
-	[ToolboxItem(false)]
 	public partial class UserPanelControl : CustomUserControl
 	{
 		private void PageItem_Click(object sender, EventArgs e)

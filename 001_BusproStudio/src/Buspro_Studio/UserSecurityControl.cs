@@ -16,7 +16,6 @@ using static HDL_Buspro_Setup_Tool.ProgressForm;
 
 namespace Buspro_Studio
 {
-	[ToolboxItem(false)]
 	public partial class UserSecurityControl : CustomUserControl
 	{
 		private enum ExtendPanelHeight
