@@ -1,0 +1,192 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
+
+namespace DeviceCommon
+{
+    /// <summary>
+    /// 房屋（项目）：设备列表、楼层房间以及云端信息；设备或区域的变化都经 PropertyChanged 报告给公司项目
+    /// </summary>
+    [Serializable]
+    public class ProjectStruct : ProjectCommon
+    {
+        private Guid _ProjectGuid = Guid.NewGuid();
+
+        public ObservableCollection<DeviceBasic> myDeviceList = new ObservableCollection<DeviceBasic>();
+
+        public ObservableCollection<BuildingStruct> myBuildingList = new ObservableCollection<BuildingStruct>();
+
+        public ObservableCollection<string> BindGatewayMac { get; set; } = new ObservableCollection<string>();
+
+        public ProjectStruct()
+        {
+            myDeviceList.CollectionChanged += MyDeviceList_CollectionChanged;
+            myBuildingList.CollectionChanged += MyBuildingList_CollectionChanged;
+        }
+
+        #region 属性
+
+        public Guid ProjectGuid
+        {
+            get { return _ProjectGuid; }
+            set { _ProjectGuid = value; }
+        }
+
+        public long userId { get; set; }
+
+        public string uid { get; set; }
+
+        public string projectId { get; set; }
+
+        public string houseNoForAlteVo { get; set; }
+
+        public string configUrl { get; set; }
+
+        public string ProjectcommunityCode { get; set; }
+
+        public int debugStatus { get; set; }
+
+        public long debugTime { get; set; }
+
+        public DateTime LastSysCloudTime { get; set; }
+
+        public DateTime uploadDeviceTime { get; set; }
+
+        public ProjectTypeEnum myProjectTypeEnum { get; set; }
+
+        public bool isSysAlteVoAndHDLStatus { get; set; }
+
+        public bool IsUploadCloud { get; set; }
+
+        [JsonIgnore]
+        public bool isProjectDevcieSelected { get; set; }
+
+        [JsonIgnore]
+        public bool isZoneUnallocateSelected { get; set; }
+
+        [JsonIgnore]
+        public bool isProjectExtended { get; set; }
+
+        [JsonIgnore]
+        public bool isUnallocatedNodeDragOver { get; set; }
+
+        [JsonIgnore]
+        public bool isHouseAreaDragOver { get; set; }
+
+        [JsonIgnore]
+        public bool isLoadingDeviceListFormFile { get; set; }
+
+        [JsonIgnore]
+        public bool isProjectInfoChanged { get; set; }
+
+        [JsonIgnore]
+        public bool isUploadFail { get; set; }
+
+        [JsonIgnore]
+        public bool isUploadSuccee { get; set; }
+
+        [JsonIgnore]
+        public bool isDownloadFail { get; set; }
+
+        [JsonIgnore]
+        public bool isSerializabling { get; set; }
+
+        #endregion
+
+        #region 设备与区域变化
+
+        private void MyDeviceList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems != null)
+            {
+                foreach (var item in e.NewItems)
+                {
+                    DeviceBasic device = item as DeviceBasic;
+                    if (device == null) continue;
+                    device.ProjectGuid = ProjectGuid;
+                    device.PropertyChanged -= Device_PropertyChanged;
+                    device.PropertyChanged += Device_PropertyChanged;
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (var item in e.OldItems)
+                {
+                    if (item is DeviceBasic)
+                        (item as DeviceBasic).PropertyChanged -= Device_PropertyChanged;
+                }
+            }
+            if (isLoadingDeviceListFormFile) return;
+            LastModifyTime = DateTime.Now;
+            NotifyPropertyChanged(this, null, null, myDeviceList, "myDeviceList", ProjectPropertieEnum.Device);
+        }
+
+        private void Device_PropertyChanged(object obj, object function, object property, string propertyname)
+        {
+            if (propertyname == "CurrenProcess" || propertyname == "DeviceOnlineStatus") return;
+            if (isLoadingDeviceListFormFile) return;
+            LastModifyTime = DateTime.Now;
+            NotifyPropertyChanged(this, obj, function, property, propertyname, ProjectPropertieEnum.Device);
+        }
+
+        private void MyBuildingList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems != null)
+            {
+                foreach (var item in e.NewItems)
+                {
+                    if (item is BuildingStruct)
+                        (item as BuildingStruct).ProjectStructTmp = this;
+                }
+            }
+            LastModifyTime = DateTime.Now;
+            NotifyPropertyChanged(this, null, null, myBuildingList, "myBuildingList", ProjectPropertieEnum.DefloorAndRoom);
+        }
+
+        /// <summary>
+        /// 批量增删设备（isLoadingDeviceListFormFile 期间不逐个通知）后统一通知一次
+        /// </summary>
+        public void BatchDeleteOrAddDeviceThenNotifiy()
+        {
+            LastModifyTime = DateTime.Now;
+            NotifyPropertyChanged(this, null, null, myDeviceList, "myDeviceList", ProjectPropertieEnum.Device);
+        }
+
+        /// <summary>
+        /// 删除全部设备
+        /// </summary>
+        public void RemoveAllDevice()
+        {
+            foreach (var device in myDeviceList)
+            {
+                device.PropertyChanged -= Device_PropertyChanged;
+            }
+            isLoadingDeviceListFormFile = true;
+            myDeviceList.Clear();
+            isLoadingDeviceListFormFile = false;
+            BatchDeleteOrAddDeviceThenNotifiy();
+        }
+
+        /// <summary>
+        /// 取消全部设备和设备目录的选中
+        /// </summary>
+        public void SetDeviceAndDeviceChildNodeUnselected()
+        {
+            foreach (var device in myDeviceList)
+            {
+                device.isSelected = false;
+            }
+            isZoneUnallocateSelected = false;
+        }
+
+        #endregion
+
+        public bool Equals(ProjectStruct other)
+        {
+            if (other == null) return false;
+            return ProjectGuid == other.ProjectGuid;
+        }
+    }
+}
