@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using CommonUserControl.DataModule;
+using static CommonUserControl.DataModule;
 
 using DeviceCommon.ServerAndWeb;
 
