@@ -1,0 +1,54 @@
+-- Schema of the program's local database (SQLite). DataModule builds Data\BusproStudio.db from
+-- this script when the file is missing. Tables and columns are those the program's SQL reads and
+-- writes. The interface texts are not part of this program's sources: dbLanguage holds one row per
+-- text number, 0 to 3112, whose English and Chinese columns hold only the marker #<number>, so that
+-- myLanguageList[n] is the row of number n.
+
+CREATE TABLE dbLanguage (ID INTEGER PRIMARY KEY, English TEXT, Chinese TEXT);
+CREATE TABLE dbControlLanguage (TextIndex INTEGER PRIMARY KEY AUTOINCREMENT, TextLength INTEGER, English TEXT, Chinese TEXT);
+CREATE TABLE DryMode (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
+CREATE TABLE defRS232ToBUSModeMusic (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
+CREATE TABLE defLogicAutoCity (ID INTEGER PRIMARY KEY AUTOINCREMENT, City TEXT, Country TEXT, Latitude TEXT, Longitude TEXT, Timezone TEXT, ChnCity TEXT, ChnCountry TEXT);
+CREATE TABLE tmpAirControlTypeForPanelControl (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT, IndexValue INTEGER);
+CREATE TABLE houseTable (houseGuid TEXT PRIMARY KEY, projectGuid TEXT, buildNo TEXT, unitNo TEXT, floorNo TEXT, houseNo TEXT, userId TEXT, isLoadedFromLocal BOOLEAN DEFAULT 0);
+-- The fourth column holds the device's JSON (compressed or plain).
+CREATE TABLE deviceTable (deviceGuid TEXT PRIMARY KEY, projectGuid TEXT, houseGuid TEXT, deviceBasicJson TEXT);
+
+-- Panel control types: the byte-sized values of CommonEnum.InvalidFunctionAndTargetAddDefine, named
+-- as in that enum.
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (0, 'Invalid', 'Invalid', 0);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (1, 'IR_function', 'IR_function', 1);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (2, 'Lock_key_of_panel', 'Lock_key_of_panel', 2);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (3, 'AC_power', 'AC_power', 3);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (4, 'Cooling_temp', 'Cooling_temp', 4);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (5, 'FAN_speed', 'FAN_speed', 5);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (6, 'AC_mode', 'AC_mode', 6);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (7, 'AC_heating_temp', 'AC_heating_temp', 7);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (8, 'AC_auto_temp', 'AC_auto_temp', 8);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (9, 'AC_rise_temp', 'AC_rise_temp', 9);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (10, 'AC_decrese_temp', 'AC_decrese_temp', 10);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (11, 'LCD_backlight_status', 'LCD_backlight_status', 11);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (12, 'Lock_AC', 'Lock_AC', 12);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (13, 'Backlight', 'Backlight', 13);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (14, 'Status_lights', 'Status_lights', 14);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (15, 'Shield_button', 'Shield_button', 15);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (16, 'Shield_page', 'Shield_page', 16);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (17, 'Control_button_status', 'Control_button_status', 17);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (18, 'Control_button', 'Control_button', 18);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (19, 'AC_dry_temp', 'AC_dry_temp', 19);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (20, 'FH_power', 'FH_power', 20);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (21, 'FH_mode', 'FH_mode', 21);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (22, 'FH_rise_temp', 'FH_rise_temp', 22);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (23, 'FH_decrese_temp', 'FH_decrese_temp', 23);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (24, 'Lock_setup_page', 'Lock_setup_page', 24);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (25, 'FH_normal_temp', 'FH_normal_temp', 25);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (26, 'FH_day_temp', 'FH_day_temp', 26);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (27, 'FH_night_temp', 'FH_night_temp', 27);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (28, 'FH_away_temp', 'FH_away_temp', 28);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (29, 'Choose_page', 'Choose_page', 29);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (30, 'IR_trigger_key_targets', 'IR_trigger_key_targets', 30);
+INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (112, 'LCD_LEDSleep', 'LCD_LEDSleep', 112);
+
+INSERT INTO dbLanguage (ID, English, Chinese)
+WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 3112)
+SELECT n, '#' || n, '#' || n FROM number;
