@@ -1,0 +1,19 @@
+using CommonUserControl;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    public class ControlCommonFunctionTests
+    {
+        [Theory]
+        [InlineData("300", "255")]
+        [InlineData("-5", "0")]
+        [InlineData("abc", "0")]
+        [InlineData("", "0")]
+        [InlineData("17", "17")]
+        public void IsNumStringModeKeepsAnEnteredNumberInsideItsRange(string typed, string expected)
+        {
+            Assert.Equal(expected, ControlCommonFunction.IsNumStringMode(typed, 0, 255));
+        }
+    }
+}
