@@ -1047,7 +1047,7 @@ namespace Buspro_Studio
         /// <param name="cb"></param>
         public static void SetRS232ModeByDB(int devicetype, CustomComboBoxDatagridvieColumn cb)
         {
-            OleDbDataReader OleDBReader = null;
+            Mono.Data.Sqlite.SqliteDataReader OleDBReader = null;
             try
             {
                 string query = "select * from defRS232ToBUSModeMusic where ";
@@ -1131,7 +1131,7 @@ namespace Buspro_Studio
         public static string GetRS232ModeStringByID(int ID)
         {
             string strRet = "";
-            OleDbDataReader OleDBReader = null;
+            Mono.Data.Sqlite.SqliteDataReader OleDBReader = null;
 
             try
             {
@@ -1169,7 +1169,7 @@ namespace Buspro_Studio
         public static int GetRS232ModeByString(string str)
         {
             int intRet = 0;
-            OleDbDataReader OleDBReader = null;
+            Mono.Data.Sqlite.SqliteDataReader OleDBReader = null;
 
             try
             {
