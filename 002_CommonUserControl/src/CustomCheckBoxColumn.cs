@@ -1,0 +1,35 @@
+/*
+ * A check-box column whose cells are CustomCheckBoxCell, so the grid draws the program's own
+ * check images and toggles the bool value on click.
+ */
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace CommonUserControl
+{
+    [ToolboxItem(false)]
+    public class CustomCheckBoxColumn : DataGridViewCheckBoxColumn
+    {
+        public CustomCheckBoxColumn()
+        {
+            this.CellTemplate = new CustomCheckBoxCell();
+            this.SortMode = DataGridViewColumnSortMode.NotSortable;
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public override DataGridViewCell CellTemplate
+        {
+            get { return base.CellTemplate; }
+            set
+            {
+                if (value != null && !(value is CustomCheckBoxCell))
+                {
+                    throw new InvalidCastException("CellTemplate must be a CustomCheckBoxCell");
+                }
+                base.CellTemplate = value;
+            }
+        }
+    }
+}

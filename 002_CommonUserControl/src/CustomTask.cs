@@ -1,0 +1,111 @@
+/*
+ * Base of the program's background jobs. Start runs PerformTask on a new thread with the object
+ * given to the constructor; the job reports through OnProgress, OnFinished and onFailed, which
+ * raise Progress, Finished and Failed on that thread, so handlers that touch controls marshal
+ * back with Invoke. Abort only asks: it sets IsAborting, which a job polls to stop early.
+ */
+using System.Threading;
+
+namespace CommonUserControl
+{
+    /// <summary>
+    /// 后台任务
+    /// </summary>
+    public class CustomTask
+    {
+        /// <summary>
+        /// 进度委托
+        /// </summary>
+        /// <param name="percentFinished">完成百分比</param>
+        /// <param name="strParam">参数</param>
+        public delegate void ProgressEventHandler(int percentFinished, string strParam);
+        /// <summary>
+        /// 失败委托
+        /// </summary>
+        /// <param name="strHint">失败提示</param>
+        /// <param name="strParam">参数</param>
+        public delegate void FailUpgradeEventHandler(string strHint, string strParam);
+
+        public event ProgressEventHandler Progress;
+        public event ProgressEventHandler Finished;
+        public event FailUpgradeEventHandler Failed;
+
+        /// <summary>
+        /// 任务参数
+        /// </summary>
+        private object TaskObject;
+        private Thread TaskThread;
+
+        /// <summary>
+        /// 是否正在中止
+        /// </summary>
+        public bool IsAborting { get; private set; }
+
+        public CustomTask()
+        {
+        }
+
+        public CustomTask(object obj)
+        {
+            TaskObject = obj;
+        }
+
+        /// <summary>
+        /// 开始任务 (on a background thread)
+        /// </summary>
+        public void Start()
+        {
+            Start(true);
+        }
+
+        /// <summary>
+        /// 开始任务
+        /// </summary>
+        /// <param name="isBackground">false keeps the program alive until the task ends</param>
+        public void Start(bool isBackground)
+        {
+            IsAborting = false;
+            TaskThread = new Thread(() => PerformTask(TaskObject));
+            TaskThread.IsBackground = isBackground;
+            TaskThread.Start();
+        }
+
+        /// <summary>
+        /// 中止任务
+        /// </summary>
+        public void Abort()
+        {
+            IsAborting = true;
+        }
+
+        /// <summary>
+        /// 任务内容
+        /// </summary>
+        protected virtual void PerformTask(object obj)
+        {
+        }
+
+        protected void OnProgress(int percentFinished)
+        {
+            OnProgress(percentFinished, "");
+        }
+
+        protected void OnProgress(int percentFinished, string strParam)
+        {
+            ProgressEventHandler handler = Progress;
+            if (handler != null) handler(percentFinished, strParam);
+        }
+
+        protected void OnFinished()
+        {
+            ProgressEventHandler handler = Finished;
+            if (handler != null) handler(100, "");
+        }
+
+        protected void onFailed(string strHint)
+        {
+            FailUpgradeEventHandler handler = Failed;
+            if (handler != null) handler(strHint, "");
+        }
+    }
+}
