@@ -44,7 +44,7 @@ namespace CommonUserControl
 
         private static string strProgramPath
         {
-            get { return Path.GetDirectoryName(typeof(DataModule).Assembly.Location); }
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
         /// <summary>
