@@ -1,0 +1,213 @@
+/*
+ * Shared program state and constants: the bus address the program sends to (from the INI
+ * settings, section "Bus"), its own subnet/device id on the bus, the remote connection kind and
+ * its SSL/MQTT state, search flags, version numbers and the lists loaded at start.
+ */
+using System;
+using System.Collections.Generic;
+using System.Net.Security;
+using System.Net.Sockets;
+
+namespace DeviceCommon
+{
+    public static class CsConst
+    {
+        #region 总线地址
+        /// <summary>
+        /// Where bus frames go: the bus gateway, or the broadcast address of the local network.
+        /// </summary>
+        public static string myDestIP = "127.0.0.1";
+
+        /// <summary>
+        /// UDP port the bus devices listen on.
+        /// </summary>
+        public static int myDesPort = 6000;
+
+        /// <summary>
+        /// UDP port this program receives bus frames on (0: any free port).
+        /// </summary>
+        public static int myLocalPort = 6000;
+
+        /// <summary>
+        /// The program's own subnet id on the bus (source of every frame it sends).
+        /// </summary>
+        public static byte mbytLocalSubNetID = 253;
+
+        /// <summary>
+        /// The program's own device id on the bus.
+        /// </summary>
+        public static byte mbytLocalDeviceID = 254;
+
+        /// <summary>
+        /// When false, frames are accepted even if their CRC does not match (some devices send a
+        /// wrong CRC).
+        /// </summary>
+        public static bool isCheckCRCWhenReceive = true;
+        #endregion
+
+        #region 远程连接
+        public enum RemoteConnecType
+        {
+            None = 0,
+            PTVP2P = 1,
+            PTSCOPENET = 2,
+            PTSCOPENET_Media = 3,
+            Local,
+            Link,
+            Relay,
+            Remote,
+            Cloud,
+            RemoteP2p,
+            SslConnect,
+            SSLProjectConnect,
+            RemoteSmartTdameConnect,
+            RemoteTdame,
+            RemoteUpdateIpConnect,
+            RemoteSmartDeployConnect,
+            RemoteMqttConnect,
+            CustomMqttConnect,
+            CustomMqttLogined,
+            MQTT,
+            MQTTCloud,
+            MqttLogined,
+            PTGP2P,
+            PTGP2POLD,
+            SN_WEB,
+            SN_VPN,
+            SN_Hotel,
+            SN_P2P,
+            RemoteAccessByCloundX,
+            RemoteAccessByCloundX_China,
+            HDlink,
+            GetGatewayList,
+            GateWay,
+            AccountLogined,
+            NoLogin,
+        }
+
+        public static RemoteConnecType myRemoteConnecType = RemoteConnecType.None;
+
+        /// <summary>
+        /// A TLS connection to a gateway; bus frames go through it while it is open.
+        /// </summary>
+        public class SSLConnectObj
+        {
+            public TcpClient client { get; set; }
+            public SslStream sslStream { get; set; }
+            public bool isCloseConnect { get; set; }
+            public string strCurrentSSLGatewayIpAddress { get; set; } = "";
+        }
+
+        public static SSLConnectObj CurrentSSLConnectObjs = new SSLConnectObj();
+
+        /// <summary>
+        /// Prefixes of the MQTT topics used with the remote gateway.
+        /// </summary>
+        public static class WsTopicData
+        {
+            public const string BusGateWayToClient = "/BusGateWayToClient/";
+        }
+
+        public static bool isRemoteTransByServer;
+        public static bool isManulDisConnectMQTT;
+        public static string RemoteSwitchIP = "127.0.0.1";
+        public static int RemoteSwitchPort = 6000;
+        public static byte RemoteSubMesh;
+        public static byte RemoteDevMesh;
+        #endregion
+
+        #region 网关绑定
+        /// <summary>
+        /// Bind state of a gateway, by MAC, while the cloud is asked about it.
+        /// </summary>
+        public class CheckGatewayBind
+        {
+            /// <summary>
+            /// 0 asking, 2 answered.
+            /// </summary>
+            public int status { get; set; }
+            public bool isBinded { get; set; }
+            public bool isBindedDisplayWarming { get; set; }
+            public int gateway_id { get; set; }
+            public string isBindedNickName { get; set; }
+            public long HomeId { get; set; }
+            public string projectName { get; set; }
+        }
+
+        /// <summary>
+        /// One entry of the cloud's bind list for a gateway.
+        /// </summary>
+        public class GatewayBind
+        {
+            public int gateway_id { get; set; }
+            public int user_id { get; set; }
+            public string gateway_name { get; set; }
+            public string local_mac { get; set; }
+            public string html_device_version { get; set; }
+            public string device_version { get; set; }
+            public string hw_version { get; set; }
+            public GateWayRemoteStatEnum remotestatus { get; set; }
+            public int Type { get; set; }
+            public int project_info_id { get; set; }
+            public string invitecode { get; set; }
+            public int company_project_info_id { get; set; }
+            public string TimeZone { get; set; }
+            public int isOwner { get; set; }
+            public string valid_to { get; set; }
+            public int isbind { get; set; }
+            public int isBinded { get; set; }
+            public string isBindedUserMac { get; set; }
+            public string isBindedNickName { get; set; }
+            public string isBindedAccount { get; set; }
+        }
+
+        public static List<GatewayBind> myGatewayBindList = new List<GatewayBind>();
+        #endregion
+
+        #region 搜索
+        public static bool isSearchingDevice;
+        public static bool isSearchedDevice;
+        public static bool isSearchNetWorkDevice;
+        public static bool isNeedSearchByE548;
+        public static bool isCheckAddressRepeatWhenSearch = true;
+        public static bool isModifyDeviceAddressByPressButton;
+        public static bool isEndReceiveAudioFileCMD;
+        #endregion
+
+        #region 版本
+        public const int softwareversonNum1 = 1;
+        public const int softwareversonNum2 = 0;
+        public const int softwareversonNum3 = 0;
+        public static readonly string softwareverson = softwareversonNum1 + "." + softwareversonNum2 + "." + softwareversonNum3;
+        public static bool isTestVersion;
+        public static bool isTestServerMode;
+        public static bool isHoneyWell;
+        public static bool isForceUpdateSoftware;
+        public static string strNewestVersionInClound = "";
+        public static string strNewestVersionCloundFileId = "";
+        public static string strNewestVersionUpdataContentInClound = "";
+        #endregion
+
+        #region 程序状态
+        public static bool isAllowWriteDataInFile;
+        public static bool isHintAutoMatchScenarioMode;
+        public static bool isHintSysColorToOtherButoton;
+        public static bool IsNotShowFunctionAddToLinkGuide;
+        public static bool IsNotHintStartPage;
+        public static bool isCheckVersonWhenStart;
+        public static bool isExpectionClose;
+        public static bool isClickedCloseSoftware;
+        public static bool isUploadProjectHint = true;
+        public static string LastNewPath = "";
+        public static int MainConfigWidth = 600;
+        #endregion
+
+        #region 单位与文字列表
+        public const string TemperatureUnitC = "℃";
+        public const string TemperatureUnitF = "℉";
+        public static List<string> ModeChoose = new List<string>();
+        public static List<string> FanSpeedChoose = new List<string>();
+        public static List<string> FloorHeatingModeChoose = new List<string>();
+        #endregion
+    }
+}
