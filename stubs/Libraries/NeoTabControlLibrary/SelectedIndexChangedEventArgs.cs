@@ -1,0 +1,10 @@
+// A small replacement of a third-party library for this build, written from its callers:
+// the arguments of NeoTabWindow.SelectedIndexChanged (the callers read none of them).
+using System;
+
+namespace NeoTabControlLibrary
+{
+    public class SelectedIndexChangedEventArgs : EventArgs
+    {
+    }
+}
