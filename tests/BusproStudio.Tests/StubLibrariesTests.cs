@@ -46,7 +46,7 @@ namespace BusproStudio.Tests
         }
     }
 
-    public class StubLibrariesTests : IClassFixture<MosquittoFixture>
+    public class MqttReplacementTests : IClassFixture<MosquittoFixture>
     {
         private static IMqttClient Connect()
         {
@@ -103,6 +103,10 @@ namespace BusproStudio.Tests
             Assert.False(client.IsConnected);
         }
 
+    }
+
+    public class StubLibrariesTests
+    {
         [Fact]
         public void SquishDxt1GivesEightBytesPerBlockWithRgbaRedAsRgb565()
         {
