@@ -165,9 +165,9 @@ namespace CommonUserControl
         /// </summary>
         public static List<LanguageTable> myLanguageList = new List<LanguageTable>();
         /// <summary>
-        /// 界面文字列表
+        /// 界面文字列表, null until LoadControlLanguageFromDatabase has run
         /// </summary>
-        public static List<LoadControlsText.FormDisplayTextList> WholeTextsList = new List<LoadControlsText.FormDisplayTextList>();
+        public static List<LoadControlsText.FormDisplayTextList> WholeTextsList = null;
         #endregion
 
         /// <summary>
