@@ -17,7 +17,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static DeviceCommon.CloundStruct;
+using CloundStruct;
 using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon

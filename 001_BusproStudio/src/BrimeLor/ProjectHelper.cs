@@ -595,9 +595,9 @@ namespace Buspro_Studio
                     fs.Read(array, 0, array.Length);//读取其内容
                     string strText = Encoding.UTF8.GetString(array);  //转成字符串 //解密文件
                     strText = DesEncrypt.Decrypt(array, strText);
-                    BusproConst.myFireWareList = JsonConvert.DeserializeObject<ObservableCollection<DeviceCommon.CloundStruct.FireWareInfo>>(strText);
+                    BusproConst.myFireWareList = JsonConvert.DeserializeObject<ObservableCollection<CloundStruct.FireWareInfo>>(strText);
                     if (BusproConst.myFireWareList == null)
-                        BusproConst.myFireWareList = new ObservableCollection<DeviceCommon.CloundStruct.FireWareInfo>();
+                        BusproConst.myFireWareList = new ObservableCollection<CloundStruct.FireWareInfo>();
 
                     fs.Close();
                 }

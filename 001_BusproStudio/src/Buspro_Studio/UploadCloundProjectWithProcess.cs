@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Collections.ObjectModel;
 using CommonUserControl;
 using System.IO;
-using DeviceCommon.CloundStruct;
+using CloundStruct;
 using Newtonsoft.Json;
 
 namespace Buspro_Studio

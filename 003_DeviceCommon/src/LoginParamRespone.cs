@@ -1,0 +1,16 @@
+/*
+ * Data part of the sign-in reply. headerPrefix followed by accessToken is the Authorization
+ * header of every later request of the account.
+ */
+using System;
+
+namespace DeviceCommon
+{
+    [Serializable]
+    public class LoginParamRespone
+    {
+        public string headerPrefix { get; set; }
+
+        public string accessToken { get; set; }
+    }
+}
