@@ -89,7 +89,8 @@ namespace CloudServer
                 else
                 {
                     string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    JObject request = body.Trim() == "" ? new JObject() : JObject.Parse(body);
+                    bool isJson = (context.Request.ContentType ?? "").Contains("json") && body.Trim() != "";
+                    JObject request = isJson ? JObject.Parse(body) : new JObject();
                     if (path.EndsWith("/user/oauth/getAccountRegion")) reply = Region(request);
                     else if (path.EndsWith("/user/oauth/login")) reply = Login(request);
                     else if (!Authorised(context)) reply = NotSignedIn();
