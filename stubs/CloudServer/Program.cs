@@ -190,6 +190,14 @@ namespace CloudServer
 
                 // houses of a project; a house is also the home of the home calls
                 case "/basis-footstone/mgmt/community/houseExtend/createOneHouse":
+                    // the list calls name the numbers buildNum, unitNum and floorNum, the home
+                    // calls name the house a home
+                    request["buildNum"] = request["buildNo"];
+                    request["unitNum"] = request["unitNo"];
+                    request["floorNum"] = request["floorNo"];
+                    request["homeName"] = request["houseName"];
+                    JObject community = store.Find("communities", request, "communityCode").FirstOrDefault();
+                    if (community != null) request["communityId"] = community["communityId"];
                     long houseId = store.Add("houses", request, "houseId", "homeId", "id");
                     return Reply(0, houseId.ToString(), houseId);
                 case "/smart-footstone/mgmt/community/houseExtend/getHousePage":
