@@ -197,7 +197,7 @@ namespace CloudServer
                     request["floorNum"] = request["floorNo"];
                     request["homeName"] = request["houseName"];
                     JObject community = store.Find("communities", request, "communityCode").FirstOrDefault();
-                    if (community != null) request["communityId"] = community["communityId"];
+                    if (community != null && !string.IsNullOrEmpty((string)request["communityCode"])) request["communityId"] = community["communityId"];
                     long houseId = store.Add("houses", request, "houseId", "homeId", "id");
                     return Reply(0, houseId.ToString(), houseId);
                 case "/smart-footstone/mgmt/community/houseExtend/getHousePage":
