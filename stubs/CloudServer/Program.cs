@@ -10,9 +10,9 @@
  * Projects (communities), houses, gateway bindings, the rooms, devices, scenes and the like sent
  * for a house, and uploaded files are stored in the data folder and the list, find and download
  * calls answer from what is stored, in the reply shape {code, message, data} the callers parse.
- * The software catalogue ({"apps":[...],"versions":[...]}) and the firmware catalogue (a list;
- * an entry's fileName is served from the catalogue's folder under /firmware/) are read from the
- * files it is started with. A path no job reaches answers with code 404.
+ * The software catalogue ({"apps":[...],"versions":[...]}) and the firmware catalogue
+ * ({"firmware":[...],"versions":[...]}; an entry's fileName is served from the catalogue's folder
+ * under /firmware/) are read from the files it is started with. A path no job reaches answers with code 404.
  */
 using System;
 using System.Collections.Generic;
@@ -29,7 +29,7 @@ namespace CloudServer
     {
         string account = "", password = "", baseUrl, dataFolder, firmwareFolder;
         JObject software = new JObject();
-        JArray firmware = new JArray();
+        JObject firmware = new JObject();
         CloudStore store;
         readonly HashSet<string> tokens = new HashSet<string>();
 
@@ -52,15 +52,17 @@ namespace CloudServer
                     case "--data": dataFolder = args[i + 1]; break;
                     case "--software": software = JObject.Parse(File.ReadAllText(args[i + 1])); break;
                     case "--firmware":
-                        firmware = JArray.Parse(File.ReadAllText(args[i + 1]));
+                        firmware = JObject.Parse(File.ReadAllText(args[i + 1]));
                         firmwareFolder = Path.GetDirectoryName(Path.GetFullPath(args[i + 1]));
                         break;
                 }
             }
             baseUrl = "http://127.0.0.1:" + port;
             store = new CloudStore(dataFolder);
-            foreach (JObject entry in firmware.OfType<JObject>())
+            foreach (JObject entry in (firmware["firmware"] ?? new JArray()).OfType<JObject>())
                 if (entry["fileName"] != null && entry["url"] == null) entry["url"] = baseUrl + "/firmware/" + Uri.EscapeDataString((string)entry["fileName"]);
+            foreach (JObject entry in (firmware["versions"] ?? new JArray()).OfType<JObject>())
+                if (entry["fileName"] != null && entry["encryptionFileUrl"] == null) entry["encryptionFileUrl"] = baseUrl + "/firmware/" + Uri.EscapeDataString((string)entry["fileName"]);
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(baseUrl + "/");
@@ -234,9 +236,17 @@ namespace CloudServer
                     JObject latest = Matching(software["versions"], request, "appCode").OrderByDescending(v => VersionOf(v)).FirstOrDefault();
                     return Ok(latest ?? new JObject());
                 case "/smart-footstone/firmware/getFirmwareFileByProcotype":
-                    return Ok(new JArray(Matching(firmware, request, "protocolType")));
+                    return Ok(new JArray(Matching(firmware["firmware"], request, "protocolType")));
                 case "/smart-footstone/firmware/list":
-                    return Ok(Page(Matching(firmware, request, "deviceModel"), request));
+                    return Ok(Page(Matching(firmware["firmware"], request), request));
+                case "/iot-cloud/program/community/firmware/authority/info":
+                    return Ok(new JArray(Matching(firmware["firmware"], request, "hardwareCpu", "hardwareModel")));
+                case "/smart-footstone/firmware/getFirmwareByTypeAndCPU":
+                    return Ok(new JArray(Matching(firmware["firmware"], request, "hardwareCpu", "hardwareModel", "firmwareVersionType", "protocolType")));
+                case "/smart-footstone/firmware/firmwareVersion/list":
+                    return Ok(Page(Matching(firmware["versions"], request, "firmwareId"), request));
+                case "/smart-footstone/firmware/firmwareVersion/getSpecialFirmwareHighVersionList":
+                    return Ok(Page(Matching(firmware["versions"], request), request));
             }
 
             // what a house holds (rooms, devices, functions, scenes, logic, security, group
@@ -277,11 +287,18 @@ namespace CloudServer
             return count > 0 ? Ok(null) : Reply(404, "not found", null);
         }
 
-        static List<JObject> Matching(JToken entries, JObject request, string key)
+        /// <summary>
+        /// Catalogue entries whose value of each key equals the request's, ignoring case; a key
+        /// the request leaves out or sends empty does not filter.
+        /// </summary>
+        static List<JObject> Matching(JToken entries, JObject request, params string[] keys)
         {
             List<JObject> list = (entries as JArray ?? new JArray()).OfType<JObject>().ToList();
-            string wanted = (string)request[key];
-            if (!string.IsNullOrEmpty(wanted) && wanted != "0") list = list.Where(e => string.Equals((string)e[key], wanted, StringComparison.OrdinalIgnoreCase)).ToList();
+            foreach (string key in keys)
+            {
+                string wanted = (string)request[key];
+                if (!string.IsNullOrEmpty(wanted) && wanted != "0") list = list.Where(e => string.Equals((string)e[key], wanted, StringComparison.OrdinalIgnoreCase)).ToList();
+            }
             return list;
         }
 
