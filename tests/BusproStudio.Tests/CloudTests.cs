@@ -3,7 +3,7 @@ using Xunit;
 
 namespace BusproStudio.Tests
 {
-    public class CloudTests
+    public partial class CloudTests
     {
         [Fact]
         public void SignCoversTheSortedFieldsButNotSignItselfNorNullsAndEndsWithTheSecret()

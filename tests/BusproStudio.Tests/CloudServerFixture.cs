@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using DeviceCommon;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// Runs the cloud server stand-in on a free port of 127.0.0.1 with one account and a software
+    /// catalogue, and points the program's cloud settings at it.
+    /// </summary>
+    public class CloudServerFixture
+    {
+        public const string Account = "13800000001";
+        public const string Password = "pw-13800000001";
+        public readonly string Url;
+
+        public CloudServerFixture()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port;
+
+            string folder = Path.Combine(Path.GetTempPath(), "CloudServer" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string software = Path.Combine(folder, "apps.json");
+            File.WriteAllText(software, "{\"apps\":[{\"appId\":1,\"appCode\":\"studio\",\"appName\":\"RENVETO Studio\"}]," +
+                "\"versions\":[{\"appCode\":\"studio\",\"version\":\"9.2.0\",\"isEnforce\":false},{\"appCode\":\"studio\",\"version\":\"9.10.0\",\"isEnforce\":true}]}");
+            string[] args = { "--account", Account, "--password", Password, "--port", port.ToString(), "--data", Path.Combine(folder, "data"), "--software", software };
+            Thread server = new Thread(() => CloudServer.Program.Main(args));
+            server.IsBackground = true;
+            server.Start();
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (TcpClient client = new TcpClient("127.0.0.1", port)) break;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            PointAt(Url);
+        }
+
+        public static void PointAt(string url)
+        {
+            CommonHttpHlper.strCentreServerURL = url;
+            CommonHttpHlper.ChinaRegionServerURL = url;
+            CommonHttpHlper.sTestRegionServerURL = url;
+        }
+    }
+}
