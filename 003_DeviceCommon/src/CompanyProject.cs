@@ -21,7 +21,6 @@ using System.Windows;
 using DeviceCommon.FTP;
 using MaterialNotePad;
 using CommonUserControl;
-using FormLoading;
 using System.ComponentModel;
 
 namespace DeviceCommon

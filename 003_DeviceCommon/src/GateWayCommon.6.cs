@@ -4,7 +4,6 @@ using myDeviceBasic;
 using myDeviceBasic.FunctionThingStuff;
 using Newtonsoft.Json;
 using OnPro;
-using SharedForm;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

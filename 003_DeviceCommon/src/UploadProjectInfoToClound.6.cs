@@ -10,7 +10,6 @@
  * steps: a list call yields user ids, and a second call fetches the full objects for those ids.
  */
 using CommonUserControl;
-using CommonWindow;
 using COMMUNICATION.Communication;
 using DeviceCommon;
 using myBUSPRO;
@@ -46,7 +45,6 @@ using Shared.Widgets.Bases;
 using Shared.Widgets.Models;
 using Shared.Widgets.Utils;
 using SmartDeviceProject;
-using Splash_Form;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -11,7 +11,6 @@ using CommonUserControl;
 using DeviceCommon;
 using myCustonForm;
 using SplashForm;
-using ShadowForm;
 using Buspro_Studio.LinkGateWay;
 
 using Action = Buspro_Studio.EditDevice.Action;

@@ -1,6 +1,5 @@
 using CommonUserControl;
 using DeviceCommon;
-using Microsoft.Win32.Hooks;
 using Newtonsoft.Json.Linq;
 using SplashForm;
 using System;

@@ -9,7 +9,7 @@ using DeviceCommon;
 using Newtonsoft.Json;
 using System.Drawing;
 using CommonUserControl;
-using CommonUserControl.ControlCommonCscont;
+using static CommonUserControl.ControlCommonCscont;
 
 namespace Buspro_Studio
 {

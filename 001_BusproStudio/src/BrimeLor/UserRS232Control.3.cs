@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
-using CommonUserControl.ControlCommonCscont;
+using static CommonUserControl.ControlCommonCscont;
 using CommonUserControl;
 using myCustonForm;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using CommonUserControl;
-using CommonUserControl.LoadControlsText;
 
 namespace Buspro_Studio
 {

@@ -16,10 +16,8 @@ using Microsoft.Win32;
 using System.Management;
 using System.Net.Http;
 using System.Security.Cryptography;
-using Microsoft.Win32.Hooks;
 using static Buspro_Studio.BusproControl.UserMainControl;
 using System.Resources;
-using PersonalUserControl;
 using Buspro_Studio.ExportToQA;
 using System.Net.Sockets;
 

@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Resources;
 using DeviceCommon;
 using System.Net.Sockets;
-using ShadowForm;
 using System.Security.Permissions;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;

@@ -5,7 +5,6 @@ using DeviceCommon.DB.Models;
 using DeviceCommon.DB.Repositories;
 using DeviceCommon.DB.ViewModels;
 using DeviceCommon.SimulateDevices;
-using Microsoft.Win32.Hooks;
 using myCustonForm;
 using Newtonsoft.Json;
 using Renci.SshNet;

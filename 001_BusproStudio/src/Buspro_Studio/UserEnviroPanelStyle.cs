@@ -17,7 +17,6 @@ using System.Windows.Forms;
 using DeviceCommon;
 using CommonUserControl;
 using SplashForm;
-using ShadowForm;
 using myCustonForm;
 
 namespace Buspro_Studio

@@ -9,7 +9,7 @@
  * refresh MainGrid when they close.
  */
 using CommonUserControl;
-using CommonUserControl.ControlCommonCscont;
+using static CommonUserControl.ControlCommonCscont;
 using DeviceCommon;
 using LinkGateWay;
 using NeoTabControlLibrary;

@@ -7,7 +7,6 @@ using System.Timers;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
-using Dr.Common.CommonUserControl.myCusUserControl;
 using RENVETOWifiLink;
 using HslCommunication.Profinet.Keyence;
 using Middleware;

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
-using CommonUserControl.BusproSystem;
-using CommonUserControl.BusproSystem.CommonClass;
 
 namespace Buspro_Studio
 {

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Security.Principal;
 using System.Windows.Forms;
-using static myCustonForm.EndForm;
 using System.Net.NetworkInformation;
 using System.Management;
 namespace Buspro_Studio

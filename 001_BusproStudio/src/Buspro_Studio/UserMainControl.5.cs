@@ -1,7 +1,5 @@
 using CommonUserControl;
-using CommonUserControl.CustomPrintForm;
 using DeviceCommon;
-using Shadow;
 using System;
 using System.Collections.Generic;
 using System.Data;

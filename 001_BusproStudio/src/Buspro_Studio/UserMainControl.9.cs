@@ -4,7 +4,6 @@ using GizwitsDevice;
 using RENVETO_Buspro_Setup_Tool_3.Class;
 using MingYanDevice;
 using myCustonForm;
-using myCustonForm.Calendar;
 using Newtonsoft.Json;
 using OfflineRENVETOHotelSetupTool.Model.ModelView;
 using OfflineRENVETOHotelSetupTool.Controller;
@@ -27,7 +26,6 @@ using System.Timers;
 using System.Windows.Forms;
 using Timer = System.Threading.Timer;
 using System.Management;
-using ShadowForm;
 using System.Drawing.Imaging;
 using OfflineRENVETOHotelSetupTool.Utility;
 

@@ -9,7 +9,6 @@ using HDL_Buspro_Setup_Tool;
 using HDL_Buspro_Setup_Tool.UI.Design;
 using LinkGateWay;
 using myCustonForm;
-using ShadowForm;
 using SplashForm;
 using Squish;
 using static DeviceCommon.CommonEnum;

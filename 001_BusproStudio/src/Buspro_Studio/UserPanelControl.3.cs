@@ -4,7 +4,6 @@ using DeviceManager;
 using RENVETO_Buspro_Setup_Tool.bll;
 using RENVETO_Buspro_Setup_Tool.DLP_Class;
 using RENVETO_Buspro_Setup_Tool.DLPScene6Group;
-using myCustomControl;
 using SoundPlayer;
 using System;
 using System.ComponentModel;

@@ -10,7 +10,6 @@ using BusproSetupTool;
 using RENVETO_Buspro_Setup_Tool_V2.ListViewItemNS;
 using LinkGateWayClass;
 using LogServiceSdk;
-using NeoControl;
 using System.Windows.Forms;
 
 namespace Buspro_Studio
