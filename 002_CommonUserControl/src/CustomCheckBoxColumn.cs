@@ -2,7 +2,6 @@
  * A check-box column whose cells are CustomCheckBoxCell, so the grid draws the program's own
  * check images and toggles the bool value on click.
  */
-using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -15,21 +14,6 @@ namespace CommonUserControl
         {
             this.CellTemplate = new CustomCheckBoxCell();
             this.SortMode = DataGridViewColumnSortMode.NotSortable;
-        }
-
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public override DataGridViewCell CellTemplate
-        {
-            get { return base.CellTemplate; }
-            set
-            {
-                if (value != null && !(value is CustomCheckBoxCell))
-                {
-                    throw new InvalidCastException("CellTemplate must be a CustomCheckBoxCell");
-                }
-                base.CellTemplate = value;
-            }
         }
     }
 }

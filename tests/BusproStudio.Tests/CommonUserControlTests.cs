@@ -227,5 +227,20 @@ namespace BusproStudio.Tests
                 Assert.True(dialog.Background.IsDisposed || !dialog.Background.Visible);
             }
         }
+
+        [Fact]
+        public void CheckBoxListRowsHoldACheckCellWhoseChangeTheListReports()
+        {
+            using (MyCustomCheckBoxeList list = new MyCustomCheckBoxeList())
+            {
+                int changedRow = -1;
+                list.CellValueChanged += (s, e) => changedRow = e.RowIndex;
+                list.Rows.Add(false, "Living room", "", "");
+                Assert.IsType<CustomCheckBoxCell>(list[list.clCheckIndex, 0]);
+                list[list.clCheckIndex, 0].Value = true;
+                Assert.Equal(0, changedRow);
+                Assert.Equal(true, list[list.clCheckIndex, 0].Value);
+            }
+        }
     }
 }
