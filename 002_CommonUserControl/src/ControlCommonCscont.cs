@@ -185,14 +185,14 @@ namespace CommonUserControl
         public static Color BorderColor = Color.FromArgb(187, 187, 187);
         public static Color SelectedColorBlue = Color.FromArgb(35, 158, 255);
         public static Color SelectedColorGray = Color.FromArgb(221, 221, 221);
-        public static Color ProjectSelectedColor = Color.FromArgb(229, 243, 255);
+        public static Color ProjectSelectedColor = Color.FromArgb(223, 235, 255);
         public static Color MouseEnterColor = Color.FromArgb(235, 235, 235);
-        public static Color MouseEnterLightBlueColor = Color.FromArgb(229, 243, 255);
+        public static Color MouseEnterLightBlueColor = Color.FromArgb(223, 235, 255);
         public static Color DisableColor = Color.FromArgb(240, 240, 240);
         public static Color DisableForceColor = Color.FromArgb(153, 153, 153);
         public static Color ForceColor = Color.FromArgb(102, 102, 102);
         public static Color TextEmptyHint = Color.FromArgb(187, 187, 187);
-        public static Color TextReadColor = Color.Red;
+        public static Color TextReadColor = Color.FromArgb(255, 107, 107);
         public static Color CloseReadColor = Color.FromArgb(232, 17, 35);
         public static Color FrameReadColor = Color.Red;
         public static Color TextGreenColor = Color.Green;
