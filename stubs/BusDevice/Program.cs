@@ -1,0 +1,298 @@
+/*
+ * Stand-in for devices on the UDP bus (not a device, and not a copy of any device's firmware).
+ * It listens on 127.0.0.1 only and plays the devices given on its command line, so that the
+ * program's search, read and write jobs have something to talk to on this machine:
+ *   - search 0x000E -> 0x000F (remark), 0xF003 -> 0xF004 (MAC), 0xE548 -> 0xE549 (remark), one
+ *     reply per device, with the device type, subnet id and device id it was started with;
+ *   - every other request addressed to one of its devices -> the reply opcode (request + 1).
+ *     Every request is kept as "last written" under its opcode. The reply payload is the last
+ *     payload written with the paired write opcode (the read opcode + 2, or as given by --pair)
+ *     that starts with the request's payload, else the request's own payload; either way padded
+ *     with zeros to --reply-length bytes. So a write then a read round-trips, and a read before
+ *     any write gets its key bytes and zeros.
+ * It computes nothing device-specific beyond that.
+ *
+ * Usage:
+ *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
+ *             --device SUBNET:DEVICE:TYPE:REMARK ...
+ * Numbers are decimal, or hex with 0x; the remark is at most 20 characters. Stop it with Ctrl+C
+ * or by closing its standard input.
+ */
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace BusDevice
+{
+    public class Program
+    {
+        /// <summary>
+        /// Bytes 4..15 of every bus frame.
+        /// </summary>
+        static readonly byte[] FrameMark = Encoding.ASCII.GetBytes("BUSPRO-FRAME");
+
+        class Device
+        {
+            public byte SubnetID;
+            public byte DeviceID;
+            public int DeviceType;
+            public string Remark;
+            public byte[] MAC;
+        }
+
+        static readonly List<Device> Devices = new List<Device>();
+        static readonly Dictionary<int, int> WriteOpcodeOfRead = new Dictionary<int, int>();
+        // (subnet, device, opcode) -> payloads sent with that opcode, latest last
+        static readonly Dictionary<string, List<byte[]>> Written = new Dictionary<string, List<byte[]>>();
+        static int ReplyLength = 200;
+
+        public static int Main(string[] args)
+        {
+            IPAddress ip = IPAddress.Loopback;
+            List<int> ports = new List<int>();
+            for (int i = 0; i < args.Length; i++)
+            {
+                string value = i + 1 < args.Length ? args[i + 1] : "";
+                switch (args[i])
+                {
+                    case "--ip": ip = IPAddress.Parse(value); i++; break;
+                    case "--port": ports.Add(ParseNumber(value)); i++; break;
+                    case "--reply-length": ReplyLength = ParseNumber(value); i++; break;
+                    case "--pair":
+                        string[] pair = value.Split('=');
+                        WriteOpcodeOfRead[ParseNumber(pair[0])] = ParseNumber(pair[1]);
+                        i++;
+                        break;
+                    case "--device":
+                        string[] parts = value.Split(new[] { ':' }, 4);
+                        Device d = new Device();
+                        d.SubnetID = (byte)ParseNumber(parts[0]);
+                        d.DeviceID = (byte)ParseNumber(parts[1]);
+                        d.DeviceType = ParseNumber(parts[2]);
+                        d.Remark = parts.Length > 3 ? parts[3] : "";
+                        d.MAC = new byte[] { 0x42, 0x44, 0x00, 0x00, (byte)(d.DeviceType >> 8), (byte)d.DeviceType, d.SubnetID, d.DeviceID };
+                        Devices.Add(d);
+                        i++;
+                        break;
+                    default:
+                        Console.Error.WriteLine("unknown argument " + args[i]);
+                        return 2;
+                }
+            }
+            if (!IPAddress.IsLoopback(ip))
+            {
+                Console.Error.WriteLine("the stand-in listens on a loopback address only");
+                return 2;
+            }
+            if (ports.Count == 0) ports.Add(6000);
+
+            List<Socket> sockets = new List<Socket>();
+            foreach (int port in ports)
+            {
+                Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                s.Bind(new IPEndPoint(ip, port));
+                sockets.Add(s);
+                Thread t = new Thread(() => Serve(s));
+                t.IsBackground = true;
+                t.Start();
+            }
+            Console.WriteLine("BusDevice: " + Devices.Count + " device(s) on " + ip + " port(s) " + string.Join(",", ports));
+            Console.Out.Flush();
+            // Runs until standard input closes (or the process is stopped).
+            while (Console.In.ReadLine() != null) { }
+            foreach (Socket s in sockets) s.Close();
+            return 0;
+        }
+
+        static int ParseNumber(string s)
+        {
+            s = s.Trim();
+            if (s.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                return int.Parse(s.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+            return int.Parse(s, CultureInfo.InvariantCulture);
+        }
+
+        static void Serve(Socket socket)
+        {
+            byte[] data = new byte[65536];
+            while (true)
+            {
+                EndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                int count;
+                try
+                {
+                    count = socket.ReceiveFrom(data, ref from);
+                }
+                catch (ObjectDisposedException) { return; }
+                catch (SocketException) { continue; }
+                byte[] frame = new byte[count];
+                Array.Copy(data, frame, count);
+                byte[] payload;
+                if (!ReadFrame(frame, out payload)) continue;
+                lock (Devices)
+                {
+                    foreach (byte[] reply in Answer(frame, payload, ((IPEndPoint)socket.LocalEndPoint).Address))
+                    {
+                        try { socket.SendTo(reply, from); }
+                        catch (SocketException) { }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Checks mark, length and CRC, and takes the payload out.
+        /// </summary>
+        static bool ReadFrame(byte[] frame, out byte[] payload)
+        {
+            payload = null;
+            if (frame.Length < 27) return false;
+            for (int i = 0; i < FrameMark.Length; i++)
+                if (frame[4 + i] != FrameMark[i]) return false;
+            int start, length;
+            if (frame[16] == 0xFF)
+            {
+                if (frame.Length < 29) return false;
+                start = 27;
+                length = frame[25] * 256 + frame[26];
+            }
+            else
+            {
+                start = 25;
+                length = frame[16] - 11;
+            }
+            if (length < 0 || start + length + 2 != frame.Length) return false;
+            ushort crc = CRC(frame, 16, frame.Length - 18);
+            if (frame[frame.Length - 2] != (byte)(crc >> 8) || frame[frame.Length - 1] != (byte)crc) return false;
+            payload = new byte[length];
+            Array.Copy(frame, start, payload, 0, length);
+            return true;
+        }
+
+        static ushort CRC(byte[] data, int offset, int count)
+        {
+            ushort crc = 0;
+            for (int i = offset; i < offset + count; i++)
+            {
+                crc ^= (ushort)(data[i] << 8);
+                for (int bit = 0; bit < 8; bit++)
+                    crc = (crc & 0x8000) != 0 ? (ushort)((crc << 1) ^ 0x1021) : (ushort)(crc << 1);
+            }
+            return crc;
+        }
+
+        static byte[] Frame(Device from, int opcode, byte toSubnet, byte toDevice, byte[] payload, bool big, IPAddress ip)
+        {
+            big = big || payload.Length > 0xFE - 11;
+            int start = big ? 27 : 25;
+            byte[] frame = new byte[start + payload.Length + 2];
+            Array.Copy(ip.GetAddressBytes(), 0, frame, 0, 4);
+            Array.Copy(FrameMark, 0, frame, 4, FrameMark.Length);
+            frame[16] = big ? (byte)0xFF : (byte)(11 + payload.Length);
+            frame[17] = from.SubnetID;
+            frame[18] = from.DeviceID;
+            frame[19] = (byte)(from.DeviceType >> 8);
+            frame[20] = (byte)from.DeviceType;
+            frame[21] = (byte)(opcode >> 8);
+            frame[22] = (byte)opcode;
+            frame[23] = toSubnet;
+            frame[24] = toDevice;
+            if (big)
+            {
+                frame[25] = (byte)(payload.Length >> 8);
+                frame[26] = (byte)payload.Length;
+            }
+            Array.Copy(payload, 0, frame, start, payload.Length);
+            ushort crc = CRC(frame, 16, frame.Length - 18);
+            frame[frame.Length - 2] = (byte)(crc >> 8);
+            frame[frame.Length - 1] = (byte)crc;
+            return frame;
+        }
+
+        static byte[] RemarkBytes(Device d)
+        {
+            byte[] remark = new byte[20];
+            byte[] text = Encoding.UTF8.GetBytes(d.Remark ?? "");
+            Array.Copy(text, remark, Math.Min(20, text.Length));
+            return remark;
+        }
+
+        static IEnumerable<byte[]> Answer(byte[] frame, byte[] payload, IPAddress ip)
+        {
+            int opcode = frame[21] * 256 + frame[22];
+            byte fromSubnet = frame[17], fromDevice = frame[18];
+            byte toSubnet = frame[23], toDevice = frame[24];
+            bool big = frame[16] == 0xFF;
+            foreach (Device d in Devices)
+            {
+                bool all = toSubnet == 0xFF && toDevice == 0xFF;
+                if (!all && (d.SubnetID != toSubnet || d.DeviceID != toDevice)) continue;
+                switch (opcode)
+                {
+                    case 0x000E:
+                        yield return Frame(d, 0x000F, fromSubnet, fromDevice, RemarkBytes(d), false, ip);
+                        continue;
+                    case 0xF003:
+                        yield return Frame(d, 0xF004, fromSubnet, fromDevice, d.MAC, false, ip);
+                        continue;
+                    case 0xE548:
+                        byte[] reply = new byte[2 + 20 + ReplyLength];
+                        Array.Copy(payload, reply, Math.Min(2, payload.Length));
+                        Array.Copy(RemarkBytes(d), 0, reply, 2, 20);
+                        yield return Frame(d, 0xE549, fromSubnet, fromDevice, reply, false, ip);
+                        continue;
+                }
+                if (all) continue;
+                yield return Frame(d, (opcode + 1) & 0xFFFF, fromSubnet, fromDevice, ReplyPayload(d, opcode, payload), big, ip);
+            }
+        }
+
+        static string Key(Device d, int opcode)
+        {
+            return d.SubnetID + ":" + d.DeviceID + ":" + opcode;
+        }
+
+        /// <summary>
+        /// The last payload written for the item the request names (its payload as prefix), or
+        /// the request's own payload; zero-padded. The request itself is kept as written.
+        /// </summary>
+        static byte[] ReplyPayload(Device d, int opcode, byte[] request)
+        {
+            int writeOpcode;
+            if (!WriteOpcodeOfRead.TryGetValue(opcode, out writeOpcode)) writeOpcode = (opcode + 2) & 0xFFFF;
+            byte[] found = request;
+            List<byte[]> writes;
+            if (Written.TryGetValue(Key(d, writeOpcode), out writes))
+            {
+                for (int i = writes.Count - 1; i >= 0; i--)
+                {
+                    if (writes[i].Length > request.Length && StartsWith(writes[i], request))
+                    {
+                        found = writes[i];
+                        break;
+                    }
+                }
+            }
+            List<byte[]> mine;
+            if (!Written.TryGetValue(Key(d, opcode), out mine)) Written[Key(d, opcode)] = mine = new List<byte[]>();
+            mine.RemoveAll(p => p.Length == request.Length && StartsWith(p, request));
+            mine.Add(request);
+
+            byte[] reply = new byte[Math.Max(found.Length, ReplyLength)];
+            Array.Copy(found, reply, found.Length);
+            return reply;
+        }
+
+        static bool StartsWith(byte[] data, byte[] head)
+        {
+            if (data.Length < head.Length) return false;
+            for (int i = 0; i < head.Length; i++)
+                if (data[i] != head[i]) return false;
+            return true;
+        }
+    }
+}
