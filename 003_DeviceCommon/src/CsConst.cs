@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Security;
 using System.Net.Sockets;
+using CommonUserControl;
 
 namespace DeviceCommon
 {
@@ -15,18 +16,19 @@ namespace DeviceCommon
         #region 总线地址
         /// <summary>
         /// Where bus frames go: the bus gateway, or the broadcast address of the local network.
+        /// Starts from Default.ini [Bus] DestIP.
         /// </summary>
-        public static string myDestIP = "127.0.0.1";
+        public static string myDestIP = ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestIP", "127.0.0.1");
 
         /// <summary>
-        /// UDP port the bus devices listen on.
+        /// UDP port the bus devices listen on ([Bus] DestPort).
         /// </summary>
-        public static int myDesPort = 6000;
+        public static int myDesPort = Convert.ToInt32(ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestPort", "6000"));
 
         /// <summary>
-        /// UDP port this program receives bus frames on (0: any free port).
+        /// UDP port this program receives bus frames on ([Bus] LocalPort; 0: any free port).
         /// </summary>
-        public static int myLocalPort = 6000;
+        public static int myLocalPort = Convert.ToInt32(ControlCommonCscont.DefaultIni.IniReadValue("Bus", "LocalPort", "0"));
 
         /// <summary>
         /// The program's own subnet id on the bus (source of every frame it sends).
@@ -110,8 +112,8 @@ namespace DeviceCommon
 
         public static bool isRemoteTransByServer;
         public static bool isManulDisConnectMQTT;
-        public static string RemoteSwitchIP = "127.0.0.1";
-        public static int RemoteSwitchPort = 6000;
+        public static string RemoteSwitchIP = "";
+        public static int RemoteSwitchPort;
         public static byte RemoteSubMesh;
         public static byte RemoteDevMesh;
         #endregion
@@ -208,6 +210,7 @@ namespace DeviceCommon
         public static List<string> ModeChoose = new List<string>();
         public static List<string> FanSpeedChoose = new List<string>();
         public static List<string> FloorHeatingModeChoose = new List<string>();
+        public static List<PanelControlType> PanelControlTypeList = new List<PanelControlType>();
         #endregion
     }
 }

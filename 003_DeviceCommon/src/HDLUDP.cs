@@ -25,6 +25,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using CommonUserControl;
 
 namespace DeviceCommon
 {
@@ -320,7 +321,7 @@ namespace DeviceCommon
         /// <summary>
         /// Where a frame for strIP goes: the device's own address on the local bus, else the bus
         /// address in CsConst. A broadcast or multicast address never goes out as such: the bus
-        /// address in CsConst stands for all devices.
+        /// address of the settings (Default.ini [Bus] DestIP) stands for all devices.
         /// </summary>
         public static IPAddress TargetAddress(string strIP)
         {
@@ -329,6 +330,8 @@ namespace DeviceCommon
                 && !IsBroadcastOrMulticast(ip))
                 return ip;
             if (CsConst.myDestIP != null && IPAddress.TryParse(CsConst.myDestIP.Trim(), out ip) && !IsBroadcastOrMulticast(ip))
+                return ip;
+            if (IPAddress.TryParse(ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestIP", "127.0.0.1"), out ip) && !IsBroadcastOrMulticast(ip))
                 return ip;
             return IPAddress.Loopback;
         }
