@@ -22,7 +22,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using CommonUserControl;
@@ -309,9 +311,10 @@ namespace DeviceCommon
 
         private static bool SendFrame(byte[] buf, int Command, byte SubnetID, byte DeviceID, bool isBigPacket, string strIP, bool isHotel, CsConst.SSLConnectObj ssl)
         {
-            if (ssl == null && CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SslConnect
-                && CsConst.CurrentSSLConnectObjs != null && CsConst.CurrentSSLConnectObjs.sslStream != null)
-                ssl = CsConst.CurrentSSLConnectObjs;
+            CsConst.SSLConnectObj open = CsConst.CurrentSSLConnectObjs;
+            if (ssl == null && open != null && open.sslStream != null && !open.isCloseConnect
+                && open.client != null && open.client.Connected)
+                ssl = open;
             IPAddress target = TargetAddress(strIP);
             byte[] frame = BuildFrame(buf, Command, SubnetID, DeviceID, isBigPacket, LocalAddressFor(strIP));
             if (ssl != null && ssl.sslStream != null) return WriteToSSL(ssl, frame);
@@ -427,6 +430,137 @@ namespace DeviceCommon
                     mySocket = null;
                 }
             }
+        }
+        #endregion
+
+        #region 网关
+        /// <summary>
+        /// A gateway message as the gateways read it: "Topic:" + topic, "Length:" + length of the
+        /// content in bytes, an empty line, then the content (AES-encrypted with strKey when
+        /// isEncrypt is set).
+        /// </summary>
+        public static byte[] CreatFinalSendContent(string strTopic, string strContext, bool isEncrypt, string strKey)
+        {
+            byte[] content = Encoding.UTF8.GetBytes(strContext ?? "");
+            if (isEncrypt && !string.IsNullOrEmpty(strKey)) content = AesEncryptByte(content, strKey);
+            byte[] head = Encoding.UTF8.GetBytes("Topic:" + strTopic + "\r\nLength:" + content.Length + "\r\n\r\n");
+            byte[] message = new byte[head.Length + content.Length];
+            head.CopyTo(message, 0);
+            content.CopyTo(message, head.Length);
+            return message;
+        }
+
+        /// <summary>
+        /// Sends a gateway message made by CreatFinalSendContent to the gateways' port: through
+        /// the open SSL connection when isSSLSend is set and one is open, else over UDP.
+        /// </summary>
+        public static void SendBufToRemote(byte[] buf, string strIP, int Port, bool isSSLSend, bool isUDPSend, string strTopic)
+        {
+            CsConst.SSLConnectObj ssl = CsConst.CurrentSSLConnectObjs;
+            if (isSSLSend && ssl != null && ssl.sslStream != null)
+                WriteToSSL(ssl, buf);
+            else if (isUDPSend)
+                SendBytes(buf, TargetAddress(strIP), Port);
+        }
+
+        /// <summary>
+        /// Sends a ready-made request of the mini gateways to the bus port.
+        /// </summary>
+        public static void SendBufToHWminiGateway(byte[] buf, string strIP)
+        {
+            SendBytes(buf, TargetAddress(strIP), CsConst.myDesPort);
+        }
+
+        /// <summary>
+        /// AES key from the home's secret: its UTF-8 bytes, zero-padded or cut to 16, 24 or 32
+        /// bytes.
+        /// </summary>
+        private static byte[] AesKey(string strKey)
+        {
+            byte[] text = Encoding.UTF8.GetBytes(strKey);
+            int size = text.Length <= 16 ? 16 : text.Length <= 24 ? 24 : 32;
+            byte[] key = new byte[size];
+            Array.Copy(text, key, Math.Min(size, text.Length));
+            return key;
+        }
+
+        private static Aes CreateAes(string strKey)
+        {
+            Aes aes = Aes.Create();
+            aes.Key = AesKey(strKey);
+            aes.Mode = CipherMode.ECB;
+            aes.Padding = PaddingMode.PKCS7;
+            return aes;
+        }
+
+        public static byte[] AesEncryptByte(byte[] data, string strKey)
+        {
+            using (Aes aes = CreateAes(strKey))
+            using (ICryptoTransform t = aes.CreateEncryptor())
+                return t.TransformFinalBlock(data, 0, data.Length);
+        }
+
+        /// <summary>
+        /// Decrypts a gateway message's content; null when it does not decrypt with this key.
+        /// </summary>
+        public static byte[] AesDecryptByte(byte[] data, string strKey)
+        {
+            if (data == null || strKey == null) return null;
+            try
+            {
+                using (Aes aes = CreateAes(strKey))
+                using (ICryptoTransform t = aes.CreateDecryptor())
+                    return t.TransformFinalBlock(data, 0, data.Length);
+            }
+            catch (CryptographicException)
+            {
+                return null;
+            }
+        }
+        #endregion
+
+        #region SSL
+        /// <summary>
+        /// Port of the gateways' messages, also taken for their TLS connection.
+        /// </summary>
+        public const int GatewayPort = 8585;
+
+        /// <summary>
+        /// Opens, in the background, a TLS connection to the gateway at strIP into
+        /// CsConst.CurrentSSLConnectObjs (the caller waits for client.Connected); bus frames then
+        /// go through it and the frames it brings go to UDPReceive. The gateways' certificates
+        /// are their own, so no certificate authority is asked.
+        /// </summary>
+        public static void ConnectToTCPSSLForGloable(string strIP)
+        {
+            CsConst.SSLConnectObj ssl = CsConst.CurrentSSLConnectObjs;
+            Thread t = new Thread(() =>
+            {
+                try
+                {
+                    TcpClient client = new TcpClient();
+                    client.Connect(strIP, GatewayPort);
+                    SslStream stream = new SslStream(client.GetStream(), false, (sender, certificate, chain, errors) => true);
+                    stream.AuthenticateAsClient(strIP);
+                    ssl.isCloseConnect = false;
+                    ssl.strCurrentSSLGatewayIpAddress = strIP;
+                    ssl.sslStream = stream;
+                    ssl.client = client;
+                    byte[] data = new byte[65536];
+                    while (!ssl.isCloseConnect)
+                    {
+                        int count = stream.Read(data, 0, data.Length);
+                        if (count <= 0) break;
+                        UDPReceive.Dispatch(data, count, strIP, GatewayPort.ToString());
+                    }
+                }
+                catch (Exception e)
+                {
+                    System.Diagnostics.Debug.WriteLine(e.ToString());
+                }
+            });
+            t.IsBackground = true;
+            t.Start();
         }
         #endregion
 

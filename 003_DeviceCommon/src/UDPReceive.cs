@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace DeviceCommon
@@ -92,13 +93,36 @@ namespace DeviceCommon
                 byte[] rest = new byte[count - offset];
                 Array.Copy(data, offset, rest, 0, rest.Length);
                 int length = HDLUDP.FrameLength(rest, rest.Length);
-                if (length == 0) return;
+                if (length == 0)
+                {
+                    if (offset == 0) DispatchGatewayMessage(rest, strIP, strPort);
+                    return;
+                }
                 byte[] frame = new byte[length];
                 Array.Copy(rest, 0, frame, 0, length);
                 offset += length;
                 if (!HDLUDP.CheckFrame(frame)) continue;
                 HandleFrame(frame, strIP, strPort);
             }
+        }
+
+        /// <summary>
+        /// A gateway's answer to the gateway search ("Topic:" message, see
+        /// HDLUDP.CreatFinalSendContent) goes to SearchQueue with its text.
+        /// </summary>
+        private static void DispatchGatewayMessage(byte[] data, string strIP, string strPort)
+        {
+            string text = Encoding.UTF8.GetString(data);
+            if (!text.StartsWith("Topic:/")) return;
+            int end = text.IndexOf("\r\n\r\n");
+            if (end < 0) return;
+            string[] head = text.Substring(0, end).Split(new[] { "\r\n" }, StringSplitOptions.None);
+            if (!head[0].Contains("custom/gateway/search_reply")) return;
+            AppSession session = new AppSession();
+            session.strContext = text.Substring(end + 4);
+            session.IPAddress = strIP;
+            session.Port = strPort;
+            lock (SearchQueue) SearchQueue.Enqueue(session);
         }
 
         private static void HandleFrame(byte[] frame, string strIP, string strPort)

@@ -192,5 +192,35 @@ namespace BusproStudio.Tests
                 CsConst.isCheckCRCWhenReceive = true;
             }
         }
+            [Fact]
+        public void GatewaySearchReplyReachesTheSearchQueueWithItsText()
+        {
+            UDPReceive.SearchQueue.Clear();
+            int programPort = ((IPEndPoint)HDLUDP.OpenSocket().LocalEndPoint).Port;
+            string json = "{\"objects\":{\"device_mac\":\"AABBCCDDEEFF0011\"}}";
+            byte[] message = HDLUDP.CreatFinalSendContent("/user/all/custom/gateway/search_reply", json, false, "");
+            using (Socket gateway = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                gateway.SendTo(message, new IPEndPoint(IPAddress.Loopback, programPort));
+            Thread.Sleep(300);
+
+            AppSession reply = UDPReceive.SearchQueue.ToArray().Single();
+            Assert.Null(reply.BytesData);
+            Assert.Equal(json, reply.strContext);
+            Assert.Equal("127.0.0.1", reply.IPAddress);
+        }
+
+        [Fact]
+        public void EncryptedGatewayContentDecryptsOnlyWithItsKey()
+        {
+            byte[] message = HDLUDP.CreatFinalSendContent("/user/1/custom/x", "{\"id\":\"7\"}", true, "home-secret");
+            string text = Encoding.UTF8.GetString(message);
+            int start = text.IndexOf("\r\n\r\n") + 4;
+            int length = int.Parse(text.Split(new[] { "\r\n" }, StringSplitOptions.None)[1].Replace("Length:", ""));
+            byte[] content = message.Skip(start).ToArray();
+            Assert.Equal(length, content.Length);
+
+            Assert.Equal("{\"id\":\"7\"}", Encoding.UTF8.GetString(HDLUDP.AesDecryptByte(content, "home-secret")));
+            Assert.Null(HDLUDP.AesDecryptByte(content, "other-secret"));
+        }
     }
 }
