@@ -211,6 +211,42 @@ namespace DeviceCommon
         public static List<string> FanSpeedChoose = new List<string>();
         public static List<string> FloorHeatingModeChoose = new List<string>();
         public static List<PanelControlType> PanelControlTypeList = new List<PanelControlType>();
+
+        /// <summary>
+        /// Day names by the week day number of the logic tables (0 = Sunday).
+        /// </summary>
+        public static List<string> Weekdays = new List<string>(Enum.GetNames(typeof(DayOfWeek)));
+
+        /// <summary>
+        /// Prefixes of the BACnet object blocks AI, AO, AV, BI, BO, BV, MI, MO, MV, then the one for
+        /// an address outside them.
+        /// </summary>
+        public static string[] BackNetIDString = new string[] { "AI", "AO", "AV", "BI", "BO", "BV", "MI", "MO", "MV", "--" };
+
+        /// <summary>
+        /// The panel's target types, in the order of the bits a panel reports them by. Not known
+        /// to the program itself; empty until loaded.
+        /// </summary>
+        public static byte[] ArayACPanelControlTargetType = new byte[0];
+        public static byte[] ArayFHPanelControlTargetType = new byte[0];
+        public static byte[] ArayMusicControlTargetType = new byte[0];
+        #endregion
+
+        #region 设备类型与账户
+        /// <summary>
+        /// Device types on the wireless bus: their requests get the longer timeout.
+        /// </summary>
+        public static List<int> minAllWirelessDeviceType = new List<int>();
+        public static List<int> OnlyCanBeSearchedForJalritroDeviceTypeList = new List<int>();
+        public static List<int> AddAnalogValueFunctionDeviceType = new List<int>();
+        public static List<int> AlteVoVirtualDeviceType = new List<int>();
+
+        /// <summary>
+        /// Accounts allowed the MAC editor, logic upload and writing data to file; none by default.
+        /// </summary>
+        public static List<string> MACEditorList = new List<string>();
+        public static List<string> LogicUploadList = new List<string>();
+        public static List<string> AllowWirteDatatInFileAccount = new List<string>();
         #endregion
     }
 }
