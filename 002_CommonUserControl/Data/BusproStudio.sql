@@ -10,6 +10,9 @@ CREATE TABLE DryMode (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE defRS232ToBUSModeMusic (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE defLogicAutoCity (ID INTEGER PRIMARY KEY AUTOINCREMENT, City TEXT, Country TEXT, Latitude TEXT, Longitude TEXT, Timezone TEXT, ChnCity TEXT, ChnCountry TEXT);
 CREATE TABLE tmpAirControlTypeForPanelControl (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT, IndexValue INTEGER);
+-- The device-type catalogue for adding devices offline (OffLineDeviceType); the program's sources
+-- hold no catalogue entries, so it ships empty.
+CREATE TABLE defOffLineDeviceType (DeviceType INTEGER PRIMARY KEY, FunctionType INTEGER, OrderIndex INTEGER);
 CREATE TABLE houseTable (houseGuid TEXT PRIMARY KEY, projectGuid TEXT, buildNo TEXT, unitNo TEXT, floorNo TEXT, houseNo TEXT, userId TEXT, isLoadedFromLocal BOOLEAN DEFAULT 0);
 -- The fourth column holds the device's JSON (compressed or plain).
 CREATE TABLE deviceTable (deviceGuid TEXT PRIMARY KEY, projectGuid TEXT, houseGuid TEXT, deviceBasicJson TEXT);

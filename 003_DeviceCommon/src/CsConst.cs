@@ -10,7 +10,7 @@ using System.Net.Sockets;
 
 namespace DeviceCommon
 {
-    public static class CsConst
+    public static partial class CsConst
     {
         #region 总线地址
         /// <summary>

@@ -53,6 +53,16 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void PanelControlTypesLoadInTheirOrderWithTheNameOfTheLanguage()
+        {
+            PanelControlType.LoadTargetControlType();
+
+            Assert.Equal(CsConst.PanelControlTypeList.OrderBy(p => p.IndexValue).Select(p => p.ID), CsConst.PanelControlTypeList.Select(p => p.ID));
+            Assert.Equal("FH_power", CsConst.PanelControlTypeList.First(p => p.ID == 20).strCurrent);
+            Assert.Equal(112, CsConst.PanelControlTypeList.Last().ID);
+        }
+
+        [Fact]
         public void CaptionInsertedByTheLanguageToolIsLoadedAsControlText()
         {
             string strtxt = "Don't save";

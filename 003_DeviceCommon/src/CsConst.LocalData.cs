@@ -1,0 +1,18 @@
+/*
+ * The lists CsConst holds that are loaded from the local database: the panel control types
+ * (PanelControlType.LoadTargetControlType), the dry contact modes (DryContactMode.LoadListFromDatabase)
+ * and the device-type catalogue for adding devices offline
+ * (OffLineDeviceType.LoadDeviceTypeListFromDatabaseToPublicClass).
+ */
+using System.Collections.Generic;
+
+namespace DeviceCommon
+{
+    public static partial class CsConst
+    {
+        #region 本地数据库列表
+        public static List<PanelControlType> PanelControlTypeList = new List<PanelControlType>();
+        public static List<OffLineDeviceType> myOffLineDeviceList = new List<OffLineDeviceType>();
+        #endregion
+    }
+}
