@@ -52,6 +52,12 @@ INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexVal
 INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (30, 'IR_trigger_key_targets', 'IR_trigger_key_targets', 30);
 INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (112, 'LCD_LEDSleep', 'LCD_LEDSleep', 112);
 
+-- Dry contact modes: the code picks modes 0 to 12 by ID and by position; their names are not in
+-- the program's sources, so each holds only the marker #<ID>.
+INSERT INTO DryMode (ID, NoteInChn, NoteInEng)
+WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 12)
+SELECT n, '#' || n, '#' || n FROM number;
+
 INSERT INTO dbLanguage (ID, English, Chinese)
 WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 3112)
 SELECT n, '#' || n, '#' || n FROM number;
