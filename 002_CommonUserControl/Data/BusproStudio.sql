@@ -13,9 +13,13 @@ CREATE TABLE tmpAirControlTypeForPanelControl (ID INTEGER PRIMARY KEY, NoteInChn
 -- The device-type catalogue for adding devices offline (OffLineDeviceType); the program's sources
 -- hold no catalogue entries, so it ships empty.
 CREATE TABLE defOffLineDeviceType (DeviceType INTEGER PRIMARY KEY, FunctionType INTEGER, OrderIndex INTEGER);
-CREATE TABLE houseTable (houseGuid TEXT PRIMARY KEY, projectGuid TEXT, buildNo TEXT, unitNo TEXT, floorNo TEXT, houseNo TEXT, userId TEXT, isLoadedFromLocal BOOLEAN DEFAULT 0);
--- The fourth column holds the device's JSON (compressed or plain).
-CREATE TABLE deviceTable (deviceGuid TEXT PRIMARY KEY, projectGuid TEXT, houseGuid TEXT, deviceBasicJson TEXT);
+-- The open projects: one row per company project, house, device and target template. The JSON
+-- columns hold the object's JSON, plain or compressed (CommonFunction.Compress); the fourth column
+-- of deviceTable is the device's.
+CREATE TABLE projectTable (projectGuid TEXT PRIMARY KEY, userId INTEGER, LastModifyTime DATETIME, projectJson TEXT);
+CREATE TABLE houseTable (houseGuid TEXT, projectGuid TEXT, buildNo TEXT, unitNo TEXT, floorNo TEXT, houseNo TEXT, userId TEXT, isLoadedFromLocal BOOLEAN DEFAULT 0, houseJson TEXT, PRIMARY KEY (projectGuid, houseGuid));
+CREATE TABLE deviceTable (deviceGuid TEXT, projectGuid TEXT, houseGuid TEXT, deviceBasicJson TEXT, PRIMARY KEY (projectGuid, houseGuid, deviceGuid));
+CREATE TABLE templateTable (templateGuid TEXT, projectGuid TEXT, houseGuid TEXT, templateJson TEXT, PRIMARY KEY (projectGuid, houseGuid, templateGuid));
 
 -- Panel control types: the byte-sized values of CommonEnum.InvalidFunctionAndTargetAddDefine, named
 -- as in that enum.
