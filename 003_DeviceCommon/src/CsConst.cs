@@ -11,7 +11,7 @@ using CommonUserControl;
 
 namespace DeviceCommon
 {
-    public static class CsConst
+    public static partial class CsConst
     {
         #region 总线地址
         /// <summary>
