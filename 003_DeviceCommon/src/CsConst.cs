@@ -210,7 +210,6 @@ namespace DeviceCommon
         public static List<string> ModeChoose = new List<string>();
         public static List<string> FanSpeedChoose = new List<string>();
         public static List<string> FloorHeatingModeChoose = new List<string>();
-        public static List<PanelControlType> PanelControlTypeList = new List<PanelControlType>();
 
         /// <summary>
         /// Day names by the week day number of the logic tables (0 = Sunday).
