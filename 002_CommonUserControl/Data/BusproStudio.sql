@@ -10,9 +10,16 @@ CREATE TABLE DryMode (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE defRS232ToBUSModeMusic (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE defLogicAutoCity (ID INTEGER PRIMARY KEY AUTOINCREMENT, City TEXT, Country TEXT, Latitude TEXT, Longitude TEXT, Timezone TEXT, ChnCity TEXT, ChnCountry TEXT);
 CREATE TABLE tmpAirControlTypeForPanelControl (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT, IndexValue INTEGER);
-CREATE TABLE houseTable (houseGuid TEXT PRIMARY KEY, projectGuid TEXT, buildNo TEXT, unitNo TEXT, floorNo TEXT, houseNo TEXT, userId TEXT, isLoadedFromLocal BOOLEAN DEFAULT 0);
--- The fourth column holds the device's JSON (compressed or plain).
-CREATE TABLE deviceTable (deviceGuid TEXT PRIMARY KEY, projectGuid TEXT, houseGuid TEXT, deviceBasicJson TEXT);
+-- The device-type catalogue for adding devices offline (OffLineDeviceType); the program's sources
+-- hold no catalogue entries, so it ships empty.
+CREATE TABLE defOffLineDeviceType (DeviceType INTEGER PRIMARY KEY, FunctionType INTEGER, OrderIndex INTEGER);
+-- The open projects: one row per company project, house, device and target template. The JSON
+-- columns hold the object's JSON, plain or compressed (CommonFunction.Compress); the fourth column
+-- of deviceTable is the device's.
+CREATE TABLE projectTable (projectGuid TEXT PRIMARY KEY, userId INTEGER, LastModifyTime DATETIME, projectJson TEXT);
+CREATE TABLE houseTable (houseGuid TEXT, projectGuid TEXT, buildNo TEXT, unitNo TEXT, floorNo TEXT, houseNo TEXT, userId TEXT, isLoadedFromLocal BOOLEAN DEFAULT 0, houseJson TEXT, PRIMARY KEY (projectGuid, houseGuid));
+CREATE TABLE deviceTable (deviceGuid TEXT, projectGuid TEXT, houseGuid TEXT, deviceBasicJson TEXT, PRIMARY KEY (projectGuid, houseGuid, deviceGuid));
+CREATE TABLE templateTable (templateGuid TEXT, projectGuid TEXT, houseGuid TEXT, templateJson TEXT, PRIMARY KEY (projectGuid, houseGuid, templateGuid));
 
 -- Panel control types: the byte-sized values of CommonEnum.InvalidFunctionAndTargetAddDefine, named
 -- as in that enum.
@@ -48,6 +55,12 @@ INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexVal
 INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (29, 'Choose_page', 'Choose_page', 29);
 INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (30, 'IR_trigger_key_targets', 'IR_trigger_key_targets', 30);
 INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (112, 'LCD_LEDSleep', 'LCD_LEDSleep', 112);
+
+-- Dry contact modes: the code picks modes 0 to 12 by ID and by position; their names are not in
+-- the program's sources, so each holds only the marker #<ID>.
+INSERT INTO DryMode (ID, NoteInChn, NoteInEng)
+WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 12)
+SELECT n, '#' || n, '#' || n FROM number;
 
 INSERT INTO dbLanguage (ID, English, Chinese)
 WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 3112)
