@@ -80,7 +80,7 @@ namespace CloudServer
                 {
                     JToken wanted = request[key];
                     if (IsEmpty(wanted)) continue;
-                    list = list.Where(r => r[key] != null && JToken.DeepEquals(Normal(r[key]), Normal(wanted))).ToList();
+                    list = list.Where(r => Matches(r, key, wanted)).ToList();
                 }
                 return list.Select(r => (JObject)r.DeepClone()).ToList();
             }
@@ -94,7 +94,7 @@ namespace CloudServer
             lock (gate)
             {
                 if (IsEmpty(request[key])) return 0;
-                List<JObject> list = Collection(collection).Cast<JObject>().Where(r => r[key] != null && JToken.DeepEquals(Normal(r[key]), Normal(request[key]))).ToList();
+                List<JObject> list = Collection(collection).Cast<JObject>().Where(r => Matches(r, key, request[key])).ToList();
                 foreach (JObject record in list)
                     record.Merge(Fields(request), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
                 if (list.Count > 0) Save();
@@ -109,9 +109,9 @@ namespace CloudServer
         {
             lock (gate)
             {
-                List<JToken> wanted = values.Select(Normal).ToList();
+                List<JToken> wanted = values.ToList();
                 JArray array = Collection(collection);
-                List<JToken> gone = array.Where(r => r[key] != null && wanted.Any(v => JToken.DeepEquals(Normal(r[key]), v))).ToList();
+                List<JToken> gone = array.Cast<JObject>().Where(r => wanted.Any(v => Matches(r, key, v))).Cast<JToken>().ToList();
                 gone.ForEach(r => r.Remove());
                 if (gone.Count > 0) Save();
                 return gone.Count;
@@ -119,29 +119,41 @@ namespace CloudServer
         }
 
         /// <summary>
-        /// Replaces the records of one house in a collection by the given items.
+        /// Replaces the records isOld picks by the given items, each under a new id in idField
+        /// when one is named.
         /// </summary>
-        public void Replace(string collection, string key, JToken value, IEnumerable<JObject> items)
+        public void Replace(string collection, Func<JObject, bool> isOld, IEnumerable<JObject> items, string idField)
         {
             lock (gate)
             {
                 JArray array = Collection(collection);
-                array.Where(r => r[key] != null && JToken.DeepEquals(Normal(r[key]), Normal(value))).ToList().ForEach(r => r.Remove());
+                array.Cast<JObject>().Where(isOld).ToList().ForEach(r => r.Remove());
                 foreach (JObject item in items)
                 {
-                    JObject record = (JObject)item.DeepClone();
-                    record[key] = value;
-                    array.Add(record);
+                    if (idField != null && IsEmpty(item[idField]))
+                    {
+                        long id = (long)root["nextId"];
+                        root["nextId"] = id + 1;
+                        item[idField] = id.ToString();
+                    }
+                    array.Add(item);
                 }
                 Save();
             }
         }
 
-        static bool IsEmpty(JToken value)
+        /// <summary>
+        /// Whether a record's value of the key equals the given one.
+        /// </summary>
+        public static bool Matches(JObject record, string key, JToken value)
+        {
+            return record[key] != null && JToken.DeepEquals(Normal(record[key]), Normal(value));
+        }
+
+        public static bool IsEmpty(JToken value)
         {
             return value == null || value.Type == JTokenType.Null || value.ToString() == "" || value.ToString() == "0";
         }
-
         /// <summary>
         /// Numbers sent as text and as numbers compare equal.
         /// </summary>

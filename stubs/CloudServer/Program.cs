@@ -220,11 +220,12 @@ namespace CloudServer
 
                 // gateways bound to a home
                 case "/home-wisdom/program/gateway/bindGateway":
-                    return Ok(store.Add("gateways", request, "id"));
+                    long gatewayId = store.Add("gateways", request, "gatewayId", "id");
+                    return One(store.Find("gateways", new JObject { ["gatewayId"] = gatewayId }, "gatewayId"), gatewayId);
                 case "/home-wisdom/program/gateway/getGatewayList":
                     return Ok(new JArray(store.Find("gateways", request, "homeId")));
                 case "/home-wisdom/program/gateway/untieGateway":
-                    store.Remove("gateways", "mac", new[] { request["mac"] ?? JValue.CreateNull() });
+                    store.Remove("gateways", "gatewayId", new[] { request["gatewayId"] ?? JValue.CreateNull() });
                     return Ok(null);
 
                 // catalogues
@@ -249,31 +250,75 @@ namespace CloudServer
                     return Ok(Page(Matching(firmware["versions"], request), request));
             }
 
-            // what a house holds (rooms, devices, functions, scenes, logic, security, group
-            // control): stored per house under the path it was sent to
-            if (path.StartsWith("/home-wisdom/program/"))
+            // what a house holds, sent whole for a home (and gateway) and read back as sent
+            switch (path)
             {
-                string collection = path.Substring(0, path.LastIndexOf('/'));
-                string action = path.Substring(path.LastIndexOf('/') + 1);
-                switch (action)
-                {
-                    case "add":
-                        return Ok(store.Add(collection, request, "id"));
-                    case "sync":
-                    case "syncData":
-                        store.Replace(collection, "homeId", request["homeId"] ?? 0, new[] { CloudStore.Fields(request) });
-                        return Ok(null);
-                    case "list":
-                    case "infos":
-                        return Ok(new JArray(store.Find(collection, request, "homeId")));
-                    case "update":
-                        return Updated(store.Update(collection, request, "id"));
-                    case "delete":
-                        store.Remove(collection, "id", request["ids"] as JArray ?? new JArray(request["id"] ?? JValue.CreateNull()));
-                        return Ok(null);
-                }
+                case "/home-wisdom/program/room/add":
+                    return StoreItems("rooms", request, "rooms", null, "homeId");
+                case "/home-wisdom/program/room/list":
+                    return Ok(new JObject { ["list"] = new JArray(store.Find("rooms", request, "homeId", "roomType")) });
+                case "/home-wisdom/program/device/oid/add":
+                case "/home-wisdom/program/hotel/device/oid/add":
+                    return StoreItems("deviceOids", request, "devices", null, "homeId");
+                case "/home-wisdom/program/device/oid/list":
+                    return Ok(new JArray(store.Find("deviceOids", request, "homeId")));
+                case "/home-wisdom/program/device/add":
+                case "/home-wisdom/program/hotel/device/add":
+                    return StoreItems("functions", request, "devices", null, "homeId", "gatewayId");
+                case "/home-wisdom/program/device/list":
+                    return Ok(new JObject { ["list"] = new JArray(store.Find("functions", request, "homeId", "gatewayId")) });
+                case "/home-wisdom/program/scene/sync":
+                case "/home-wisdom/program/hotel/scene/sync":
+                    return StoreItems("scenes", request, "scenes", "userSceneId", "homeId");
+                case "/home-wisdom/app/scene/list":
+                    return Ok(new JArray(store.Find("scenes", request, "homeId", "gatewayId")));
+                case "/home-wisdom/app/scene/info":
+                    return Ok(new JArray(ByIds("scenes", "userSceneId", request["userSceneIds"])));
+                case "/home-wisdom/program/scene/canDeleteEdit":
+                    return Ok(null);
+                case "/home-wisdom/program/logic/sync":
+                    return StoreItems("logics", request, "logics", "userLogicId", "homeId");
+                case "/home-wisdom/app/logic/list":
+                    return Ok(new JArray(store.Find("logics", request, "homeId", "gatewayId")));
+                case "/home-wisdom/app/logic/info":
+                    return Ok(new JArray(ByIds("logics", "userLogicId", request["userLogicIds"])));
+                case "/home-wisdom/program/security/sync":
+                    return StoreItems("securities", request, "securitys", "userSecurityId", "homeId", "gatewayId");
+                case "/home-wisdom/program/security/list":
+                    return Ok(new JArray(store.Find("securities", request, "homeId", "gatewayId")));
+                case "/home-wisdom/program/security/info":
+                    return Ok(new JArray(ByIds("securities", "userSecurityId", request["userSecurityIds"])));
+                case "/home-wisdom/program/device/groupcontrol/syncData":
+                    return StoreItems("groupControls", request, "infos", null, "homeId", "gatewayId");
+                case "/home-wisdom/program/device/groupcontrol/infos":
+                    return Ok(new JArray(store.Find("groupControls", request, "homeId", "gatewayId")));
             }
             return Reply(404, "not served by the stand-in: " + path, null);
+        }
+
+        /// <summary>
+        /// Stores the list a request carries for a home (and gateway) in place of the one stored
+        /// before. Each item takes the request's keys it lacks; items that name their own gateway
+        /// replace only the stored items of those gateways.
+        /// </summary>
+        JObject StoreItems(string collection, JObject request, string listField, string idField, params string[] keys)
+        {
+            List<JObject> items = (request[listField] as JArray ?? new JArray()).OfType<JObject>().Select(i => (JObject)i.DeepClone()).ToList();
+            foreach (JObject item in items)
+                foreach (string key in keys)
+                    if (CloudStore.IsEmpty(item[key])) item[key] = request[key];
+            List<JToken> gateways = items.Where(i => !CloudStore.IsEmpty(i["gatewayId"])).Select(i => i["gatewayId"]).ToList();
+            store.Replace(collection, r =>
+                keys.All(k => CloudStore.IsEmpty(request[k]) || CloudStore.Matches(r, k, request[k])) &&
+                (keys.Contains("gatewayId") || gateways.Count == 0 || gateways.Any(g => CloudStore.Matches(r, "gatewayId", g))),
+                items, idField);
+            return Ok(null);
+        }
+
+        List<JObject> ByIds(string collection, string idField, JToken ids)
+        {
+            List<JToken> wanted = (ids as JArray ?? new JArray()).ToList();
+            return store.Find(collection, new JObject()).Where(r => wanted.Any(v => CloudStore.Matches(r, idField, v))).ToList();
         }
 
         static JObject One(List<JObject> found, JToken key)
