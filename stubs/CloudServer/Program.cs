@@ -214,6 +214,9 @@ namespace CloudServer
                     return Updated(store.Update("houses", request, "homeId"));
                 case "/home-wisdom/program/home/list":
                     return Ok(new JArray(store.Find("houses", request)));
+                case "/home-wisdom/program/home/getOwnerHomes":
+                    // homes handed over to their owners; the stand-in has no owner accounts
+                    return Ok(new JArray());
                 case "/basis-footstone/mgmt/community/houseExtend/batchDelete":
                     store.Remove("houses", "houseId", request["houseIds"] as JArray ?? new JArray());
                     return Ok(null);
