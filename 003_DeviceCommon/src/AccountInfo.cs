@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using static CsConst;
+using static DeviceCommon.CsConst;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;

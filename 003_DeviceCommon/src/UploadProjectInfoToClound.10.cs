@@ -1,6 +1,5 @@
 using CommonUserControl;
-using GateWayCommon;
-using Shared;
+using static DeviceCommon.GateWayCommon;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -11,7 +11,6 @@
  */
 using CloundStruct;
 using Newtonsoft.Json;
-using ProjectCommon;
 using System;
 using System.Collections.Generic;
 using System.Linq;

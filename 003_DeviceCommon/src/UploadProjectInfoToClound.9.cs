@@ -1,6 +1,5 @@
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using Newtonsoft.Json;
-using NPOI.POIFS.FileSystem;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
