@@ -492,7 +492,7 @@ namespace Buspro_Studio
             #region 门铃按键
             if (RelayTmp.PanelKey != null && RelayTmp.PanelKey.Count > 0)
             {
-                foreach (Doorbell Tmp in RelayTmp.PanelKey)
+                foreach (RENVETO_Buspro_Setup_Tool.Doorbell Tmp in RelayTmp.PanelKey)
                 {
                     if (Tmp != null)
                     {

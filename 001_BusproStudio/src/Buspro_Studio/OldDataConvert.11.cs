@@ -1,6 +1,6 @@
 using System;
 using DeviceCommon;
-using RENVETO_Buspro_Setup_Tool.UVCMD;
+using static RENVETO_Buspro_Setup_Tool.UVCMD;
 using System.Linq;
 using static DeviceCommon.PanelAC;
 using static DeviceCommon.SensorBasic;
@@ -114,7 +114,7 @@ namespace Buspro_Studio
             }
             if (SonsorTmp.logic != null && SonsorTmp.logic.Count > 0)
             {
-                foreach (Logic lg in SonsorTmp.logic)
+                foreach (RENVETO_Buspro_Setup_Tool.MiniSensor.Logic lg in SonsorTmp.logic)
                 {
                     SensorLogic newItem = new SensorLogic(SensorBasicTmp.DeviceGuid, project.ProjectGuid);
 

@@ -1,6 +1,6 @@
 using DeviceCommon;
 using RENVETO_Buspro_Setup_Tool;
-using RENVETO_Buspro_Setup_Tool.UVCMD;
+using static RENVETO_Buspro_Setup_Tool.UVCMD;
 using System;
 using System.Linq;
 

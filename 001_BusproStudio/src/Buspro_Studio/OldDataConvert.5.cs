@@ -5,17 +5,10 @@ using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
 using DeviceCommon;
-using DeviceCommon.PanelAC;
+using static DeviceCommon.PanelAC;
 using RENVETO_Buspro_Setup_Tool;
-using RENVETO_Buspro_Setup_Tool.MHRCU;
-using RENVETO_Buspro_Setup_Tool.GPRS;
-using RENVETO_Buspro_Setup_Tool.UVCMD;
-using RENVETO_Buspro_Setup_Tool.DLP;
-using RENVETO_Buspro_Setup_Tool.SensorPara;
-using RENVETO_Buspro_Setup_Tool.CTL;
-using RENVETO_Buspro_Setup_Tool.SensorUniversalController;
-using RENVETO_Buspro_Setup_Tool.KeyPara;
-using RENVETO_Buspro_Setup_Tool.UPBRelay;
+using HVAC = DeviceCommon.HVAC;
+using Relay = RENVETO_Buspro_Setup_Tool.Relay;
 
 namespace Buspro_Studio
 {

@@ -1,5 +1,6 @@
 using DeviceCommon;
 using RENVETO_Buspro_Setup_Tool;
+using HotelACPanel = RENVETO_Buspro_Setup_Tool.HotelACPanel;
 using System;
 using System.Drawing;
 using System.Linq;

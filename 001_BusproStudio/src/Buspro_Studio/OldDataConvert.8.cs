@@ -1,5 +1,5 @@
 using System;
-using HDL_Buspro_Setup_Tool.Panel;
+using static HDL_Buspro_Setup_Tool.Panel;
 using DeviceCommon;
 
 namespace Buspro_Studio
@@ -50,7 +50,7 @@ namespace Buspro_Studio
         /// <param name="project"></param>
         /// <param name="PanelTmp"></param>
         /// <param name="PanelBasicTmp"></param>
-        private static void ConverDLPMusicDataFunction(ProjectStruct project, HDL_Buspro_Setup_Tool.DLP PanelTmp, PanelBasic PanelBasicTmp)
+        private static void ConverDLPMusicDataFunction(ProjectStruct project, RENVETO_Buspro_Setup_Tool.DLP PanelTmp, PanelBasic PanelBasicTmp)
         {
             //音乐面板
             if (PanelTmp.DLPMusic != null)

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DeviceCommon;
-using CommonFunction;
 
 namespace Buspro_Studio
 {
