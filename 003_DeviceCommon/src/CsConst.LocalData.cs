@@ -1,6 +1,7 @@
 /*
  * The lists CsConst holds that are loaded from the local database: the panel control types
- * (PanelControlType.LoadTargetControlType), the dry contact modes (DryContactMode.LoadListFromDatabase)
+ * (PanelControlType.LoadTargetControlType), the target control types
+ * (TargetControlType.LoadTargetControlType), the dry contact modes (DryContactMode.LoadListFromDatabase)
  * and the device-type catalogue for adding devices offline
  * (OffLineDeviceType.LoadDeviceTypeListFromDatabaseToPublicClass).
  */
@@ -12,6 +13,7 @@ namespace DeviceCommon
     {
         #region 本地数据库列表
         public static List<PanelControlType> PanelControlTypeList = new List<PanelControlType>();
+        public static List<TargetControlType> TargetControlTypeList = new List<TargetControlType>();
         public static List<OffLineDeviceType> myOffLineDeviceList = new List<OffLineDeviceType>();
         #endregion
     }
