@@ -22,9 +22,14 @@ namespace DeviceCommon
         public static CustomQueue<AppSession> SearchQueue = new CustomQueue<AppSession>();
 
         /// <summary>
-        /// Packets of the audio player's file lists (0x1365, 0x136D).
+        /// Packets of the audio player's file lists (0x1365, 0x136D): their payloads.
         /// </summary>
         public static Queue<AppSession> receiveQueueForAudio = new Queue<AppSession>();
+
+        /// <summary>
+        /// Progress reports of a gateway driver update.
+        /// </summary>
+        public static List<AppSession> OTAProcess = new List<AppSession>();
 
         /// <summary>
         /// Replies to the address-by-button broadcast (0xE5F6).
@@ -150,6 +155,12 @@ namespace DeviceCommon
                     break;
                 case 0x1365:
                 case 0x136D:
+                    // The player's list parser reads the text of the packets, so these carry
+                    // the payload alone.
+                    int start = HDLUDP.PayloadStart(frame);
+                    byte[] payload = new byte[frame.Length - 2 - start];
+                    Array.Copy(frame, start, payload, 0, payload.Length);
+                    session.BytesData = payload;
                     lock (receiveQueueForAudio) receiveQueueForAudio.Enqueue(session);
                     break;
                 case 0xE5F6:
