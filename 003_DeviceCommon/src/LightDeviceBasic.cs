@@ -26,6 +26,9 @@ namespace DeviceCommon
         public const int ReadMaxLevelCommand = 0xF022;
         public const int ReadOnDelayCommand = 0xF026;
         public const int ReadProtectDelayCommand = 0xF02A;
+        // 场景：负载（区域号，场景号），回复（区域号，场景号，运行时间高低字节，区域内各回路亮度）；写入为读取 + 2
+        public const int ReadSceneCommand = 0xF02E;
+        public const int WriteSceneCommand = 0xF030;
         #endregion
 
         /// <summary>
@@ -61,11 +64,11 @@ namespace DeviceCommon
         /// </summary>
         public ObservableCollection<byte> MutualExclusion = new ObservableCollection<byte>();
 
-        private byte _TotalArea;
+        private int _TotalArea;
         private int _MaxChannelCount;
-        private byte _BroadcastChannel;
+        private int _BroadcastChannel;
         private byte _BroadcastChannelSeconds;
-        private byte _VoltageType;
+        private int _VoltageType;
 
         public LightDeviceBasic()
         {
@@ -132,7 +135,7 @@ namespace DeviceCommon
         /// <summary>
         /// 区域总数
         /// </summary>
-        public byte TotalArea
+        public int TotalArea
         {
             get { return _TotalArea; }
             set
@@ -192,7 +195,7 @@ namespace DeviceCommon
         /// <summary>
         /// 广播回路状态（1 开启）
         /// </summary>
-        public byte BroadcastChannel
+        public int BroadcastChannel
         {
             get { return _BroadcastChannel; }
             set
@@ -221,7 +224,7 @@ namespace DeviceCommon
         /// <summary>
         /// 电压类型：0 为 220V，1 为 110V
         /// </summary>
-        public byte VoltageType
+        public int VoltageType
         {
             get { return _VoltageType; }
             set
@@ -295,7 +298,7 @@ namespace DeviceCommon
         public void CheckMaxZoneCount()
         {
             if (TotalArea > MaxZoneCount)
-                TotalArea = (byte)MaxZoneCount;
+                TotalArea = MaxZoneCount;
             foreach (LightBasic light in myLightDimmerList)
             {
                 if (light.ZoneID > TotalArea)
@@ -355,6 +358,153 @@ namespace DeviceCommon
                 return false;
             channel.isSaveName = false;
             CommonFunction.TimeBetwnNext(20, this);
+            return true;
+        }
+
+        #endregion
+
+        #region 场景
+
+        /// <summary>
+        /// 区域内的回路，按回路号
+        /// </summary>
+        public System.Collections.Generic.List<LightBasic> GetZoneChannels(byte zoneID)
+        {
+            return myLightDimmerList.Where(p => p.ZoneID == zoneID).OrderBy(p => p.LoopID).ToList();
+        }
+
+        /// <summary>
+        /// 读取各区域的场景（区域 1 至 TotalArea，场景 0 至 MaxSceneCount）；ReadZoneID 不为 0 时只读该区域
+        /// 中 ReadSceneIDStart 至 ReadSceneIDEnd 的场景
+        /// </summary>
+        public bool ReadSceneInfo()
+        {
+            for (int zone = 1; zone <= TotalArea; zone++)
+            {
+                if (ReadZoneID != 0 && zone != ReadZoneID)
+                    continue;
+                int first = ReadZoneID != 0 ? ReadSceneIDStart : 0;
+                int last = ReadZoneID != 0 ? Math.Min((int)ReadSceneIDEnd, MaxSceneCount) : MaxSceneCount;
+                var channels = GetZoneChannels((byte)zone);
+                for (int sceneID = first; sceneID <= last; sceneID++)
+                {
+                    byte[] buf = new byte[] { (byte)zone, (byte)sceneID };
+                    if (!HDLUDP.AddBufToSndList(ref buf, ReadSceneCommand, SubnetID, DeviceID, false, true,
+                        CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, buf[0], buf[1]))
+                        return false;
+                    LightSceneClass scene = myLightSceneClass.Where(p => p.ZoneID == zone && p.LoopID == sceneID).FirstOrDefault();
+                    if (scene == null)
+                    {
+                        scene = new LightSceneClass(DeviceGuid, ProjectGuid);
+                        scene.ZoneID = (byte)zone;
+                        scene.LoopID = (byte)sceneID;
+                        myLightSceneClass.Add(scene);
+                    }
+                    int start = HDLUDP.PayloadOffset + 2;
+                    scene.SceneRunTime = buf[start] * 256 + buf[start + 1];
+                    // 亮度按回路号减一存放，区域外的回路保持原值
+                    while (scene.SceneBrightnessList.Count < MaxChannelCount)
+                        scene.SceneBrightnessList.Add(0);
+                    for (int i = 0; i < channels.Count && start + 2 + i < buf.Length - 2; i++)
+                    {
+                        int index = channels[i].LoopID - 1;
+                        if (index >= 0 && index < scene.SceneBrightnessList.Count)
+                            scene.SceneBrightnessList[index] = buf[start + 2 + i];
+                    }
+                    scene.isSaveSceneBrightness = false;
+                    CommonFunction.TimeBetwnNext(10, this);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入改过的场景（AllInfo 时写入全部）；process 为写完后的进度
+        /// </summary>
+        public bool SaveSceneInfo(DeviceReadPageDefine PageIndex, byte process)
+        {
+            foreach (LightSceneClass scene in myLightSceneClass.ToList())
+            {
+                if (PageIndex != DeviceReadPageDefine.AllInfo && !scene.isSaveSceneBrightness)
+                    continue;
+                var channels = GetZoneChannels(scene.ZoneID);
+                byte[] buf = new byte[4 + channels.Count];
+                buf[0] = scene.ZoneID;
+                buf[1] = scene.LoopID;
+                buf[2] = (byte)(scene.SceneRunTime / 256);
+                buf[3] = (byte)(scene.SceneRunTime % 256);
+                for (int i = 0; i < channels.Count; i++)
+                {
+                    int index = channels[i].LoopID - 1;
+                    if (index >= 0 && index < scene.SceneBrightnessList.Count)
+                        buf[4 + i] = scene.SceneBrightnessList[index];
+                }
+                if (!HDLUDP.AddBufToSndList(ref buf, WriteSceneCommand, SubnetID, DeviceID, false, true,
+                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, buf[0], buf[1]))
+                    return false;
+                scene.isSaveSceneBrightness = false;
+                CommonFunction.TimeBetwnNext(20, this);
+            }
+            OnProcess(process);
+            return true;
+        }
+
+        #endregion
+
+        #region 回路与调光参数（读写设备时使用）
+
+        /// <summary>
+        /// 按回路数补齐回路（newChannel 建立缺少的回路），并读取回路备注
+        /// </summary>
+        public bool ReadChannels(Func<LightBasic> newChannel, bool isReadRemark = true)
+        {
+            for (byte i = 1; i <= MaxChannelCount; i++)
+            {
+                LightBasic channel = myLightDimmerList.Where(p => p.LoopID == i).FirstOrDefault();
+                if (channel == null)
+                {
+                    channel = newChannel();
+                    channel.LoopID = i;
+                    myLightDimmerList.Add(channel);
+                }
+                if (isReadRemark && !ReadChannelRemark(channel))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 读取阀值、上限、最大值（调光回路）或开延时、保护延时（继电器回路）
+        /// </summary>
+        public bool ReadChannelParameters(bool isDimming)
+        {
+            if (isDimming)
+                return ReadMinimum() && ReadMaxLimit() && ReadMaxLevel();
+            return ReadOnDelay() && ReadProtectDelay();
+        }
+
+        /// <summary>
+        /// 写入改过的回路备注和回路参数（AllInfo 时全部写入）
+        /// </summary>
+        public bool SaveChannels(DeviceReadPageDefine PageIndex, bool isDimming)
+        {
+            bool all = PageIndex == DeviceReadPageDefine.AllInfo;
+            foreach (LightBasic channel in myLightDimmerList.ToList())
+            {
+                if ((all || channel.isSaveName) && !SaveChannelReamrk(channel))
+                    return false;
+            }
+            if (isDimming)
+            {
+                if ((all || isSaveMinimum) && !SaveMinimum()) return false;
+                if ((all || isSaveMaxLimit) && !SaveMaxLimit()) return false;
+                if ((all || isSaveMaxLevel) && !SaveMaxLevel()) return false;
+            }
+            else
+            {
+                if ((all || isSaveOnDelay) && !SaveOnDelay()) return false;
+                if ((all || isSaveProtectDelay) && !SaveProtectDelay()) return false;
+            }
             return true;
         }
 
