@@ -512,7 +512,7 @@ namespace DeviceCommon
 
         #region 调光参数（每回路一个字节）
 
-        private bool ReadChannelBytes(int command, Action<LightBasic, byte> set)
+        protected bool ReadChannelBytes(int command, Action<LightBasic, byte> set)
         {
             byte[] buf = null;
             if (!HDLUDP.AddBufToSndList(ref buf, command, SubnetID, DeviceID, false, true,
@@ -528,7 +528,7 @@ namespace DeviceCommon
             return true;
         }
 
-        private bool SaveChannelBytes(int command, Func<LightBasic, byte> get)
+        protected bool SaveChannelBytes(int command, Func<LightBasic, byte> get)
         {
             byte[] buf = new byte[MaxChannelCount];
             foreach (LightBasic light in myLightDimmerList)
