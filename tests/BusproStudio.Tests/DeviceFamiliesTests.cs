@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    [Collection("Bus")]
+    public class DeviceFamiliesTests
+    {
+        private static LightDeviceBasic RelayAtStandIn()
+        {
+            LightDeviceBasic relay = new LightDeviceBasic();
+            relay.SubnetID = BusDeviceFixture.Subnet;
+            relay.DeviceID = BusDeviceFixture.RelayID;
+            relay.DeviceIP = "127.0.0.1";
+            return relay;
+        }
+
+        [Fact]
+        public void RelayChannelsWrittenToTheDeviceReadBackIntoANewModel()
+        {
+            LightDeviceBasic written = RelayAtStandIn();
+            for (byte i = 1; i <= 3; i++)
+            {
+                LightRelay channel = new LightRelay(written.DeviceGuid, Guid.Empty);
+                channel.LoopID = i;
+                channel.Name = "Relay " + i;
+                channel.OnDelay = (byte)(10 + i);
+                channel.ProtectDelay = (byte)(20 + i);
+                written.myLightDimmerList.Add(channel);
+            }
+            Assert.True(written.SaveChannels(DeviceBasic.DeviceReadPageDefine.AllInfo, false));
+
+            LightDeviceBasic read = RelayAtStandIn();
+            read.MaxChannelCount = 3;
+            Assert.True(read.ReadChannels(() => new LightRelay(read.DeviceGuid, Guid.Empty)));
+            Assert.True(read.ReadChannelParameters(false));
+
+            Assert.Equal(new[] { "Relay 1", "Relay 2", "Relay 3" }, read.myLightDimmerList.OrderBy(p => p.LoopID).Select(p => p.Name));
+            Assert.Equal(new byte[] { 11, 12, 13 }, read.myLightDimmerList.OrderBy(p => p.LoopID).Select(p => p.OnDelay));
+            Assert.Equal(new byte[] { 21, 22, 23 }, read.myLightDimmerList.OrderBy(p => p.LoopID).Select(p => p.ProtectDelay));
+            Assert.All(read.myLightDimmerList, p => Assert.False(p.isSaveName));
+        }
+
+        [Fact]
+        public void SceneBrightnessGoesToTheChannelsOfItsZone()
+        {
+            LightDeviceBasic written = RelayAtStandIn();
+            written.TotalArea = 2;
+            for (byte i = 1; i <= 4; i++)
+            {
+                LightDimmer channel = new LightDimmer(written.DeviceGuid, Guid.Empty);
+                channel.LoopID = i;
+                channel.ZoneID = (byte)(i <= 2 ? 1 : 2);
+                written.myLightDimmerList.Add(channel);
+            }
+            LightSceneClass scene = new LightSceneClass(written.DeviceGuid, Guid.Empty);
+            scene.ZoneID = 2;
+            scene.LoopID = 5;
+            scene.SceneRunTime = 300;
+            foreach (byte b in new byte[] { 0, 0, 40, 70 })
+                scene.SceneBrightnessList.Add(b);
+            written.myLightSceneClass.Add(scene);
+            Assert.True(written.SaveSceneInfo(DeviceBasic.DeviceReadPageDefine.AllInfo, 0));
+
+            LightDeviceBasic read = RelayAtStandIn();
+            read.TotalArea = 2;
+            foreach (LightBasic light in written.myLightDimmerList)
+            {
+                LightDimmer copy = new LightDimmer(read.DeviceGuid, Guid.Empty);
+                copy.LoopID = light.LoopID;
+                copy.ZoneID = light.ZoneID;
+                read.myLightDimmerList.Add(copy);
+            }
+            read.ReadZoneID = 2;
+            read.ReadSceneIDStart = 5;
+            read.ReadSceneIDEnd = 5;
+            Assert.True(read.ReadSceneInfo());
+
+            LightSceneClass back = read.myLightSceneClass.Single();
+            Assert.Equal(new byte[] { 0, 0, 40, 70 }, back.SceneBrightnessList);
+            Assert.Equal(300, back.SceneRunTime);
+        }
+
+        [Fact]
+        public void ChannelTypeFollowsTheLightFunction()
+        {
+            LightDimmer light = new LightDimmer(Guid.NewGuid(), Guid.Empty);
+            light.Type = CommonEnum.FunctionList.LightRGBW;
+            Assert.Equal(4, light.CurrentChannelType);
+            light.Type = CommonEnum.FunctionList.LightCCT;
+            Assert.Equal(2, light.CurrentChannelType);
+        }
+    }
+}
