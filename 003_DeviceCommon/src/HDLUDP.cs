@@ -194,10 +194,10 @@ namespace DeviceCommon
         /// Sends a request without payload; with isNeedReply it waits for the reply.
         /// </summary>
         public static bool AddBufToSndList(int Command, byte SubnetID, byte DeviceID, bool isBigPacket, bool isNeedReply, bool isWireless,
-                                           string strIP, object _DeviceBasic, bool isHotel = false)
+                                           string strIP, DeviceBasic _DeviceBasic, bool isHotel = false)
         {
             byte[] buf = null;
-            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, isHotel, null, null);
+            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, isHotel || IsHotelSend(_DeviceBasic), null, null);
         }
 
         /// <summary>
@@ -213,9 +213,9 @@ namespace DeviceCommon
         /// receive.
         /// </summary>
         public static bool AddBufToSndList(byte[] buf, int Command, byte SubnetID, byte DeviceID, bool isBigPacket, bool isNeedReply, bool isWireless,
-                                           string strIP, object _DeviceBasic)
+                                           string strIP, DeviceBasic _DeviceBasic)
         {
-            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, false, null, null);
+            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, IsHotelSend(_DeviceBasic), null, null);
         }
 
         /// <summary>
@@ -233,9 +233,9 @@ namespace DeviceCommon
         /// isCheckHead only a reply whose payload starts with HeadBytes counts.
         /// </summary>
         public static bool AddBufToSndList(ref byte[] buf, int Command, byte SubnetID, byte DeviceID, bool isBigPacket, bool isNeedReply, bool isWireless,
-                                           string strIP, object _DeviceBasic, bool isCheckHead = false, params byte[] HeadBytes)
+                                           string strIP, DeviceBasic _DeviceBasic, bool isCheckHead = false, params byte[] HeadBytes)
         {
-            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, false, null,
+            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, IsHotelSend(_DeviceBasic), null,
                                isCheckHead ? HeadBytes : null);
         }
 
@@ -243,9 +243,9 @@ namespace DeviceCommon
         /// As the main form; for a read (isRead) only the reply for the page Page counts.
         /// </summary>
         public static bool AddBufToSndList(ref byte[] buf, int Command, byte SubnetID, byte DeviceID, bool isBigPacket, bool isNeedReply, bool isWireless,
-                                           string strIP, object _DeviceBasic, bool isRead, byte Page)
+                                           string strIP, DeviceBasic _DeviceBasic, bool isRead, byte Page)
         {
-            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, false, null,
+            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, IsHotelSend(_DeviceBasic), null,
                                isRead ? new byte[] { Page } : null);
         }
 
@@ -254,11 +254,11 @@ namespace DeviceCommon
         /// (isSSLSend); isCheckHead matches the reply to the first payload byte of the request.
         /// </summary>
         public static bool AddBufToSndList(ref byte[] buf, int Command, byte SubnetID, byte DeviceID, bool isBigPacket, bool isNeedReply, bool isWireless,
-                                           bool isCheckHead, string strIP, object _DeviceBasic, bool isHotel = false, bool isSSLSend = false,
+                                           bool isCheckHead, string strIP, DeviceBasic _DeviceBasic, bool isHotel = false, bool isSSLSend = false,
                                            CsConst.SSLConnectObj SSLConnectObjTmp = null)
         {
             byte[] head = (isCheckHead && buf != null && buf.Length > 0) ? new byte[] { buf[0] } : null;
-            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, isHotel,
+            return SendAndWait(ref buf, Command, SubnetID, DeviceID, isBigPacket, isNeedReply, isWireless, strIP, isHotel || IsHotelSend(_DeviceBasic),
                                isSSLSend ? SSLConnectObjTmp : null, head);
         }
 
@@ -274,6 +274,15 @@ namespace DeviceCommon
                 WriteToSSL(SSLConnectObjTmp, frame);
             else
                 SendBytes(frame, TargetAddress(strIP), Port);
+        }
+
+        /// <summary>
+        /// A device found behind a hotel host (it answered from the hotel port) is sent to on that
+        /// port.
+        /// </summary>
+        private static bool IsHotelSend(DeviceBasic _DeviceBasic)
+        {
+            return _DeviceBasic != null && _DeviceBasic.isHotelSend;
         }
 
         private static bool SendAndWait(ref byte[] buf, int Command, byte SubnetID, byte DeviceID, bool isBigPacket, bool isNeedReply, bool isWireless,

@@ -36,6 +36,11 @@ namespace DeviceCommon
         /// </summary>
         public static Queue<AppSession> CMD_E5F6Queue = new Queue<AppSession>();
 
+        /// <summary>
+        /// The device found by the address-by-button search.
+        /// </summary>
+        public static List<DeviceBasic> CMD_E5F8Device = new List<DeviceBasic>();
+
         public static ObservableCollection<AppSession> CMD_1604Queue = new ObservableCollection<AppSession>();
         public static ObservableCollection<AppSession> CMD_1617Queue = new ObservableCollection<AppSession>();
         public static ObservableCollection<AppSession> CMD_9984Queue = new ObservableCollection<AppSession>();
