@@ -190,6 +190,13 @@ namespace DeviceCommon
         public static string strNewestVersionUpdataContentInClound = "";
         #endregion
 
+        #region 项目
+        /// <summary>
+        /// The projects open in the program.
+        /// </summary>
+        public static List<ProjectStruct> myProjectList = new List<ProjectStruct>();
+        #endregion
+
         #region 程序状态
         public static bool isAllowWriteDataInFile;
         public static bool isHintAutoMatchScenarioMode;
