@@ -93,23 +93,17 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void WriteThenReadRoundTrips()
+        public void ChannelRemarkWrittenByTheDeviceClassReadsBack()
         {
-            // The MQTT server address as NetworkDeviceBasic writes it (0x302C) and reads it back (0x302A).
-            byte[] write = new byte[63];
-            write[0] = 0x05;
-            Encoding.ASCII.GetBytes("mqtt.example").CopyTo(write, 1);
-            write[61] = 0x07;
-            write[62] = 0x5B;
-            Assert.True(HDLUDP.AddBufToSndList(ref write, 0x302C, BusDeviceFixture.Subnet, BusDeviceFixture.DimmerID, false, true, false, "127.0.0.1", null));
-            Assert.Equal(0x2D, write[22]);
+            LightDeviceBasic dimmer = new LightDeviceBasic { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.DimmerID, DeviceIP = "127.0.0.1" };
+            LightBasic kitchen = new LightBasic { LoopID = 3, Name = "Kitchen" };
+            LightBasic hall = new LightBasic { LoopID = 4, Name = "Hall" };
+            Assert.True(dimmer.SaveChannelReamrk(kitchen));
+            Assert.True(dimmer.SaveChannelReamrk(hall));
 
-            byte[] read = null;
-            Assert.True(HDLUDP.AddBufToSndList(ref read, 0x302A, BusDeviceFixture.Subnet, BusDeviceFixture.DimmerID, false, true, false, "127.0.0.1", null));
-            Assert.Equal(new byte[] { 0x30, 0x2B }, read.Skip(21).Take(2));
-            Assert.Equal(new[] { BusDeviceFixture.Subnet, BusDeviceFixture.DimmerID }, read.Skip(17).Take(2));
-            Assert.Equal("mqtt.example", Encoding.ASCII.GetString(read, 26, 60).TrimEnd('\0'));
-            Assert.Equal(0x075B, (read[86] << 8) + read[87]);
+            kitchen.Name = "";
+            Assert.True(dimmer.ReadChannelRemark(kitchen));
+            Assert.Equal("Kitchen", kitchen.Name);
         }
 
         [Fact]
