@@ -219,6 +219,11 @@ namespace DeviceCommon
         public static List<string> FloorHeatingModeChoose = new List<string>();
 
         /// <summary>
+        /// Texts of the cloud's error codes, by code (ID).
+        /// </summary>
+        public static List<LanguageTable> myCloundErrorCodeDefine = new List<LanguageTable>();
+
+        /// <summary>
         /// Day names by the week day number of the logic tables (0 = Sunday).
         /// </summary>
         public static List<string> Weekdays = new List<string>(Enum.GetNames(typeof(DayOfWeek)));

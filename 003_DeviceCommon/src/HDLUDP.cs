@@ -31,7 +31,7 @@ using CommonUserControl;
 
 namespace DeviceCommon
 {
-    public static class HDLUDP
+    public static partial class HDLUDP
     {
         /// <summary>
         /// Bytes 4..15 of every bus frame.
