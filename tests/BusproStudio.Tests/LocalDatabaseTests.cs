@@ -21,6 +21,7 @@ namespace BusproStudio.Tests
     public class LocalDatabaseTests : IDisposable
     {
         private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+        private readonly IniFile DefaultIni = ControlCommonCscont.DefaultIni;
 
         public LocalDatabaseTests()
         {
@@ -32,6 +33,7 @@ namespace BusproStudio.Tests
         public void Dispose()
         {
             CloseDataBase();
+            ControlCommonCscont.DefaultIni = DefaultIni;
             try { Directory.Delete(strFolder, true); } catch (IOException) { }
         }
 
