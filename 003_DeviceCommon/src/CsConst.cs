@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Security;
 using System.Net.Sockets;
+using CommonUserControl;
 
 namespace DeviceCommon
 {
@@ -15,18 +16,19 @@ namespace DeviceCommon
         #region 总线地址
         /// <summary>
         /// Where bus frames go: the bus gateway, or the broadcast address of the local network.
+        /// Starts from Default.ini [Bus] DestIP.
         /// </summary>
-        public static string myDestIP = "127.0.0.1";
+        public static string myDestIP = ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestIP", "127.0.0.1");
 
         /// <summary>
-        /// UDP port the bus devices listen on.
+        /// UDP port the bus devices listen on ([Bus] DestPort).
         /// </summary>
-        public static int myDesPort = 6000;
+        public static int myDesPort = Convert.ToInt32(ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestPort", "6000"));
 
         /// <summary>
-        /// UDP port this program receives bus frames on (0: any free port).
+        /// UDP port this program receives bus frames on ([Bus] LocalPort; 0: any free port).
         /// </summary>
-        public static int myLocalPort = 6000;
+        public static int myLocalPort = Convert.ToInt32(ControlCommonCscont.DefaultIni.IniReadValue("Bus", "LocalPort", "0"));
 
         /// <summary>
         /// The program's own subnet id on the bus (source of every frame it sends).
@@ -110,8 +112,8 @@ namespace DeviceCommon
 
         public static bool isRemoteTransByServer;
         public static bool isManulDisConnectMQTT;
-        public static string RemoteSwitchIP = "127.0.0.1";
-        public static int RemoteSwitchPort = 6000;
+        public static string RemoteSwitchIP = "";
+        public static int RemoteSwitchPort;
         public static byte RemoteSubMesh;
         public static byte RemoteDevMesh;
         #endregion
@@ -208,6 +210,42 @@ namespace DeviceCommon
         public static List<string> ModeChoose = new List<string>();
         public static List<string> FanSpeedChoose = new List<string>();
         public static List<string> FloorHeatingModeChoose = new List<string>();
+
+        /// <summary>
+        /// Day names by the week day number of the logic tables (0 = Sunday).
+        /// </summary>
+        public static List<string> Weekdays = new List<string>(Enum.GetNames(typeof(DayOfWeek)));
+
+        /// <summary>
+        /// Prefixes of the BACnet object blocks AI, AO, AV, BI, BO, BV, MI, MO, MV, then the one for
+        /// an address outside them.
+        /// </summary>
+        public static string[] BackNetIDString = new string[] { "AI", "AO", "AV", "BI", "BO", "BV", "MI", "MO", "MV", "--" };
+
+        /// <summary>
+        /// The panel's target types, in the order of the bits a panel reports them by. Not known
+        /// to the program itself; empty until loaded.
+        /// </summary>
+        public static byte[] ArayACPanelControlTargetType = new byte[0];
+        public static byte[] ArayFHPanelControlTargetType = new byte[0];
+        public static byte[] ArayMusicControlTargetType = new byte[0];
+        #endregion
+
+        #region 设备类型与账户
+        /// <summary>
+        /// Device types on the wireless bus: their requests get the longer timeout.
+        /// </summary>
+        public static List<int> minAllWirelessDeviceType = new List<int>();
+        public static List<int> OnlyCanBeSearchedForJalritroDeviceTypeList = new List<int>();
+        public static List<int> AddAnalogValueFunctionDeviceType = new List<int>();
+        public static List<int> AlteVoVirtualDeviceType = new List<int>();
+
+        /// <summary>
+        /// Accounts allowed the MAC editor, logic upload and writing data to file; none by default.
+        /// </summary>
+        public static List<string> MACEditorList = new List<string>();
+        public static List<string> LogicUploadList = new List<string>();
+        public static List<string> AllowWirteDatatInFileAccount = new List<string>();
         #endregion
     }
 }
