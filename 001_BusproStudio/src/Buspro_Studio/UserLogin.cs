@@ -14,7 +14,7 @@ using CommonUserControl;
 using DeviceCommon;
 using CloundStruct;
 
-namespace Buspro_Studio.LinkGateWay
+namespace LinkGateWay
 {
     public class UserLogin : Form
     {
