@@ -65,3 +65,33 @@ SELECT n, '#' || n, '#' || n FROM number;
 INSERT INTO dbLanguage (ID, English, Chinese)
 WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 3112)
 SELECT n, '#' || n, '#' || n FROM number;
+
+-- Target control types (TargetControlType): the values of CommonEnum.TargetControlType, named as
+-- in that enum; Sequence stays out, as the enum's comment says.
+CREATE TABLE tmpTargetControlType (KeyFunType INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (0, 'Invalid', 'Invalid');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (85, 'Scene', 'Scene');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (87, 'TimerSwitch', 'TimerSwitch');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (88, 'UniversalSwitch', 'UniversalSwitch');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (89, 'SingleChannelControl', 'SingleChannelControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (92, 'CurtainSwitch', 'CurtainSwitch');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (94, 'GPRSControl', 'GPRSControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (95, 'PanelControl', 'PanelControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (96, 'PressKeyContinuously', 'PressKeyContinuously');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (100, 'BroadcastScene', 'BroadcastScene');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (101, 'BroadcastChannel', 'BroadcastChannel');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (102, 'SecurityModule', 'SecurityModule');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (103, 'MusicControl', 'MusicControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (104, 'UniversalControl', 'UniversalControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (105, 'LinkPage', 'LinkPage');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (106, 'DALIAreaDimmer', 'DALIAreaDimmer');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (107, 'RGBAjust', 'RGBAjust');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (108, 'InfraredControl', 'InfraredControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (109, 'LogicLightControl', 'LogicLightControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (110, 'LogicScene', 'LogicScene');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (111, 'Valid_InValid', 'Valid_InValid');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (112, 'LCD_LEDSleep', 'LCD_LEDSleep');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (114, 'GroupControl', 'GroupControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (115, 'RGBControl', 'RGBControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (116, 'FreshAirControl', 'FreshAirControl');
+INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (117, 'AlteVoScenePanel', 'AlteVoScenePanel');
