@@ -917,49 +917,5 @@ namespace Buspro_Studio
             this.ResumeLayout(false);
 
         }
-
-        internal global::System.Windows.Forms.Label lbFontStatus;
-        internal global::System.Windows.Forms.PictureBox picOff;
-        internal global::System.Windows.Forms.PictureBox picUploadSucess;
-        internal global::System.Windows.Forms.PictureBox picUpload;
-        private UserPaintPanel pnlFloor2;
-        internal CommonUserControl.UserStringComboBox txtFloor;
-        internal myCustonForm.CusImagePanel btnFloor;
-        internal global::System.Windows.Forms.CustomTextBox txtRemark;
-        internal global::System.Windows.Forms.CustomTextBox TxtZone;
-        internal System.Windows.Forms.PictureBox picTmp4;
-        internal System.Windows.Forms.PictureBox picTmp3;
-        private UserPaintPanel pnlBack;
-        private UserPaintPanel pnlFloor;
-        public CommonUserControl.UserPaintPanel pnlConfig;
-        public CommonUserControl.ManualScrollPanel pnlConfig3;
-        private CommonUserControl.UserPaintPanel pnlFloorTmp;
-        private myCustonForm.CusImagePanel btnShowBox;
-        private ContextMenuStrip cmsFloor;
-        private CustomMenuStripMenuItem tsmPointingDevice;
-        private CustomMenuStripMenuItem tsmSearch;
-        private CustomMenuStripMenuItem tsmAdddistributionbox;
-        private CustomMenuStripMenuItem tsmAddFloor;
-        private CustomMenuStripMenuItem tsmChild;
-        private CustomMenuStripMenuItem tsmClipboard;
-        private CustomMenuStripMenuItem tsmChangedUploadStatus;
-        private CustomMenuStripMenuItem tsmExportHouse;
-        private CustomMenuStripMenuItem tsmImportHouse;
-        private CustomMenuStripMenuItem tsmSysHouse;
-        private CustomMenuStripMenuItem tsmReName;
-        private CustomMenuStripMenuItem tsmUp;
-        private CustomMenuStripMenuItem tsmDown;
-        private CustomMenuStripMenuItem tsmIni;
-        private CustomMenuStripMenuItem tsmDelete;
-        internal System.Windows.Forms.ToolTip toolTip1;
-        internal System.Windows.Forms.OpenFileDialog openFileDialog1;
-        internal System.Windows.Forms.SaveFileDialog saveFileDialog1;
-        private UserPaintPanel pnlTop;
-        internal System.Windows.Forms.LinkLabel lbFloor1;
-        private UserPaintPanel pnlConfig1;
-        private CommonUserControl.ManualScrollPanel pnlFloorScroll;
-        internal System.Windows.Forms.LinkLabel lbFloor2;
-        private PictureBox picClose;
-        private PictureBox picHintOpen;
     }
 }

@@ -1,11 +1,13 @@
 /*
  * The start screen for a project: New opens the new-project panel (name and project type) and
- * Create makes the project for the signed-in account and opens it in a tab of the main window,
- * which closes this form; AI+ opens the same panel; Project Manage opens the account's project
+ * Create registers the project in the cloud for the signed-in account
+ * (UploadProjectInfoToClound.AddNewCompanyProject) and opens it in a tab of the main window,
+ * which closes this form; a refused registration is shown and nothing is opened; AI+ opens the same panel; Project Manage opens the account's project
  * list in the main window. isMainStart marks an opening from the main window's File menu.
  */
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
@@ -29,6 +31,7 @@ namespace Buspro_Studio
         private System.Windows.Forms.Label lbType;
         private System.Windows.Forms.ComboBox cbType;
         private CustomButton btnCreate;
+        private System.Windows.Forms.Label lbFail;
 
         public frmSart()
         {
@@ -65,6 +68,17 @@ namespace Buspro_Studio
             temp.userId = BusproConst.FrmMainTmp.AccountUserId;
             temp.LastModifyTime = DateTime.Now;
             temp.isLoadedFileFromLocal = true;
+            AccountInfo account = CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault();
+            if (account == null) return;
+            Cursor.Current = Cursors.WaitCursor;
+            CloundStruct.CloundReceiveDataNew cs = UploadProjectInfoToClound.AddNewCompanyProject(temp, account);
+            Cursor.Current = Cursors.Default;
+            if (cs == null || cs.code != 0)
+            {
+                FrmHint frmHintTmp = new FrmHint((cs != null && !string.IsNullOrEmpty(cs.message)) ? cs.message : lbFail.Text, DialogResult.OK);
+                frmHintTmp.ShowDialog(this);
+                return;
+            }
             CsConst.myCompanyProject.Add(temp);
             BusproConst.FrmMainTmp.LoadProjectLabel(temp, true, false, this);
         }
@@ -89,6 +103,7 @@ namespace Buspro_Studio
             this.lbType = new System.Windows.Forms.Label();
             this.cbType = new System.Windows.Forms.ComboBox();
             this.btnCreate = new CommonUserControl.CustomButton();
+            this.lbFail = new System.Windows.Forms.Label();
             this.pnlNew.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -164,6 +179,13 @@ namespace Buspro_Studio
             this.btnCreate.Text = "Create";
             this.btnCreate.Click += new System.EventHandler(this.btnCreate_Click);
             // 
+            // lbFail
+            // 
+            this.lbFail.AutoSize = true;
+            this.lbFail.Name = "lbFail";
+            this.lbFail.Text = "Creating the project failed";
+            this.lbFail.Visible = false;
+            // 
             // pnlNew
             // 
             this.pnlNew.Controls.Add(this.lbName);
@@ -171,6 +193,7 @@ namespace Buspro_Studio
             this.pnlNew.Controls.Add(this.lbType);
             this.pnlNew.Controls.Add(this.cbType);
             this.pnlNew.Controls.Add(this.btnCreate);
+            this.pnlNew.Controls.Add(this.lbFail);
             this.pnlNew.Location = new System.Drawing.Point(30, 100);
             this.pnlNew.Name = "pnlNew";
             this.pnlNew.Size = new System.Drawing.Size(460, 140);
