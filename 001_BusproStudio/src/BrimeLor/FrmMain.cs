@@ -11,9 +11,7 @@ using CommonUserControl;
 using DeviceCommon;
 using myCustonForm;
 using SplashForm;
-using Buspro_Studio.LinkGateWay;
 
-using Action = Buspro_Studio.EditDevice.Action;
 using Buspro_Studio.Properties;
 using System.Runtime;
 

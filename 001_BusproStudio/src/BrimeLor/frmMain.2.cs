@@ -9,16 +9,12 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 using myCustonForm;
-using NPOI.SS.UserModel;
-using BusproConst;
 using Newtonsoft.Json;
 using Microsoft.Win32;
 using System.Management;
 using System.Net.Http;
 using System.Security.Cryptography;
-using static Buspro_Studio.BusproControl.UserMainControl;
 using System.Resources;
-using Buspro_Studio.ExportToQA;
 using System.Net.Sockets;
 
 namespace Buspro_Studio

@@ -4,7 +4,6 @@ namespace Buspro_Studio
     using DeviceCommon;
     using DeviceCommon.DeviceConvert;
     using LinkGateWay;
-    using Microsoft.Win32.Hooks;
     using Newtonsoft.Json;
     using SplashForm;
     using System;

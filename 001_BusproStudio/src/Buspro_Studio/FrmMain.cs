@@ -14,8 +14,6 @@ using System.Threading;
 using System.Collections;
 using System.Threading.Tasks;
 using myCustonForm;
-using Buspro_Studio_master_Net4_6_1_.SetupForm;
-using Buspro_Studio_master_Net4_6_1_.SetupForm.PanelSettings;
 
 
 namespace Buspro_Studio

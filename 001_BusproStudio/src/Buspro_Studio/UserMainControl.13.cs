@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using SplashForm;
 using DeviceCommon;
 using CommonUserControl;
-using CommonSetup;
 using System.Diagnostics;
 
 namespace Buspro_Studio

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Device.Location;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;

@@ -12,7 +12,6 @@ using System.Net.Sockets;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;
-using BuildNumberSpace;
 using System.Xml.Linq;
 
 namespace Buspro_Studio

@@ -1,17 +1,7 @@
 using CommonUserControl;
 using DeviceCommon;
-using GizwitsDevice;
-using RENVETO_Buspro_Setup_Tool_3.Class;
-using MingYanDevice;
 using myCustonForm;
 using Newtonsoft.Json;
-using OfflineRENVETOHotelSetupTool.Model.ModelView;
-using OfflineRENVETOHotelSetupTool.Controller;
-using OfflineRENVETOHotelSetupTool.Model.NormalDevice;
-using OfflineRENVETOHotelSetupTool.Model.Project;
-using OfflineRENVETOHotelSetupTool.Model.SystemAccess;
-using OfflineRENVETOHotelSetupTool.Model.ThirdDevice;
-using OpenXmlPowerTools;
 using System;
 using System.Data;
 using System.Drawing;
@@ -27,7 +17,6 @@ using System.Windows.Forms;
 using Timer = System.Threading.Timer;
 using System.Management;
 using System.Drawing.Imaging;
-using OfflineRENVETOHotelSetupTool.Utility;
 
 
 namespace Buspro_Studio
