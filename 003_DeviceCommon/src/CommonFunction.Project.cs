@@ -4,14 +4,19 @@
  * the device and template lists, which have a row each in deviceTable and templateTable). The
  * Update members are named for the property that changed; each writes the whole row of its
  * project or house, since the row's JSON holds every property. Writes go through the queue of
- * LocalDataModule, in order; reads wait until the queue is written.
+ * LocalDataModule, in order; reads wait until the queue is written. The edits the program queues
+ * in CsConst.UpdateListForUpdateInAceess are saved the same way by one background thread, started
+ * when a change is added, which takes each off the list once its write is queued.
  */
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 
 using static CommonUserControl.DataModule;
 
@@ -431,6 +436,82 @@ namespace DeviceCommon
             catch (Exception e)
             {
                 Debug.WriteLine(e.ToString());
+            }
+        }
+
+        #endregion
+
+        #region 等待写入的修改
+
+        private static readonly object objUpdateInAccessLock = new object();
+        private static Thread myUpdateInAccessThread = null;
+
+        /// <summary>
+        /// CsConst.UpdateListForUpdateInAceess：加入修改时开始写入
+        /// </summary>
+        public static ObservableCollection<NeedUpdateInAccess> NewUpdateListForUpdateInAceess()
+        {
+            var list = new ObservableCollection<NeedUpdateInAccess>();
+            list.CollectionChanged += (sender, e) =>
+            {
+                if (e.Action != NotifyCollectionChangedAction.Add) return;
+                lock (objUpdateInAccessLock)
+                {
+                    if (myUpdateInAccessThread != null) return;
+                    myUpdateInAccessThread = new Thread(UpdateInAccessFunction);
+                    myUpdateInAccessThread.IsBackground = true;
+                    myUpdateInAccessThread.Start();
+                }
+            };
+            return list;
+        }
+
+        private static void UpdateInAccessFunction()
+        {
+            while (true)
+            {
+                NeedUpdateInAccess item;
+                lock (objUpdateInAccessLock)
+                {
+                    if (CsConst.UpdateListForUpdateInAceess.Count == 0)
+                    {
+                        myUpdateInAccessThread = null;
+                        return;
+                    }
+                    item = CsConst.UpdateListForUpdateInAceess[0];
+                }
+                try
+                {
+                    if (item.DeviceBasicTmp != null)
+                    {
+                        item.DeviceBasicTmp.isNeedUpdateToAccess = false;
+                        WriteDevice(item.CompanyProjectTmp, item.ProjectStructTmp, item.DeviceBasicTmp, true);
+                    }
+                    else if (item.TargetTemplateTmp != null)
+                    {
+                        item.TargetTemplateTmp.isNeedUpdateToAccess = false;
+                        WriteTemplate(item.CompanyProjectTmp, item.ProjectStructTmp, item.TargetTemplateTmp, true);
+                    }
+                    else if (item.ProjectStructTmp != null)
+                    {
+                        if (item.GateWayCommonForMQTTGateway != null) item.GateWayCommonForMQTTGateway.isNeedUpdateToAccess = false;
+                        item.ProjectStructTmp.isNeedUpdateToAccess = false;
+                        WriteHouse(item.CompanyProjectTmp, item.ProjectStructTmp, true);
+                    }
+                    else if (item.CompanyProjectTmp != null)
+                    {
+                        item.CompanyProjectTmp.isNeedUpdateToAccess = false;
+                        WriteCompanyProject(item.CompanyProjectTmp, true);
+                    }
+                }
+                catch (Exception e)
+                {
+                    Debug.WriteLine(e.ToString());
+                }
+                lock (objUpdateInAccessLock)
+                {
+                    CsConst.UpdateListForUpdateInAceess.Remove(item);
+                }
             }
         }
 

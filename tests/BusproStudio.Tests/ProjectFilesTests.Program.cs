@@ -100,6 +100,21 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void AQueuedChangeIsSavedAndTakenOffTheQueue()
+        {
+            CompanyProject company = NewProject();
+            CsConst.UpdateListForUpdateInAceess.Add(new NeedUpdateInAccess() { CompanyProjectTmp = company });
+
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (CsConst.UpdateListForUpdateInAceess.Count > 0 && DateTime.Now < end) System.Threading.Thread.Sleep(10);
+            CsConst.myCompanyProject = new List<CompanyProject>();
+            CommonFunction.GetProjectListFromDataBasic();
+
+            Assert.Empty(CsConst.UpdateListForUpdateInAceess);
+            Assert.Equal(company.CompanyProjectGuid, CsConst.myCompanyProject.Single().CompanyProjectGuid);
+        }
+
+        [Fact]
         public void DeletingAHousesDevicesLeavesTheOtherHouses()
         {
             CompanyProject company = NewProject();
