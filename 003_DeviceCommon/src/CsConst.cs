@@ -190,6 +190,13 @@ namespace DeviceCommon
         public static string strNewestVersionUpdataContentInClound = "";
         #endregion
 
+        #region 项目
+        /// <summary>
+        /// The projects open in the program.
+        /// </summary>
+        public static List<ProjectStruct> myProjectList = new List<ProjectStruct>();
+        #endregion
+
         #region 程序状态
         public static bool isAllowWriteDataInFile;
         public static bool isHintAutoMatchScenarioMode;
@@ -210,6 +217,11 @@ namespace DeviceCommon
         public static List<string> ModeChoose = new List<string>();
         public static List<string> FanSpeedChoose = new List<string>();
         public static List<string> FloorHeatingModeChoose = new List<string>();
+
+        /// <summary>
+        /// Texts of the cloud's error codes, by code (ID).
+        /// </summary>
+        public static List<LanguageTable> myCloundErrorCodeDefine = new List<LanguageTable>();
 
         /// <summary>
         /// Day names by the week day number of the logic tables (0 = Sunday).
