@@ -315,6 +315,7 @@ namespace DeviceCommon
             finally
             {
                 lock (Waiters) Waiters.Remove(waiter);
+                waiter.Received.Close();
             }
         }
 
