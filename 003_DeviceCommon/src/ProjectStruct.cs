@@ -28,10 +28,20 @@ namespace DeviceCommon
 
         #region 属性
 
+        /// <summary>
+        /// 房屋的 Guid；房屋中的设备随之改变
+        /// </summary>
         public Guid ProjectGuid
         {
             get { return _ProjectGuid; }
-            set { _ProjectGuid = value; }
+            set
+            {
+                _ProjectGuid = value;
+                foreach (var device in myDeviceList)
+                {
+                    device.ProjectGuid = value;
+                }
+            }
         }
 
         public long userId { get; set; }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DeviceCommon;
+using DeviceCommon.DeviceConvert;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace BusproStudio.Tests
@@ -131,6 +133,31 @@ namespace BusproStudio.Tests
             Assert.Same(second, device.GetFunctionBasicByGuid(second.FunctionGuid.ToString(), second.Type));
             Assert.Same(first, device.GetFunctionBasicByLoopID(1, 0));
             Assert.Null(device.GetFunctionBasicByLoopID(3, 0));
+        }
+        [Fact]
+        public void SavedProjectReadsBackIntoTheSameSubclasses()
+        {
+            ProjectStruct project = new ProjectStruct();
+            LightDeviceBasic light = new LightDeviceBasic { SubnetID = 1, DeviceID = 10, Remark = "Hall" };
+            light.myLightDimmerList.Add(new LightRelay(light.DeviceGuid, project.ProjectGuid) { LoopID = 1, Name = "Lamp" });
+            light.myLightDimmerList.Add(new LightDimmer(light.DeviceGuid, project.ProjectGuid) { LoopID = 2 });
+            project.myDeviceList.Add(light);
+            project.myDeviceList.Add(new ResistanceTemperatureSensor { SubnetID = 1, DeviceID = 11 });
+            project.myDeviceList.Add(new DeviceBasic { SubnetID = 1, DeviceID = 12 });
+            string json = JsonConvert.SerializeObject(project);
+
+            Guid into = Guid.NewGuid();
+            ProjectStruct read = JsonConvert.DeserializeObject<ProjectStruct>(json, new DeviceBasicConverter(into), new FunctionBasicConverter(into),
+                new ControlTargetsConverter(into), new SensorInfoConverter(into), new ACSlaveInfoConverter(into), new TemperatureSensorConverter(into),
+                new LinkGatewayGroupAddressConverter());
+
+            Assert.Equal(new[] { typeof(LightDeviceBasic), typeof(ResistanceTemperatureSensor), typeof(DeviceBasic) }, read.myDeviceList.Select(d => d.GetType()));
+            LightDeviceBasic readLight = (LightDeviceBasic)read.myDeviceList[0];
+            Assert.Equal("Hall", readLight.Remark);
+            Assert.Equal(new[] { typeof(LightRelay), typeof(LightDimmer) }, readLight.myLightDimmerList.Select(f => f.GetType()));
+            Assert.Equal("Lamp", readLight.myLightDimmerList[0].Name);
+            Assert.Equal(into, readLight.myLightDimmerList[1].ProjectGuid);
+            Assert.All(read.myDeviceList, d => Assert.Equal(project.ProjectGuid, d.ProjectGuid));
         }
     }
 }
