@@ -105,7 +105,6 @@ namespace DeviceCommon
                 if (_Type != value)
                 {
                     _Type = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Type");
                 }
             }
@@ -119,7 +118,6 @@ namespace DeviceCommon
                 if (_SubnetID != value)
                 {
                     _SubnetID = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("SubnetID");
                 }
             }
@@ -133,7 +131,6 @@ namespace DeviceCommon
                 if (_DeviceID != value)
                 {
                     _DeviceID = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("DeviceID");
                 }
             }
@@ -147,7 +144,6 @@ namespace DeviceCommon
                 if (_Param1 != value)
                 {
                     _Param1 = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Param1");
                 }
             }
@@ -161,7 +157,6 @@ namespace DeviceCommon
                 if (_Param2 != value)
                 {
                     _Param2 = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Param2");
                 }
             }
@@ -175,7 +170,6 @@ namespace DeviceCommon
                 if (_Param3 != value)
                 {
                     _Param3 = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Param3");
                 }
             }
@@ -189,7 +183,6 @@ namespace DeviceCommon
                 if (_Param4 != value)
                 {
                     _Param4 = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Param4");
                 }
             }
@@ -219,7 +212,7 @@ namespace DeviceCommon
         public ObservableCollection<byte> ExtendParams
         {
             get { return _ExtendParams; }
-            set { _ExtendParams = value; isSaveExtendParams = true; NotifyPropertyChanged("ExtendParams"); }
+            set { _ExtendParams = value; NotifyPropertyChanged("ExtendParams"); }
         }
 
         public Guid ProjectGuid
@@ -331,7 +324,6 @@ namespace DeviceCommon
             TargetDeviceGuid = other.TargetDeviceGuid;
             TargetFunctionGuid = other.TargetFunctionGuid;
             ExtendParams = new ObservableCollection<byte>(other.ExtendParams);
-            isSaveTargets = true;
         }
 
         /// <summary>
@@ -378,7 +370,6 @@ namespace DeviceCommon
             {
                 Param2 = 0;
             }
-            isSaveTargets = true;
         }
 
         /// <summary>

@@ -253,7 +253,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 设备备注，修改后置 isSaveRemark 以便写入设备
+        /// 设备备注；要写入设备时由修改处置 isSaveRemark
         /// </summary>
         public string Remark
         {
@@ -263,7 +263,6 @@ namespace DeviceCommon
                 if (_Remark != value)
                 {
                     _Remark = value;
-                    isSaveRemark = true;
                     NotifyPropertyChanged(this, "Remark");
                 }
             }

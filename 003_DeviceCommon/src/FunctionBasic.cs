@@ -77,7 +77,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 回路名称，修改后置 isSaveName 以便写入设备
+        /// 回路名称；要写入设备时由修改处置 isSaveName（读取时先清标志再赋值）
         /// </summary>
         public string Name
         {
@@ -87,7 +87,6 @@ namespace DeviceCommon
                 if (_Name != value)
                 {
                     _Name = value;
-                    isSaveName = true;
                     NotifyPropertyChanged(value, "Name");
                 }
             }
@@ -157,7 +156,6 @@ namespace DeviceCommon
                 if (_FunctionEnable != value)
                 {
                     _FunctionEnable = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "FunctionEnable");
                 }
             }
@@ -171,7 +169,6 @@ namespace DeviceCommon
                 if (_bytChannelType != value)
                 {
                     _bytChannelType = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "bytChannelType");
                 }
             }
@@ -185,7 +182,6 @@ namespace DeviceCommon
                 if (_IconType != value)
                 {
                     _IconType = value;
-                    isSaveIconType = true;
                     NotifyPropertyChanged(value, "IconType");
                 }
             }
@@ -199,7 +195,6 @@ namespace DeviceCommon
                 if (_StopButtonDisplay != value)
                 {
                     _StopButtonDisplay = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "StopButtonDisplay");
                 }
             }
@@ -244,7 +239,6 @@ namespace DeviceCommon
                 if (_BindFunctionSubnetID != value)
                 {
                     _BindFunctionSubnetID = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "BindFunctionSubnetID");
                 }
             }
@@ -258,7 +252,6 @@ namespace DeviceCommon
                 if (_BindFunctionDeviceID != value)
                 {
                     _BindFunctionDeviceID = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "BindFunctionDeviceID");
                 }
             }
@@ -272,7 +265,6 @@ namespace DeviceCommon
                 if (_BindFunctionChannelID != value)
                 {
                     _BindFunctionChannelID = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "BindFunctionChannelID");
                 }
             }

@@ -56,43 +56,43 @@ namespace DeviceCommon
             public byte ID
             {
                 get { return _ID; }
-                set { if (_ID != value) { _ID = value; isSaveSensorInfo = true; NotifyPropertyChanged("ID"); } }
+                set { if (_ID != value) { _ID = value; NotifyPropertyChanged("ID"); } }
             }
 
             public byte Enable
             {
                 get { return _Enable; }
-                set { if (_Enable != value) { _Enable = value; isSaveSensorInfo = true; NotifyPropertyChanged("Enable"); } }
+                set { if (_Enable != value) { _Enable = value; NotifyPropertyChanged("Enable"); } }
             }
 
             public byte SubnetID
             {
                 get { return _SubnetID; }
-                set { if (_SubnetID != value) { _SubnetID = value; isSaveSensorInfo = true; NotifyPropertyChanged("SubnetID"); } }
+                set { if (_SubnetID != value) { _SubnetID = value; NotifyPropertyChanged("SubnetID"); } }
             }
 
             public byte DeviceID
             {
                 get { return _DeviceID; }
-                set { if (_DeviceID != value) { _DeviceID = value; isSaveSensorInfo = true; NotifyPropertyChanged("DeviceID"); } }
+                set { if (_DeviceID != value) { _DeviceID = value; NotifyPropertyChanged("DeviceID"); } }
             }
 
             public byte ChannelID
             {
                 get { return _ChannelID; }
-                set { if (_ChannelID != value) { _ChannelID = value; isSaveSensorInfo = true; NotifyPropertyChanged("ChannelID"); } }
+                set { if (_ChannelID != value) { _ChannelID = value; NotifyPropertyChanged("ChannelID"); } }
             }
 
             public int Inversion
             {
                 get { return _Inversion; }
-                set { if (_Inversion != value) { _Inversion = value; isSaveSensorInfo = true; NotifyPropertyChanged("Inversion"); } }
+                set { if (_Inversion != value) { _Inversion = value; NotifyPropertyChanged("Inversion"); } }
             }
 
             public string Remark
             {
                 get { return _Remark; }
-                set { if (_Remark != value) { _Remark = value; isSaveRemark = true; NotifyPropertyChanged("Remark"); } }
+                set { if (_Remark != value) { _Remark = value; NotifyPropertyChanged("Remark"); } }
             }
 
             public byte FreshAirOutdoor { get; set; }
@@ -175,25 +175,25 @@ namespace DeviceCommon
             public byte ID
             {
                 get { return _ID; }
-                set { if (_ID != value) { _ID = value; isSavePanelSlaveList = true; NotifyPropertyChanged("ID"); } }
+                set { if (_ID != value) { _ID = value; NotifyPropertyChanged("ID"); } }
             }
 
             public byte Enable
             {
                 get { return _Enable; }
-                set { if (_Enable != value) { _Enable = value; isSavePanelSlaveList = true; NotifyPropertyChanged("Enable"); } }
+                set { if (_Enable != value) { _Enable = value; NotifyPropertyChanged("Enable"); } }
             }
 
             public byte SubnetID
             {
                 get { return _SubnetID; }
-                set { if (_SubnetID != value) { _SubnetID = value; isSavePanelSlaveList = true; NotifyPropertyChanged("SubnetID"); } }
+                set { if (_SubnetID != value) { _SubnetID = value; NotifyPropertyChanged("SubnetID"); } }
             }
 
             public byte DeviceID
             {
                 get { return _DeviceID; }
-                set { if (_DeviceID != value) { _DeviceID = value; isSavePanelSlaveList = true; NotifyPropertyChanged("DeviceID"); } }
+                set { if (_DeviceID != value) { _DeviceID = value; NotifyPropertyChanged("DeviceID"); } }
             }
 
             public bool isSavePanelSlaveList { get; set; }
@@ -245,9 +245,9 @@ namespace DeviceCommon
 
         private void SetEvent()
         {
-            mySensorInfo.CollectionChanged += (s, e) => { isSaveSensorInfo = true; NotifyPropertyChanged(mySensorInfo, "mySensorInfo"); };
-            ACSynchronousList.CollectionChanged += (s, e) => { isSaveSynchronousACList = true; NotifyPropertyChanged(ACSynchronousList, "ACSynchronousList"); };
-            ACSlaveInfoList.CollectionChanged += (s, e) => { isSaveAddtionalACList = true; NotifyPropertyChanged(ACSlaveInfoList, "ACSlaveInfoList"); };
+            mySensorInfo.CollectionChanged += (s, e) => { NotifyPropertyChanged(mySensorInfo, "mySensorInfo"); };
+            ACSynchronousList.CollectionChanged += (s, e) => { NotifyPropertyChanged(ACSynchronousList, "ACSynchronousList"); };
+            ACSlaveInfoList.CollectionChanged += (s, e) => { NotifyPropertyChanged(ACSlaveInfoList, "ACSlaveInfoList"); };
         }
 
         public string PanelACJsonMark

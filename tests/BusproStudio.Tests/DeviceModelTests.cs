@@ -35,22 +35,14 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void EditsSetTheSaveFlagOfWhatChanged()
+        public void PartialSaveWritesOnlyWhatIsFlaggedAndAFullSaveWritesAll()
         {
-            DeviceBasic device = new DeviceBasic();
-            device.Remark = "Hall";
-            Assert.True(device.isSaveRemark);
-
-            LightRelay channel = new LightRelay(device.DeviceGuid, Guid.Empty);
-            channel.Name = "Lamp";
-            Assert.True(channel.isSaveName);
-            Assert.False(channel.isSaveChannelPropertie);
-
-            ControlTargets target = new ControlTargets(Guid.Empty, channel.FunctionGuid);
-            target.SetSubnetIDAndDeviceID(1, 2);
-            Assert.False(target.isSaveTargets);
-            target.Param1 = 5;
-            Assert.True(target.isSaveTargets);
+            // Nobody answers at device 99, so any frame sent there makes the save fail.
+            DeviceBasic absent = DeviceAt(99);
+            absent.Remark = "Unchanged";
+            Assert.False(absent.isSaveRemark);
+            Assert.True(absent.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopRelay));
+            Assert.False(absent.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.AllInfo));
         }
 
         [Fact]
@@ -58,6 +50,7 @@ namespace BusproStudio.Tests
         {
             DeviceBasic device = DeviceAt(BusDeviceFixture.DimmerID);
             device.Remark = "old name";
+            device.isSaveRemark = true;
 
             Assert.True(device.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.AllInfo));
             Assert.True(device.ReadDeviceMac(false));
@@ -73,11 +66,13 @@ namespace BusproStudio.Tests
         {
             DeviceBasic device = DeviceAt(BusDeviceFixture.RelayID);
             device.Remark = "Stairs";
+            device.isSaveRemark = true;
             Assert.True(device.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopRelay));
             Assert.False(device.isSaveRemark);
 
             DeviceBasic absent = DeviceAt(99);
             absent.Remark = "Nobody";
+            absent.isSaveRemark = true;
             Assert.False(absent.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopRelay));
             Assert.True(absent.isSaveRemark);
         }
