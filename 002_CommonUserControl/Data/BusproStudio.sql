@@ -9,7 +9,6 @@ CREATE TABLE dbControlLanguage (TextIndex INTEGER PRIMARY KEY AUTOINCREMENT, Tex
 CREATE TABLE DryMode (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE defRS232ToBUSModeMusic (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE defLogicAutoCity (ID INTEGER PRIMARY KEY AUTOINCREMENT, City TEXT, Country TEXT, Latitude TEXT, Longitude TEXT, Timezone TEXT, ChnCity TEXT, ChnCountry TEXT);
-CREATE TABLE tmpTargetControlType (KeyFunType INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE tmpAirControlTypeForPanelControl (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT, IndexValue INTEGER);
 -- The device-type catalogue for adding devices offline (OffLineDeviceType); the program's sources
 -- hold no catalogue entries, so it ships empty.
@@ -56,35 +55,6 @@ INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexVal
 INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (29, 'Choose_page', 'Choose_page', 29);
 INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (30, 'IR_trigger_key_targets', 'IR_trigger_key_targets', 30);
 INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexValue) VALUES (112, 'LCD_LEDSleep', 'LCD_LEDSleep', 112);
-
--- Target control types: the values of CommonEnum.TargetControlType, named as in that enum.
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (0, 'Invalid', 'Invalid');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (85, 'Scene', 'Scene');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (86, 'Sequence', 'Sequence');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (87, 'TimerSwitch', 'TimerSwitch');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (88, 'UniversalSwitch', 'UniversalSwitch');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (89, 'SingleChannelControl', 'SingleChannelControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (92, 'CurtainSwitch', 'CurtainSwitch');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (94, 'GPRSControl', 'GPRSControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (95, 'PanelControl', 'PanelControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (100, 'BroadcastScene', 'BroadcastScene');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (101, 'BroadcastChannel', 'BroadcastChannel');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (102, 'SecurityModule', 'SecurityModule');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (103, 'MusicControl', 'MusicControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (104, 'UniversalControl', 'UniversalControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (105, 'LinkPage', 'LinkPage');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (106, 'DALIAreaDimmer', 'DALIAreaDimmer');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (107, 'RGBAjust', 'RGBAjust');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (108, 'InfraredControl', 'InfraredControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (109, 'LogicLightControl', 'LogicLightControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (110, 'LogicScene', 'LogicScene');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (111, 'Valid_InValid', 'Valid_InValid');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (112, 'LCD_LEDSleep', 'LCD_LEDSleep');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (96, 'PressKeyContinuously', 'PressKeyContinuously');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (114, 'GroupControl', 'GroupControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (115, 'RGBControl', 'RGBControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (116, 'FreshAirControl', 'FreshAirControl');
-INSERT INTO tmpTargetControlType (KeyFunType, NoteInChn, NoteInEng) VALUES (117, 'AlteVoScenePanel', 'AlteVoScenePanel');
 
 -- Dry contact modes: the code picks modes 0 to 12 by ID and by position; their names are not in
 -- the program's sources, so each holds only the marker #<ID>.
