@@ -7,19 +7,13 @@
  * JsonIgnore are runtime state that Json.NET leaves out when the project is saved.
  */
 using DeviceCommon.DAL;
-using RENVETO_Project_Control;
-using RENVETOLightSceneWPF;
-using RENVETOSpeakerTuneUpSystem;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TALVATOProjectControl;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using AirScene;
 using System.Windows;
 using DeviceCommon.FTP;
-using MaterialNotePad;
 using CommonUserControl;
 using System.ComponentModel;
 

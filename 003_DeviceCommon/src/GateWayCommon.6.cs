@@ -1,9 +1,5 @@
 using Device;
-using FunctionThingSpace;
-using myDeviceBasic;
-using myDeviceBasic.FunctionThingStuff;
 using Newtonsoft.Json;
-using OnPro;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,4 +1,3 @@
-using RENVETO_WEB;
 using Newtonsoft.Json;
 using System;
 using System.Windows.Forms;

@@ -22,7 +22,6 @@ using MQTTnet;
 using MQTTnet.Client;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Converters;
-using Shared;
 
 namespace DeviceCommon
 {

@@ -1,8 +1,5 @@
 namespace DeviceCommon
 {
-    using AutomaticType;
-    using CommonDLL;
-    using CommonFormDLL;
     using System;
     using System.Data;
     using System.Drawing;

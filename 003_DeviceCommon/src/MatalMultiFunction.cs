@@ -3,12 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Specialized;
-using DeviceBasicResource;
 using Newtonsoft.Json;
 using System.Collections.ObjectModel;
 using System.Dynamic;
-using GeneralWIDTH;
-using AirCondition;
 
 
 namespace DeviceCommon

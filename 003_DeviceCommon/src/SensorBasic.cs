@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using myCustonForm;
-using Shared;
 using System.Windows.Forms;
 using DeviceCommon.Properties;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using Shared;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using SplashForm;

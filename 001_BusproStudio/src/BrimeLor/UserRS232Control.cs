@@ -1,5 +1,4 @@
 using DeviceCommon;
-using LogService;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

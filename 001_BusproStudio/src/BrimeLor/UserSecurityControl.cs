@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using CommonUserControl;
-using myLanguage;
 using myCustonForm;
 using SplashForm;
 

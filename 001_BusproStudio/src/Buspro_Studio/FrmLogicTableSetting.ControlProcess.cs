@@ -3,9 +3,6 @@ using System.Linq;
 using CommonUserControl;
 using Device;
 using DeviceCommon;
-using DeviceFileCommon;
-using LogManager;
-using RCUDesignManager;
 using SplashForm;
 using static CommonUserControl.ControlCommonCscont;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO.Ports;
 using System.Linq;
-using RENVETOLog;
 using System.Drawing.Drawing2D;
 using DeviceCommon;
 using System.Media;

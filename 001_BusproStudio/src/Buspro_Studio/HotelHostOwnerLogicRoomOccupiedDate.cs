@@ -10,10 +10,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Buspro_Studio.Class;
-using HDL_Buspro_Setup_Tool_2.HandleBusSend;
-using DeviceDown;
 using CommonUserControl;
-using HDL_Buspro_Setup_Tool_2.Class;
 using IPAddressControlLib;
 
 namespace Buspro_Studio

@@ -11,7 +11,6 @@ using System.IO;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 using Buspro_Studio.ServerForm;
-using RENVETO_Buspro_SetupTool_V2.DataGridViewControl;
 using System.Collections.Specialized;
 using Newtonsoft.Json;
 using System.Diagnostics;

@@ -12,7 +12,6 @@ using System.ComponentModel;
 using CommonUserControl;
 using Buspro_Studio.NotificationForms;
 using Buspro_Studio.Translate;
-using Buspro;
 
 
 #pragma warning disable 108, 114

@@ -7,16 +7,12 @@ using System.Timers;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
-using RENVETOWifiLink;
-using HslCommunication.Profinet.Keyence;
-using Middleware;
 using myCustonForm;
 using CommonUserControl;
 using DeviceCommon;
 using RENVETO_Buspro_Setup_Tool.VirtualAppliance;
 using System.IO.Ports;
 using Newtonsoft.Json;
-using LogServiceSdk;
 using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace Buspro_Studio

@@ -5,7 +5,6 @@ using DeviceCommon.RENVETOMusicProtocol;
 using DeviceCommon.ResourceString;
 using DeviceCommon.Table;
 using myCustonForm;
-using Neembuu.Diagnostics;
 using System;
 using System.Collections.Generic;
 using System.Device.Location;

@@ -1,10 +1,8 @@
 using CommonUserControl;
 using DeviceCommon;
-using DeviceManager;
 using RENVETO_Buspro_Setup_Tool.bll;
 using RENVETO_Buspro_Setup_Tool.DLP_Class;
 using RENVETO_Buspro_Setup_Tool.DLPScene6Group;
-using SoundPlayer;
 using System;
 using System.ComponentModel;
 using System.Linq;

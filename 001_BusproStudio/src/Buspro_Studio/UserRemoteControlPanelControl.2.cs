@@ -1,4 +1,3 @@
-using BackgroundWorkerSpace;
 using Buspro_Studio.Class;
 using Buspro_Studio.Dialog;
 using Buspro_Studio.Messages;
@@ -6,10 +5,6 @@ using Buspro_Studio.SettingsNS;
 using Buspro_Studio.Studio_Controls.Dialog;
 using Buspro_Studio.Studio_Controls.UserControls;
 using Buspro_Studio.Studio_Controls.UserControls.Designer;
-using BusproSetupTool;
-using RENVETO_Buspro_Setup_Tool_V2.ListViewItemNS;
-using LinkGateWayClass;
-using LogServiceSdk;
 using System.Windows.Forms;
 
 namespace Buspro_Studio

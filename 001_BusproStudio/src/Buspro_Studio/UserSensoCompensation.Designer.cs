@@ -13,7 +13,6 @@ namespace Buspro_Studio
     using System.Windows.Forms;
     using System.ComponentModel.Design;
     using LinkGateWay;
-    using HDL_Buspro_Setup_Tool_V2;
 
     using CommonUserControl;
     using IPAddressControlLib;

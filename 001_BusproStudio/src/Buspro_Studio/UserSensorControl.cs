@@ -9,7 +9,6 @@
  * routines that skip duplicates, reuse an invalid slot or append under a cap.
  */
 using CommonUserControl;
-using HDL_Buspro_Setup_Tool_V2;
 using LinkGateWay;
 using SplashForm;
 using System;
