@@ -6,9 +6,9 @@ namespace DeviceCommon
     public enum ProjectPropertieEnum
     {
         Company = 0,
-        CompanyProject,
-        Project,
+        CompanyProject = Company,
         project,
+        Project = project,
         Device,
         Device_Node,
         DefloorAndRoom,
