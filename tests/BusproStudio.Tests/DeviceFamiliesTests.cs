@@ -8,9 +8,9 @@ namespace BusproStudio.Tests
     [Collection("Bus")]
     public class DeviceFamiliesTests
     {
-        private static LightDeviceBasic RelayAtStandIn()
+        private static Relay RelayAtStandIn()
         {
-            LightDeviceBasic relay = new LightDeviceBasic();
+            Relay relay = new Relay();
             relay.SubnetID = BusDeviceFixture.Subnet;
             relay.DeviceID = BusDeviceFixture.RelayID;
             relay.DeviceIP = "127.0.0.1";
@@ -18,9 +18,9 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void RelayChannelsWrittenToTheDeviceReadBackIntoANewModel()
+        public void RelayConfigSavedToTheDeviceReadsBackIntoANewModel()
         {
-            LightDeviceBasic written = RelayAtStandIn();
+            Relay written = RelayAtStandIn();
             for (byte i = 1; i <= 3; i++)
             {
                 LightRelay channel = new LightRelay(written.DeviceGuid, Guid.Empty);
@@ -30,23 +30,25 @@ namespace BusproStudio.Tests
                 channel.ProtectDelay = (byte)(20 + i);
                 written.myLightDimmerList.Add(channel);
             }
-            Assert.True(written.SaveChannels(DeviceBasic.DeviceReadPageDefine.AllInfo, false));
+            Assert.True(written.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.AllInfo));
 
-            LightDeviceBasic read = RelayAtStandIn();
+            Relay read = RelayAtStandIn();
             read.MaxChannelCount = 3;
-            Assert.True(read.ReadChannels(() => new LightRelay(read.DeviceGuid, Guid.Empty)));
-            Assert.True(read.ReadChannelParameters(false));
+            Assert.True(read.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopRelay));
 
             Assert.Equal(new[] { "Relay 1", "Relay 2", "Relay 3" }, read.myLightDimmerList.OrderBy(p => p.LoopID).Select(p => p.Name));
             Assert.Equal(new byte[] { 11, 12, 13 }, read.myLightDimmerList.OrderBy(p => p.LoopID).Select(p => p.OnDelay));
             Assert.Equal(new byte[] { 21, 22, 23 }, read.myLightDimmerList.OrderBy(p => p.LoopID).Select(p => p.ProtectDelay));
+            Assert.All(read.myLightDimmerList, p => Assert.IsType<LightRelay>(p));
             Assert.All(read.myLightDimmerList, p => Assert.False(p.isSaveName));
+            // The target editor reads a relay's channels only while this page is not yet read.
+            Assert.Contains(0x0201, read.ReadedPages);
         }
 
         [Fact]
         public void SceneBrightnessGoesToTheChannelsOfItsZone()
         {
-            LightDeviceBasic written = RelayAtStandIn();
+            Relay written = RelayAtStandIn();
             written.TotalArea = 2;
             for (byte i = 1; i <= 4; i++)
             {
@@ -64,7 +66,7 @@ namespace BusproStudio.Tests
             written.myLightSceneClass.Add(scene);
             Assert.True(written.SaveSceneInfo(DeviceBasic.DeviceReadPageDefine.AllInfo, 0));
 
-            LightDeviceBasic read = RelayAtStandIn();
+            Relay read = RelayAtStandIn();
             read.TotalArea = 2;
             foreach (LightBasic light in written.myLightDimmerList)
             {
