@@ -1,12 +1,11 @@
 using Newtonsoft.Json;
-using PanelAC;
+using static DeviceCommon.PanelAC;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using myCustonForm;
-using Shared;
 using System.Windows.Forms;
 using DeviceCommon.Properties;
 
