@@ -1,0 +1,129 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.ObjectModel;
+
+namespace DeviceCommon
+{
+    /// <summary>
+    /// 安防区域：延时参数、布撤防设置、基本报警、高级报警、旁路与假期报警，各带执行的目标
+    /// </summary>
+    [Serializable]
+    public class SecurityArea : FunctionBasic
+    {
+        #region 内部类型
+
+        /// <summary>
+        /// 旁路（防区）参数：报警使能、报警方式与进入延时（按位）、常态设置、防区传感器与目标
+        /// </summary>
+        [Serializable]
+        public class AlarmByPassParameters
+        {
+            public byte LoopID { get; set; }
+            public string Name { get; set; }
+            public byte AlarmByPassAlarmEnable { get; set; }
+            public byte AlarmByPassAlarmMode { get; set; }
+            public byte AlarmByPassEntryDelayTimes { get; set; }
+            public byte AlarmByPassNormalSetting { get; set; }
+            public ObservableCollection<PanelAC.SensorInfo> ByPassSensorInfo = new ObservableCollection<PanelAC.SensorInfo>();
+            public ObservableCollection<ControlTargets> Target = new ObservableCollection<ControlTargets>();
+            public bool isSaveInfo { get; set; }
+        }
+
+        /// <summary>
+        /// 布防设置：布防方式、触发与状态，布防与撤防时的目标
+        /// </summary>
+        [Serializable]
+        public class SecurityArmingSetting : AlarmByPassParameters
+        {
+            public byte AlarmByPassTrigger { get; set; }
+            public byte AlarmByPassStatus { get; set; }
+            public ObservableCollection<ControlTargets> OnTarget = new ObservableCollection<ControlTargets>();
+            public ObservableCollection<ControlTargets> OffTarget = new ObservableCollection<ControlTargets>();
+        }
+
+        /// <summary>
+        /// 基本报警：报警类型与目标
+        /// </summary>
+        [Serializable]
+        public class SecurityBasicAlarm
+        {
+            public int AlarmType { get; set; }
+            public ObservableCollection<ControlTargets> Target = new ObservableCollection<ControlTargets>();
+            public bool isSaveInfo { get; set; }
+        }
+
+        /// <summary>
+        /// 高级报警：报警类型与目标
+        /// </summary>
+        [Serializable]
+        public class SecurityAdvanceAlarmingSetting : SecurityBasicAlarm
+        {
+        }
+
+        /// <summary>
+        /// 假期报警：开始与结束时的目标
+        /// </summary>
+        [Serializable]
+        public class SecurityVacationAlarmSetting
+        {
+            public byte ID { get; set; }
+            public ObservableCollection<ControlTargets> OnTarget = new ObservableCollection<ControlTargets>();
+            public ObservableCollection<ControlTargets> OffTarget = new ObservableCollection<ControlTargets>();
+            public bool isSaveInfo { get; set; }
+        }
+
+        #endregion
+
+        [JsonProperty]
+        private string _SecurityAreaJsonMark = "SecurityArea";
+
+        /// <summary>
+        /// 延时参数：0 启用，1 报警延时，2 进入延时，3 退出延时，4 重新布防，5 离开方式
+        /// </summary>
+        public ObservableCollection<byte> DelayParameters = new ObservableCollection<byte>();
+
+        public ObservableCollection<SecurityBasicAlarm> mySecurityBasicAlarm = new ObservableCollection<SecurityBasicAlarm>();
+        public ObservableCollection<SecurityAdvanceAlarmingSetting> mySecurityAdvanceAlarmingSetting = new ObservableCollection<SecurityAdvanceAlarmingSetting>();
+        public ObservableCollection<SecurityArmingSetting> mySecurityArmingSetting = new ObservableCollection<SecurityArmingSetting>();
+        public ObservableCollection<byte> mySecurityArmingModeParameters = new ObservableCollection<byte>();
+        public ObservableCollection<AlarmByPassParameters> myAlarmByPassParameters = new ObservableCollection<AlarmByPassParameters>();
+        public ObservableCollection<SecurityVacationAlarmSetting> mySecurityVacationAlarmSetting = new ObservableCollection<SecurityVacationAlarmSetting>();
+
+        public SecurityArea()
+        {
+            SetEvent();
+        }
+
+        public SecurityArea(Guid guid, Guid project)
+            : base(guid, project)
+        {
+            SetEvent();
+        }
+
+        private void SetEvent()
+        {
+            DelayParameters.CollectionChanged += (s, e) =>
+            {
+                isSaveDelayParameters = true;
+                NotifyPropertyChanged(DelayParameters, "DelayParameters");
+            };
+        }
+
+        public string SecurityAreaJsonMark
+        {
+            get { return _SecurityAreaJsonMark; }
+        }
+
+        public bool isSaveDelayParameters { get; set; }
+
+        /// <summary>
+        /// 默认延时参数：不启用，报警、进入、退出延时各 10 秒，重新布防，离开方式 0
+        /// </summary>
+        public void SetDefaultDelayParam()
+        {
+            DelayParameters.Clear();
+            foreach (byte b in new byte[] { 0, 10, 10, 10, 1, 0 })
+                DelayParameters.Add(b);
+        }
+    }
+}
