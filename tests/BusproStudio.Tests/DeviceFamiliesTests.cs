@@ -86,6 +86,25 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void ChannelEditIsReportedUnderTheNameTheDimmerPageSavesBy()
+        {
+            // The dimmer page marks the threshold for saving when it hears "myLightDimmerList_Minimum"
+            // with the edited channel as the function.
+            Dimmer dimmer = new Dimmer();
+            LightDimmer channel = new LightDimmer(dimmer.DeviceGuid, Guid.Empty);
+            channel.LoopID = 1;
+            dimmer.myLightDimmerList.Add(channel);
+            string heard = null;
+            object function = null;
+            dimmer.PropertyChanged += (obj, f, property, name) => { heard = name; function = f; };
+
+            channel.Minimum = 15;
+
+            Assert.Equal("myLightDimmerList_Minimum", heard);
+            Assert.Same(channel, function);
+        }
+
+        [Fact]
         public void ChannelTypeFollowsTheLightFunction()
         {
             LightDimmer light = new LightDimmer(Guid.NewGuid(), Guid.Empty);
