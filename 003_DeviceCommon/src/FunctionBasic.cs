@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace DeviceCommon
 {
@@ -136,6 +137,21 @@ namespace DeviceCommon
                     _RoomGuid = value;
                     NotifyPropertyChanged(value, "RoomGuid");
                 }
+            }
+        }
+
+        /// <summary>
+        /// 回路所在房间的全名（在所属房屋的区域中查找）
+        /// </summary>
+        [JsonIgnore]
+        public string strRegion
+        {
+            get
+            {
+                ProjectStruct project = CsConst.myProjectList.Where(p => p != null && p.ProjectGuid == _ProjectGuid).FirstOrDefault();
+                if (project == null) return "";
+                BuildingStruct zone = project.myBuildingList.Where(p => p.BuildingGuid == _RoomGuid).FirstOrDefault();
+                return BuildingStruct.GetZoneAllName(zone, project);
             }
         }
 
