@@ -1,0 +1,63 @@
+using System;
+using System.Collections.ObjectModel;
+
+namespace DeviceCommon
+{
+    /// <summary>
+    /// 面板按键：模式、图标、目标以及按键的灯光与延时设置
+    /// </summary>
+    [Serializable]
+    public class ButtonBasic : FunctionBasic
+    {
+        [Newtonsoft.Json.JsonProperty]
+        private string _ButtonBasicJsonMark = "ButtonBasic";
+
+        /// <summary>
+        /// 按键的目标
+        /// </summary>
+        public ObservableCollection<ControlTargets> KeyTargets = new ObservableCollection<ControlTargets>();
+
+        public ButtonBasic()
+        {
+        }
+
+        public ButtonBasic(Guid guid, Guid project)
+            : base(guid, project)
+        {
+            Type = CommonEnum.FunctionList.Button;
+        }
+
+        public string ButtonBasicJsonMark
+        {
+            get { return _ButtonBasicJsonMark; }
+        }
+
+        public byte Mode { get; set; }
+
+        public int RemoteAddress { get; set; }
+
+        public int bytTargetType { get; set; }
+
+        public byte PageID { get; set; }
+
+        public bool isSaveMetalPanleIconType { get; set; }
+
+        public int bytCycleCount { get; set; }
+
+        public bool DimmingMemoryEnable { get; set; }
+
+        public bool DimmingEnable { get; set; }
+
+        public byte bytPanelAddr { get; set; }
+
+        public bool isSaveOFFIcon { get; set; }
+
+        public bool isSaveONIcon { get; set; }
+
+        public bool isSaveXiangTianPanelSetting { get; set; }
+
+        public bool MechanicalSwitchOFFDelayMinuteUnit { get; set; }
+
+        public bool isSaveOFFDelay { get; set; }
+    }
+}
