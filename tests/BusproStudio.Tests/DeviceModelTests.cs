@@ -154,5 +154,22 @@ namespace BusproStudio.Tests
             Assert.Equal(into, readLight.myLightDimmerList[1].ProjectGuid);
             Assert.All(read.myDeviceList, d => Assert.Equal(project.ProjectGuid, d.ProjectGuid));
         }
+        [Fact]
+        public void PageEditsReachThePanelPageWithTheEditedPage()
+        {
+            // The panel page sets isSavePageInfo etc. from these reports, so name and page must match.
+            EnviroPanel panel = new EnviroPanel();
+            EnviroPanel.PageInfo page = new EnviroPanel.PageInfo();
+            page.IConList.Add(0);
+            panel.myPageInfo.Add(page);
+            List<Tuple<object, string>> reports = new List<Tuple<object, string>>();
+            panel.PropertyChanged += (obj, function, property, name) => reports.Add(Tuple.Create(function, name));
+
+            page.IConList[0] = 5;
+            page.ButtonTouchHint.Add(1);
+
+            Assert.Contains(Tuple.Create((object)page, "myPageInfo_PageInfo"), reports);
+            Assert.Contains(Tuple.Create((object)page, "myPageInfo_ButtonTouchHint"), reports);
+        }
     }
 }
