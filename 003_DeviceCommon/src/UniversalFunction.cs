@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Windows.Forms;
 
 namespace DeviceCommon
 {
@@ -39,6 +40,29 @@ namespace DeviceCommon
         public string UniversalFunctionJsonMark
         {
             get { return _UniversalFunctionJsonMark; }
+        }
+
+        /// <summary>
+        /// 测试：交替打开（0xFF）和关闭（0x00）该通用开关（0xE01C，数据为开关号和状态），单元格显示当前状态
+        /// </summary>
+        public virtual void TestChannel(DeviceBasic temp, DataGridViewCell cell)
+        {
+            byte[] opdata = new byte[2];
+            if (cell.Tag == null || Convert.ToByte(cell.Tag) == 0)
+            {
+                opdata[1] = 0xFF;
+                cell.Tag = (byte)1;
+                cell.Value = Properties.Resources.ON;
+            }
+            else
+            {
+                opdata[1] = 0x00;
+                cell.Tag = (byte)0;
+                cell.Value = Properties.Resources.OFF;
+            }
+            opdata[0] = LoopID;
+            for (int i = 1; i <= 2; i++)
+                HDLUDP.AddBufToSndList(ref opdata, 0xE01C, temp.SubnetID, temp.DeviceID, false, false, false, temp.DeviceIP, temp);
         }
 
         public int FourChannelIRUVStatus
