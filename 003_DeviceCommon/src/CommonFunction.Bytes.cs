@@ -78,6 +78,18 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// The bytes of a hex text ("0A 1B..." or "0A1B..."); spaces and commas are skipped.
+        /// </summary>
+        public static byte[] HexToByte(string hex)
+        {
+            string digits = new string((hex ?? "").Where(Uri.IsHexDigit).ToArray());
+            byte[] ret = new byte[digits.Length / 2];
+            for (int i = 0; i < ret.Length; i++)
+                ret[i] = Convert.ToByte(digits.Substring(i * 2, 2), 16);
+            return ret;
+        }
+
+        /// <summary>
         /// str padded on the left with '0' to length characters.
         /// </summary>
         public static string AddLeftZero(string str, int length)

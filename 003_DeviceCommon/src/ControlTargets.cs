@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 
 namespace DeviceCommon
 {
@@ -8,7 +9,7 @@ namespace DeviceCommon
     /// 目标（命令）：目标地址、控制类型及四个参数，以及是否需要写入设备
     /// </summary>
     [Serializable]
-    public class ControlTargets
+    public class ControlTargets : INotifyPropertyChanged
     {
         /// <summary>
         /// 目标的取值
@@ -45,15 +46,10 @@ namespace DeviceCommon
             acstOutdoorTemperature,
         }
 
-        /// <summary>
-        /// 属性变化：obj 目标，propervalue 新的值，propertyname 属性名
-        /// </summary>
-        public delegate void PropertyChangeDelegate(object obj, object propervalue, string propertyname);
-
         [field: NonSerialized]
-        public event PropertyChangeDelegate PropertyChanged;
+        public event PropertyChangedEventHandler PropertyChanged;
 
-        private byte _ID;
+        private int _ID;
         private byte _Type;
         private byte _SubnetID;
         private byte _DeviceID;
@@ -88,7 +84,7 @@ namespace DeviceCommon
         /// <summary>
         /// 目标序号
         /// </summary>
-        public byte ID
+        public int ID
         {
             get { return _ID; }
             set { _ID = value; NotifyPropertyChanged("ID"); }
@@ -385,7 +381,7 @@ namespace DeviceCommon
         {
             if (PropertyChanged != null)
             {
-                PropertyChanged(this, null, propertyName);
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
 

@@ -539,7 +539,7 @@ namespace DeviceCommon
         /// <summary>
         /// 启用的传感器通用开关
         /// </summary>
-        public List<UniversalFunction> mySensorEnableUVList = new List<UniversalFunction>();
+        public System.Collections.ObjectModel.ObservableCollection<UniversalFunction> mySensorEnableUVList = new System.Collections.ObjectModel.ObservableCollection<UniversalFunction>();
 
         #endregion
 
@@ -555,6 +555,14 @@ namespace DeviceCommon
             {
                 PropertyChanged(this, null, process, "CurrenProcess");
             }
+        }
+
+        /// <summary>
+        /// 整个设备（或其中一个集合）有变化，不指明属性名
+        /// </summary>
+        public void NotifyPropertyChanged(object property)
+        {
+            NotifyPropertyChanged(this, null, property, "");
         }
 
         public void NotifyPropertyChanged(object property, string propertyName)

@@ -113,5 +113,7 @@ namespace DeviceCommon
         {
          338
         };
+        //IXBENIA 传感器（型号未知，列表为空）
+        public static readonly int[] SensorIXBENIADeviceTypeList = new int[0];
     }
 }
