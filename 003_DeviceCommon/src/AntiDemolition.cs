@@ -25,7 +25,6 @@ namespace DeviceCommon
                 if (_Enable != value)
                 {
                     _Enable = value;
-                    isSaveBasicInfo = true;
                 }
             }
         }
@@ -38,7 +37,6 @@ namespace DeviceCommon
                 if (_ONVoltage != value)
                 {
                     _ONVoltage = value;
-                    isSaveBasicInfo = true;
                 }
             }
         }
@@ -51,7 +49,6 @@ namespace DeviceCommon
                 if (_OFFVoltage != value)
                 {
                     _OFFVoltage = value;
-                    isSaveBasicInfo = true;
                 }
             }
         }

@@ -84,7 +84,6 @@ namespace DeviceCommon
                 if (_DimmingMode != value)
                 {
                     _DimmingMode = value;
-                    isSaveDimmingModeAndCurve = true;
                     NotifyPropertyChanged(this, "DimmingMode");
                 }
             }

@@ -279,7 +279,6 @@ namespace DeviceCommon
                 if (_FanProtectDelay != value)
                 {
                     _FanProtectDelay = value;
-                    isSaveCompressorDelay = true;
                     NotifyPropertyChanged(value, "HVACDelayConfig");
                     NotifyPropertyChanged(value, "FanProtectDelay");
                 }
@@ -297,7 +296,6 @@ namespace DeviceCommon
                 if (_FanOFFDelay != value)
                 {
                     _FanOFFDelay = value;
-                    isSaveCompressorDelay = true;
                     NotifyPropertyChanged(value, "HVACDelayConfig");
                     NotifyPropertyChanged(value, "FanOFFDelay");
                 }
@@ -332,7 +330,6 @@ namespace DeviceCommon
                 if (_CompressorOnDelay != value)
                 {
                     _CompressorOnDelay = value;
-                    isSaveCompressorDelay = true;
                     NotifyPropertyChanged(value, "HVACDelayConfig");
                     NotifyPropertyChanged(value, "CompressorOnDelay");
                 }
@@ -350,7 +347,6 @@ namespace DeviceCommon
                 if (_CompressorOFFDelay != value)
                 {
                     _CompressorOFFDelay = value;
-                    isSaveCompressorDelay = true;
                     NotifyPropertyChanged(value, "HVACDelayConfig");
                     NotifyPropertyChanged(value, "CompressorOFFDelay");
                 }
@@ -368,7 +364,6 @@ namespace DeviceCommon
                 if (_CompressorProtectDelay != value)
                 {
                     _CompressorProtectDelay = value;
-                    isSaveCompressorDelay = true;
                     NotifyPropertyChanged(value, "HVACDelayConfig");
                     NotifyPropertyChanged(value, "CompressorProtectDelay");
                 }
@@ -452,7 +447,6 @@ namespace DeviceCommon
                 if (_TemperatureType != value)
                 {
                     _TemperatureType = value;
-                    isSaveTemperatureType = true;
                     NotifyPropertyChanged(value, "TemperatureType");
                 }
             }
@@ -469,7 +463,6 @@ namespace DeviceCommon
                 if (_FhLowLimit != value)
                 {
                     _FhLowLimit = value;
-                    isSaveTemperatureRange = true;
                     NotifyPropertyChanged(value, "FhLowLimit");
                 }
             }
@@ -486,7 +479,6 @@ namespace DeviceCommon
                 if (_FhHighLimit != value)
                 {
                     _FhHighLimit = value;
-                    isSaveTemperatureRange = true;
                     NotifyPropertyChanged(value, "FhHighLimit");
                 }
             }
@@ -503,7 +495,6 @@ namespace DeviceCommon
                 if (_PowerSaveEnable != value)
                 {
                     _PowerSaveEnable = value;
-                    isSavePowerAndSwing = true;
                     NotifyPropertyChanged(value, "PowerSaveEnable");
                 }
             }
@@ -520,7 +511,6 @@ namespace DeviceCommon
                 if (_SwingEnable != value)
                 {
                     _SwingEnable = value;
-                    isSavePowerAndSwing = true;
                     NotifyPropertyChanged(value, "SwingEnable");
                 }
             }
@@ -537,7 +527,6 @@ namespace DeviceCommon
                 if (_HVACOperationReadTemperatureInterval != value)
                 {
                     _HVACOperationReadTemperatureInterval = value;
-                    isSaveProtectionInterval = true;
                     NotifyPropertyChanged(value, "HVACOperationReadTemperatureInterval");
                 }
             }
@@ -602,7 +591,6 @@ namespace DeviceCommon
                 if (_ACPower != value)
                 {
                     _ACPower = value;
-                    isSaveACStatus = true;
                     NotifyPropertyChanged(value, "ACStatus");
                     NotifyPropertyChanged(value, "ACPower");
                 }
@@ -620,7 +608,6 @@ namespace DeviceCommon
                 if (_ACMode != value)
                 {
                     _ACMode = value;
-                    isSaveACStatus = true;
                     NotifyPropertyChanged(value, "ACStatus");
                     NotifyPropertyChanged(value, "ACMode");
                 }
@@ -638,7 +625,6 @@ namespace DeviceCommon
                 if (_ACFanSpeed != value)
                 {
                     _ACFanSpeed = value;
-                    isSaveACStatus = true;
                     NotifyPropertyChanged(value, "ACStatus");
                     NotifyPropertyChanged(value, "ACFanSpeed");
                 }
@@ -656,7 +642,6 @@ namespace DeviceCommon
                 if (_ACSetTemperature != value)
                 {
                     _ACSetTemperature = value;
-                    isSaveACStatus = true;
                     NotifyPropertyChanged(value, "ACStatus");
                     NotifyPropertyChanged(value, "ACSetTemperature");
                 }

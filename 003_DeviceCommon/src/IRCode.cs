@@ -44,7 +44,6 @@ namespace DeviceCommon
                 if (_Codes != value)
                 {
                     _Codes = value;
-                    isSaveCodes = true;
                     NotifyPropertyChanged(value, "Codes");
                 }
             }

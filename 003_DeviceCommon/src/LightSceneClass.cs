@@ -59,12 +59,10 @@ namespace DeviceCommon
         {
             SceneBrightnessList.CollectionChanged += (s, e) =>
             {
-                isSaveSceneBrightness = true;
                 NotifyPropertyChanged(SceneBrightnessList, "SceneBrightnessList");
             };
             SceneColorTemperatureList.CollectionChanged += (s, e) =>
             {
-                isSaveSceneColorTemperature = true;
                 NotifyPropertyChanged(SceneColorTemperatureList, "SceneColorTemperatureList");
             };
             SceneColorRGBList.CollectionChanged += (s, e) => NotifyPropertyChanged(SceneColorRGBList, "SceneColorRGBList");
@@ -99,7 +97,6 @@ namespace DeviceCommon
                 if (_SceneRunTime != value)
                 {
                     _SceneRunTime = value;
-                    isSaveSceneBrightness = true;
                     NotifyPropertyChanged(value, "SceneRunTime");
                 }
             }

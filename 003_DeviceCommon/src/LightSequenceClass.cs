@@ -58,7 +58,6 @@ namespace DeviceCommon
             mySequenStepSetting.CollectionChanged += (s, e) => NotifyPropertyChanged(mySequenStepSetting, "mySequenStepSetting");
             ColorTemperature.CollectionChanged += (s, e) =>
             {
-                isSaveColorTemperature = true;
                 NotifyPropertyChanged(ColorTemperature, "ColorTemperature");
             };
         }
@@ -92,7 +91,6 @@ namespace DeviceCommon
                 if (_SequenMode != value)
                 {
                     _SequenMode = value;
-                    isSaveSequenConfig = true;
                     NotifyPropertyChanged(value, "SequenMode");
                 }
             }
@@ -109,7 +107,6 @@ namespace DeviceCommon
                 if (_TotalStepCount != value)
                 {
                     _TotalStepCount = value;
-                    isSaveSequenConfig = true;
                     NotifyPropertyChanged(value, "TotalStepCount");
                 }
             }
@@ -126,7 +123,6 @@ namespace DeviceCommon
                 if (_RunTimes != value)
                 {
                     _RunTimes = value;
-                    isSaveSequenConfig = true;
                     NotifyPropertyChanged(value, "RunTimes");
                 }
             }

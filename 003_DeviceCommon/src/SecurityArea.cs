@@ -104,7 +104,6 @@ namespace DeviceCommon
         {
             DelayParameters.CollectionChanged += (s, e) =>
             {
-                isSaveDelayParameters = true;
                 NotifyPropertyChanged(DelayParameters, "DelayParameters");
             };
         }

@@ -18,7 +18,6 @@ namespace DeviceCommon
                 if (_Remark != value)
                 {
                     _Remark = value;
-                    isSaveRemark = true;
                 }
             }
         }
