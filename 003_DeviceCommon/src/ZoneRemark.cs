@@ -8,19 +8,7 @@ namespace DeviceCommon
     [Serializable]
     public class ZoneRemark
     {
-        private string _Remark = "";
-
-        public string Remark
-        {
-            get { return _Remark; }
-            set
-            {
-                if (_Remark != value)
-                {
-                    _Remark = value;
-                }
-            }
-        }
+        public string Remark { get; set; } = "";
 
         public bool isSaveRemark { get; set; }
     }
