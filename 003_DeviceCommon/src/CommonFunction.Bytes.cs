@@ -1,7 +1,7 @@
 /*
- * Byte helpers of the device model: the pause between two bus requests, bits of a status byte,
- * and the remark text of the bus frames (Encoding.Default, as CommonFunction.Compress uses; a
- * remark read from a frame ends at its first 0 byte).
+ * Byte helpers of the device model: the pause between two bus requests, names and remarks carried
+ * in payloads as UTF-8 bytes padded with zeros, bits of a status byte or word, an unwritten (all
+ * 0xFF) setting, and numbers padded with leading zeros.
  */
 using System;
 using System.Linq;
@@ -13,11 +13,30 @@ namespace DeviceCommon
     public partial class CommonFunction
     {
         /// <summary>
-        /// Waits ms milliseconds before the next request to the device dev.
+        /// 两条指令之间的间隔（毫秒）；device 为发指令的设备
         /// </summary>
-        public static void TimeBetwnNext(int ms, DeviceBasic dev = null)
+        public static void TimeBetwnNext(int ms, DeviceBasic device = null)
         {
-            if (ms > 0) Thread.Sleep(ms);
+            if (ms > 0)
+                Thread.Sleep(ms);
+        }
+
+        /// <summary>
+        /// 负载中的名称（UTF-8，去掉补齐的 0）
+        /// </summary>
+        public static string Byte2String(byte[] data)
+        {
+            if (data == null) return "";
+            return Encoding.UTF8.GetString(data).TrimEnd('\0').TrimStart('\0');
+        }
+
+        /// <summary>
+        /// 名称转为负载字节（UTF-8）
+        /// </summary>
+        public static byte[] StringToByte(string str)
+        {
+            if (str == null) return new byte[0];
+            return Encoding.UTF8.GetBytes(str);
         }
 
         public static byte GetBit(byte value, int bit)
@@ -51,31 +70,19 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// The bytes of a remark as the frames carry it.
-        /// </summary>
-        public static byte[] StringToByte(string str)
-        {
-            if (str == null) return new byte[0];
-            return Encoding.Default.GetBytes(str);
-        }
-
-        /// <summary>
-        /// The remark text of frame bytes, up to the first 0 byte.
-        /// </summary>
-        public static string Byte2String(byte[] buf)
-        {
-            if (buf == null) return "";
-            int length = Array.IndexOf(buf, (byte)0);
-            if (length < 0) length = buf.Length;
-            return Encoding.Default.GetString(buf, 0, length);
-        }
-
-        /// <summary>
         /// True when every byte is 0xFF (an unwritten setting).
         /// </summary>
         public static bool isArrayAll255(byte[] buf)
         {
             return buf != null && buf.All(b => b == 0xFF);
+        }
+
+        /// <summary>
+        /// str padded on the left with '0' to length characters.
+        /// </summary>
+        public static string AddLeftZero(string str, int length)
+        {
+            return (str ?? "").PadLeft(length, '0');
         }
     }
 }

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace DeviceCommon
 {
@@ -77,7 +78,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 回路名称，修改后置 isSaveName 以便写入设备
+        /// 回路名称；要写入设备时由修改处置 isSaveName（读取时先清标志再赋值）
         /// </summary>
         public string Name
         {
@@ -87,7 +88,6 @@ namespace DeviceCommon
                 if (_Name != value)
                 {
                     _Name = value;
-                    isSaveName = true;
                     NotifyPropertyChanged(value, "Name");
                 }
             }
@@ -141,6 +141,21 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// 回路所在房间的全名（在所属房屋的区域中查找）
+        /// </summary>
+        [JsonIgnore]
+        public string strRegion
+        {
+            get
+            {
+                ProjectStruct project = CsConst.myProjectList.Where(p => p != null && p.ProjectGuid == _ProjectGuid).FirstOrDefault();
+                if (project == null) return "";
+                BuildingStruct zone = project.myBuildingList.Where(p => p.BuildingGuid == _RoomGuid).FirstOrDefault();
+                return BuildingStruct.GetZoneAllName(zone, project);
+            }
+        }
+
+        /// <summary>
         /// 回路功能名称（回路类型）
         /// </summary>
         [JsonIgnore]
@@ -157,7 +172,6 @@ namespace DeviceCommon
                 if (_FunctionEnable != value)
                 {
                     _FunctionEnable = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "FunctionEnable");
                 }
             }
@@ -171,7 +185,6 @@ namespace DeviceCommon
                 if (_bytChannelType != value)
                 {
                     _bytChannelType = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "bytChannelType");
                 }
             }
@@ -185,7 +198,6 @@ namespace DeviceCommon
                 if (_IconType != value)
                 {
                     _IconType = value;
-                    isSaveIconType = true;
                     NotifyPropertyChanged(value, "IconType");
                 }
             }
@@ -199,7 +211,6 @@ namespace DeviceCommon
                 if (_StopButtonDisplay != value)
                 {
                     _StopButtonDisplay = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "StopButtonDisplay");
                 }
             }
@@ -244,7 +255,6 @@ namespace DeviceCommon
                 if (_BindFunctionSubnetID != value)
                 {
                     _BindFunctionSubnetID = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "BindFunctionSubnetID");
                 }
             }
@@ -258,7 +268,6 @@ namespace DeviceCommon
                 if (_BindFunctionDeviceID != value)
                 {
                     _BindFunctionDeviceID = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "BindFunctionDeviceID");
                 }
             }
@@ -272,7 +281,6 @@ namespace DeviceCommon
                 if (_BindFunctionChannelID != value)
                 {
                     _BindFunctionChannelID = value;
-                    isSaveChannelPropertie = true;
                     NotifyPropertyChanged(value, "BindFunctionChannelID");
                 }
             }
