@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
+using System.Linq;
 
 namespace DeviceCommon
 {
@@ -62,10 +63,19 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 广播目标设备（由页面选择设备时给出，不保存）
+        /// 广播目标设备：所在项目中 DeviceGuid 对应的设备，找不到时为空
         /// </summary>
         [JsonIgnore]
-        public DeviceBasic BindDevice { get; set; }
+        public DeviceBasic BindDevice
+        {
+            get
+            {
+                ProjectStruct project = CsConst.myProjectList.Where(p => p != null && p.ProjectGuid == ProjectGuid).FirstOrDefault();
+                if (project == null || DeviceGuid == Guid.Empty)
+                    return null;
+                return project.myDeviceList.Where(d => d.DeviceGuid == DeviceGuid).FirstOrDefault();
+            }
+        }
 
         /// <summary>
         /// 温度探头通道号
