@@ -37,6 +37,9 @@ namespace DeviceCommon
         {
             public byte AlarmByPassTrigger { get; set; }
             public byte AlarmByPassStatus { get; set; }
+            public int ArmingType { get; set; }
+            public int ArmingTriggerEnableWhenLeaving { get; set; }
+            public bool isSaveArmingTriggerEnableWhenLeaving { get; set; }
             public ObservableCollection<ControlTargets> OnTarget = new ObservableCollection<ControlTargets>();
             public ObservableCollection<ControlTargets> OffTarget = new ObservableCollection<ControlTargets>();
         }
