@@ -86,6 +86,33 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void DryContactKeysSavedToTheDeviceReadBackWithTheirSettings()
+        {
+            DryContact written = new DryContact { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.DimmerID, DeviceIP = "127.0.0.1" };
+            for (byte i = 1; i <= 2; i++)
+            {
+                DryContactKey key = new DryContactKey(written.DeviceGuid, Guid.Empty);
+                key.LoopID = i;
+                key.Name = "Door " + i;
+                key.Mode = (byte)(i + 3);
+                key.Delay = (byte)(i * 5);
+                key.AlarmReverse = 1;
+                written.myDryContactKey.Add(key);
+            }
+            Assert.True(written.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.AllInfo));
+
+            DryContact read = new DryContact { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.DimmerID, DeviceIP = "127.0.0.1" };
+            read.MaxChannelCount = 2;
+            Assert.True(read.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.Page_DryContact));
+
+            var keys = read.myDryContactKey.OrderBy(k => k.LoopID).ToList();
+            Assert.Equal(new[] { "Door 1", "Door 2" }, keys.Select(k => k.Name));
+            Assert.Equal(new byte[] { 4, 5 }, keys.Select(k => k.Mode));
+            Assert.Equal(new byte[] { 5, 10 }, keys.Select(k => k.Delay));
+            Assert.All(keys, k => Assert.Equal(1, k.AlarmReverse));
+        }
+
+        [Fact]
         public void ChannelEditIsReportedUnderTheNameTheDimmerPageSavesBy()
         {
             // The dimmer page marks the threshold for saving when it hears "myLightDimmerList_Minimum"
