@@ -55,6 +55,7 @@ namespace DeviceCommon
         public const int ReadDimmingProfileCommand = 0xF052;
 
         private int _DimmingMode;
+        private byte _CurveForDALI;
 
         public ObservableCollection<DALIGroupObj> DALIGroupLists = new ObservableCollection<DALIGroupObj>();
 
@@ -85,6 +86,22 @@ namespace DeviceCommon
                 {
                     _DimmingMode = value;
                     NotifyPropertyChanged(this, "DimmingMode");
+                }
+            }
+        }
+
+        /// <summary>
+        /// DALI 调光曲线
+        /// </summary>
+        public byte CurveForDALI
+        {
+            get { return _CurveForDALI; }
+            set
+            {
+                if (_CurveForDALI != value)
+                {
+                    _CurveForDALI = value;
+                    NotifyPropertyChanged(this, "CurveForDALI");
                 }
             }
         }

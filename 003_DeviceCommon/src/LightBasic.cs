@@ -20,6 +20,7 @@ namespace DeviceCommon
         private byte _MaxLevel = 100;
         private byte _PowerOnLevel;
         private byte _PowerFailureLevel;
+        private byte _MinnumWhenComDimming;
         private byte _OnDelay;
         private byte _ProtectDelay;
         private byte _StairsEnable;
@@ -142,6 +143,22 @@ namespace DeviceCommon
                 {
                     _PowerFailureLevel = value;
                     NotifyPropertyChanged(value, "PowerFailureLevel");
+                }
+            }
+        }
+
+        /// <summary>
+        /// 组合调光时的最低亮度
+        /// </summary>
+        public byte MinnumWhenComDimming
+        {
+            get { return _MinnumWhenComDimming; }
+            set
+            {
+                if (_MinnumWhenComDimming != value)
+                {
+                    _MinnumWhenComDimming = value;
+                    NotifyPropertyChanged(value, "MinnumWhenComDimming");
                 }
             }
         }

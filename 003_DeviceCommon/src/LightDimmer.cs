@@ -14,7 +14,6 @@ namespace DeviceCommon
 
         private int _DimmingMode;
         private int _DimmingProfile;
-        private byte _MinnumWhenComDimming;
         private byte _ChannelLink;
         private byte _FireIntensity;
         private int _OutPutTypeFor0To10V;
@@ -67,22 +66,6 @@ namespace DeviceCommon
                 {
                     _DimmingProfile = value;
                     NotifyPropertyChanged(value, "DimmingProfile");
-                }
-            }
-        }
-
-        /// <summary>
-        /// 组合调光时的最低亮度
-        /// </summary>
-        public byte MinnumWhenComDimming
-        {
-            get { return _MinnumWhenComDimming; }
-            set
-            {
-                if (_MinnumWhenComDimming != value)
-                {
-                    _MinnumWhenComDimming = value;
-                    NotifyPropertyChanged(value, "MinnumWhenComDimming");
                 }
             }
         }

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Collections.ObjectModel;
 
 namespace DeviceCommon
 {
@@ -12,8 +13,14 @@ namespace DeviceCommon
         [JsonProperty]
         private string _RelayJsonMark = "Relay";
 
+        /// <summary>
+        /// 带空调功能的继电器上的空调
+        /// </summary>
+        public ObservableCollection<HVACFunction> myHVACFunction = new ObservableCollection<HVACFunction>();
+
         public Relay()
         {
+            myHVACFunction.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "myHVACFunction");
         }
 
         public string RelayJsonMark
