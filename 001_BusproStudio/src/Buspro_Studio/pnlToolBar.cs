@@ -195,7 +195,8 @@ namespace Buspro_Studio
             CustomToolStripButton tsb = new CustomToolStripButton();
             tsb.AutoSize = true;
             tsb.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            tsb.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            tsb.Margin = new System.Windows.Forms.Padding(0);
+            tsb.Padding = new System.Windows.Forms.Padding(4, 0, 4, 0);
             tsb.Name = strName;
             tsb.Text = strText;
             tsb.Click += click;
@@ -249,8 +250,9 @@ namespace Buspro_Studio
             this.tsTool.Renderer = new CustomProfessionalRenderer();
             this.tsTool.Size = new System.Drawing.Size(1200, 36);
             this.tsTool.TabIndex = 0;
-            this.tsbSearchDrag.Margin = new System.Windows.Forms.Padding(0, 0, 4, 0);
             this.tsbSignIn.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbSignIn.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.tsbSignIn.Margin = new System.Windows.Forms.Padding(0, 0, 12, 0);
             // 
             // pnlToolBar
             // 
