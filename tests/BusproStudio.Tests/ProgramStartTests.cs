@@ -1,0 +1,76 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using LinkGateWay;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The program's start: Program.Main (the start-up loads, then Application.Run(new FrmMain()))
+    /// runs on its own thread with no saved account. The main window is left open: its close path
+    /// ends the process (FrmMain_FormClosed calls Environment.Exit).
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class ProgramStartTests
+    {
+        private static T WaitForForm<T>(int timeout = 30000) where T : Form
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < timeout)
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null) return form;
+                Thread.Sleep(100);
+            }
+            return null;
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void StartOpensTheMainWindowAskingForSignInWithMenuAndToolBarWired()
+        {
+            CommonHelper.myAccountInfo.Clear();
+            Thread program = new Thread(() => typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null));
+            program.SetApartmentState(ApartmentState.STA);
+            program.IsBackground = true;
+            program.Start();
+
+            // No signed-in account: the main window opens and asks for the sign-in.
+            UserLogin login = WaitForForm<UserLogin>();
+            Assert.NotNull(login);
+            FrmMain main = Application.OpenForms.OfType<FrmMain>().Single();
+            main.Invoke(new Action(() =>
+            {
+                Assert.IsType<CustomMenuStripControl>(main.MainMenuStrip);
+                Assert.Equal(3, main.MainMenuStrip.Items.Count);
+                login.Close();
+            }));
+
+            // The tool bar's sign-in button reaches the main window, which opens the sign-in again.
+            pnlToolBar toolBar = (pnlToolBar)Field(main, "myToolBar");
+            ToolStripItem signIn = ((ToolStrip)Field(toolBar, "tsTool")).Items["tsbSignIn"];
+            main.BeginInvoke(new Action(() => signIn.PerformClick()));
+            login = WaitForForm<UserLogin>();
+            Assert.NotNull(login);
+            main.Invoke(new Action(() => login.Close()));
+
+            // File › New without a signed-in account is refused with the sign-in hint.
+            ToolStripItem tsmNew = (ToolStripItem)Field(main, "tsmNew");
+            main.BeginInvoke(new Action(() => tsmNew.PerformClick()));
+            FrmHint hint = WaitForForm<FrmHint>();
+            Assert.NotNull(hint);
+            main.Invoke(new Action(() => hint.Close()));
+        }
+    }
+}
