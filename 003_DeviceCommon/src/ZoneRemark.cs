@@ -8,20 +8,7 @@ namespace DeviceCommon
     [Serializable]
     public class ZoneRemark
     {
-        private string _Remark = "";
-
-        public string Remark
-        {
-            get { return _Remark; }
-            set
-            {
-                if (_Remark != value)
-                {
-                    _Remark = value;
-                    isSaveRemark = true;
-                }
-            }
-        }
+        public string Remark { get; set; } = "";
 
         public bool isSaveRemark { get; set; }
     }
