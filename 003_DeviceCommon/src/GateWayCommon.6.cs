@@ -1,11 +1,10 @@
-using Device;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using UploadProjectInfoToClound;
+using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
 {

@@ -4,7 +4,7 @@ using System.Text;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using SplashForm;
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using Newtonsoft.Json.Linq;
 using System.Data;
 using System.Net.Sockets;
