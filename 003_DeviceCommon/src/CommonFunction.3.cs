@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Shared;
 using Newtonsoft.Json;
 using GateWayCommon;
 using NPOI.HSSF.UserModel;

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 
 using static CommonUserControl.DataModule;
 
-using DeviceCommon.ServerAndWeb;
-
 using DeviceConvert;
 
 using Newtonsoft.Json;

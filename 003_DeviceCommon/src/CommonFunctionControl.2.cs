@@ -9,7 +9,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using GateWayCommon;
-using LightLogic;
 using CommonUserControl;
 using ProjectScene = GateWayCommon.sceneObj;
 

@@ -6,14 +6,12 @@
  * the value really changes and pass the new value in the function argument. Members marked
  * JsonIgnore are runtime state that Json.NET leaves out when the project is saved.
  */
-using DeviceCommon.DAL;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using DeviceCommon.FTP;
 using CommonUserControl;
 using System.ComponentModel;
 

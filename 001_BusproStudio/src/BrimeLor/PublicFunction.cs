@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using Buspro_Studio.Helper;
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.GVP;
 using Microsoft.Win32;
 using Squish;
 

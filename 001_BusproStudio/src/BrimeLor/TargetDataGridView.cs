@@ -6,7 +6,6 @@
  */
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.Device_Utility_Classes;
 using System;
 using System.ComponentModel;
 using System.Drawing;

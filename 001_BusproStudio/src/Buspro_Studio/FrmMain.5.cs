@@ -1,10 +1,5 @@
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.DB;
-using DeviceCommon.DB.Models;
-using DeviceCommon.DB.Repositories;
-using DeviceCommon.DB.ViewModels;
-using DeviceCommon.SimulateDevices;
 using myCustonForm;
 using Newtonsoft.Json;
 using Renci.SshNet;

@@ -1,9 +1,5 @@
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.Const;
-using DeviceCommon.RENVETOMusicProtocol;
-using DeviceCommon.ResourceString;
-using DeviceCommon.Table;
 using myCustonForm;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.ModeButtons;
 using HDL_Buspro_Setup_Tool;
 using HDL_Buspro_Setup_Tool.UI.Design;
 using LinkGateWay;

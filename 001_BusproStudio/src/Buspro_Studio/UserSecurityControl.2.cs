@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 using DeviceCommon.DeviceBasic;
-using DeviceCommon.Security;
 using Newtonsoft.Json;
 using static DeviceCommon.CommonClass;
 using static DeviceCommon.SecurityArea;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using RENVETO_Buspro_Setup_Tool.PanelAC.Pageview;
 using System.Linq;
 using CommonUserControl;
-using DeviceCommon.EnumHelperClass;
 using DeviceCommon;
 using DeviceCommon.PanelAC;
 using DeviceCommon.SecurityArea;

@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using DeviceCommon.Setup;
-using DeviceCommon.Setup.Group;
 using RENVETOBuspro.Device;
-using DeviceCommon.Setup.Model;
-using DeviceCommon.Common;
 using static RENVETOBuspro.Setup.clsProfile;
 
 
