@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Buspro_Studio.Helper;
 using CommonUserControl;
 using DeviceCommon;
+using static DeviceCommon.GVP;
 using Microsoft.Win32;
 using Squish;
 
