@@ -5,6 +5,7 @@ namespace RENVETO_Buspro_Setup_Tool
     /// </summary>
     public class BasicCurtain
     {
+        public byte id;
         public string remark;
         public int runTime;
         public int runTimeOff;
