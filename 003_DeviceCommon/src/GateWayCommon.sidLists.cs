@@ -1,0 +1,17 @@
+using System;
+using System.Collections.ObjectModel;
+
+namespace DeviceCommon
+{
+    public partial class GateWayCommon
+    {
+        /// <summary>
+        /// 网关上的功能列表
+        /// </summary>
+        [Serializable]
+        public class sidLists
+        {
+            public ObservableCollection<sidObject> objects = new ObservableCollection<sidObject>();
+        }
+    }
+}
