@@ -150,6 +150,12 @@ namespace DeviceCommon
         [Newtonsoft.Json.JsonIgnore]
         public DateTime dt2 { get; set; }
 
+        /// <summary>
+        /// 等待网关应答的消息
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public List<WaitSession> myWaitParam = new List<WaitSession>();
+
         private int messageID = 0;
 
         /// <summary>
