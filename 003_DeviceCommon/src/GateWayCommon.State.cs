@@ -61,6 +61,19 @@ namespace DeviceCommon
 
         public ModbusCommonDriver myModbusStandarClient = new ModbusCommonDriver();
 
+        public SimensModbusDriver mySiemensModbusTrancefer = new SimensModbusDriver();
+
+        public SimensModbusDriver myModbusStandarServer = new SimensModbusDriver();
+
+        public AlteVoSceneDriver myAlteVoSceneDriver = new AlteVoSceneDriver();
+
+        public KNXFilterStruct myKNXFilterSetting = new KNXFilterStruct();
+
+        /// <summary>
+        /// 毫米波传感器的分区
+        /// </summary>
+        public MMWSubZoneResponeStruct SubZoneList = new MMWSubZoneResponeStruct();
+
         /// <summary>
         /// 云端网关ID、家庭ID(连接网关时暂存)
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
 {
@@ -9,7 +10,7 @@ namespace DeviceCommon
         /// 网关上的场景列表
         /// </summary>
         [Serializable]
-        public class sceneLists
+        public class sceneLists : TopicObj
         {
             public ObservableCollection<sceneObj> objects = new ObservableCollection<sceneObj>();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
 {
@@ -9,7 +10,7 @@ namespace DeviceCommon
         /// 网关上的安防防区列表
         /// </summary>
         [Serializable]
-        public class securityLists
+        public class securityLists : TopicObj
         {
             public ObservableCollection<SecurityObject> objects = new ObservableCollection<SecurityObject>();
         }

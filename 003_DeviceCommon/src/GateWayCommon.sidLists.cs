@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
 {
@@ -9,7 +10,7 @@ namespace DeviceCommon
         /// 网关上的功能列表
         /// </summary>
         [Serializable]
-        public class sidLists
+        public class sidLists : TopicObj
         {
             public ObservableCollection<sidObject> objects = new ObservableCollection<sidObject>();
         }
