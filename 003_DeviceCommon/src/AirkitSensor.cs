@@ -1,4 +1,4 @@
-using CommonEnum;
+using static DeviceCommon.CommonEnum;
 using CommonUserControl;
 using Newtonsoft.Json;
 using System;

@@ -45,13 +45,8 @@ namespace DeviceCommon
             acstOutdoorTemperature,
         }
 
-        /// <summary>
-        /// 属性变化：obj 目标，propervalue 新的值，propertyname 属性名
-        /// </summary>
-        public delegate void PropertyChangeDelegate(object obj, object propervalue, string propertyname);
-
         [field: NonSerialized]
-        public event PropertyChangeDelegate PropertyChanged;
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         private byte _ID;
         private byte _Type;
@@ -394,7 +389,7 @@ namespace DeviceCommon
         {
             if (PropertyChanged != null)
             {
-                PropertyChanged(this, null, propertyName);
+                PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
 

@@ -15,6 +15,7 @@ namespace DeviceCommon
         public static List<PanelControlType> PanelControlTypeList = new List<PanelControlType>();
         public static List<TargetControlType> TargetControlTypeList = new List<TargetControlType>();
         public static List<OffLineDeviceType> myOffLineDeviceList = new List<OffLineDeviceType>();
+        public static List<DryContactMode> myDryContactMode = new List<DryContactMode>();
         #endregion
     }
 }

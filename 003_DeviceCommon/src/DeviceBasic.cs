@@ -540,7 +540,7 @@ namespace DeviceCommon
         /// <summary>
         /// 启用的传感器通用开关
         /// </summary>
-        public List<UniversalFunction> mySensorEnableUVList = new List<UniversalFunction>();
+        public System.Collections.ObjectModel.ObservableCollection<UniversalFunction> mySensorEnableUVList = new System.Collections.ObjectModel.ObservableCollection<UniversalFunction>();
 
         #endregion
 
@@ -558,7 +558,7 @@ namespace DeviceCommon
             }
         }
 
-        public void NotifyPropertyChanged(object property, string propertyName)
+        public void NotifyPropertyChanged(object property, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = "")
         {
             NotifyPropertyChanged(this, null, property, propertyName);
         }

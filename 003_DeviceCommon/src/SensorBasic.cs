@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using PanelAC;
+using static DeviceCommon.PanelAC;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

@@ -593,7 +593,7 @@ namespace DeviceCommon
                     {
                         IRCode o1 = new IRCode(DeviceGuid, ProjectGuid);
                         o1.IRLength = 0;
-                        o1.LoopID = i;
+                        o1.LoopID = (byte)i;
                         o1.Codes = "";
                         o1.Name = "";
                         o1.FunctionEnable = 0;

@@ -393,7 +393,7 @@ namespace DeviceCommon
                     {
                         IRCode TmpIR = new IRCode(DeviceGuid, ProjectGuid);
                         TmpIR.IRLength = 0;
-                        TmpIR.LoopID = i;
+                        TmpIR.LoopID = (byte)i;
                         TmpIR.Codes = "";
                         TmpIR.Name = "";
                         TmpIR.FunctionEnable = 0;

@@ -63,6 +63,7 @@ namespace DeviceCommon
         };
 
         //获取微光传感器设备列表
+        public static readonly int[] SensorIXBENIADeviceTypeList = new int[] { };
         public static readonly int[] SensorMASLADeviceTypeList = new int[]
       {
                     //日光

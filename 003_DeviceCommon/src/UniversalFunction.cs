@@ -36,6 +36,27 @@ namespace DeviceCommon
             NotifyPropertyChanged(FourChannelIRUVConfig, "FourChannelIRUVConfig");
         }
 
+        /// <summary>
+        /// 测试：在开（0xFF）和关（0x00）之间切换这个通用开关（0xE01C）
+        /// </summary>
+        public virtual void TestChannel(DeviceBasic temp, System.Windows.Forms.DataGridViewCell cell)
+        {
+            byte[] opdata = new byte[2] { LoopID, 0 };
+            if (cell.Tag == null || Convert.ToByte(cell.Tag) == 0)
+            {
+                opdata[1] = 0xFF;
+                cell.Tag = (byte)1;
+                cell.Value = Properties.Resources.ON;
+            }
+            else
+            {
+                cell.Tag = (byte)0;
+                cell.Value = Properties.Resources.OFF;
+            }
+            for (int i = 1; i <= 2; i++)
+                HDLUDP.AddBufToSndList(ref opdata, 0xE01C, temp.SubnetID, temp.DeviceID, false, false, false, temp.DeviceIP, temp);
+        }
+
         public string UniversalFunctionJsonMark
         {
             get { return _UniversalFunctionJsonMark; }
