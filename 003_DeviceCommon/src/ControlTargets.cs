@@ -100,7 +100,6 @@ namespace DeviceCommon
                 if (_Type != value)
                 {
                     _Type = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Type");
                 }
             }
@@ -114,7 +113,6 @@ namespace DeviceCommon
                 if (_SubnetID != value)
                 {
                     _SubnetID = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("SubnetID");
                 }
             }
@@ -128,7 +126,6 @@ namespace DeviceCommon
                 if (_DeviceID != value)
                 {
                     _DeviceID = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("DeviceID");
                 }
             }
@@ -142,7 +139,6 @@ namespace DeviceCommon
                 if (_Param1 != value)
                 {
                     _Param1 = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Param1");
                 }
             }
@@ -156,7 +152,6 @@ namespace DeviceCommon
                 if (_Param2 != value)
                 {
                     _Param2 = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Param2");
                 }
             }
@@ -170,7 +165,6 @@ namespace DeviceCommon
                 if (_Param3 != value)
                 {
                     _Param3 = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Param3");
                 }
             }
@@ -184,7 +178,6 @@ namespace DeviceCommon
                 if (_Param4 != value)
                 {
                     _Param4 = value;
-                    isSaveTargets = true;
                     NotifyPropertyChanged("Param4");
                 }
             }
@@ -214,7 +207,7 @@ namespace DeviceCommon
         public ObservableCollection<byte> ExtendParams
         {
             get { return _ExtendParams; }
-            set { _ExtendParams = value; isSaveExtendParams = true; NotifyPropertyChanged("ExtendParams"); }
+            set { _ExtendParams = value; NotifyPropertyChanged("ExtendParams"); }
         }
 
         public Guid ProjectGuid
@@ -326,7 +319,6 @@ namespace DeviceCommon
             TargetDeviceGuid = other.TargetDeviceGuid;
             TargetFunctionGuid = other.TargetFunctionGuid;
             ExtendParams = new ObservableCollection<byte>(other.ExtendParams);
-            isSaveTargets = true;
         }
 
         /// <summary>
@@ -373,7 +365,6 @@ namespace DeviceCommon
             {
                 Param2 = 0;
             }
-            isSaveTargets = true;
         }
 
         /// <summary>

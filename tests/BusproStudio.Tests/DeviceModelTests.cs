@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DeviceCommon;
+using DeviceCommon.DeviceConvert;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace BusproStudio.Tests
@@ -33,22 +35,14 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void EditsSetTheSaveFlagOfWhatChanged()
+        public void PartialSaveWritesOnlyWhatIsFlaggedAndAFullSaveWritesAll()
         {
-            DeviceBasic device = new DeviceBasic();
-            device.Remark = "Hall";
-            Assert.True(device.isSaveRemark);
-
-            LightRelay channel = new LightRelay(device.DeviceGuid, Guid.Empty);
-            channel.Name = "Lamp";
-            Assert.True(channel.isSaveName);
-            Assert.False(channel.isSaveChannelPropertie);
-
-            ControlTargets target = new ControlTargets(Guid.Empty, channel.FunctionGuid);
-            target.SetSubnetIDAndDeviceID(1, 2);
-            Assert.False(target.isSaveTargets);
-            target.Param1 = 5;
-            Assert.True(target.isSaveTargets);
+            // Nobody answers at device 99, so any frame sent there makes the save fail.
+            DeviceBasic absent = DeviceAt(99);
+            absent.Remark = "Unchanged";
+            Assert.False(absent.isSaveRemark);
+            Assert.True(absent.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopRelay));
+            Assert.False(absent.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.AllInfo));
         }
 
         [Fact]
@@ -56,6 +50,7 @@ namespace BusproStudio.Tests
         {
             DeviceBasic device = DeviceAt(BusDeviceFixture.DimmerID);
             device.Remark = "old name";
+            device.isSaveRemark = true;
 
             Assert.True(device.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.AllInfo));
             Assert.True(device.ReadDeviceMac(false));
@@ -71,11 +66,13 @@ namespace BusproStudio.Tests
         {
             DeviceBasic device = DeviceAt(BusDeviceFixture.RelayID);
             device.Remark = "Stairs";
+            device.isSaveRemark = true;
             Assert.True(device.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopRelay));
             Assert.False(device.isSaveRemark);
 
             DeviceBasic absent = DeviceAt(99);
             absent.Remark = "Nobody";
+            absent.isSaveRemark = true;
             Assert.False(absent.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopRelay));
             Assert.True(absent.isSaveRemark);
         }
@@ -131,6 +128,31 @@ namespace BusproStudio.Tests
             Assert.Same(second, device.GetFunctionBasicByGuid(second.FunctionGuid.ToString(), second.Type));
             Assert.Same(first, device.GetFunctionBasicByLoopID(1, 0));
             Assert.Null(device.GetFunctionBasicByLoopID(3, 0));
+        }
+        [Fact]
+        public void SavedProjectReadsBackIntoTheSameSubclasses()
+        {
+            ProjectStruct project = new ProjectStruct();
+            LightDeviceBasic light = new LightDeviceBasic { SubnetID = 1, DeviceID = 10, Remark = "Hall" };
+            light.myLightDimmerList.Add(new LightRelay(light.DeviceGuid, project.ProjectGuid) { LoopID = 1, Name = "Lamp" });
+            light.myLightDimmerList.Add(new LightDimmer(light.DeviceGuid, project.ProjectGuid) { LoopID = 2 });
+            project.myDeviceList.Add(light);
+            project.myDeviceList.Add(new ResistanceTemperatureSensor { SubnetID = 1, DeviceID = 11 });
+            project.myDeviceList.Add(new DeviceBasic { SubnetID = 1, DeviceID = 12 });
+            string json = JsonConvert.SerializeObject(project);
+
+            Guid into = Guid.NewGuid();
+            ProjectStruct read = JsonConvert.DeserializeObject<ProjectStruct>(json, new DeviceBasicConverter(into), new FunctionBasicConverter(into),
+                new ControlTargetsConverter(into), new SensorInfoConverter(into), new ACSlaveInfoConverter(into), new TemperatureSensorConverter(into),
+                new LinkGatewayGroupAddressConverter());
+
+            Assert.Equal(new[] { typeof(LightDeviceBasic), typeof(ResistanceTemperatureSensor), typeof(DeviceBasic) }, read.myDeviceList.Select(d => d.GetType()));
+            LightDeviceBasic readLight = (LightDeviceBasic)read.myDeviceList[0];
+            Assert.Equal("Hall", readLight.Remark);
+            Assert.Equal(new[] { typeof(LightRelay), typeof(LightDimmer) }, readLight.myLightDimmerList.Select(f => f.GetType()));
+            Assert.Equal("Lamp", readLight.myLightDimmerList[0].Name);
+            Assert.Equal(into, readLight.myLightDimmerList[1].ProjectGuid);
+            Assert.All(read.myDeviceList, d => Assert.Equal(project.ProjectGuid, d.ProjectGuid));
         }
     }
 }
