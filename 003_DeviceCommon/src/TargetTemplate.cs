@@ -9,9 +9,6 @@
  * the template under prefixed property names.
  */
 using CommonUserControl;
-using DeviceCommon.CustomEmailSmtpSettings;
-using DeviceCommon.CustomMqttBroker;
-using DeviceCommon.CustomUserPrivilegeSetting;
 using myCustonForm;
 using System;
 using System.Collections.Generic;
