@@ -50,6 +50,11 @@ namespace DeviceCommon
         public ObservableCollection<DimmingCurveSetting> myDimmingCurveSetting = new ObservableCollection<DimmingCurveSetting>();
 
         /// <summary>
+        /// 由回路组成的窗帘
+        /// </summary>
+        public ObservableCollection<CurtainChannel> myCurtainChannel = new ObservableCollection<CurtainChannel>();
+
+        /// <summary>
         /// 各区域上电恢复方式，按区域号减一存放（0 恢复断电前，1 恢复指定场景）
         /// </summary>
         public ObservableCollection<byte> PowerOnRestoreFlag = new ObservableCollection<byte>();
@@ -76,6 +81,7 @@ namespace DeviceCommon
             myLightSceneClass.CollectionChanged += MyLightSceneClass_CollectionChanged;
             myLightSequenceClass.CollectionChanged += MyLightSequenceClass_CollectionChanged;
             myZoneRemark.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "myZoneRemark");
+            myCurtainChannel.CollectionChanged += MyCurtainChannel_CollectionChanged;
             PowerOnRestoreFlag.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "PowerOnRestoreFlag");
             CustomRestoreScene.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "CustomRestoreScene");
             MutualExclusion.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "MutualExclusion");
@@ -102,6 +108,19 @@ namespace DeviceCommon
         private void LightBasic_PropertyChanged(object obj, object propervalue, string propertyname)
         {
             NotifyPropertyChanged(this, obj, propervalue, "myLightDimmerList_" + propertyname);
+        }
+
+        private void MyCurtainChannel_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.Action == NotifyCollectionChangedAction.Add)
+            {
+                foreach (var v in e.NewItems)
+                {
+                    if (v is CurtainChannel)
+                        (v as CurtainChannel).PropertyChanged += (obj, value, name) => NotifyPropertyChanged(this, obj, value, "myCurtainChannel_" + name);
+                }
+            }
+            NotifyPropertyChanged(this, "myCurtainChannel");
         }
 
         private void MyLightSceneClass_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
