@@ -557,15 +557,7 @@ namespace DeviceCommon
             }
         }
 
-        /// <summary>
-        /// 整个设备（或其中一个集合）有变化，不指明属性名
-        /// </summary>
-        public void NotifyPropertyChanged(object property)
-        {
-            NotifyPropertyChanged(this, null, property, "");
-        }
-
-        public void NotifyPropertyChanged(object property, string propertyName)
+        public void NotifyPropertyChanged(object property, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = "")
         {
             NotifyPropertyChanged(this, null, property, propertyName);
         }

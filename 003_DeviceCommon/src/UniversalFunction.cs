@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Windows.Forms;
 
 namespace DeviceCommon
 {
@@ -37,17 +36,12 @@ namespace DeviceCommon
             NotifyPropertyChanged(FourChannelIRUVConfig, "FourChannelIRUVConfig");
         }
 
-        public string UniversalFunctionJsonMark
-        {
-            get { return _UniversalFunctionJsonMark; }
-        }
-
         /// <summary>
-        /// 测试：交替打开（0xFF）和关闭（0x00）该通用开关（0xE01C，数据为开关号和状态），单元格显示当前状态
+        /// 测试：在开（0xFF）和关（0x00）之间切换这个通用开关（0xE01C）
         /// </summary>
-        public virtual void TestChannel(DeviceBasic temp, DataGridViewCell cell)
+        public virtual void TestChannel(DeviceBasic temp, System.Windows.Forms.DataGridViewCell cell)
         {
-            byte[] opdata = new byte[2];
+            byte[] opdata = new byte[2] { LoopID, 0 };
             if (cell.Tag == null || Convert.ToByte(cell.Tag) == 0)
             {
                 opdata[1] = 0xFF;
@@ -56,13 +50,16 @@ namespace DeviceCommon
             }
             else
             {
-                opdata[1] = 0x00;
                 cell.Tag = (byte)0;
                 cell.Value = Properties.Resources.OFF;
             }
-            opdata[0] = LoopID;
             for (int i = 1; i <= 2; i++)
                 HDLUDP.AddBufToSndList(ref opdata, 0xE01C, temp.SubnetID, temp.DeviceID, false, false, false, temp.DeviceIP, temp);
+        }
+
+        public string UniversalFunctionJsonMark
+        {
+            get { return _UniversalFunctionJsonMark; }
         }
 
         public int FourChannelIRUVStatus

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.ObjectModel;
+using static DeviceCommon.UploadProjectInfoToClound;
+
+namespace DeviceCommon
+{
+    public partial class GateWayCommon
+    {
+        /// <summary>
+        /// 网关上的功能列表
+        /// </summary>
+        [Serializable]
+        public class sidLists : TopicObj
+        {
+            public ObservableCollection<sidObject> objects = new ObservableCollection<sidObject>();
+        }
+    }
+}
