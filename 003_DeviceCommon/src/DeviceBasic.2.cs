@@ -52,6 +52,12 @@ namespace DeviceCommon
                 device = CreateDevice("Sensor_7In1");
             else if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(deviceType))
                 device = CreateDevice("Sensor_8In1");
+            else if (Sensor_12In1DeviceTypeList.RENVETO12in1DeviceType.Contains(deviceType))
+                device = CreateDevice("Sensor_12In1");
+            else if (Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("Sensor_MSPU");
+            else if (DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("DryContact");
             else if (Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(deviceType))
                 device = CreateDevice("MiniSensor");
             else if (Sensor_TemperatueDeviceTypeList.RENVETOTsensorDeviceType.Contains(deviceType))
