@@ -150,6 +150,15 @@ namespace DeviceCommon
 
         #endregion
 
+        /// <summary>
+        /// 按键改地址开始：清空上次收到的 0xE5F8 回复（UDPReceive 把回复放入 CMD_E5F8Device 中设备的 CMD_E5F8Queue）
+        /// </summary>
+        public void SpecialModifyAddress(bool isClearReplies)
+        {
+            if (isClearReplies)
+                CMD_E5F8Queue.Clear();
+        }
+
         #region 保存
 
         /// <summary>
