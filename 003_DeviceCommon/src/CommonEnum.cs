@@ -385,7 +385,15 @@ namespace DeviceCommon
         {
             OnlineSearch = 1,
             OffLineAdd = 2,
-            VirtualAdd = 3
+            VirtualAdd = 3,
+            // 其余添加方式（各页面用到的名称）
+            ADDMANUALLY, ADVANCED, Add, Add_NotSingleChannel, Already, Auto, AutoAdd, BASIC,
+            Buspro, ByBatchOperation, Configuration, Connected, CreateNewDevice, DB, Dev_Physical,
+            DevicePresentButton, Discovery, DoDrag, DualAddress, GateWay, HAP, IP, Import,
+            InputMethod, LinkAdd, Manual, Manually, MouseClick, NewAdd, OneKeyAddDevice, Online,
+            OnlineAdd, Physical, Projection, RS232, ReadAdd, ReadByExcel, ReadFromNet, Real,
+            RealDevice, Search, SearchAdd, Simulation, SingleAddress, Static, Test, UserDefined,
+            UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device
         }
 
         /// <summary>
