@@ -26,6 +26,11 @@ namespace DeviceCommon
             ThirdPartDriver,
         }
 
+        /// <summary>
+        /// 备份时一次最多发送的字节数，也是两条网关消息之间的间隔(毫秒)
+        /// </summary>
+        public const int BackupMaxSendByteOnce = 10;
+
         public string id { get; set; }
 
         public string time_stamp { get; set; }
@@ -132,6 +137,9 @@ namespace DeviceCommon
 
         [Newtonsoft.Json.JsonIgnore]
         public List<string> ZigbeeDeviceWhenReceive = new List<string>();
+
+        [Newtonsoft.Json.JsonIgnore]
+        public List<ZigbeeSearchDeviceRespone> ZigbeeSearchDeviceResponeList = new List<ZigbeeSearchDeviceRespone>();
 
         /// <summary>
         /// 批量升级调试界面：收到的命令原文放进队列

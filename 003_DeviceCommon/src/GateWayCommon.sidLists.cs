@@ -1,5 +1,5 @@
 using System;
-using System.Collections.ObjectModel;
+using System.Collections.Generic;
 using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
@@ -12,7 +12,7 @@ namespace DeviceCommon
         [Serializable]
         public class sidLists : TopicObj
         {
-            public ObservableCollection<sidObject> objects = new ObservableCollection<sidObject>();
+            public List<sidObject> objects = new List<sidObject>();
         }
     }
 }
