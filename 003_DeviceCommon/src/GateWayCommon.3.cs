@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Newtonsoft.Json;
-using static DeviceCommon.CmdObjCommon;
 
 namespace DeviceCommon {
     /// <summary>
