@@ -217,6 +217,30 @@ namespace DeviceCommon
             public byte Param3;
             public byte Param4;
 
+            /// <summary>
+            /// 目标的子网号、设备号：strDevName的两部分("子网号/设备号")
+            /// </summary>
+            [JsonIgnore]
+            public byte SubnetID
+            {
+                get { return DevNamePart(0); }
+                set { strDevName = value + "/" + DevNamePart(1); }
+            }
+
+            [JsonIgnore]
+            public byte DeviceID
+            {
+                get { return DevNamePart(1); }
+                set { strDevName = DevNamePart(0) + "/" + value; }
+            }
+
+            private byte DevNamePart(int index)
+            {
+                string[] parts = (strDevName ?? "").Split('/');
+                byte value;
+                return parts.Length > index && byte.TryParse(parts[index].Trim(), out value) ? value : (byte)0;
+            }
+
             public delegate void PropertyChangeDelegate(object obj, object propervalue, string propertyname);
             public event PropertyChangeDelegate PropertyChanged;
 

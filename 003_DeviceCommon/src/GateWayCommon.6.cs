@@ -1081,6 +1081,8 @@ namespace DeviceCommon
             }
             public string identifier { get; set; }
 
+            public string detect_type { get; set; }
+
 
             public string hold_time
             {
