@@ -79,6 +79,31 @@ namespace DeviceCommon
         /// </summary>
         public MMWSubZoneResponeStruct SubZoneList = new MMWSubZoneResponeStruct();
 
+        public bool isSaveAlteVoSceneDriver { get; set; } = false;
+
+        /// <summary>
+        /// 网关上的基础灯光功能
+        /// </summary>
+        public List<BaseLight> myBaseLightList = new List<BaseLight>();
+
+        /// <summary>
+        /// 网关网络、远程及自定义MQTT设置的读写对象(设置窗口与网关共用)
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public NetworkDeviceBasic NetworkDeviceBasicTmp = new NetworkDeviceBasic();
+
+        /// <summary>
+        /// 最后一次读取基本设置、驱动配置的时间
+        /// </summary>
+        public DateTime ReadBasicSettingTime { get; set; }
+
+        public DateTime ReadDriverTime { get; set; }
+
+        /// <summary>
+        /// 搜索到的网关IP(连接网关时暂存)
+        /// </summary>
+        public string IPAddressForConnectTmp { get; set; }
+
         /// <summary>
         /// 云端网关ID、家庭ID(连接网关时暂存)
         /// </summary>
