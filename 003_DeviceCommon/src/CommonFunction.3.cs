@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using NPOI.HSSF.UserModel;
 using MQTTnet.Client;
 using MQTTnet;

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Linq;
-using UploadProjectInfoToClound;
+using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
 {

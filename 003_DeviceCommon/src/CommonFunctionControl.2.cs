@@ -8,9 +8,9 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using CommonUserControl;
-using ProjectScene = GateWayCommon.sceneObj;
+using ProjectScene = DeviceCommon.GateWayCommon.sceneObj;
 
 namespace DeviceCommon
 {
