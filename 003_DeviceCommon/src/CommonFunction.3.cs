@@ -11,7 +11,7 @@ using MQTTnet.Protocol;
 using SplashForm;
 
 using CommonUserControl;
-using ControlTargets;
+using static DeviceCommon.ControlTargets;
 
 
 namespace DeviceCommon

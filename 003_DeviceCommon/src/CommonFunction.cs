@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using static CommonUserControl.DataModule;
 
-using DeviceConvert;
+using DeviceCommon.DeviceConvert;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
 {

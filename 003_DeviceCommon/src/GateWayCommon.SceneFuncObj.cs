@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
-using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace DeviceCommon
 {
