@@ -86,7 +86,7 @@ namespace DeviceCommon
             /// <summary>
             /// 从网关列表
             /// </summary>
-            public List<oidObject> slaver_list { get; set; }
+            public List<SlaveGatewayAcessResponeObject> slaver_list { get; set; }
 
             public bool isSavedevice_mac { get; set; } = false;
 
