@@ -32,16 +32,11 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// DALI2 镇流器的信息（地址、类型、版本）
+        /// 一个 DALI2 镇流器（显示其信息的窗体按它打开）
         /// </summary>
         [Serializable]
         public class DALIChannelInfo
         {
-            public byte Address { get; set; }
-
-            public byte DeviceType { get; set; }
-
-            public string Version { get; set; }
         }
 
         [JsonProperty]
