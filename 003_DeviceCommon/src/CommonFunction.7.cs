@@ -4,7 +4,6 @@ using CommonUserControl;
 using System.Linq;
 using System.Windows.Forms;
 using System.CodeDom;
-using SellaFen;
 using Newtonsoft.Json;
 
 namespace DeviceCommon

@@ -343,7 +343,7 @@ namespace DeviceCommon
             return FunctionGuid.GetHashCode();
         }
 
-        public void NotifyPropertyChanged(object property, string propertyName)
+        public void NotifyPropertyChanged(object property, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = "")
         {
             if (PropertyChanged != null)
             {
