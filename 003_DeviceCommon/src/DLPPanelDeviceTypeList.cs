@@ -1,0 +1,21 @@
+/*
+ * Device-type list. The device-type numbers of this family are not in the first commit;
+ * a list whose name carries its number holds that number, the others are filled as the device
+ * types become known.
+ */
+namespace DeviceCommon
+{
+    /// <summary>
+    /// DLP 面板
+    /// </summary>
+    public static class DLPPanelDeviceTypeList
+    {
+        public static readonly int[] ColorfulDLPDeviceType = new int[] { };
+        public static readonly int[] HDLDLPPanelDeviceTypeList = new int[] { };
+        public static readonly int[] RENVETO3PLCDDLP = new int[] { };
+        public static readonly int[] min8ButtonDLPDeviceType = new int[] { };
+        public static readonly int[] minDLPWithNewWindDeviceType = new int[] { };
+        public static readonly int[] minPanelWithSleepMode = new int[] { };
+        public static readonly int[] mintDLPWithContSeconeStep = new int[] { };
+    }
+}
