@@ -18,7 +18,7 @@ namespace DeviceCommon
         public static UploadProjectInfoToClound.GetGatewayListRespone CurrentRemoteGateway;
 
         public static List<UploadProjectInfoToClound.HelperCreatVideo> HelperCreatVideoList = new List<UploadProjectInfoToClound.HelperCreatVideo>();
-        public static List<UploadProjectInfoToClound.GetFirmwareListItem> FirmwareVersionList = new List<UploadProjectInfoToClound.GetFirmwareListItem>();
+        public static List<UploadProjectInfoToClound.GetFirmwareVersionListItem> FirmwareVersionList = new List<UploadProjectInfoToClound.GetFirmwareVersionListItem>();
         public static List<UploadProjectInfoToClound.CheckThirdPartSupplierAndDeviceType> ThirdPartDeviceNeedCheckMAC = new List<UploadProjectInfoToClound.CheckThirdPartSupplierAndDeviceType>();
 
         /// <summary>

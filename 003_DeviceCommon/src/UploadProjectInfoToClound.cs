@@ -576,7 +576,7 @@ namespace DeviceCommon
             parms.Add("client_id", "YOUR_CLIENT_ID");
             parms.Add("client_secret", "YOUR_CLIENT_SECRET");
             parms.Add("auth_type", auth_type.ToString());
-            if (auth_type == AlteVoLogicauth_type.password || auth_type == AlteVoLogicauth_type.sms)
+            if (auth_type == AlteVoLogicauth_type.pwd || auth_type == AlteVoLogicauth_type.sms)
             {
                 parms.Add("grant_type", "password");
                 parms.Add("password", "YOUR_PASSWORD");
