@@ -106,6 +106,8 @@ namespace Buspro_Studio
                 return new UserDimmerControl((Dimmer)DeviceBasicTmp, ProjectStructTmp, this);
             if (DeviceBasicTmp is DryContact)
                 return new UserDryContactControl((DryContact)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
+            if (DeviceBasicTmp is PanelBasic)
+                return new UserPanelControl(CompanyProjectTmp, (PanelBasic)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
             if (DeviceBasicTmp is SensorBasic)
                 return new UserSensorControl((SensorBasic)DeviceBasicTmp, ProjectStructTmp, this, UserMainControlTmp);
             if (DeviceBasicTmp is BacNet)
@@ -130,6 +132,8 @@ namespace Buspro_Studio
                 return (ConfigPage as UserDimmerControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserDryContactControl)
                 return (ConfigPage as UserDryContactControl).GetDownloadOrUploadPageIndex();
+            if (ConfigPage is UserPanelControl)
+                return (ConfigPage as UserPanelControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserSensorControl)
                 return (ConfigPage as UserSensorControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserBacNetControl)
@@ -154,6 +158,8 @@ namespace Buspro_Studio
                 (ConfigPage as UserDimmerControl).ShowInfo(true);
             else if (ConfigPage is UserDryContactControl)
                 (ConfigPage as UserDryContactControl).ShowInfo();
+            else if (ConfigPage is UserPanelControl)
+                (ConfigPage as UserPanelControl).ShowInfo();
             else if (ConfigPage is UserSensorControl)
                 (ConfigPage as UserSensorControl).ShowInfo();
             else if (ConfigPage is UserBacNetControl)
