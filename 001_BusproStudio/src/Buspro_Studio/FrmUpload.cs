@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Buspro_Studio.showClass;
 using CommonUserControl;
 
 namespace Buspro_Studio

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using SplashForm;
 using DeviceCommon;
 using CommonUserControl;
-using LinkGateWay;
 using System.Drawing;
 using System.Diagnostics;
 using Squish;
