@@ -20,7 +20,7 @@ using System.Threading;
 
 using static CommonUserControl.DataModule;
 
-using DeviceConvert;
+using DeviceCommon.DeviceConvert;
 
 using Newtonsoft.Json;
 
