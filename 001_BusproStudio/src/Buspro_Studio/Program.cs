@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using CommonUserControl;
+using DeviceCommon;
 
 namespace Buspro_Studio
 {
@@ -16,6 +18,12 @@ namespace Buspro_Studio
 		{
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            CommonFunction.LoadCommonIni();
+            LoadControlsText.LoadControlLanguageFromDatabase();
+            LoadControlsText.LoadLanguageListFormDatabase();
+            PanelControlType.LoadTargetControlType();
+            TargetControlType.LoadTargetControlType();
 		}
 	}
 }
