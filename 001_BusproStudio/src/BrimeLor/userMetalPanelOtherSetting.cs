@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
-using System.Device;
 using CommonUserControl;
 
 namespace Buspro_Studio

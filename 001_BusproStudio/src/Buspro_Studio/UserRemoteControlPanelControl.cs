@@ -11,7 +11,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
-using System.Device;
 using CommonUserControl;
 using Buspro_Studio;
 using myCustonForm;
