@@ -32,16 +32,11 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// DALI2 镇流器的信息（地址、类型、版本）
+        /// 一个 DALI2 镇流器（显示其信息的窗体按它打开）
         /// </summary>
         [Serializable]
         public class DALIChannelInfo
         {
-            public byte Address { get; set; }
-
-            public byte DeviceType { get; set; }
-
-            public string Version { get; set; }
         }
 
         [JsonProperty]
@@ -55,6 +50,7 @@ namespace DeviceCommon
         public const int ReadDimmingProfileCommand = 0xF052;
 
         private int _DimmingMode;
+        private byte _CurveForDALI;
 
         public ObservableCollection<DALIGroupObj> DALIGroupLists = new ObservableCollection<DALIGroupObj>();
 
@@ -85,6 +81,22 @@ namespace DeviceCommon
                 {
                     _DimmingMode = value;
                     NotifyPropertyChanged(this, "DimmingMode");
+                }
+            }
+        }
+
+        /// <summary>
+        /// DALI 调光曲线
+        /// </summary>
+        public byte CurveForDALI
+        {
+            get { return _CurveForDALI; }
+            set
+            {
+                if (_CurveForDALI != value)
+                {
+                    _CurveForDALI = value;
+                    NotifyPropertyChanged(this, "CurveForDALI");
                 }
             }
         }

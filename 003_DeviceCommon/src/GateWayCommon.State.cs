@@ -26,6 +26,11 @@ namespace DeviceCommon
             ThirdPartDriver,
         }
 
+        /// <summary>
+        /// 备份时一次最多发送的字节数，也是两条网关消息之间的间隔(毫秒)
+        /// </summary>
+        public const int BackupMaxSendByteOnce = 10;
+
         public string id { get; set; }
 
         public string time_stamp { get; set; }
@@ -73,6 +78,31 @@ namespace DeviceCommon
         /// 毫米波传感器的分区
         /// </summary>
         public MMWSubZoneResponeStruct SubZoneList = new MMWSubZoneResponeStruct();
+
+        public bool isSaveAlteVoSceneDriver { get; set; } = false;
+
+        /// <summary>
+        /// 网关上的基础灯光功能
+        /// </summary>
+        public List<BaseLight> myBaseLightList = new List<BaseLight>();
+
+        /// <summary>
+        /// 网关网络、远程及自定义MQTT设置的读写对象(设置窗口与网关共用)
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public NetworkDeviceBasic NetworkDeviceBasicTmp = new NetworkDeviceBasic();
+
+        /// <summary>
+        /// 最后一次读取基本设置、驱动配置的时间
+        /// </summary>
+        public DateTime ReadBasicSettingTime { get; set; }
+
+        public DateTime ReadDriverTime { get; set; }
+
+        /// <summary>
+        /// 搜索到的网关IP(连接网关时暂存)
+        /// </summary>
+        public string IPAddressForConnectTmp { get; set; }
 
         /// <summary>
         /// 云端网关ID、家庭ID(连接网关时暂存)
@@ -132,6 +162,9 @@ namespace DeviceCommon
 
         [Newtonsoft.Json.JsonIgnore]
         public List<string> ZigbeeDeviceWhenReceive = new List<string>();
+
+        [Newtonsoft.Json.JsonIgnore]
+        public List<ZigbeeSearchDeviceRespone> ZigbeeSearchDeviceResponeList = new List<ZigbeeSearchDeviceRespone>();
 
         /// <summary>
         /// 批量升级调试界面：收到的命令原文放进队列

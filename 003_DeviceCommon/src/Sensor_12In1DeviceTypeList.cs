@@ -1,16 +1,19 @@
-/*
- * Device-type list. The device-type numbers of this family are not in the first commit;
- * a list whose name carries its number holds that number, the others are filled as the device
- * types become known.
- */
+using System;
+
 namespace DeviceCommon
 {
     /// <summary>
-    /// 十二合一传感器
+    /// 12合1传感器；型号不在本程序中，列表为空直到得知（HDL 名称与 RENVETO 名称为同一列表）
     /// </summary>
+    [Serializable]
     public static class Sensor_12In1DeviceTypeList
     {
-        public static readonly int[] RENVETO12in1DeviceType = new int[] { };
-        public static readonly int[] RENVETO12in1DeviceTypeOld = new int[] { };
+        public static readonly int[] RENVETO12in1DeviceType = new int[0];
+        public static readonly int[] HDL12in1DeviceType = RENVETO12in1DeviceType;
+        /// <summary>
+        /// 旧款12合1传感器
+        /// </summary>
+        public static readonly int[] RENVETO12in1DeviceTypeOld = new int[0];
+        public static readonly int[] HDL12in1DeviceTypeOld = RENVETO12in1DeviceTypeOld;
     }
 }
