@@ -3,15 +3,14 @@
  * the page for the device's family (the model class the device was created as) and docks it under
  * a bar with the Read and Write buttons and a progress label. Read and Write ask the page which
  * device page its selected tab stands for (GetDownloadOrUploadPageIndex), run the model's
- * ReadDeviceConfig or SaveDeviceConfig for that page on a worker thread, and redraw the page
- * through its ShowInfo when the bus answers. Pages call back through ReadDeviceConfig(obj, ..)
+ * ReadDeviceConfig or SaveDeviceConfig for that page behind the busy dialog (FrmLoading), and
+ * redraw the page through its ShowInfo when the bus has answered. Pages call back through ReadDeviceConfig(obj, ..)
  * for a single logic block (FunctionRead/FunctionWrite) or to re-read the whole page, and through
  * Control_Shown when a tab is shown whose data has not been read yet.
  */
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using DeviceCommon;
 using CommonUserControl;
@@ -191,7 +190,7 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// 在后台线程读取或写入设备：obj 为单独读写的逻辑块，null 时读写页面当前标签
+        /// 读取或写入设备（等待框中执行，完成后返回）：obj 为单独读写的逻辑块，null 时读写页面当前标签
         /// </summary>
         public void ReadDeviceConfig(object obj, DownLoadOrUploadEnum DownLoadOrUploadEnumTmp)
         {
@@ -210,9 +209,12 @@ namespace Buspro_Studio
             if (!isBindPropertyChanged)
                 DeviceBasicTmp.PropertyChanged += DeviceBasicTmp_PropertyChanged;
 
-            Thread th = new Thread(() =>
+            // The busy dialog runs the bus exchange on its task and returns when it is done, so
+            // the page finds the data in the model when this call returns.
+            bool isOK = false;
+            FrmLoading frmLoading = new FrmLoading();
+            frmLoading.TaskEventWithoutParam += (task) =>
             {
-                bool isOK = false;
                 try
                 {
                     isOK = RunReadOrWrite(obj, DownLoadOrUploadEnumTmp, PageIndex);
@@ -221,23 +223,27 @@ namespace Buspro_Studio
                 {
                     System.Diagnostics.Debug.WriteLine(ex.ToString());
                 }
-                if (isRead)
-                {
-                    DeviceBasicTmp.Downloading = false;
-                    DeviceBasicTmp.DownloadFail = !isOK;
-                }
-                else
-                {
-                    DeviceBasicTmp.Uploading = false;
-                    DeviceBasicTmp.UploaFail = !isOK;
-                }
-                if (!isBindPropertyChanged)
-                    DeviceBasicTmp.PropertyChanged -= DeviceBasicTmp_PropertyChanged;
-                if (this.IsHandleCreated)
-                    this.BeginInvoke(new Action(() => ReadOrWriteFinished(isRead, isOK, ctrlEnableAfter)));
-            });
-            th.IsBackground = true;
-            th.Start();
+            };
+            frmLoading.ShowDialog(this.ParentForm);
+
+            if (isRead)
+            {
+                DeviceBasicTmp.Downloading = false;
+                DeviceBasicTmp.DownloadFail = !isOK;
+            }
+            else
+            {
+                DeviceBasicTmp.Uploading = false;
+                DeviceBasicTmp.UploaFail = !isOK;
+            }
+            if (!isBindPropertyChanged)
+                DeviceBasicTmp.PropertyChanged -= DeviceBasicTmp_PropertyChanged;
+            SetButtonEnable(true);
+            if (ctrlEnableAfter != null)
+                ctrlEnableAfter.Enabled = true;
+            lbProcess.Text = isOK ? "100%" : "";
+            if (isRead && isOK)
+                ShowPageInfo();
         }
 
         private bool RunReadOrWrite(object obj, DownLoadOrUploadEnum DownLoadOrUploadEnumTmp, DeviceBasic.DeviceReadPageDefine PageIndex)
@@ -272,16 +278,6 @@ namespace Buspro_Studio
                 default:
                     return DeviceBasicTmp.SaveDeviceConfig(PageIndex);
             }
-        }
-
-        private void ReadOrWriteFinished(bool isRead, bool isOK, Control ctrlEnableAfter)
-        {
-            SetButtonEnable(true);
-            if (ctrlEnableAfter != null)
-                ctrlEnableAfter.Enabled = true;
-            lbProcess.Text = isOK ? "100%" : "";
-            if (isRead && isOK)
-                ShowPageInfo();
         }
 
         private void SetButtonEnable(bool isEnable)
