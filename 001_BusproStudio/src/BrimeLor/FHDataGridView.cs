@@ -1,7 +1,7 @@
 using Buspro_Studio.Properties;
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.HotelHost;
+using static DeviceCommon.HotelHost;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

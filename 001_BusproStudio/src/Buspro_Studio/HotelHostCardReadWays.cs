@@ -6,7 +6,7 @@
  * the second way shows the four timing panels; the first hides them.
  */
 using CommonUserControl;
-using DeviceCommon.HotelHost;
+using static DeviceCommon.HotelHost;
 
 namespace Buspro_Studio
 {

@@ -4,12 +4,10 @@
  * each box edit is cast to a byte and written straight into that rule object.
  */
 using DeviceCommon;
-using LinkGateWay;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Buspro_Studio.Class;
 using CommonUserControl;
 using IPAddressControlLib;
 
