@@ -241,7 +241,7 @@ namespace CommonUserControl
         /// <param name="reserve">passed as false by every caller; it changes nothing</param>
         /// <returns>If the Numbers Range in,Return to the number in the string.
         /// If the numbers are between these values, the smallest number is returned</returns>
-        public static string IsNumStringMode(string strTmp, long intStart, long intEnd, DataGridViewCell cell = null, bool isHex = false, bool reserve = false)
+        public static string IsNumStringMode(this string strTmp, long intStart, long intEnd, DataGridViewCell cell = null, bool isHex = false, bool reserve = false)
         {
             if (strTmp == null || strTmp == "")//This is an empty string, it returns the smallest literal
             {
