@@ -52,6 +52,12 @@ namespace DeviceCommon
                 device = CreateDevice("Sensor_7In1");
             else if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(deviceType))
                 device = CreateDevice("Sensor_8In1");
+            else if (Sensor_12In1DeviceTypeList.RENVETO12in1DeviceType.Contains(deviceType))
+                device = CreateDevice("Sensor_12In1");
+            else if (Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("Sensor_MSPU");
+            else if (DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("DryContact");
             else if (Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(deviceType))
                 device = CreateDevice("MiniSensor");
             else if (Sensor_TemperatueDeviceTypeList.RENVETOTsensorDeviceType.Contains(deviceType))
@@ -143,6 +149,15 @@ namespace DeviceCommon
         }
 
         #endregion
+
+        /// <summary>
+        /// 按键改地址开始：清空上次收到的 0xE5F8 回复（UDPReceive 把回复放入 CMD_E5F8Device 中设备的 CMD_E5F8Queue）
+        /// </summary>
+        public void SpecialModifyAddress(bool isClearReplies)
+        {
+            if (isClearReplies)
+                CMD_E5F8Queue.Clear();
+        }
 
         #region 保存
 

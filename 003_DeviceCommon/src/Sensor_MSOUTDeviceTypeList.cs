@@ -1,15 +1,13 @@
-/*
- * Device-type list. The device-type numbers of this family are not in the first commit;
- * a list whose name carries its number holds that number, the others are filled as the device
- * types become known.
- */
+using System;
+
 namespace DeviceCommon
 {
     /// <summary>
-    /// 室外传感器（MSOUT）
+    /// 室外传感器；型号不在本程序中，列表为空直到得知
     /// </summary>
+    [Serializable]
     public static class Sensor_MSOUTDeviceTypeList
     {
-        public static readonly int[] HDLMSOUTDeviceType = new int[] { };
+        public static readonly int[] HDLMSOUTDeviceType = new int[0];
     }
 }
