@@ -19,6 +19,7 @@
  * or by closing its standard input.
  */
 using System;
+using System.IO;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Net;
@@ -100,8 +101,15 @@ namespace BusDevice
                 t.IsBackground = true;
                 t.Start();
             }
-            Console.WriteLine("BusDevice: " + Devices.Count + " device(s) on " + ip + " port(s) " + string.Join(",", ports));
-            Console.Out.Flush();
+            try
+            {
+                Console.WriteLine("BusDevice: " + Devices.Count + " device(s) on " + ip + " port(s) " + string.Join(",", ports));
+                Console.Out.Flush();
+            }
+            catch (IOException)
+            {
+                // the ready line is only a courtesy: the sockets are bound already
+            }
             // Runs until standard input closes (or the process is stopped).
             while (Console.In.ReadLine() != null) { }
             foreach (Socket s in sockets) s.Close();
