@@ -1,0 +1,43 @@
+using System;
+
+namespace DeviceCommon
+{
+    /// <summary>
+    /// 风扇回路：开、关延时，循环次数以及绑定的通用开关
+    /// </summary>
+    [Serializable]
+    public class FanFunctionBasic : FunctionBasic
+    {
+        [Newtonsoft.Json.JsonProperty]
+        private string _FanFunctionBasicJsonMark = "FanFunctionBasic";
+
+        public FanFunctionBasic()
+        {
+        }
+
+        public FanFunctionBasic(Guid guid, Guid project)
+            : base(guid, project)
+        {
+            Type = CommonEnum.FunctionList.FanControl;
+        }
+
+        public string FanFunctionBasicJsonMark
+        {
+            get { return _FanFunctionBasicJsonMark; }
+        }
+
+        /// <summary>
+        /// 当前状态（不保存）
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public int CurrentBrightness { get; set; }
+
+        public byte FanOffDelay { get; set; }
+
+        public byte FanOnDelay { get; set; }
+
+        public int CycleTimes { get; set; }
+
+        public byte BindUniversalSwitch { get; set; }
+    }
+}
