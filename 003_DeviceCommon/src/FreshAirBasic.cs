@@ -3,7 +3,7 @@ using System;
 namespace DeviceCommon
 {
     /// <summary>
-    /// 新风回路（HVAC 模块、RS232 模块下的新风）
+    /// 新风回路
     /// </summary>
     [Serializable]
     public class FreshAirBasic : FunctionBasic
