@@ -131,14 +131,14 @@ namespace Buspro_Studio
                     if (Convert.ToByte(this[e.ColumnIndex, e.RowIndex].Value.ToString()) >
                         Convert.ToByte(this[clOnVoltage.Index, e.RowIndex].Value.ToString()))
                         this[e.ColumnIndex, e.RowIndex].Value = this[clOnVoltage.Index, e.RowIndex].Value;
-                    AntiDemolitionTmp.ONVoltage = Convert.ToByte(value.IsNumStringMode(0, 100, this[e.ColumnIndex, e.RowIndex]));
+                    AntiDemolitionTmp.ONVoltage = Convert.ToByte(this[e.ColumnIndex, e.RowIndex].Value.ToString().IsNumStringMode(0, 100, this[e.ColumnIndex, e.RowIndex]));
                 }
                 else if (e.ColumnIndex == clOnVoltage.Index)
                 {
                     if (Convert.ToByte(this[e.ColumnIndex, e.RowIndex].Value.ToString()) <
                         Convert.ToByte(this[clOFFVoltage.Index, e.RowIndex].Value.ToString()))
                         this[e.ColumnIndex, e.RowIndex].Value = this[clOFFVoltage.Index, e.RowIndex].Value;
-                    AntiDemolitionTmp.OFFVoltage = Convert.ToByte(value.IsNumStringMode(0, 100, this[e.ColumnIndex, e.RowIndex]));
+                    AntiDemolitionTmp.OFFVoltage = Convert.ToByte(this[e.ColumnIndex, e.RowIndex].Value.ToString().IsNumStringMode(0, 100, this[e.ColumnIndex, e.RowIndex]));
                 }
             }
             catch (Exception ex)
