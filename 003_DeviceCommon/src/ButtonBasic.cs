@@ -59,5 +59,26 @@ namespace DeviceCommon
         public bool MechanicalSwitchOFFDelayMinuteUnit { get; set; }
 
         public bool isSaveOFFDelay { get; set; }
+
+        /// <summary>
+        /// 按键目标号的起始（含）。目标号从1开始，各模式共用同一段
+        /// </summary>
+        public byte GetTargetIDRange1(int DeviceType, int TargetModeType)
+        {
+            return 1;
+        }
+
+        /// <summary>
+        /// 按键目标号的结束（含）
+        /// </summary>
+        public byte GetTargetIDRange2(int DeviceType, int TargetModeType)
+        {
+            return MaxKeyTargetID;
+        }
+
+        /// <summary>
+        /// 一个按键最多的目标数
+        /// </summary>
+        public const byte MaxKeyTargetID = 99;
     }
 }

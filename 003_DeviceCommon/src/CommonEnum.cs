@@ -292,6 +292,49 @@ namespace DeviceCommon
             Sensor_Human = 0x0021,
         }
 
+        /// <summary>
+        /// 继电器回路的用途（LightBasic.bytChannelType）：1 插座、2 常规开关、3 热水器、4 电动窗户
+        /// </summary>
+        public enum relayType
+        {
+            Normal = 0,
+            Socket = 1,
+            Switch = 2,
+            WaterHeater = 3,
+            ControlWindow = 4,
+            StairLamp = 5,
+            Acstarts = 6,
+        }
+
+        /// <summary>
+        /// 网关传感器编号（GateWayCommon.GetSensorBigTypeAndSmallType），从1起；干接点为10
+        /// </summary>
+        public enum enumDryContactType
+        {
+            MSC = 1,
+            DTH,
+            HSC,
+            Lux,
+            TVOC,
+            PM25,
+            CO2,
+            CH2O,
+            Smoker,
+            DryContact,
+            ModbusAirInfo,
+            EmergencyHelp,
+            Water,
+            Gas,
+            MSONOFFLED,
+            DimOn,
+            InfraredSenddonebut,
+            DoorWind,
+            Duishe3P,
+            Shanlan3P,
+            RZCModuleRelay,
+            VirtualDiyNormal,
+        }
+
         public enum FunctionList
         {
             UnKown = 65535,

@@ -351,7 +351,7 @@ namespace DeviceCommon
             }
             else if (FunctionTmp != null)
             {
-                Param1 = FunctionTmp.LoopID;
+                Param1 = (byte)FunctionTmp.LoopID;
             }
             if (isSetParam)
             {

@@ -400,7 +400,7 @@ namespace DeviceCommon
                 if (all || key.isSaveName)
                 {
                     byte[] buf = new byte[21];
-                    buf[0] = key.LoopID;
+                    buf[0] = (byte)key.LoopID;
                     byte[] name = CommonFunction.StringToByte(key.Name);
                     Array.Copy(name, 0, buf, 1, Math.Min(20, name.Length));
                     if (!HDLUDP.AddBufToSndList(ref buf, ReadKeyRemarkCommand + 2, SubnetID, DeviceID, false, true,
@@ -411,7 +411,7 @@ namespace DeviceCommon
                 }
                 if (config)
                 {
-                    byte[] buf = new byte[] { key.LoopID, key.Mode, (byte)key.KeyEnable, (byte)key.ControlEnable, key.Delay, key.OFFDelay,
+                    byte[] buf = new byte[] { (byte)key.LoopID, key.Mode, (byte)key.KeyEnable, (byte)key.ControlEnable, key.Delay, key.OFFDelay,
                         key.InputOutputType, (byte)key.DryContactDimmingWays, (byte)key.DryContactDimmingMemoryEnable,
                         key.MaxOutputInputLevel, key.MinOutputInputLevel, key.AlarmReverse };
                     if (!HDLUDP.AddBufToSndList(ref buf, ReadKeyConfigCommand + 2, SubnetID, DeviceID, false, true,

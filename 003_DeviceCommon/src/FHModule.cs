@@ -385,16 +385,16 @@ namespace DeviceCommon
         /// </summary>
         public bool ReadChannel(FHModuleChannel channel)
         {
-            byte[] remark = ReadChannelBlock(ReadChannelRemarkCommand, channel.LoopID);
+            byte[] remark = ReadChannelBlock(ReadChannelRemarkCommand, (byte)channel.LoopID);
             if (remark == null) return false;
             byte[] name = new byte[Math.Min(20, remark.Length)];
             Array.Copy(remark, name, name.Length);
             channel.Name = CommonFunction.Byte2String(name);
             channel.isSaveName = false;
-            byte[] control = ReadChannelBlock(ReadWorkingControlCommand, channel.LoopID);
+            byte[] control = ReadChannelBlock(ReadWorkingControlCommand, (byte)channel.LoopID);
             if (control == null) return false;
             if (control.Length >= 8) channel.SetWorkingControlBytes(control, 0);
-            byte[] setting = ReadChannelBlock(ReadWorkingSettingCommand, channel.LoopID);
+            byte[] setting = ReadChannelBlock(ReadWorkingSettingCommand, (byte)channel.LoopID);
             if (setting == null) return false;
             if (setting.Length >= 13) channel.SetWorkingSettingBytes(setting, 0);
             return true;
@@ -410,17 +410,17 @@ namespace DeviceCommon
                 byte[] name = new byte[20];
                 byte[] text = CommonFunction.StringToByte(channel.Name);
                 Array.Copy(text, name, Math.Min(20, text.Length));
-                if (!WriteChannelBlock(ReadChannelRemarkCommand + 2, channel.LoopID, name)) return false;
+                if (!WriteChannelBlock(ReadChannelRemarkCommand + 2, (byte)channel.LoopID, name)) return false;
                 channel.isSaveName = false;
             }
             if (all || channel.isSaveWorkingControl)
             {
-                if (!WriteChannelBlock(ReadWorkingControlCommand + 2, channel.LoopID, channel.GetWorkingControlBytes())) return false;
+                if (!WriteChannelBlock(ReadWorkingControlCommand + 2, (byte)channel.LoopID, channel.GetWorkingControlBytes())) return false;
                 channel.isSaveWorkingControl = false;
             }
             if (all || channel.isSaveWorkingSetting || channel.isSaveSysEnable)
             {
-                if (!WriteChannelBlock(ReadWorkingSettingCommand + 2, channel.LoopID, channel.GetWorkingSettingBytes())) return false;
+                if (!WriteChannelBlock(ReadWorkingSettingCommand + 2, (byte)channel.LoopID, channel.GetWorkingSettingBytes())) return false;
                 channel.isSaveWorkingSetting = false;
                 channel.isSaveSysEnable = false;
             }
@@ -442,7 +442,7 @@ namespace DeviceCommon
         /// </summary>
         public void SaveFHChannelTestInfo(FHModuleChannel channel)
         {
-            if (WriteChannelBlock(ReadWorkingControlCommand + 2, channel.LoopID, channel.GetWorkingControlBytes()))
+            if (WriteChannelBlock(ReadWorkingControlCommand + 2, (byte)channel.LoopID, channel.GetWorkingControlBytes()))
                 channel.isSaveWorkingControl = false;
         }
 

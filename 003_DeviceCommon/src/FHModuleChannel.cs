@@ -1014,7 +1014,7 @@ namespace DeviceCommon
                 cell.Value = Properties.Resources.OFF;
             }
             ChannelEnableAndType = (byte)((ChannelEnableAndType & 0xF0) | on);
-            byte[] buf = new byte[] { LoopID }.Concat(GetWorkingControlBytes()).ToArray();
+            byte[] buf = new byte[] { (byte)LoopID }.Concat(GetWorkingControlBytes()).ToArray();
             HDLUDP.AddBufToSndList(ref buf, ReadWorkingControlCommand + 2, device.SubnetID, device.DeviceID, false, false,
                 CsConst.minAllWirelessDeviceType.Contains(device.DeviceType), device.DeviceIP, device);
         }

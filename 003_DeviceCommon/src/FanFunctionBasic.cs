@@ -38,6 +38,11 @@ namespace DeviceCommon
 
         public int CycleTimes { get; set; }
 
+        /// <summary>
+        /// 酒店主机：作为风扇的灯光回路号
+        /// </summary>
+        public System.Collections.Generic.List<byte> HotelHostFanChannelConfig = new System.Collections.Generic.List<byte>();
+
         public byte BindUniversalSwitch { get; set; }
     }
 }

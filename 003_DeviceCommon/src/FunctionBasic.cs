@@ -28,7 +28,7 @@ namespace DeviceCommon
         [field: NonSerialized]
         public event PropertyChangeDelegate PropertyChanged;
 
-        private byte _LoopID;
+        private int _LoopID;
         private string _Name = "";
         private CommonEnum.FunctionList _Type;
         private Guid _FunctionGuid = Guid.NewGuid();
@@ -64,7 +64,7 @@ namespace DeviceCommon
 
         #region 属性
 
-        public byte LoopID
+        public int LoopID
         {
             get { return _LoopID; }
             set

@@ -13,7 +13,7 @@ namespace DeviceCommon
     /// 以及酒店主机上的空调配置。读写方法的 device 为所属的 HVAC 设备
     /// </summary>
     [Serializable]
-    public class HVACFunction : FunctionBasic
+    public class HVACFunction : ACCommon
     {
         #region 内部类型
 
@@ -662,7 +662,6 @@ namespace DeviceCommon
         public bool isSaveCoolMode { get; set; }
         public bool isSaveCoolModeRelayRestore { get; set; }
         public bool isSaveComplexModeConfig { get; set; }
-        public bool isSaveACStatus { get; set; }
         public bool isSaveHVACHostInfo { get; set; }
         public bool isSaveHVACDS18B20Info { get; set; }
         public bool isSaveSpecialCompressONOFFDelay { get; set; }

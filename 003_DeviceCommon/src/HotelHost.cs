@@ -555,7 +555,7 @@ namespace DeviceCommon
         {
             foreach (LightBasic light in myLightDimmerList)
             {
-                byte id = light.LoopID;
+                byte id = (byte)light.LoopID;
                 light.isCombineAsAC = myHVAC != null && myHVAC.myHVACFunction.Any(p => p.FunctionEnable == 1 && p.HotelHostACChannelConfig.Contains(id));
                 light.isCombineAsFH = myFHChannel.Any(p => p.FunctionEnable == 1 && p.BindFunctionChannelID == id);
                 light.isFanChannel = myFanFunctionList.Any(p => p.FunctionEnable == 1 && p.HotelHostFanChannelConfig.Contains(id));

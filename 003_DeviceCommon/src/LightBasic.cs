@@ -326,7 +326,7 @@ namespace DeviceCommon
                 cell.Tag = (byte)0;
                 cell.Value = Properties.Resources.OFF;
             }
-            byte[] buf = new byte[] { LoopID, level, 0, 0 };
+            byte[] buf = new byte[] { (byte)LoopID, level, 0, 0 };
             HDLUDP.AddBufToSndList(ref buf, 0x0031, device.SubnetID, device.DeviceID, false, false, false, device.DeviceIP, device);
             CurrentBrightness = level;
         }
@@ -336,7 +336,7 @@ namespace DeviceCommon
         /// </summary>
         public void TestColorTemp(DeviceBasic device, int colorTemp)
         {
-            byte[] buf = new byte[] { LoopID, (byte)(colorTemp >> 8), (byte)(colorTemp & 0xFF), 0 };
+            byte[] buf = new byte[] { (byte)LoopID, (byte)(colorTemp >> 8), (byte)(colorTemp & 0xFF), 0 };
             HDLUDP.AddBufToSndList(ref buf, 0x0031, device.SubnetID, device.DeviceID, false, false, false, device.DeviceIP, device);
         }
     }

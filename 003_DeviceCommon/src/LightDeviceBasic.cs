@@ -351,7 +351,7 @@ namespace DeviceCommon
         /// </summary>
         public bool ReadChannelRemark(LightBasic channel)
         {
-            byte[] buf = new byte[] { channel.LoopID };
+            byte[] buf = new byte[] { (byte)channel.LoopID };
             if (!HDLUDP.AddBufToSndList(ref buf, ReadChannelRemarkCommand, SubnetID, DeviceID, false, true,
                 CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, buf[0]))
                 return false;
@@ -369,7 +369,7 @@ namespace DeviceCommon
         public bool SaveChannelReamrk(LightBasic channel)
         {
             byte[] buf = new byte[21];
-            buf[0] = channel.LoopID;
+            buf[0] = (byte)channel.LoopID;
             byte[] name = CommonFunction.StringToByte(channel.Name);
             Array.Copy(name, 0, buf, 1, Math.Min(20, name.Length));
             if (!HDLUDP.AddBufToSndList(ref buf, WriteChannelRemarkCommand, SubnetID, DeviceID, false, true,
@@ -449,7 +449,7 @@ namespace DeviceCommon
                 var channels = GetZoneChannels(scene.ZoneID);
                 byte[] buf = new byte[4 + channels.Count];
                 buf[0] = scene.ZoneID;
-                buf[1] = scene.LoopID;
+                buf[1] = (byte)scene.LoopID;
                 buf[2] = (byte)(scene.SceneRunTime / 256);
                 buf[3] = (byte)(scene.SceneRunTime % 256);
                 for (int i = 0; i < channels.Count; i++)

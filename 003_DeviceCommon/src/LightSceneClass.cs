@@ -127,7 +127,7 @@ namespace DeviceCommon
         /// </summary>
         public void TestChannel(DeviceBasic device, DataGridViewCell cell)
         {
-            byte[] buf = new byte[] { ZoneID, LoopID };
+            byte[] buf = new byte[] { ZoneID, (byte)LoopID };
             HDLUDP.AddBufToSndList(ref buf, 0x0002, device.SubnetID, device.DeviceID, false, false, false, device.DeviceIP, device);
             cell.Tag = (byte)1;
         }

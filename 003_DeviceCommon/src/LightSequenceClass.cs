@@ -150,7 +150,7 @@ namespace DeviceCommon
         /// </summary>
         public void TestChannel(DeviceBasic device, DataGridViewCell cell)
         {
-            byte[] buf = new byte[] { ZoneID, LoopID };
+            byte[] buf = new byte[] { ZoneID, (byte)LoopID };
             HDLUDP.AddBufToSndList(ref buf, 0x001A, device.SubnetID, device.DeviceID, false, false, false, device.DeviceIP, device);
             cell.Tag = (byte)1;
         }

@@ -41,7 +41,7 @@ namespace DeviceCommon
         /// </summary>
         public virtual void TestChannel(DeviceBasic temp, System.Windows.Forms.DataGridViewCell cell)
         {
-            byte[] opdata = new byte[2] { LoopID, 0 };
+            byte[] opdata = new byte[2] { (byte)LoopID, 0 };
             if (cell.Tag == null || Convert.ToByte(cell.Tag) == 0)
             {
                 opdata[1] = 0xFF;
