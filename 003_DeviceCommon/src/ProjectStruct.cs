@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// 房屋（项目）：设备列表、楼层房间以及云端信息；设备或区域的变化都经 PropertyChanged 报告给公司项目
     /// </summary>
     [Serializable]
-    public class ProjectStruct : ProjectCommon
+    public partial class ProjectStruct : ProjectCommon
     {
         private Guid _ProjectGuid = Guid.NewGuid();
 
@@ -24,7 +24,13 @@ namespace DeviceCommon
         {
             myDeviceList.CollectionChanged += MyDeviceList_CollectionChanged;
             myBuildingList.CollectionChanged += MyBuildingList_CollectionChanged;
+            InitTemplateAndGateway();
         }
+
+        /// <summary>
+        /// 样板与网关（ProjectStruct.Template.cs）随项目创建
+        /// </summary>
+        partial void InitTemplateAndGateway();
 
         #region 属性
 
