@@ -13,6 +13,8 @@ namespace DeviceCommon
         {
             public string name { get; set; }
 
+            public string type { get; set; }
+
             public string strKNXFomatReadGroupAddr { get; set; }
 
             public string strKNXFomatWriteGroupAddr { get; set; }
