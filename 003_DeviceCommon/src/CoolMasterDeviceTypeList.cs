@@ -1,0 +1,15 @@
+/*
+ * Device-type list. The device-type numbers of this family are not in the first commit;
+ * a list whose name carries its number holds that number, the others are filled as the device
+ * types become known.
+ */
+namespace DeviceCommon
+{
+    /// <summary>
+    /// CoolMaster 第三方空调网关
+    /// </summary>
+    public static class CoolMasterDeviceTypeList
+    {
+        public static readonly int[] CLModuleWithNet = new int[] { };
+    }
+}
