@@ -11,6 +11,15 @@ namespace DeviceCommon
         [Newtonsoft.Json.JsonProperty]
         private string _MusicPanelJsonMark = "MusicPanel";
 
+        /// <summary>
+        /// 音乐页绑定的音乐区域（只用第一项）
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<PanelAC.SensorInfo> myMusicZoneInfo = new System.Collections.ObjectModel.ObservableCollection<PanelAC.SensorInfo>();
+        /// <summary>
+        /// 可选音源（按位），末尾为值类型
+        /// </summary>
+        public System.Collections.Generic.List<byte> PlaySourceChoose = new System.Collections.Generic.List<byte>();
+
         public MusicPanel()
         {
         }

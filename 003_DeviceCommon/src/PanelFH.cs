@@ -13,6 +13,14 @@ namespace DeviceCommon
         private string _PanelFHJsonMark = "PanelFH";
 
         public ObservableCollection<PanelAC.SensorInfo> mySensorInfo = new ObservableCollection<PanelAC.SensorInfo>();
+        /// <summary>
+        /// 地暖页控制的继电器回路（启用、子网、设备、回路、反向）
+        /// </summary>
+        public ObservableCollection<PanelAC.SensorInfo> myRelayChoose = new ObservableCollection<PanelAC.SensorInfo>();
+        /// <summary>
+        /// 地暖页绑定的地暖回路（只用第一项）
+        /// </summary>
+        public ObservableCollection<PanelAC.SensorInfo> myFHChannelChoose = new ObservableCollection<PanelAC.SensorInfo>();
 
         public PanelFH()
         {

@@ -13,6 +13,22 @@ namespace DeviceCommon
         private string _PanelFreshAirJsonMark = "PanelFreshAir";
 
         public ObservableCollection<PanelAC.SensorInfo> mySensorInfo = new ObservableCollection<PanelAC.SensorInfo>();
+        /// <summary>
+        /// 新风页绑定的新风回路（只用第一项）
+        /// </summary>
+        public ObservableCollection<PanelAC.SensorInfo> myFreshAirChannel = new ObservableCollection<PanelAC.SensorInfo>();
+        /// <summary>
+        /// 空气质量传感器及其设置（CO2、PM2.5、TVOC、室内、室外；只用第一项）
+        /// </summary>
+        public ObservableCollection<PanelAC.SensorInfo> myAirSensor = new ObservableCollection<PanelAC.SensorInfo>();
+        /// <summary>
+        /// 可选模式（按位），末尾为值类型
+        /// </summary>
+        public System.Collections.Generic.List<byte> MetalPanelModeList = new System.Collections.Generic.List<byte>();
+        /// <summary>
+        /// 可选风速（按位），末尾为值类型
+        /// </summary>
+        public System.Collections.Generic.List<byte> FanSpeedChoose = new System.Collections.Generic.List<byte>();
 
         public PanelFreshAir()
         {
