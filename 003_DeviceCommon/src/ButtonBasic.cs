@@ -59,5 +59,31 @@ namespace DeviceCommon
         public bool MechanicalSwitchOFFDelayMinuteUnit { get; set; }
 
         public bool isSaveOFFDelay { get; set; }
+        #region 按键目标的写入
+
+        /// <summary>
+        /// 写入一个按键的一个目标：负载（按键号，目标号，类型，子网，设备，参数1-4）；
+        /// 为读取（PanelBasic.enumOPCode.WRITE_EX_EX）+ 2
+        /// </summary>
+        public const int WriteTargetCommand = (int)PanelBasic.enumOPCode.WRITE_EX_EX + 2;
+
+        /// <summary>
+        /// 写入改过的目标（AllInfo 时写入全部）
+        /// </summary>
+        public bool SaveTargets(PanelBasic device, DeviceBasic.DeviceReadPageDefine PageIndex)
+        {
+            foreach (ControlTargets target in KeyTargets)
+            {
+                if (PageIndex != DeviceBasic.DeviceReadPageDefine.AllInfo && !target.isSaveTargets)
+                    continue;
+                if (!device.SavePanelData(WriteTargetCommand, LoopID, (byte)target.ID, target.Type, target.SubnetID, target.DeviceID,
+                    target.Param1, target.Param2, target.Param3, target.Param4))
+                    return false;
+                target.isSaveTargets = false;
+            }
+            return true;
+        }
+
+        #endregion
     }
 }

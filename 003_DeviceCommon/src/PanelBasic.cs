@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.Drawing;
+using System.Linq;
 
 namespace DeviceCommon
 {
@@ -11,6 +13,31 @@ namespace DeviceCommon
     [Serializable]
     public class PanelBasic : DeviceBasic
     {
+        #region 操作码
+        /// <summary>
+        /// 金属面板：READ_DAT 读取某类回路的启用位（负载：大类，小类；回复第 27 字节为回路数，其后按位），
+        /// 与 ReadButtonEnable 所用的 0x2F06 相同；WRITE_EX_EX 读取一个按键的一个目标
+        /// （负载：按键号，目标号；回复：按键号，目标号，类型，子网，设备，参数1-4），写入为其 + 2
+        /// </summary>
+        public enum enumOPCode : short
+        {
+            READ_DAT = 0x2F06,
+            WRITE_EX_EX = 0x2F08,
+        }
+        // 待机：回复（待机时间，待机背光亮度，按键音），写入为读取 + 2（与酒店空调面板旧型号所用的 6425/6427 相同）
+        public const int ReadStandbySettingCommand = 0x1919;
+        // 以下读取无负载，回复见各方法；写入为读取 + 2，负载同回复
+        public const int ReadPanelBrightnessCommand = 0x1A00;
+        public const int ReadTemperatureUnitCommand = 0x1A04;
+        public const int ReadFZPanelLanguageCommand = 0x1A08;
+        public const int ReadBroadcastTemperatureCommand = 0x1A0C;
+        public const int ReadTouchPanelSensitivityCommand = 0x1A10;
+        public const int ReadPanelButtonColorCommand = 0x1A14;
+        public const int ReadSleepGroupCommand = 0x1A18;
+        // 模拟量信息：负载由调用者给出，回复（负载，模拟量数据）
+        public const int ReadAnalogInfoCommand = 0x1A1C;
+        #endregion
+
         [Newtonsoft.Json.JsonProperty]
         private string _PanelBasicJsonMark = "PanelBasic";
 
@@ -76,7 +103,7 @@ namespace DeviceCommon
             get { return _PanelBasicJsonMark; }
         }
 
-        public int TemperatureUnit { get; set; }
+        public byte TemperatureUnit { get; set; }
 
         public byte FZLanguageChoose { get; set; }
 
@@ -205,5 +232,263 @@ namespace DeviceCommon
         public bool isHaveWirelessBaseDimmingMemory { get; set; }
 
         public bool isHaveWirelessBaseProtection { get; set; }
+        public bool isHaveOtherBrightnessSetting { get; set; }
+
+        public byte StandbyDecorativeLightBrightness { get; set; }
+
+        public byte StandbyScreenBrightness { get; set; }
+
+        /// <summary>
+        /// 面板读到的当前广播温度
+        /// </summary>
+        public byte CurrentBroadcastTemperature { get; set; }
+
+        public string strCurrentBroadcastTempatureHighPrecision { get; set; }
+
+        public string UIVersion { get; set; }
+
+        /// <summary>
+        /// 读到的模拟量信息（ReadAnalogInfo 的回复，不含请求负载）
+        /// </summary>
+        public List<byte> AnalogInfo = new List<byte>();
+
+        /// <summary>
+        /// 设置广播温度的目标地址
+        /// </summary>
+        public void SetAllDeviceBroadcastTemperature(byte subnetID, byte deviceID)
+        {
+            BroadcastSubnetID = subnetID;
+            BroadcastDeviceID = deviceID;
+        }
+
+        #region 面板设置的读写
+
+        /// <summary>
+        /// 发送读取请求，返回回复中请求负载之后的数据（不含校验）；失败时为 null
+        /// </summary>
+        internal byte[] ReadPanelData(int command, params byte[] request)
+        {
+            byte[] buf = request.Length == 0 ? null : (byte[])request.Clone();
+            if (!HDLUDP.AddBufToSndList(ref buf, command, SubnetID, DeviceID, false, true,
+                CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, request.Length > 0, request))
+                return null;
+            int start = HDLUDP.PayloadOffset + request.Length;
+            byte[] data = new byte[Math.Max(0, buf.Length - start - 2)];
+            Array.Copy(buf, start, data, 0, data.Length);
+            CommonFunction.TimeBetwnNext(10, this);
+            return data;
+        }
+
+        /// <summary>
+        /// 发送写入命令并等待回复
+        /// </summary>
+        internal bool SavePanelData(int command, params byte[] data)
+        {
+            byte[] buf = (byte[])data.Clone();
+            if (!HDLUDP.AddBufToSndList(ref buf, command, SubnetID, DeviceID, false, true,
+                CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
+                return false;
+            CommonFunction.TimeBetwnNext(20, this);
+            return true;
+        }
+
+        private static byte At(byte[] data, int index)
+        {
+            return index < data.Length ? data[index] : (byte)0;
+        }
+
+        /// <summary>
+        /// 背光亮度
+        /// </summary>
+        public bool ReadPanelBrightness()
+        {
+            byte[] data = ReadPanelData(ReadPanelBrightnessCommand);
+            if (data == null) return false;
+            BackBrightness = isReadDefaultConfig ? (byte)100 : At(data, 0);
+            isSavePanelBrightness = false;
+            return true;
+        }
+
+        public bool SavePanelBrightness()
+        {
+            if (!SavePanelData(ReadPanelBrightnessCommand + 2, BackBrightness)) return false;
+            isSavePanelBrightness = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 待机时间、待机背光亮度、按键音
+        /// </summary>
+        public bool ReadStandbySetting()
+        {
+            byte[] data = ReadPanelData(ReadStandbySettingCommand);
+            if (data == null) return false;
+            StandbyDelayTime = At(data, 0);
+            StandbyBackLightBrightness = At(data, 1);
+            SoundClick = At(data, 2);
+            if (isReadDefaultConfig)
+            {
+                StandbyDelayTime = 10;
+                StandbyBackLightBrightness = 100;
+                SoundClick = 1;
+            }
+            isSaveStandbySetting = false;
+            return true;
+        }
+
+        public bool SaveStandbySetting()
+        {
+            if (!SavePanelData(ReadStandbySettingCommand + 2, StandbyDelayTime, StandbyBackLightBrightness, SoundClick)) return false;
+            isSaveStandbySetting = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 温度单位：0 摄氏度，1 华氏度
+        /// </summary>
+        public bool ReadTemperatureUnit()
+        {
+            byte[] data = ReadPanelData(ReadTemperatureUnitCommand);
+            if (data == null) return false;
+            TemperatureUnit = At(data, 0);
+            isSaveTemperatureUnit = false;
+            return true;
+        }
+
+        public bool SaveTemperatureUnit()
+        {
+            if (!SavePanelData(ReadTemperatureUnitCommand + 2, TemperatureUnit)) return false;
+            isSaveTemperatureUnit = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 面板语言
+        /// </summary>
+        public bool ReadFZPanelLanguage()
+        {
+            byte[] data = ReadPanelData(ReadFZPanelLanguageCommand);
+            if (data == null) return false;
+            FZLanguageChoose = At(data, 0);
+            isSaveFZLanguageChoose = false;
+            return true;
+        }
+
+        public bool SaveFZPanelLanguage()
+        {
+            if (!SavePanelData(ReadFZPanelLanguageCommand + 2, FZLanguageChoose)) return false;
+            isSaveFZLanguageChoose = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 广播温度：启用，目标子网，目标设备，补偿
+        /// </summary>
+        public bool ReadBroadcastTemperature()
+        {
+            byte[] data = ReadPanelData(ReadBroadcastTemperatureCommand);
+            if (data == null) return false;
+            BroadcastEnable = At(data, 0);
+            SetAllDeviceBroadcastTemperature(At(data, 1), At(data, 2));
+            BroadcastCompensation = At(data, 3);
+            isSaveBroadcastTemperature = false;
+            return true;
+        }
+
+        public bool SaveBroadcastTemperature()
+        {
+            if (!SavePanelData(ReadBroadcastTemperatureCommand + 2, BroadcastEnable, BroadcastSubnetID, BroadcastDeviceID, BroadcastCompensation))
+                return false;
+            isSaveBroadcastTemperature = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 触摸灵敏度，每个按键一个字节
+        /// </summary>
+        public bool ReadTouchPanelSensitivity()
+        {
+            byte[] data = ReadPanelData(ReadTouchPanelSensitivityCommand);
+            if (data == null) return false;
+            SensitivityList.Clear();
+            SensitivityList.AddRange(data);
+            isSaveSensitivity = false;
+            return true;
+        }
+
+        public bool SaveTouchPanelSensitivity(DeviceReadPageDefine PageIndex)
+        {
+            if (PageIndex != DeviceReadPageDefine.AllInfo && !isSaveSensitivity) return true;
+            if (!SavePanelData(ReadTouchPanelSensitivityCommand + 2, SensitivityList.ToArray())) return false;
+            isSaveSensitivity = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 按键颜色：个数，其后每个按键（按键号，开 R G B，关 R G B）
+        /// </summary>
+        public bool ReadPanelButtonColor()
+        {
+            byte[] data = ReadPanelData(ReadPanelButtonColorCommand);
+            if (data == null) return false;
+            ButtonColorInfoList.Clear();
+            for (int i = 0; i < At(data, 0) && 1 + i * 7 + 6 < data.Length; i++)
+            {
+                int p = 1 + i * 7;
+                ButtonColorInfo color = new ButtonColorInfo();
+                color.LoopID = data[p];
+                color.ONColor = Color.FromArgb(data[p + 1], data[p + 2], data[p + 3]);
+                color.OFFColor = Color.FromArgb(data[p + 4], data[p + 5], data[p + 6]);
+                ButtonColorInfoList.Add(color);
+            }
+            return true;
+        }
+
+        public bool SavePanelButtonColor(DeviceReadPageDefine PageIndex)
+        {
+            if (PageIndex != DeviceReadPageDefine.AllInfo && !ButtonColorInfoList.Any(p => p.isSaveColor)) return true;
+            List<byte> data = new List<byte> { (byte)ButtonColorInfoList.Count };
+            foreach (ButtonColorInfo color in ButtonColorInfoList)
+                data.AddRange(new byte[] { color.LoopID, color.ONColor.R, color.ONColor.G, color.ONColor.B, color.OFFColor.R, color.OFFColor.G, color.OFFColor.B });
+            if (!SavePanelData(ReadPanelButtonColorCommand + 2, data.ToArray())) return false;
+            foreach (ButtonColorInfo color in ButtonColorInfoList)
+                color.isSaveColor = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 休眠组
+        /// </summary>
+        public bool ReadSleepGroup()
+        {
+            byte[] data = ReadPanelData(ReadSleepGroupCommand);
+            if (data == null) return false;
+            SleepGroupList.Clear();
+            SleepGroupList.AddRange(data);
+            isSaveSleepGroup = false;
+            return true;
+        }
+
+        public bool SaveSleepGroup(DeviceReadPageDefine PageIndex)
+        {
+            if (PageIndex != DeviceReadPageDefine.AllInfo && !isSaveSleepGroup) return true;
+            if (!SavePanelData(ReadSleepGroupCommand + 2, SleepGroupList.ToArray())) return false;
+            isSaveSleepGroup = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 读取模拟量信息，request 为请求负载
+        /// </summary>
+        public bool ReadAnalogInfo(byte[] request)
+        {
+            byte[] data = ReadPanelData(ReadAnalogInfoCommand, request);
+            if (data == null) return false;
+            AnalogInfo.Clear();
+            AnalogInfo.AddRange(data);
+            return true;
+        }
+
+        #endregion
     }
 }
