@@ -41,7 +41,7 @@ namespace DeviceCommon
         private byte _BindFunctionChannelID;
         private Guid _BindFunctionDeviceGuid;
         private int _bytChannelType;
-        private int _IconType;
+        private byte _IconType;
         private byte _StopButtonDisplay;
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace DeviceCommon
             }
         }
 
-        public int IconType
+        public byte IconType
         {
             get { return _IconType; }
             set
