@@ -41,6 +41,15 @@ namespace DeviceCommon
         [Newtonsoft.Json.JsonProperty]
         private string _PanelBasicJsonMark = "PanelBasic";
 
+        /// <summary>
+        /// 只能有一个目标的按键模式（模式号不在首个提交中，与 DryContact.SimpleModeList 一样为空）
+        /// </summary>
+        public static readonly List<byte> SimpleModeList = new List<byte>();
+        /// <summary>
+        /// 无线遥控按键需要读取目标的模式（模式号不在首个提交中，为空）
+        /// </summary>
+        public static readonly List<byte> WirelessRemoteValidMode = new List<byte>();
+
         public ObservableCollection<ButtonBasic> myButtonList = new ObservableCollection<ButtonBasic>();
         public ObservableCollection<PanelAC> myPanelACList = new ObservableCollection<PanelAC>();
         public ObservableCollection<PanelFH> myPanleFHList = new ObservableCollection<PanelFH>();
