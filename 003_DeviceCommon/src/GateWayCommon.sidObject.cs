@@ -68,6 +68,19 @@ namespace DeviceCommon
                 }
             }
 
+            /// <summary>
+            /// 功能类型的显示文字：开关(light.switch)为"开关"，其余为 spk
+            /// </summary>
+            [JsonIgnore]
+            public string FunctionType
+            {
+                get
+                {
+                    if (spk == "light.switch")
+                        return CommonUserControl.ControlCommonCscont.myLanguageList[1036].CurrentDisplay;
+                    return spk;
+                }
+            }
             public void SetattrKeyConfigsIniWhenEmpty()
             {
                 if (attrKeyConfigs == null)
