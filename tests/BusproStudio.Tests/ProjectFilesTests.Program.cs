@@ -48,6 +48,8 @@ namespace BusproStudio.Tests
         [Fact]
         public void TheAccountListIsSavedEncryptedAndLoadsAgain()
         {
+            // the list lives in User beside the program; under the test host that is the host's folder
+            Directory.CreateDirectory(Path.Combine(System.Windows.Forms.Application.StartupPath, "User"));
             AccountInfo account = new AccountInfo();
             account.Account = "user@example.invalid";
             CommonHelper.myAccountInfo = new List<AccountInfo> { account };
