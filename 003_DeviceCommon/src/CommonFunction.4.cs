@@ -65,7 +65,7 @@ namespace DeviceCommon
                     {
                         blexit = true;
                         FunctionBasicTmp = new LightRelay(temp1.DeviceGuid, ProjectStructTmp.ProjectGuid);
-                        FunctionBasicTmp.LoopID = Convert.ToByte(tmp.attrs.channel, 16);
+                        FunctionBasicTmp.LoopID = Convert.ToInt32(tmp.attrs.channel, 16);
                     }
                     else
                     {
@@ -88,7 +88,7 @@ namespace DeviceCommon
                     {
                         blexit = true;
                         FunctionBasicTmp = new LightDimmer(temp1.DeviceGuid, ProjectStructTmp.ProjectGuid);
-                        FunctionBasicTmp.LoopID = Convert.ToByte(tmp.attrs.channel, 16);
+                        FunctionBasicTmp.LoopID = Convert.ToInt32(tmp.attrs.channel, 16);
                     }
                     else
                     {
@@ -104,7 +104,7 @@ namespace DeviceCommon
                     {
                         blexit = true;
                         FunctionBasicTmp = new LogicLight(temp1.DeviceGuid, ProjectStructTmp.ProjectGuid, tmp.spk == "light.rgb" ? (byte)3 : (byte)4);
-                        FunctionBasicTmp.LoopID = Convert.ToByte(tmp.attrs.channel, 16);
+                        FunctionBasicTmp.LoopID = Convert.ToInt32(tmp.attrs.channel, 16);
                     }
                     else
                     {
@@ -125,7 +125,7 @@ namespace DeviceCommon
                     {
                         blexit = true;
                         FunctionBasicTmp = new CurtainChannel(temp1.DeviceGuid, ProjectStructTmp.ProjectGuid);
-                        FunctionBasicTmp.LoopID = Convert.ToByte(tmp.attrs.channel, 16);
+                        FunctionBasicTmp.LoopID = Convert.ToInt32(tmp.attrs.channel, 16);
                     }
                     else
                     {
@@ -139,7 +139,7 @@ namespace DeviceCommon
                     {
                         blexit = true;
                         FunctionBasicTmp = new HVACFunction(temp1.DeviceGuid, ProjectStructTmp.ProjectGuid);
-                        FunctionBasicTmp.LoopID = Convert.ToByte(tmp.attrs.channel, 16);
+                        FunctionBasicTmp.LoopID = Convert.ToInt32(tmp.attrs.channel, 16);
                     }
                     else
                     {
@@ -153,7 +153,7 @@ namespace DeviceCommon
                     {
                         blexit = true;
                         FunctionBasicTmp = new FHModuleChannel(temp1.DeviceGuid, ProjectStructTmp.ProjectGuid);
-                        FunctionBasicTmp.LoopID = Convert.ToByte(tmp.attrs.channel, 16);
+                        FunctionBasicTmp.LoopID = Convert.ToInt32(tmp.attrs.channel, 16);
                     }
                     else
                     {
@@ -167,7 +167,7 @@ namespace DeviceCommon
                     {
                         blexit = true;
                         FunctionBasicTmp = new MusicModule(temp1.DeviceGuid, ProjectStructTmp.ProjectGuid);
-                        FunctionBasicTmp.LoopID = Convert.ToByte(tmp.attrs.channel, 16);
+                        FunctionBasicTmp.LoopID = Convert.ToInt32(tmp.attrs.channel, 16);
                     }
                     else
                     {
@@ -181,7 +181,7 @@ namespace DeviceCommon
                     {
                         blexit = true;
                         FunctionBasicTmp = new FreshAirBasic(temp1.DeviceGuid, ProjectStructTmp.ProjectGuid);
-                        FunctionBasicTmp.LoopID = Convert.ToByte(tmp.attrs.channel, 16);
+                        FunctionBasicTmp.LoopID = Convert.ToInt32(tmp.attrs.channel, 16);
                     }
                     else
                     {

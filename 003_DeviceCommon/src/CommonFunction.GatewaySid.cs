@@ -22,7 +22,7 @@ namespace DeviceCommon
             if (GateWayCommonTmp == null || tmpSid == null) return;
             byte net = tmpDevice != null ? tmpDevice.SubnetID : (byte)netId;
             byte dev = tmpDevice != null ? tmpDevice.DeviceID : (byte)devId;
-            byte ch = FunctionTmp != null ? FunctionTmp.LoopID : (byte)channel;
+            byte ch = FunctionTmp != null ? (byte)FunctionTmp.LoopID : (byte)channel;
 
             var objects = GateWayCommonTmp.myAddDeviceDBToGWDriverBus.objects;
             GateWayCommon.AddDeviceDBBUSObjects tmpAdd = objects.Where(p => p != null && p.sid == tmpSid.sid).FirstOrDefault();
