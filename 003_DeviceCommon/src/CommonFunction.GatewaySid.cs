@@ -113,7 +113,8 @@ namespace DeviceCommon
             if (f == null) return IsOnTargetValue(TargetValueEnumTmp) ? "on" : "off";
             int param = bytParam;
             bool hasParam = isSetParam;
-            if (ChooseBitParam1 != null && ChooseBitParam1.Length > 0 && IsACSpk(sid.spk))
+            if (ChooseBitParam1 != null && ChooseBitParam1.Length > 0 && IsACSpk(sid.spk)
+                && (f.key == "on_off" || f.key == "mode" || f.key == "fan" || f.key == "set_temp"))
             {
                 TargetValueEnum type = f.key == "on_off" ? TargetValueEnum.Power : f.key == "mode" ? TargetValueEnum.Mode
                     : f.key == "fan" ? TargetValueEnum.FanSpeed : TargetValueEnum.TargetTemperature;
