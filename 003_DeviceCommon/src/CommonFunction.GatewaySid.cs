@@ -137,7 +137,8 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 场景对象的状态转为目标参数：参数1为亮度/百分比/音量/设定温度（只有开关时开为100、关为0），参数2为色温/角度
+        /// 场景对象的状态转为目标参数：参数1为亮度/百分比/音量/设定温度（只有开关时开为100、关为0），参数2为色温/角度；
+        /// 空调、地热另把开关、模式、风速、设定温度记为选中的控制项
         /// </summary>
         public static BindFunctionInTargetTemplate GetGatewaySceneOjectParamToTargetControl(GateWayCommon.sidObject sidObjectTmp, GateWayCommon.SceneFuncObj SceneFuncObjTmp, TargetValueEnum TargetValueEnumTmp)
         {
@@ -161,7 +162,57 @@ namespace DeviceCommon
             GateWayCommon.statusObj second = SceneFuncObjTmp.status.Where(p => p.key == "cct" || p.key == "angle").FirstOrDefault();
             if (second != null && int.TryParse(second.value, out level))
                 res.Param2 = level;
+
+            //空调、地热：场景中有的开关、模式、风速、设定温度作为选中的控制项及其参数
+            byte[] types = null;
+            if (IsACSpk(sidObjectTmp.spk))
+                types = CsConst.ArayACPanelControlTargetType;
+            else if (sidObjectTmp.spk != null && (sidObjectTmp.spk.StartsWith("floorHeat") || sidObjectTmp.spk == "hvac.floorHeat"))
+                types = CsConst.ArayFHPanelControlTargetType;
+            if (types != null)
+            {
+                res.TargetChooseBitEnable = 0;
+                foreach (GateWayCommon.statusObj s in SceneFuncObjTmp.status)
+                {
+                    CommonEnum.InvalidFunctionAndTargetAddDefine type;
+                    bool isAC = types == CsConst.ArayACPanelControlTargetType;
+                    if (s.key == "on_off") type = isAC ? CommonEnum.InvalidFunctionAndTargetAddDefine.AC_power : CommonEnum.InvalidFunctionAndTargetAddDefine.FH_power;
+                    else if (s.key == "mode") type = isAC ? CommonEnum.InvalidFunctionAndTargetAddDefine.AC_mode : CommonEnum.InvalidFunctionAndTargetAddDefine.FH_mode;
+                    else if (s.key == "fan" && isAC) type = CommonEnum.InvalidFunctionAndTargetAddDefine.FAN_speed;
+                    else if (s.key == "set_temp") type = GetSetTempControlType(isAC, SceneFuncObjTmp.status.Where(p => p.key == "mode").Select(p => p.value).FirstOrDefault());
+                    else continue;
+                    int index = types.ToList().IndexOf((byte)type);
+                    if (index < 0) continue;
+                    UploadProjectInfoToClound.Function f = sidObjectTmp.attributes.Where(p => p.key == s.key).FirstOrDefault();
+                    int value;
+                    if (s.key == "on_off") value = s.value == "on" ? 1 : 0;
+                    else if (f != null && f.enumerations.Count > 0) value = Math.Max(0, f.enumerations.ToList().FindIndex(e => e.value == s.value));
+                    else if (!int.TryParse(s.value, out value)) continue;
+                    while (res.ChooseBitParam1.Count <= index)
+                        res.ChooseBitParam1.Add(0);
+                    res.ChooseBitParam1[index] = (byte)value;
+                    res.TargetChooseBitEnable = SetBit(res.TargetChooseBitEnable, index);
+                }
+            }
             return res;
+        }
+
+        /// <summary>
+        /// 设定温度按模式对应的面板控制项：空调制冷/制热/自动/除湿温度，地热白天/夜间/离开/正常温度（其余为制冷、正常）
+        /// </summary>
+        static CommonEnum.InvalidFunctionAndTargetAddDefine GetSetTempControlType(bool isAC, string mode)
+        {
+            if (isAC)
+            {
+                if (mode == "heat") return CommonEnum.InvalidFunctionAndTargetAddDefine.AC_heating_temp;
+                if (mode == "auto") return CommonEnum.InvalidFunctionAndTargetAddDefine.AC_auto_temp;
+                if (mode == "dry") return CommonEnum.InvalidFunctionAndTargetAddDefine.AC_dry_temp;
+                return CommonEnum.InvalidFunctionAndTargetAddDefine.Cooling_temp;
+            }
+            if (mode == "day") return CommonEnum.InvalidFunctionAndTargetAddDefine.FH_day_temp;
+            if (mode == "night") return CommonEnum.InvalidFunctionAndTargetAddDefine.FH_night_temp;
+            if (mode == "away") return CommonEnum.InvalidFunctionAndTargetAddDefine.FH_away_temp;
+            return CommonEnum.InvalidFunctionAndTargetAddDefine.FH_normal_temp;
         }
 
         /// <summary>
