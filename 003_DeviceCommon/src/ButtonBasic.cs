@@ -76,7 +76,7 @@ namespace DeviceCommon
             {
                 if (PageIndex != DeviceBasic.DeviceReadPageDefine.AllInfo && !target.isSaveTargets)
                     continue;
-                if (!device.SavePanelData(WriteTargetCommand, LoopID, (byte)target.ID, target.Type, target.SubnetID, target.DeviceID,
+                if (!device.SavePanelData(WriteTargetCommand, (byte)LoopID, (byte)target.ID, target.Type, target.SubnetID, target.DeviceID,
                     target.Param1, target.Param2, target.Param3, target.Param4))
                     return false;
                 target.isSaveTargets = false;

@@ -433,12 +433,12 @@ namespace DeviceCommon
 
         private byte[] Read(PanelBasic device, int command)
         {
-            return device.ReadPanelData(command, LoopID);
+            return device.ReadPanelData(command, (byte)LoopID);
         }
 
         private bool Save(PanelBasic device, int command, IEnumerable<byte> data)
         {
-            return device.SavePanelData(command + 2, new byte[] { LoopID }.Concat(data).ToArray());
+            return device.SavePanelData(command + 2, new byte[] { (byte)LoopID }.Concat(data).ToArray());
         }
 
         /// <summary>
@@ -643,7 +643,7 @@ namespace DeviceCommon
         /// </summary>
         public bool ReadInfrared(PanelBasic device, int temperatureUnit, bool isShowProcess = true, int processStart = 0, Action<int> onProcess = null)
         {
-            byte[] data = device.ReadPanelData(ReadInfraredCommand, LoopID, (byte)temperatureUnit);
+            byte[] data = device.ReadPanelData(ReadInfraredCommand, (byte)LoopID, (byte)temperatureUnit);
             if (data == null) return false;
             InfraredCodes.Clear();
             InfraredCodes.AddRange(data);
@@ -655,7 +655,7 @@ namespace DeviceCommon
         public bool SaveInfrared(PanelBasic device, DeviceBasic.DeviceReadPageDefine PageIndex)
         {
             if (PageIndex != DeviceBasic.DeviceReadPageDefine.AllInfo && !isSaveInfrared) return true;
-            if (!device.SavePanelData(ReadInfraredCommand + 2, new byte[] { LoopID, device.TemperatureUnit }.Concat(InfraredCodes).ToArray()))
+            if (!device.SavePanelData(ReadInfraredCommand + 2, new byte[] { (byte)LoopID, device.TemperatureUnit }.Concat(InfraredCodes).ToArray()))
                 return false;
             isSaveInfrared = false;
             return true;
