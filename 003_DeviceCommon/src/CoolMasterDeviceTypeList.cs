@@ -1,15 +1,13 @@
-/*
- * Device-type list. The device-type numbers of this family are not in the first commit;
- * a list whose name carries its number holds that number, the others are filled as the device
- * types become known.
- */
+using System;
+
 namespace DeviceCommon
 {
     /// <summary>
-    /// CoolMaster 第三方空调网关
+    /// CoolMaster 空调网关；带网络的 CL 模块型号不在本程序中，列表为空直到得知
     /// </summary>
+    [Serializable]
     public static class CoolMasterDeviceTypeList
     {
-        public static readonly int[] CLModuleWithNet = new int[] { };
+        public static readonly int[] CLModuleWithNet = new int[0];
     }
 }
