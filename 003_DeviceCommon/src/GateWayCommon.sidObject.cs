@@ -27,8 +27,6 @@ namespace DeviceCommon
 
             public string spk { get; set; }
 
-            [JsonIgnore] public string FunctionType { get; set; }
-
             public string omodel { get; set; }
 
             public string online { get; set; }
