@@ -1,6 +1,10 @@
 using CommonUserControl;
 using Xunit;
 
+// The tests share the program's static state (CsConst, ControlCommonCscont, the bus socket):
+// one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BusproStudio.Tests
 {
     public class ControlCommonFunctionTests
