@@ -1,83 +1,26 @@
 /*
  * The picker that the floor-heating, IR and doorbell pages open to choose the device whose
- * temperature they take: a borderless window listing the house's devices by subnet ID, device ID
- * and remark. Clicking a device reports it through SureEvent and closes the picker; the callers
- * copy its Guid and address onto their temperature source.
+ * temperature they take: the device picker (FrmChooseDeviceNew) reporting only the device.
+ * Clicking a device reports it through SureEvent and closes the picker; the callers copy its
+ * Guid and address onto their temperature source.
  */
-using System;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 using DeviceCommon;
 
 namespace Buspro_Studio
 {
-    public class FrmChooseDeviceForTemperature : Form
+    public class FrmChooseDeviceForTemperature : FrmChooseDeviceNew
     {
-        public delegate void SureDelegate(DeviceBasic roomGuid);
-        public event SureDelegate SureEvent;
-
-        private readonly ProjectStruct ProjectStructTmp;
-        private ListBox lbDevice;
+        public new delegate void SureDelegate(DeviceBasic roomGuid);
+        public new event SureDelegate SureEvent;
 
         public FrmChooseDeviceForTemperature(ProjectStruct project)
+            : base(project)
         {
-            ProjectStructTmp = project;
-            InitializeComponent();
-            if (ProjectStructTmp != null)
-            {
-                foreach (DeviceBasic device in ProjectStructTmp.myDeviceList.Where(p => p != null).OrderBy(p => p.SubnetID).ThenBy(p => p.DeviceID))
-                    lbDevice.Items.Add(new DeviceItem(device));
-            }
-        }
-
-        private void lbDevice_Click(object sender, EventArgs e)
-        {
-            DeviceItem item = lbDevice.SelectedItem as DeviceItem;
-            if (item == null) return;
-            if (SureEvent != null) SureEvent(item.Device);
-            this.Close();
-        }
-
-        private void FrmChooseDeviceForTemperature_Deactivate(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        /// <summary>
-        /// 列表中的设备：显示 子网ID-设备ID 备注
-        /// </summary>
-        private class DeviceItem
-        {
-            public readonly DeviceBasic Device;
-
-            public DeviceItem(DeviceBasic device)
-            {
-                Device = device;
-            }
-
-            public override string ToString()
-            {
-                return Device.SubnetID + "-" + Device.DeviceID + " " + Device.Remark;
-            }
-        }
-
-        private void InitializeComponent()
-        {
-            this.lbDevice = new ListBox();
-            this.SuspendLayout();
-            this.lbDevice.Dock = DockStyle.Fill;
-            this.lbDevice.IntegralHeight = false;
-            this.lbDevice.Name = "lbDevice";
-            this.lbDevice.Click += new EventHandler(this.lbDevice_Click);
-            this.ClientSize = new Size(260, 400);
-            this.Controls.Add(this.lbDevice);
-            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "FrmChooseDeviceForTemperature";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.Manual;
-            this.Deactivate += new EventHandler(this.FrmChooseDeviceForTemperature_Deactivate);
-            this.ResumeLayout(false);
+            base.SureEvent += (device, rowIndex) =>
+            {
+                if (SureEvent != null) SureEvent(device);
+            };
         }
     }
 }
