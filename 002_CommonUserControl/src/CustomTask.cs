@@ -1,6 +1,6 @@
 /*
  * Base of the program's background jobs. Start runs PerformTask on a new thread with the object
- * given to the constructor; the job reports through OnProgress, OnFinished and onFailed, which
+ * given to the constructor (and the second object, if one was given); the job reports through OnProgress, OnFinished and onFailed, which
  * raise Progress, Finished and Failed on that thread, so handlers that touch controls marshal
  * back with Invoke. Abort only asks: it sets IsAborting, which a job polls to stop early.
  */
@@ -34,7 +34,16 @@ namespace CommonUserControl
         /// 任务参数
         /// </summary>
         private object TaskObject;
+        /// <summary>
+        /// 任务的第二个参数（如云端工程的房屋），有它时 PerformTask(obj, roomObj) 执行
+        /// </summary>
+        private object RoomObject;
         private Thread TaskThread;
+
+        /// <summary>
+        /// 任务名称（工程或房屋的编号）
+        /// </summary>
+        public string TaskName { get; private set; }
 
         /// <summary>
         /// 是否正在中止
@@ -48,6 +57,18 @@ namespace CommonUserControl
         public CustomTask(object obj)
         {
             TaskObject = obj;
+        }
+
+        public CustomTask(object obj, string strName)
+        {
+            TaskObject = obj;
+            TaskName = strName;
+        }
+
+        public CustomTask(object obj, string strName, object roomObj)
+            : this(obj, strName)
+        {
+            RoomObject = roomObj;
         }
 
         /// <summary>
@@ -65,7 +86,11 @@ namespace CommonUserControl
         public void Start(bool isBackground)
         {
             IsAborting = false;
-            TaskThread = new Thread(() => PerformTask(TaskObject));
+            TaskThread = new Thread(() =>
+            {
+                if (RoomObject != null) PerformTask(TaskObject, RoomObject);
+                else PerformTask(TaskObject);
+            });
             TaskThread.IsBackground = isBackground;
             TaskThread.Start();
         }
@@ -82,6 +107,13 @@ namespace CommonUserControl
         /// 任务内容
         /// </summary>
         protected virtual void PerformTask(object obj)
+        {
+        }
+
+        /// <summary>
+        /// 带第二个参数的任务内容
+        /// </summary>
+        protected virtual void PerformTask(object obj, object roomObj)
         {
         }
 

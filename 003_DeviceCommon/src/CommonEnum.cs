@@ -506,6 +506,12 @@ namespace DeviceCommon
 
             GVP, //GVP广告机target01,target02
 
+            All,
+            双击, //遥控器双击目标
+            BusFunction,
+            ChannelTarget1,
+            RelayTarget1,
+            ScenarioMode,
         }
 
         public enum InvalidFunctionAndTargetAddDefine

@@ -30,6 +30,7 @@ namespace DeviceCommon
             MainFunction,
             WallAppFunction,
             DLPMusicTarget,
+            自定义控制, //面板自定义控制
         }
     }
 }

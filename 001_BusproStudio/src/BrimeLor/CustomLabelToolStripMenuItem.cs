@@ -1,5 +1,5 @@
 using DeviceCommon;
-using DeviceCommon.UploadProjectInfoToClound;
+using static DeviceCommon.UploadProjectInfoToClound;
 using System.ComponentModel;
 using System.Collections.Generic;
 using CommonUserControl;

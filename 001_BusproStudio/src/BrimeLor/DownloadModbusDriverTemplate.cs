@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using Newtonsoft.Json;
 
 namespace Buspro_Studio {

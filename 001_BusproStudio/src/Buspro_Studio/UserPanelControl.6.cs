@@ -1,6 +1,6 @@
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.GateWayCommon;
+using static DeviceCommon.GateWayCommon;
 using NeoTabControlLibrary;
 using System;
 using System.Collections.Generic;

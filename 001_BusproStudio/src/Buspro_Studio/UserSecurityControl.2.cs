@@ -8,7 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.DeviceBasic;
+using static DeviceCommon.DeviceBasic;
 using Newtonsoft.Json;
 using static DeviceCommon.CommonClass;
 using static DeviceCommon.SecurityArea;

@@ -9,8 +9,8 @@ using RENVETO_Buspro_Setup_Tool.PanelAC.Pageview;
 using System.Linq;
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.PanelAC;
-using DeviceCommon.SecurityArea;
+using static DeviceCommon.PanelAC;
+using static DeviceCommon.SecurityArea;
 
 #endregion
 
