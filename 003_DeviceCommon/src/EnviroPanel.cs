@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// 彩屏面板：页面（每页的图标与按键）、灯光/空调/地暖/音乐的编号范围、密码与面板样式
     /// </summary>
     [Serializable]
-    public class EnviroPanel : PanelBasic
+    public partial class EnviroPanel : PanelBasic
     {
         /// <summary>
         /// 面板的一页：图标列表与按键的触摸灵敏度、提示、操作与显示设置；变化以属性名报告给面板

@@ -13,7 +13,6 @@ using static DeviceCommon.ControlTargets;
 using static DeviceCommon.DevicePanelRelation;
 using static DeviceCommon.GateWayCommon;
 using static DeviceCommon.HotelHostDeviceTypeList;
-using static DeviceCommon.HotelHostDeviceTypeList.DeviceIndicatorJoinDefine1;
 using static DeviceCommon.HVAC;
 
 namespace Buspro_Studio

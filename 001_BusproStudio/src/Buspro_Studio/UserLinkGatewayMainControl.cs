@@ -78,7 +78,7 @@ namespace Buspro_Studio
         /// Driver types fetched from the cloud; replaced inside the loading task and then handed to
         /// the driver chooser dialog.
         /// </summary>
-        private List<DeviceCommon.UploadProjectInfoToClound.GetDriverTypeListRespone> typeList = new List<DeviceCommon.UploadProjectInfoToClound.GetDriverTypeListRespone>();
+        private List<DeviceCommon.UploadProjectInfoToClound.GetDriverCodeTypeRespone> typeList = new List<DeviceCommon.UploadProjectInfoToClound.GetDriverCodeTypeRespone>();
 
         /// <summary>
         /// Leaves every model field null, so the Load handler skips building child editors.
@@ -314,7 +314,7 @@ namespace Buspro_Studio
         {
             // Reset first so the chooser never receives a list from an earlier fetch when the task
             // does not replace it.
-            typeList = new List<DeviceCommon.UploadProjectInfoToClound.GetDriverTypeListRespone>();
+            typeList = new List<DeviceCommon.UploadProjectInfoToClound.GetDriverCodeTypeRespone>();
             FrmLoading FrmGetTypeList = new FrmLoading();
             FrmGetTypeList.TaskEventWithoutParam += FrmGetTypeList_TaskEventWithoutParam;
             FrmGetTypeList.ShowDialog(this.ParentForm);
@@ -341,7 +341,7 @@ namespace Buspro_Studio
             }
             // Same fetch sequence as the file-download path; the chooser below gets false instead
             // of true.
-            typeList = new List<DeviceCommon.UploadProjectInfoToClound.GetDriverTypeListRespone>();
+            typeList = new List<DeviceCommon.UploadProjectInfoToClound.GetDriverCodeTypeRespone>();
             FrmLoading FrmGetTypeList = new FrmLoading();
             FrmGetTypeList.TaskEventWithoutParam += FrmGetTypeList_TaskEventWithoutParam;
             FrmGetTypeList.ShowDialog(this.ParentForm);
