@@ -52,6 +52,11 @@ namespace DeviceCommon
         [JsonIgnore]
         public bool isSelected { get; set; }
 
+        /// <summary>
+        /// 已删除（GVP 工程中删除的楼层与房间仍留在列表里）
+        /// </summary>
+        public bool isDelet { get; set; }
+
         [JsonIgnore]
         public bool isExtended { get; set; }
 
