@@ -13,6 +13,7 @@ namespace CommonUserControl
     {
         public enum ConfigAndFunction
         {
+            AddDevice,
             Auto,
             AutoLogic,
             CommunicationTunnel,
@@ -21,6 +22,7 @@ namespace CommonUserControl
             FirmwareUpgrade,
             FloorAndRoom,
             GroupControl,
+            HKOnlineUpgrade,
             HKUpgrade,
             HKUpgradeTool,
             HK升级,
@@ -51,6 +53,7 @@ namespace CommonUserControl
             ModbusCommonDriveTemplate,
             ModbusCommonDriverTemplate,
             ModbusDetailsTemplate,
+            NetworkDeviceSearch,
             PanelConfiguration,
             ProjectDataInitialize,
             ProjectFirmwareUpgrade,
@@ -60,10 +63,12 @@ namespace CommonUserControl
             ProjectPreferences,
             RawUpload,
             RawUploadTool,
+            RS485ACDriver,
             Read,
             ReadDeviceConfig,
             ReadDeviceConfigFile,
             ReadDeviceConfiguration,
+            RoomAndDevice,
             Restore,
             RestoreDevice,
             ScenariMode,

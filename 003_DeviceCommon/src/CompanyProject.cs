@@ -45,6 +45,12 @@ namespace DeviceCommon
         public ObservableCollection<DeviceBasic> SearchNetworkDeviceList = new ObservableCollection<DeviceBasic>();
 
         /// <summary>
+        /// 搜索时查询过的网关绑定状态，按 MAC 地址
+        /// </summary>
+        [JsonIgnore]
+        public Dictionary<string, CsConst.CheckGatewayBind> CheckGatewayBindList = new Dictionary<string, CsConst.CheckGatewayBind>();
+
+        /// <summary>
         /// Add events on this collection hook each new project; the constructor wires only this
         /// initial instance, so assigning a different collection to the field would leave it
         /// unwatched.

@@ -519,7 +519,7 @@ namespace Buspro_Studio
         {
             if (BusproConst.FrmAboutTmp != null && !BusproConst.FrmAboutTmp.IsDisposed)
             {
-                DeviceCommon.CommonFunction.ShowMainControProjectUpgrade(BusproConst.FrmAboutTmp);
+                DeviceCommon.CommonFunction.ActiveForm(BusproConst.FrmAboutTmp);
             }
             else
             {
@@ -551,7 +551,7 @@ namespace Buspro_Studio
                     if (frm is frmWaitForLoading || frm is frmSart || frm is FrmDisableParant)
                     {
                         isSpecifyWindow = true;
-                        DeviceCommon.CommonFunction.ShowMainControProjectUpgrade(frm);
+                        DeviceCommon.CommonFunction.ActiveForm(frm);
                         break;
                     }
                 }
@@ -582,7 +582,7 @@ namespace Buspro_Studio
                         {
                             if (frm.Visible)
                             {
-                                DeviceCommon.CommonFunction.ShowMainControProjectUpgrade(frm);
+                                DeviceCommon.CommonFunction.ActiveForm(frm);
                                 break;
                             }
                         }

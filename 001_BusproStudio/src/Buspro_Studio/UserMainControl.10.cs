@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
+using static DeviceCommon.CommonEnum;
 
 namespace Buspro_Studio
 {
@@ -303,7 +304,7 @@ namespace Buspro_Studio
                                         GetZoneFunctionSize();
                                         pnlFloor.Invalidate();
                                     }
-                                    CurrentSelectedConfig = AdditionalFunction.None;
+                                    CurrentSelectedConfig = null;
                                 }
                                 else if (SelectedType == PublicEnum.DeviceBoxAndZone.DeviceBox)
                                 {

@@ -225,7 +225,7 @@ namespace Buspro_Studio
             if (DeviceListGrid.tabConfig.TabPages.Contains(DeviceListGrid.tabBasic) == false)
             {
                 DeviceListGrid.tabConfig.TabPages.Add(DeviceListGrid.tabBasic);
-                DeviceListGrid.tabConfig.TabPages.SetChildIndex(DeviceListGrid.tabBasic, 0);
+                DeviceListGrid.tabConfig.Controls.SetChildIndex(DeviceListGrid.tabBasic, 0);
             }
 
             DeviceListGrid.tabConfig.TabPages.Remove(DeviceListGrid.tabFunction);
@@ -255,7 +255,7 @@ namespace Buspro_Studio
                         isLoadtabFunctionControl = true;
                         (this.ParentForm as myCustonForm.CustomForm).SetControls(DeviceListGrid.tabFunction);
                     }
-                    DeviceListGrid.tabConfig.TabPages.SetChildIndex(DeviceListGrid.tabFunction, 0);
+                    DeviceListGrid.tabConfig.Controls.SetChildIndex(DeviceListGrid.tabFunction, 0);
                     DeviceListGrid.tabFunction.Show();
                 }
 

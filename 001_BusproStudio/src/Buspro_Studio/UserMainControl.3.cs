@@ -292,8 +292,8 @@ namespace Buspro_Studio
                     Boolean isInsert = true;
                     for (int i = 0; i < CurrentSelectedProject.UnallocatedDeviceChildNode.DeviceCatalogList.Count; i++)
                     {
-                        if (DeviceBasic.CompareStrings(catalogname) <
-                            DeviceBasic.CompareStrings(CurrentSelectedProject.UnallocatedDeviceChildNode.DeviceCatalogList[i].CatalogName))
+                        if (string.CompareOrdinal(DeviceBasic.CompareStrings(catalogname),
+                            DeviceBasic.CompareStrings(CurrentSelectedProject.UnallocatedDeviceChildNode.DeviceCatalogList[i].CatalogName)) < 0)
                         {
                             isInsert = false;
                             CurrentSelectedProject.UnallocatedDeviceChildNode.DeviceCatalogList.Insert(i, new DeviceCatalog(catalogname));
@@ -327,8 +327,8 @@ namespace Buspro_Studio
                         Boolean isInsert = true;
                         for (int i = 0; i < devicebox.DeviceCatalogList.Count; i++)
                         {
-                            if (DeviceBasic.CompareStrings(catalogname) <
-                                DeviceBasic.CompareStrings(devicebox.DeviceCatalogList[i].CatalogName))
+                            if (string.CompareOrdinal(DeviceBasic.CompareStrings(catalogname),
+                                DeviceBasic.CompareStrings(devicebox.DeviceCatalogList[i].CatalogName)) < 0)
                             {
                                 isInsert = false;
                                 devicebox.DeviceCatalogList.Insert(i, new DeviceCatalog(catalogname));

@@ -7,6 +7,7 @@ using LinkGateWay;
 using CommonUserControl;
 using myCustonForm;
 using DeviceCommon;
+using PanelControlEnum = DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using Newtonsoft.Json;
