@@ -25,5 +25,10 @@ namespace DeviceCommon
         public static readonly int[] RENVETOHaylinHeykeSensorDeviceTypeList = new int[] { };
         public static readonly int[] RENVETOWelnoviaBrirorenSensorDeviceTypeList = new int[] { };
         public static readonly int[] RENVETOWelnoviaBrirorenSensorWithBroadcastTimeDeviceTypeList = new int[] { };
+        public static readonly int[] AirkitSensorWithBroadCastDeviceTypeList = { };
+        public static readonly int[] HDLHaikeSensorWithAutomationDeviceTypeList = { };
+        public static readonly int[] HDLHaikeSensorWithSystemTimeDeviceTypeList = { };
+        public static readonly int[] HaikeSensorDeviceTypeWithATEDeviceID = { };
+        public static readonly int[] HaikeSensorDeviceTypeWithSerialPortSetting = { };
     }
 }

@@ -16,5 +16,9 @@ namespace DeviceCommon
         public static readonly int[] HDLRCUDryModeWithLongPressAndShortPress = new int[] { };
         public static readonly int[] HDLRCUDryModeWithDoubleClick = new int[] { };
         public static readonly int[] HDLRCUDeviceTypeHas485ToBus = new int[] { };
+        public static readonly int[] HDLRCUDeviceTypeSpecial3521 = { 3521 };
+        public static readonly int[] HDLRCUDeviceTypeSpecialSupportNormalSearching = { };
+        public static readonly int[] HDLRCUDeviceWithLogicHasFloorHeating = { };
+        public static readonly int[] HasCheckCRCProblemRCUDeviceTypeList = { };
     }
 }

@@ -17,5 +17,19 @@ namespace DeviceCommon
         public static readonly int[] minDLPWithNewWindDeviceType = new int[] { };
         public static readonly int[] minPanelWithSleepMode = new int[] { };
         public static readonly int[] mintDLPWithContSeconeStep = new int[] { };
+        public static readonly int[] DLPWithNewMusicSources = { };
+        public static readonly int[] DLPwithoutIR = { };
+        public static readonly int[] HDL3PLCDSpecialDeviceType = { };
+        public static readonly int[] HDlDLPWithFreshAirDeviceType = { };
+        public static readonly int[] KulgerDLPDeviceType = { };
+        public static readonly int[] NewWindPanleWithoutFreshAir = { };
+        public static readonly int[] ZenroviaDLPDeviceType = { };
+        public static readonly int[] min14ButtonDLPDeviceType = { };
+        public static readonly int[] minDLPWithNewWindWithOutTempDeviceType = { };
+        public static readonly int[] minFZDLPDeviceType = { };
+        public static readonly int[] minTileOlePanelDeviceType = { };
+        public static readonly int[] mintDLPWithHumidity = { };
+        public static readonly int[] mintDLPWithTemperatureUnitDisplayTypeDeviceType = { };
+        public static readonly int[] mintDLPwithoutFloorHeating = { };
     }
 }

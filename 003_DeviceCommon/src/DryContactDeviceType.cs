@@ -21,5 +21,29 @@ namespace DeviceCommon
         public static readonly int[] MS04IOModuleVircutRelayDeviceTypeList = new int[] { };
         public static readonly int[] MS04NormalDeviceTypeList = new int[] { };
         public static readonly int[] WithLed = new int[] { };
+        public static readonly int[] DimmerWithDryContactDeviceType = { };
+        public static readonly int[] DimmerWithStair = { };
+        public static readonly int[] DimmerWithoutPoweron = { };
+        public static readonly int[] DryConatactDeviceTypeWithAlarmInversoion = { };
+        public static readonly int[] DryContactDeviceTypeWithCurtain = { };
+        public static readonly int[] DryContactDeviceTypeWithCurtain494 = { };
+        public static readonly int[] DryContactDeviceTypeWithSecurityList = { };
+        public static readonly int[] DryContactWithLightSceneDeviceType = { };
+        public static readonly int[] DryContactWithNewTargetTypeAlteVoScenePanel = { };
+        public static readonly int[] MS04DryContactSpecial360 = { 360 };
+        public static readonly int[] MS04DryContactWithOutputInput = { };
+        public static readonly int[] MS04DryContactWithTemperatureBroadcast = { };
+        public static readonly int[] MS04GetTameredDeviceTypeList = { };
+        public static readonly int[] MS04HasSaveDimmerFlags = { };
+        public static readonly int[] MS04IOModuleDeviceTypeList116 = { };
+        public static readonly int[] MS04WithoutKeyDoorbellEnable = { };
+        public static readonly int[] NoDimmerLimitDeviceTypeList = { };
+        public static readonly int[] RelayLowLimitReadE0A3SaveE0A1 = { };
+        public static readonly int[] RelayWithoutPoweron = { };
+        public static readonly int[] WirelessMS04WithDimmerChn = { };
+        public static readonly int[] WirelessMS04WithDimmerCurve = { };
+        public static readonly int[] WirelessMS04WithRelayChn = { };
+        public static readonly int[] WithCurrentDetection = { };
+        public static readonly int[] WithLedWithoutSleepGroup = { };
     }
 }

@@ -26,5 +26,6 @@ namespace DeviceCommon
         public static readonly int[] RENVETOFloorHeatingG2HaPumpDeviceType = { 207, 208, 212 , 213, 10207 };
         //手动调整水阀开度时的使能位1电压调整
         public static readonly int[] RENVETOFloorHeatingWithVoltageAdjust = { 213 };
+        public static readonly int[] HDLFloorHeatingwithFHControlHighPrecision = { };
     }
 }

@@ -25,5 +25,6 @@ namespace DeviceCommon
         public static readonly int[] IPModuleWithSecretKey = new int[] { 4615, 757, 758, 759, 760, 761, 762, 4617, 4619, 4621 };
         //仅有网络设置界面的IPModule
         public static readonly int[] IPModuleOnlyHadNetworkSetting = new int[] { 1120, 1161 };
+        public static readonly int[] IPModuleWithHotelP2P = { };
     }
 }

@@ -11,5 +11,8 @@ namespace DeviceCommon
     public static class HotelCardReaderDeviceTypeList
     {
         public static readonly int[] RENVETOCardReaderDeviceType = new int[] { };
+        public static readonly int[] CardReaderSpecialDevice3072 = { 3072 };
+        public static readonly int[] CardReaderSpecialDevice3085 = { 3085 };
+        public static readonly int[] DoorLockSpecialDeviceType = { };
     }
 }

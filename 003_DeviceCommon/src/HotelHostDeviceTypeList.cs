@@ -47,5 +47,11 @@ namespace DeviceCommon
         public static readonly int[] RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists = { 3602,3604,3605, 3610 };
         public static readonly int[] RENVETOHotelHostGenerationTwoSOLNEREX = { 3609,3610};
 
+        public static readonly int[] HDLHotelHostGenerationTwoHAOYUE = { };
+        public static readonly int[] RENVETOHotelHost1stWithFloorHeatingSetting = { };
+        public static readonly int[] RENVETOHotelHostMiniRCUDeviceTypeList = { };
+        public static readonly int[] RENVETOHotelHostModuleWithoutSaasDeviceTypeLists = { };
+        public static readonly int[] RENVETOHotelHostUpgradeGenerationTwoDeviceTypeList = { };
+        public static readonly int[] RENVETOHotelSupportSaasDeviceTypeList = { };
     }
 }

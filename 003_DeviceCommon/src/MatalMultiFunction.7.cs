@@ -618,6 +618,19 @@ namespace DeviceCommon
         ///</summary>
         public static readonly int[] MatalMutiFunctionWithDecorativeLight = { 0x0925 };
 
+        public static readonly int[] MatalMultiFunctionDeviceTypeListWithOtherPage = { };
+        public static readonly int[] MatalMultiFunctionDeviceTypeWithRussianLanguage = { };
+        public static readonly int[] MatalMutiFunctionBingChuanFlagShipDeviceTypeList = { };
+        public static readonly int[] MatalMutiFunctionDevcieTypeListFY21 = { };
+        public static readonly int[] MatalMutiFunctionDeviceO2Version = { };
+        public static readonly int[] MatalMutiFunctionDeviceTypeSerbia = { };
+        public static readonly int[] MatalMutiFunctionDeviceTypeSerbiaHideIconNewVersion = { };
+        public static readonly int[] MatalMutiFunctionXSDDeviceTypeList = { };
+        public static readonly int[] MatalMutiFunctionYanDeviceTypeList = { };
+        public static readonly int[] WelvetroPanelWithTemperatureAccuaryDevcieTypeList = { };
+        public static readonly int[] XTKnobControlWallMountedDeviceTypeList = { };
+        public static readonly int[] intFangZeDeviceType = { };
+        public static readonly int[] intFangZeMusicWithUIVersion = { };
     }
 
 }

@@ -11,5 +11,8 @@ namespace DeviceCommon
     public static class RemoteControlPanelDeviceTypeList
     {
         public static readonly int[] RENVETORemoteControlPanelDeviceTypeList = new int[] { };
+        public static readonly int[] HDLRemoteControlPanelUIChangeDeviceTypeList = { };
+        public static readonly int[] HDLRemoteControlPanelWithColorTempRangeSetting = { };
+        public static readonly int[] HDLRemoteControlPanelWithColorTempRangeSettingAndSpecialTarget = { };
     }
 }

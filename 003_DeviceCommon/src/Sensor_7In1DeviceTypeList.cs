@@ -10,5 +10,6 @@ namespace DeviceCommon
         public static readonly int[] RENVETO7in1DeviceTypeWith12Logic = { 336, 10336 };
         public static readonly int[] RENVETO7in1DeviceType328 = { 328 };
         public static readonly int[] RENVETO7in1DeviceTypeHumanSensor = { 391 };
+        public static readonly int[] HDL7in1DeviceTypeHumanSensorAddCustomSensitivity = { };
     }
 }

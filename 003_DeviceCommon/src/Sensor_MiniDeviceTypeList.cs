@@ -114,5 +114,7 @@ namespace DeviceCommon
         {
          338
         };
+       public static readonly int[] SensorWithUnmannedSensitivity = { };
+       public static readonly int[] SensorsWaveWithTempCompenDeviceTypeList = { };
     }
 }

@@ -29,7 +29,7 @@ namespace Buspro_Studio
                     udpSndBuf[0] = 0x1D;
                     if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType))
                         udpSndBuf[0] = 0x0C;
-                    else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                    else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                         udpSndBuf[0] = 0x1E;
                     else if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType))
                         udpSndBuf[0] = 0x1E;
@@ -64,7 +64,7 @@ namespace Buspro_Studio
                                     {
                                         udpSndBuf = new byte[2 + TempIRDeviceID.Length % 62];
                                         udpSndBuf[0] = 0x1D;
-                                        if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                        if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x0C;
                                         else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x1E;
@@ -78,7 +78,7 @@ namespace Buspro_Studio
                                     {
                                         udpSndBuf = new byte[2 + 62];
                                         udpSndBuf[0] = 0x1D;
-                                        if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                        if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x0C;
                                         else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x1E;
@@ -93,7 +93,7 @@ namespace Buspro_Studio
                                 {
                                     udpSndBuf = new byte[2 + 62];
                                     udpSndBuf[0] = 0x1D;
-                                    if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                    if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                         udpSndBuf[0] = 0x0C;
                                     else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType))
                                         udpSndBuf[0] = 0x1E;
@@ -117,7 +117,7 @@ namespace Buspro_Studio
                         {
                             udpSndBuf = new byte[2 + TempIRDeviceID.Length];
                             udpSndBuf[0] = 0x1D;
-                            if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                            if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                 udpSndBuf[0] = 0x0C;
                             else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType))
                                 udpSndBuf[0] = 0x1E;
@@ -153,7 +153,7 @@ namespace Buspro_Studio
                             CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp as DeviceBasic);
                         }
                     }
-                    else if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                    else if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                     {
                         if (j.ID == 6)//AC
                         {
@@ -183,7 +183,7 @@ namespace Buspro_Studio
                             #region  其他的
                             udpSndBuf = new byte[4];
                             udpSndBuf[0] = Convert.ToByte(cbChannel.SelectedIndex + 1);
-                            if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                            if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                 udpSndBuf[1] = 0x1E;
                             else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType))
                                 udpSndBuf[1] = 0x0C;

@@ -63,7 +63,7 @@ namespace Buspro_Studio
                             }
                         }
                     }
-                    else if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
+                    else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
                     {
                         if (IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index < 2)
                         {
@@ -85,7 +85,7 @@ namespace Buspro_Studio
                         }
                     }
                     buf = new byte[26];
-                    if ((HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains(IRSenderBasicTmp.DeviceType)) || (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains(IRSenderBasicTmp.DeviceType)) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
+                    if ((HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains(IRSenderBasicTmp.DeviceType)) || (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains(IRSenderBasicTmp.DeviceType)) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
                         buf = new byte[27];
                     buf[0] = Convert.ToByte(IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index + 1);
                     buf[1] = 0x00;
@@ -120,7 +120,7 @@ namespace Buspro_Studio
                             buf[0] = Convert.ToByte(buf[0] - 3);
                         }
                     }
-                    else if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
+                    else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
                     {
                         if (node.ID == 6)
                             buf[26] = 0x01;
@@ -161,7 +161,7 @@ namespace Buspro_Studio
                                                 buf[0] = Convert.ToByte(buf[0] - 3);
                                             }
                                         }
-                                        else if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
+                                        else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
                                         {
                                             if (node.ID != 6)
                                             {
@@ -190,7 +190,7 @@ namespace Buspro_Studio
                                                 buf[0] = Convert.ToByte(buf[0] - 3);
                                             }
                                         }
-                                        else if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
+                                        else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
                                         {
                                             if (node.ID != 6)
                                             {
@@ -220,7 +220,7 @@ namespace Buspro_Studio
                                             buf[0] = Convert.ToByte(buf[0] - 3);
                                         }
                                     }
-                                    else if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
+                                    else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
                                     {
                                         if (node.ID != 6)
                                         {
@@ -255,7 +255,7 @@ namespace Buspro_Studio
                                     buf[0] = Convert.ToByte(buf[0] - 3);
                                 }
                             }
-                            else if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
+                            else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IRSenderBasicTmp.DeviceType))
                             {
                                 if (node.ID != 6)
                                 {

@@ -167,7 +167,7 @@ namespace Buspro_Studio
             this.clStair.Visible = DryContactDeviceType.DimmerWithStair.Contains(DimmerTmp.DeviceType);
             if ((DimmerDeviceType.DimmerJustWithChannelRemark.Contains(DimmerTmp.DeviceType) ||
                 NormalPanelDeviceTypeList.NormalPanelWithDimmerBaseDevice.Contains(DimmerTmp.DeviceType)) ||
-                (DryContactDeviceType.HDLDryContactDeviceTypeList.Contains(DimmerTmp.DeviceType) &&
+                (DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(DimmerTmp.DeviceType) &&
                 !DryContactDeviceType.DryContactWithLightSceneDeviceType.Contains(DimmerTmp.DeviceType)))
             {
                 clLightZone.Visible = false;

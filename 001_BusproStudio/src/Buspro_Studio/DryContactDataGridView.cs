@@ -86,8 +86,8 @@ namespace Buspro_Studio
                  DryContactDeviceType.RelayLowLimitReadE0A3SaveE0A1.Contains(DryContactTmp.DeviceType) ||
                  IOUDeviceTypeList.MS04HasSaveDimmerFlags.Contains(DryContactTmp.DeviceType) ||
                  BusRCUDeviceTypeList.HDLRCUDeviceTypeLists.Contains(DryContactTmp.DeviceType) ||
-                 HotelHostDeviceTypeList.HDLHotelHostModuleDeviceTypeLists.Contains(DryContactTmp.DeviceType) &&
-                 !HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(DryContactTmp.DeviceType);
+                 HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(DryContactTmp.DeviceType) &&
+                 !HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(DryContactTmp.DeviceType);
             DryContactMode.AddDryContactMode(
                 DryContactTmp.DeviceType,
                 this.clMode);
@@ -122,7 +122,7 @@ namespace Buspro_Studio
             clType.Items.Add(ControlCommonCscont.myLanguageList[2119].CurrentDisplay);
 
             if (DryContactDeviceType.MS04DryContactWithOutputInput.Contains(DryContactTmp.DeviceType) ||
-                HotelHostDeviceTypeList.HDLHotelHostModuleDeviceTypeLists.Contains(DryContactTmp.DeviceType))
+                HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(DryContactTmp.DeviceType))
             {
                 this.clInputOutputType.Visible = true;
                 this.clMaxOutputInputLevel.Visible = true;
@@ -132,19 +132,19 @@ namespace Buspro_Studio
                     this.clMinOutputInputLevel.Visible = false;
                 }
 
-                if (HotelHostDeviceTypeList.HDLHotelHostModuleDeviceTypeLists.Contains(DryContactTmp.DeviceType) &&
+                if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(DryContactTmp.DeviceType) &&
                     !HotelHostDeviceTypeList.HotelHostDryOutBrightnessWithRange.Contains(DryContactTmp.DeviceType))
                 {
                     this.clMinOutputInputLevel.Visible = false;
                 }
 
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(DryContactTmp.DeviceType))
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(DryContactTmp.DeviceType))
                 {
                     this.clMaxOutputInputLevel.Visible = false;
                 }
             }
 
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(DryContactTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(DryContactTmp.DeviceType))
             {
                 this.clChn.FillWeight = 7.7f;
             }
@@ -181,7 +181,7 @@ namespace Buspro_Studio
                 this.DryContactTmp.isSaveDryContactEnable = true;
                 if (obj is HotelHost hH)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(hH.DeviceType))
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(hH.DeviceType))
                     {
                         this.DryContactTmp.isSaveDryContactControlEnable = true;
                     }
@@ -216,7 +216,7 @@ namespace Buspro_Studio
 
                 if (obj is HotelHost hotel)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(hotel.DeviceType))
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(hotel.DeviceType))
                     {
                         if (function is DryContactKey key)
                         {
@@ -309,18 +309,18 @@ namespace Buspro_Studio
                 string strMaxOutputInputLevel = key.MaxOutputInputLevel.ToString();
                 string chn = key.LoopID.ToString();
                 int chnOffset = 49;
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(
                       this.DryContactTmp.DeviceType))
                 {
                     chnOffset = 52;
                 }
-                else if (HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(
+                else if (HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(
                       this.DryContactTmp.DeviceType))
                 {
                     chnOffset = 17;
                 }
 
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(
                         this.DryContactTmp.DeviceType) && key.LoopID >= chnOffset)
                 {
                     chn = ((key.LoopID - chnOffset) / 8 + 1).ToString() + "-" + ((key.LoopID - chnOffset) % 8 + 1).ToString();
@@ -373,7 +373,7 @@ namespace Buspro_Studio
                     }
                 }
 
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.DryContactTmp.DeviceType))
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.DryContactTmp.DeviceType))
                 {
                     if (!this.DryContactTmp.CheckHotelHostThridPartPanelDryContactEnable(key))
                     {
@@ -413,7 +413,7 @@ namespace Buspro_Studio
 
                 string strInputOutputType = ControlCommonCscont.myLanguageList[695].CurrentDisplay;
 
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.DryContactTmp.DeviceType))
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.DryContactTmp.DeviceType))
                 {
                     if (key.InputOutputType == 2)
                         strInputOutputType = ControlCommonCscont.myLanguageList[696].CurrentDisplay;
@@ -429,18 +429,18 @@ namespace Buspro_Studio
 
                 string chn = key.LoopID.ToString();
                 int chnOffset = 49;
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(
                       this.DryContactTmp.DeviceType))
                 {
                     chnOffset = 52;
                 }
-                else if (HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(
+                else if (HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(
                         this.DryContactTmp.DeviceType))
                 {
                     chnOffset = 17;
                 }
 
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(
                         this.DryContactTmp.DeviceType) && key.LoopID >= chnOffset)
                 {
                     chn = ((key.LoopID - chnOffset) / 8 + 1).ToString() + "-" + ((key.LoopID - chnOffset) % 8 + 1).ToString();
@@ -726,7 +726,7 @@ namespace Buspro_Studio
                 }
                 else if (e.ColumnIndex == this.clInputOutputType.Index)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.DryContactTmp.DeviceType))
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.DryContactTmp.DeviceType))
                         key.InputOutputType = Convert.ToByte(this.clInputOutputType.Items.IndexOf(strValue) + 1);
                     else
                         key.InputOutputType = (byte)this.clInputOutputType.Items.IndexOf(strValue);

@@ -53,7 +53,7 @@ namespace Buspro_Studio
             ((DeviceBasic)FanControlModuleTmp).PropertyChanged += new DeviceBasic.PropertyChangeDelegate(RelayTmp_PropertyChanged);
             // The power-off memory column is shown only for device types listed in
             // HDLFanModuleWithPowerRestoreDeviceTypeList.
-            if (FanModuleDeviceTypeList.HDLFanModuleWithPowerRestoreDeviceTypeList.Contains(((DeviceBasic)FanControlModuleTmp).DeviceType))
+            if (FanModuleDeviceTypeList.RENVETOFanModuleWithPowerRestoreDeviceTypeList.Contains(((DeviceBasic)FanControlModuleTmp).DeviceType))
                 clMemory.Visible = true;
             else
                 clMemory.Visible = false;

@@ -179,7 +179,7 @@ namespace Buspro_Studio
         {
             if (PanelBasicTmp != null)
             {
-                if (!(DLPPanelDeviceTypeList.HDL3PLCDDLP.Contains(PanelBasicTmp.DeviceType)))
+                if (!(DLPPanelDeviceTypeList.RENVETO3PLCDDLP.Contains(PanelBasicTmp.DeviceType)))
                 {
                     for (int j = 1; j <= 4; j++)
                     {

@@ -117,9 +117,9 @@ namespace Buspro_Studio
                 }
                 else
                 {
-                    if (DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) && (!DLPPanelDeviceTypeList.HDL3PLCDDLP.Contains(PanelBasicTmp.DeviceType)) && (!DLPPanelDeviceTypeList.minDLPWithNewWindDeviceType.Contains(PanelBasicTmp.DeviceType)) && (!DLPPanelDeviceTypeList.KulgerDLPDeviceType.Contains(PanelBasicTmp.DeviceType)) && (!DLPPanelDeviceTypeList.minFZDLPDeviceType.Contains(PanelBasicTmp.DeviceType)))
+                    if (DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) && (!DLPPanelDeviceTypeList.RENVETO3PLCDDLP.Contains(PanelBasicTmp.DeviceType)) && (!DLPPanelDeviceTypeList.minDLPWithNewWindDeviceType.Contains(PanelBasicTmp.DeviceType)) && (!DLPPanelDeviceTypeList.KulgerDLPDeviceType.Contains(PanelBasicTmp.DeviceType)) && (!DLPPanelDeviceTypeList.minFZDLPDeviceType.Contains(PanelBasicTmp.DeviceType)))
                         data = DeviceCommon.CommonFunction.ImageToByte((Bitmap)img, 1);
-                    else if (DLPPanelDeviceTypeList.HDL3PLCDDLP.Contains(PanelBasicTmp.DeviceType))
+                    else if (DLPPanelDeviceTypeList.RENVETO3PLCDDLP.Contains(PanelBasicTmp.DeviceType))
                         data = DeviceCommon.CommonFunction.ImageToByte((Bitmap)img, 0);
                     else if (DLPPanelDeviceTypeList.KulgerDLPDeviceType.Contains(PanelBasicTmp.DeviceType))
                         data = DeviceCommon.CommonFunction.ImageToByte((Bitmap)img, 5);//科格LCD的底图图标 16位彩色

@@ -27,7 +27,7 @@ namespace Buspro_Studio
                 #region DLP
                 if (DLPPanelDeviceTypeList.min8ButtonDLPDeviceType.Contains(PanelBasicTmp.DeviceType) ||
                     DLPPanelDeviceTypeList.min14ButtonDLPDeviceType.Contains(PanelBasicTmp.DeviceType) ||
-                    DLPPanelDeviceTypeList.HDL3PLCDDLP.Contains(PanelBasicTmp.DeviceType))
+                    DLPPanelDeviceTypeList.RENVETO3PLCDDLP.Contains(PanelBasicTmp.DeviceType))
                 {
                     for (int i = 1; i <= 4; i++)
                     {

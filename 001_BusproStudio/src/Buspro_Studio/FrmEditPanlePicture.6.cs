@@ -511,7 +511,7 @@ namespace Buspro_Studio
                     strOFF = Application.StartupPath + "\\BusProStudio_Image\\DLP\\OFF.bmp";
                     strON = Application.StartupPath + "\\BusProStudio_Image\\DLP\\ON.bmp";
                 }
-                else if (DLPPanelDeviceTypeList.HDL3PLCDDLP.Contains(PanelBasicTmp.DeviceType))
+                else if (DLPPanelDeviceTypeList.RENVETO3PLCDDLP.Contains(PanelBasicTmp.DeviceType))
                 {
                     strOFF = Application.StartupPath + "\\BusProStudio_Image\\DLP\\PU" + i.ToString() + ".bmp";
                     strON = Application.StartupPath + "\\BusProStudio_Image\\DLP\\PT" + i.ToString() + ".bmp";

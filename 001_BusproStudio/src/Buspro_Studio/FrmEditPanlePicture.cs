@@ -200,7 +200,7 @@ namespace Buspro_Studio
         {
             if (this.PanelBasicTmp != null)
             {
-                if (DLPPanelDeviceTypeList.HDL3PLCDDLP.Contains(this.PanelBasicTmp.DeviceType) ||
+                if (DLPPanelDeviceTypeList.RENVETO3PLCDDLP.Contains(this.PanelBasicTmp.DeviceType) ||
                     DLPPanelDeviceTypeList.min8ButtonDLPDeviceType.Contains(this.PanelBasicTmp.DeviceType) ||
                     DLPPanelDeviceTypeList.min14ButtonDLPDeviceType.Contains(this.PanelBasicTmp.DeviceType))
                 {
@@ -349,7 +349,7 @@ namespace Buspro_Studio
                             query = UserConfigControl.DownLoadOrUploadEnum.PanelImageRead;
                             if (!DLPPanelDeviceTypeList.min8ButtonDLPDeviceType.Contains(mBeetel.DeviceType)
                                 && !DLPPanelDeviceTypeList.min14ButtonDLPDeviceType.Contains(mBeetel.DeviceType)
-                                && !DLPPanelDeviceTypeList.HDL3PLCDDLP.Contains(mBeetel.DeviceType))
+                                && !DLPPanelDeviceTypeList.RENVETO3PLCDDLP.Contains(mBeetel.DeviceType))
                             {
                                 return;
                             }
@@ -425,7 +425,7 @@ namespace Buspro_Studio
                     {
                         if (DLPPanelDeviceTypeList.min8ButtonDLPDeviceType.Contains(mBeetel.DeviceType)
                             || DLPPanelDeviceTypeList.min14ButtonDLPDeviceType.Contains(mBeetel.DeviceType)
-                            || DLPPanelDeviceTypeList.HDL3PLCDDLP.Contains(mBeetel.DeviceType))
+                            || DLPPanelDeviceTypeList.RENVETO3PLCDDLP.Contains(mBeetel.DeviceType))
                         {
                             if (mBeetel.Downloading)
                             {

@@ -303,7 +303,7 @@ namespace Buspro_Studio
                 string text = PublicFunction.TransTimeSecondIntToString(num);
                 this.myDelay.Text = text;
 
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.LogicTmp.DeviceType))
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.LogicTmp.DeviceType))
                 {
                     if (this.cbOutputScene.Items.Count > 0)
                     {
@@ -477,7 +477,7 @@ namespace Buspro_Studio
             }
 
             //第二代酒店客房主机 场景选择，显示场景输出选择
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.LogicTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.LogicTmp.DeviceType))
             {
                 this.lbOutputScene.Visible = true;
                 this.cbOutputScene.Visible = true;

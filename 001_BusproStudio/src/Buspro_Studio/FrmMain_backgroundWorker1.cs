@@ -430,7 +430,7 @@ namespace Buspro_Studio {
                                                     }
                                                 }
                                                 if (BoolNew) {
-                                                    if (!HotelHostDeviceTypeList.HDLHotelHostModuleDeviceTypeLists.Contains(DeviceBasictmp.DeviceType) && myToolBar.CurrentSelectedProject.SearchDeviceList.Where(P => P.OldSubnetID == DeviceBasictmp.OldSubnetID && P.OldDeviceID == DeviceBasictmp.OldDeviceID && P.DeviceAddType == CommonEnum.DeviceAddType.IP && P.MAC == DeviceBasictmp.MAC).Count() > 0) {
+                                                    if (!HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(DeviceBasictmp.DeviceType) && myToolBar.CurrentSelectedProject.SearchDeviceList.Where(P => P.OldSubnetID == DeviceBasictmp.OldSubnetID && P.OldDeviceID == DeviceBasictmp.OldDeviceID && P.DeviceAddType == CommonEnum.DeviceAddType.IP && P.MAC == DeviceBasictmp.MAC).Count() > 0) {
                                                         BoolNew = false;
                                                     }
                                                     for (int n = 0; n < myToolBar.CurrentSelectedProject.SearchDeviceList.Count; n++) {

@@ -81,7 +81,7 @@ namespace Buspro_Studio
                 for (int i = 1752; i <= 1756; i++)
                     clPanelType.Items.Add(myLanguageList[i].CurrentDisplay);
 
-                if (HotelHostDeviceTypeList.HDLHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+                if (HotelHostDeviceTypeList.RENVETOHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                 {
                     clPanelType.Items.Add(myLanguageList[3012].CurrentDisplay);
                 }

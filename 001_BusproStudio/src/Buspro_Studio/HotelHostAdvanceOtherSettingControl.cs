@@ -100,7 +100,7 @@ namespace Buspro_Studio
             // Device types outside the generation-two list get the first-generation set: card
             // reader, network info, extended doorbell, doorbell alarm and UV trigger scene. The
             // generation-two panels stay hidden as set in the designer.
-            if (!DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.HotelHostTmp.DeviceType))
+            if (!DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.HotelHostTmp.DeviceType))
             {
                 this.HotelHostCarReaderControlTmp = new HotelHostCarReaderControl(this.HotelHostTmp, this.ProjectStructTmp);
                 this.HotelHostCarReaderControlTmp.Dock = DockStyle.Fill;

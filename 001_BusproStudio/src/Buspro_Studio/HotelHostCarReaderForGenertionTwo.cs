@@ -73,11 +73,11 @@ namespace Buspro_Studio
                 // First loop number shown as a bus loop rather than a plain number; the device
                 // type moves it from 49 to 52 or 17.
                 int LoopMode = 49; //回路总线号
-                if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(HotelHostTmp.DeviceType))
+                if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(HotelHostTmp.DeviceType))
                 {
                     LoopMode = 52; //回路总线号
                 }
-                else if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+                else if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                 {
                     LoopMode = 17; //回路总线号
                 }

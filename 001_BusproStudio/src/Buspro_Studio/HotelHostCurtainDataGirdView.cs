@@ -72,7 +72,7 @@ namespace Buspro_Studio
             clHotelHostSceneCurtain.Items.Add(ControlCommonCscont.myLanguageList[246].CurrentDisplay);
             clHotelHostSceneCurtain.Items.Add(ControlCommonCscont.myLanguageList[4].CurrentDisplay);
             clHotelHostSceneCurtain.Items.Add(ControlCommonCscont.myLanguageList[3].CurrentDisplay);
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
             {
                 clinternalAndExternal.Visible = true;
                 clExternaleSubnetID.Visible = true;
@@ -104,7 +104,7 @@ namespace Buspro_Studio
                 case "myCurtainChannel_BackwardRunTime":
                     if (function != null && function is CurtainChannel)
                     {
-                        if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                        if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                         {
                             (function as FunctionBasic).isSaveName = true;
                         }
@@ -123,7 +123,7 @@ namespace Buspro_Studio
                     }
                     break;
                 case "myCurtainChannel_HotelHostCurtainChannelConfig":
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && function != null && function is FunctionBasic)
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && function != null && function is FunctionBasic)
                     {
                         (function as FunctionBasic).isSaveName = true;
                     }
@@ -225,7 +225,7 @@ namespace Buspro_Studio
                 }
                 else if (e.ColumnIndex == clHotelHostSceneCurtain.Index)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                     {
                         if (HotelSceneInfoTmp.SceneACAndCurtainAndDoorBell.Count <= 0) {
                             for (byte i = 0; i < 8; i++)
@@ -249,7 +249,7 @@ namespace Buspro_Studio
                 }
                 else if (e.ColumnIndex == clCurtainONDelay.Index)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                         temp.ForwardOnDelay = Convert.ToByte(ControlCommonFunction.IsNumStringMode(strValue, 0, 255, this[e.ColumnIndex, e.RowIndex]));
                     else
                         temp.ForwardOnDelay = PublicFunction.GetMSTimeFromString(strValue);
@@ -264,7 +264,7 @@ namespace Buspro_Studio
                 }
                 else if (e.ColumnIndex == clCurtainOFFDelay.Index)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                         temp.BackwardONDelay = Convert.ToByte(ControlCommonFunction.IsNumStringMode(strValue, 0, 255, this[e.ColumnIndex, e.RowIndex]));
                     else
                         temp.BackwardONDelay = PublicFunction.GetMSTimeFromString(strValue);
@@ -275,7 +275,7 @@ namespace Buspro_Studio
                 }
                 else if (e.ColumnIndex == clCurtainOFFRunTime.Index)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                         temp.BackwardRunTime = Convert.ToByte(ControlCommonFunction.IsNumStringMode(strValue, 0, 255, this[e.ColumnIndex, e.RowIndex]));
                     else
                         temp.BackwardRunTime = PublicFunction.GetMSTimeFromString(strValue);
@@ -298,7 +298,7 @@ namespace Buspro_Studio
                 }
                 else if (e.ColumnIndex == clType.Index)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && temp.HotelCurtainType == 2)
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && temp.HotelCurtainType == 2)
                     {
                         if (strValue == ControlCommonCscont.myLanguageList[1055].CurrentDisplay)
                             temp.Type = CommonEnum.FunctionList.HotelHostCurtainAndAC;
@@ -350,7 +350,7 @@ namespace Buspro_Studio
             {
                 Image bmp = global::Buspro_Studio.Properties.Resources.OFF;
                 CurtainChannel Info = IOUTmp.myCurtainChannel[i];
-                if (HotelSceneInfoTmp != null && HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                if (HotelSceneInfoTmp != null && HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                 {
                     if (HotelSceneInfoTmp.SceneFunctionEnableList.Count > 2 && CommonFunction.GetBit(HotelSceneInfoTmp.SceneFunctionEnableList[2], (Info.LoopID - 1) % 8) != 1)
                     {
@@ -426,7 +426,7 @@ namespace Buspro_Studio
             (this[clCurtainOpenChooseChannel.Index, RowIndex] as CustomComboBoxDatagridvieCell).isDropDown = isenable;
             if (isSetType)
             {
-                if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                 {
                     if (temp.HotelCurtainType != 1 && temp.HotelCurtainType != 2)
                         temp.HotelCurtainType = 1;
@@ -445,7 +445,7 @@ namespace Buspro_Studio
                         for (int i = 1; i >= 0; i--)
                         {
                             {
-                                if ((HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && temp.HotelCurtainType == 1) || !HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
+                                if ((HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && temp.HotelCurtainType == 1) || !HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
                                 {
                                     SetHotelHostCurtainChannelConfig(temp, i, IOUTmp, myLightBasicList[count].LoopID);
                                     count++;
@@ -471,7 +471,7 @@ namespace Buspro_Studio
                 else
                 {
                     {
-                        if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                        if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                         {
                             if (temp.HotelCurtainType == 1)
                             {
@@ -549,7 +549,7 @@ namespace Buspro_Studio
             strOffRunTime = CommonFunction.GetStringFromTime(temp.BackwardRunTime, ':', false);
             strSceneCurtainValue = clHotelHostSceneCurtain.Items[0];
             stropen = ""; strclose = "";
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
             {
                 if (temp.HotelCurtainType == 2)
                 {
@@ -570,7 +570,7 @@ namespace Buspro_Studio
                 }
                 else if (temp.HotelCurtainType == 1)
                 {
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                     {
                         strOnDelay = temp.ForwardOnDelay.ToString();
                         strOffDelay = temp.BackwardONDelay.ToString();
@@ -582,7 +582,7 @@ namespace Buspro_Studio
                 strInternalAndExternal = clinternalAndExternal.Items[1];
             else
                 strInternalAndExternal = clinternalAndExternal.Items[0];
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && temp.HotelCurtainType == 2)//Curtian CI
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && temp.HotelCurtainType == 2)//Curtian CI
             {
                 stropen = "";
                 strclose = "";
@@ -606,7 +606,7 @@ namespace Buspro_Studio
                     }
                 }
             }
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
             {
                 if (HotelSceneInfoTmp != null && HotelSceneInfoTmp.SceneACAndCurtainAndDoorBell.Count >= temp.LoopID)
                 {
@@ -1058,7 +1058,7 @@ namespace Buspro_Studio
                 for (int i = 0; i < IOUTmp.myLightDimmerList.Count; i++)
                 {
                     LightBasic temp = IOUTmp.myLightDimmerList[i];
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
                     {
                         if (temp.FunctionEnable == 1 && !temp.isCombineAsAC && !temp.isCombineAsCurtain && !temp.isFanChannel && !temp.isCombineAsFH && !temp.isDoorbellChannel && (temp.LoadType == 1 || temp.LoadType == 2))
                             (this[CurrentCell.ColumnIndex, CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(temp.LoopID + "-" + temp.Name);//开关
@@ -1085,7 +1085,7 @@ namespace Buspro_Studio
                 return;
             if (e.ColumnIndex == clCurtainONDelay.Index || e.ColumnIndex == clCurtainONProtectDelay.Index || e.ColumnIndex == clCurtainONRuntime.Index || e.ColumnIndex == clCurtainOFFDelay.Index || e.ColumnIndex == clCurtainOFFProtectDelay.Index || e.ColumnIndex == clCurtainOFFRunTime.Index)
             {
-                if (!HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
+                if (!HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
                 {
                     string time = PublicFunction.CheckMSTime(this[e.ColumnIndex, e.RowIndex].Value.ToString());
                     this[e.ColumnIndex, e.RowIndex].Value = time;
@@ -1102,7 +1102,7 @@ namespace Buspro_Studio
                 if (e.ColumnIndex == clCurtainONDelay.Index || e.ColumnIndex == clCurtainONProtectDelay.Index || e.ColumnIndex == clCurtainONRuntime.Index || e.ColumnIndex == clCurtainOFFDelay.Index || e.ColumnIndex == clCurtainOFFProtectDelay.Index || e.ColumnIndex == clCurtainOFFRunTime.Index)
                 {
                     string minute = "(mm:ss)";
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))//CP
                         minute = "(0-255s)";
                     if (!Columns[e.ColumnIndex].HeaderCell.Value.ToString().Contains(minute))
                         Columns[e.ColumnIndex].HeaderCell.Value = Columns[e.ColumnIndex].HeaderCell.Value.ToString() + minute;

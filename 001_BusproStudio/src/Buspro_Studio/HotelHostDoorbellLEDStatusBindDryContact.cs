@@ -125,9 +125,9 @@ namespace Buspro_Studio
                         // with the default 49: a value of 58 gives (58-49)/8+1 = 2 and (58-49)%8+1
                         // = 2, which displays as the entry-1039 prefix followed by "2-2". Numbers
                         // below the threshold stay plain.
-                        if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
+                        if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
                             intLocation = 52;
-                        else if (HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
+                        else if (HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
                             intLocation = 17;
 
                         if (DeviceBasicTmp.DoorbellStatusTriggleDryContact[i] >= intLocation)
@@ -215,7 +215,7 @@ namespace Buspro_Studio
                     // gives 51 + 0 + 1 = 52, which ShowInfo displays as 1-1 again.
                     if (StringTmp.Contains("-"))
                     {
-                        if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
+                        if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
                             DeviceBasicTmp.DoorbellStatusTriggleDryContact[e.RowIndex] = Convert.ToByte(51 + (Convert.ToByte(StringTmp.Split('-')[0]) - 1) * 8 + Convert.ToByte(StringTmp.Split('-')[1]));
                         else
                             DeviceBasicTmp.DoorbellStatusTriggleDryContact[e.RowIndex] = Convert.ToByte(48 + (Convert.ToByte(StringTmp.Split('-')[0]) - 1) * 8 + Convert.ToByte(StringTmp.Split('-')[1]));
@@ -317,9 +317,9 @@ namespace Buspro_Studio
 
                     //位置
                     int intLocation = 49;
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
                         intLocation = 52;
-                    else if (HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
+                    else if (HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
                         intLocation = 17;
 
                     // Uses the same thresholds and group-index formula as ShowInfo, so the text a

@@ -34,7 +34,7 @@ namespace Buspro_Studio
             clChn.HeaderText = ControlCommonCscont.myLanguageList[112].CurrentDisplay;
             clinternalAndExternal.Items.Add(ControlCommonCscont.myLanguageList[2963].CurrentDisplay);
             clinternalAndExternal.Items.Add(ControlCommonCscont.myLanguageList[2964].CurrentDisplay);
-            if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+            if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
             {
                 this.clinternalAndExternal.Visible = true;
                 this.clExternaleSubnetID.Visible = true;
@@ -52,7 +52,7 @@ namespace Buspro_Studio
             }
             else if ((propertyname == "myCurtainChannel_ForwardOnDelay" || propertyname == "myCurtainChannel_ForwardProtectDelay" || propertyname == "myCurtainChannel_ForwardRunTime" || propertyname == "myCurtainChannel_BackwardONDelay" || propertyname == "myCurtainChannel_BackwardProtectDelay" || propertyname == "myCurtainChannel_BackwardRunTime") && function != null && function is CurtainChannel)
             {
-                if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
                 {
                     (function as FunctionBasic).isSaveName = true;
                 }
@@ -67,7 +67,7 @@ namespace Buspro_Studio
             }
             else if (propertyname == "myCurtainChannel_HotelHostCurtainChannelConfig")
             {
-                if ((DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType)) && function != null && function is FunctionBasic)
+                if ((DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType)) && function != null && function is FunctionBasic)
                 {
                     (function as FunctionBasic).isSaveName = true;
                 }
@@ -416,12 +416,12 @@ namespace Buspro_Studio
                     LightBasic tempChannel = IOUTmp.myLightDimmerList[i];
 
 
-                    if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType))
+                    if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType))
                     {
                         if (tempChannel.FunctionEnable == (int)DeviceCommon.CommonEnum.CheckEnable.Enable && !tempChannel.isCombineAsAC && !tempChannel.isCombineAsCurtain && !tempChannel.isFanChannel && !tempChannel.isCombineAsFH && !tempChannel.isDoorbellChannel && !tempChannel.isCombineAsFH && (tempChannel.LoadType == (int)CommonEnum.LoadType1.DirectLoad || tempChannel.LoadType == (int)CommonEnum.LoadType1.CCT))
                             (this[CurrentCell.ColumnIndex, CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(tempChannel.LoopID + "-" + tempChannel.Name);
                     }
-                    else if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                    else if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
                     {//第一代酒店主机具有地热的型号全部通道都可供选择
                         if (!tempChannel.isCombineAsAC && !tempChannel.isCombineAsCurtain && !tempChannel.isFanChannel && !tempChannel.isCombineAsFH && !tempChannel.isDoorbellChannel && !tempChannel.isCombineAsFH)
                             (this[CurrentCell.ColumnIndex, CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(tempChannel.LoopID + "-" + tempChannel.Name);
@@ -441,7 +441,7 @@ namespace Buspro_Studio
                 return;
             if (e.ColumnIndex == clFHONDelay.Index || e.ColumnIndex == clFHModeDelay.Index)
             {
-                if (!DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) && !DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                if (!DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) && !DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
                 {
                     string timeText = PublicFunction.CheckMSTime(this[e.ColumnIndex, e.RowIndex].Value.ToString());
                     this[e.ColumnIndex, e.RowIndex].Value = timeText;
@@ -489,7 +489,7 @@ namespace Buspro_Studio
                         {
                             temp.FunctionEnable = (int)DeviceCommon.CommonEnum.CheckEnable.Disable;
 
-                            if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                            if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
                             {
                                 for (int i = 0; i < temp.ThirdPartConfig.Count; i++)
                                     temp.ThirdPartConfig[i] = 0x00;
@@ -634,7 +634,7 @@ namespace Buspro_Studio
                 FHModuleChannel channel = IOUTmp.myFHChannel[j];
                 if (HotelSceneInfoTmp != null)
                 {
-                    if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType))
+                    if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType))
                     {
                         if (HotelSceneInfoTmp.SceneFunctionEnableList.Count > 2 && CommonFunction.GetBit(HotelSceneInfoTmp.SceneFunctionEnableList[2], (channel.LoopID - 1) % 8) != 1)
                         {
@@ -716,7 +716,7 @@ namespace Buspro_Studio
 
             if (isSetType)
             {
-                if(DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                if(DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
                 {
                     if (temp.bytChannelType != 1 && temp.bytChannelType != 2)
                         temp.bytChannelType = 0x01;
@@ -752,7 +752,7 @@ namespace Buspro_Studio
                 else
                 {
 
-                    if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                    if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
                     {
                         if (temp.bytChannelType == 1)
                         {
@@ -830,7 +830,7 @@ namespace Buspro_Studio
             strNight = "";
             strLeave = "";
             strDay = "";
-            if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+            if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
             {
                 if(temp.bytChannelType==2)
                 {
@@ -843,7 +843,7 @@ namespace Buspro_Studio
                 }
                 else if(temp.bytChannelType == 1)
                 {
-                    if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                    if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
                     {
                         strOnDelay = temp.StartTimeH.ToString();
                         strModeDelay = temp.StartTimeM.ToString();
@@ -856,7 +856,7 @@ namespace Buspro_Studio
             else
                 strInternalAndExternal = clinternalAndExternal.Items[0];
 
-            if ((DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType)) && temp.bytChannelType == 2)
+            if ((DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType)) && temp.bytChannelType == 2)
             {
                 strFCOrFH = "";
                 strSwitch = "";
@@ -1025,7 +1025,7 @@ namespace Buspro_Studio
                 if (e.ColumnIndex == clFHONDelay.Index || e.ColumnIndex == clFHModeDelay.Index)
                 {
                     string TextUnit = "(mm:ss)";
-                    if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                    if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) || DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
                         TextUnit = "(0-255s)";
                     if (!Columns[e.ColumnIndex].HeaderCell.Value.ToString().Contains(TextUnit))
                         Columns[e.ColumnIndex].HeaderCell.Value = Columns[e.ColumnIndex].HeaderCell.Value.ToString() + TextUnit;

@@ -75,11 +75,11 @@ namespace Buspro_Studio
                     // First contact number on an add-on panel: 49 by default, 52 for the listed
                     // second-generation types, 17 for mini RCU types.
                     int DrycontactKey = 49;
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
                     {
                         DrycontactKey = 52;
                     }
-                    else if (HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
+                    else if (HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
                     {
                         DrycontactKey = 17;
                     }
@@ -158,13 +158,13 @@ namespace Buspro_Studio
                         linetmptext = linetmptext.Replace(ControlCommonCscont.myLanguageList[1039].CurrentDisplay, "");
                         if (linetmptext.Contains("-") == true)
                         {
-                            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
+                            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
                             {
                                 // Reverses the label math, using a base one below the panel start:
                                 // with the default start 49, "2-2" gives 48 + 1*8 + 2 = 58.
                                 linetmp.DryContactKey = Convert.ToByte(51 + (Convert.ToByte(linetmptext.Split(new char[] { '-' })[0]) - 1) * 8 + Convert.ToByte(linetmptext.Split(new char[] { '-' })[1]));
                             }
-                            else if (HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
+                            else if (HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
                             {
                                 linetmp.DryContactKey = Convert.ToByte(16 + (Convert.ToByte(linetmptext.Split(new char[] { '-' })[0]) - 1) * 8 + Convert.ToByte(linetmptext.Split(new char[] { '-' })[1]));
                             }
@@ -253,11 +253,11 @@ namespace Buspro_Studio
                     string tmpname = i.ToString();
 
                     int DrycontactKey = 49;
-                    if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
+                    if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
                     {
                         DrycontactKey = 52;
                     }
-                    else if (HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
+                    else if (HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
                     {
                         DrycontactKey = 17;
                     }

@@ -369,7 +369,7 @@ namespace Buspro_Studio
             if (Enumerable.Contains(HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel, this.IRSenderBasicTmp.DeviceType) || 
                 Enumerable.Contains(HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300, this.IRSenderBasicTmp.DeviceType) ||
                 Enumerable.Contains(HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100, this.IRSenderBasicTmp.DeviceType) || 
-                Enumerable.Contains(HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList, this.IRSenderBasicTmp.DeviceType))
+                Enumerable.Contains(HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList, this.IRSenderBasicTmp.DeviceType))
             {
                 if (selectnode.ID == 1 || selectnode.ID == 2 || selectnode.ID == 3)
                 {

@@ -113,7 +113,7 @@ namespace Buspro_Studio
 
             // The menu item is visible only when the device type is in the remote control panel
             // type list.
-            if (System.Linq.Enumerable.Contains(DeviceCommon.RemoteControlPanelDeviceTypeList.HDLRemoteControlPanelDeviceTypeList, iCurrentDeviceType))
+            if (System.Linq.Enumerable.Contains(DeviceCommon.RemoteControlPanelDeviceTypeList.RENVETORemoteControlPanelDeviceTypeList, iCurrentDeviceType))
             {
                 tsmSelectedModifyParam.Visible = true;
             }
@@ -251,7 +251,7 @@ namespace Buspro_Studio
                 // The extra FunctionID filter applies to dry-contact, IOU, RCU and hotel-host
                 // device types, unless the type is also in one of the two lists that use the E000
                 // command.
-                if ((DeviceCommon.DryContactDeviceType.HDLDryContactDeviceTypeList.Contains(DeviceType) || IOUDeviceTypeList.HDLIouDeviceType.Contains(DeviceType) || BusRCUDeviceTypeList.HDLRCUDeviceTypeLists.Contains(DeviceType) ||   DeviceCommon.HotelHostDeviceTypeList.HDLHotelHostModuleDeviceTypeLists.Contains(DeviceType)) &&
+                if ((DeviceCommon.DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(DeviceType) || IOUDeviceTypeList.RENVETOIouDeviceType.Contains(DeviceType) || BusRCUDeviceTypeList.HDLRCUDeviceTypeLists.Contains(DeviceType) ||   DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(DeviceType)) &&
                     DeviceCommon.DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(DeviceType) == false && DeviceCommon.IOUDeviceTypeList.IOUDeviceTypeUseE000CMD.Contains(DeviceType) == false)
                 {
                     IsAddLaserFunc = true;

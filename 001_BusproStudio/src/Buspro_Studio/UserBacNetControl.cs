@@ -737,7 +737,7 @@ namespace Buspro_Studio
             clType.Items.Add(ControlCommonCscont.myLanguageList[2093].CurrentDisplay);//Sequence control
             // Pre-scene is offered only for device types in this list. Other devices still display
             // a stored pre-scene row but cannot pick that type.
-            if (BacNetDeviceTypeList.HDLBacNetDeviceTypeListWith7in1.Contains(BacNetTmp.DeviceType))
+            if (BacNetDeviceTypeList.RENVETOBacNetDeviceTypeListWith7in1.Contains(BacNetTmp.DeviceType))
                 clType.Items.Add(ControlCommonCscont.myLanguageList[2094].CurrentDisplay);//Pre-scene
 
             // Prefixes are added in BackNetIDString order, so the entry at index n is the one

@@ -361,12 +361,12 @@ namespace Buspro_Studio
             cbWorkType.Items.Clear();
             cbWorkType.Items.Add(ControlCommonCscont.myLanguageList[595].CurrentDisplay);
             cbWorkType.Items.Add(ControlCommonCscont.myLanguageList[596].CurrentDisplay);
-            if (FloorHeatingDeviceTypeList.HDLFloorHeatingG2DeviceType.Contains(FHModuleTmp.DeviceType))
+            if (FloorHeatingDeviceTypeList.RENVETOFloorHeatingG2DeviceType.Contains(FHModuleTmp.DeviceType))
             {
                 cbWorkType.Items.Add(ControlCommonCscont.myLanguageList[597].CurrentDisplay);
                 cbWorkType.Items.Add(ControlCommonCscont.myLanguageList[598].CurrentDisplay);
             }
-            if (FloorHeatingDeviceTypeList.HDLFloorHeatingDeviceType209.Contains(FHModuleTmp.DeviceType))
+            if (FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType209.Contains(FHModuleTmp.DeviceType))
                 cbWorkType.Items.Add(ControlCommonCscont.myLanguageList[265].CurrentDisplay);
             #endregion
 
@@ -428,13 +428,13 @@ namespace Buspro_Studio
             #region 调压配置
             // The 0-10V calibration group is shown only for device types in the voltage-adjust
             // list: the input box, its labels, the read and modify buttons and the readback label.
-            pnlPMW.Visible = FloorHeatingDeviceTypeList.HDLFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
-            lbPMW.Visible = FloorHeatingDeviceTypeList.HDLFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
-            lbCalibrate.Visible = FloorHeatingDeviceTypeList.HDLFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
-            btnReadPMW.Visible = FloorHeatingDeviceTypeList.HDLFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
-            btnModifyPMW.Visible = FloorHeatingDeviceTypeList.HDLFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
-            lbCurrentPMW.Visible = FloorHeatingDeviceTypeList.HDLFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
-            lbCurrentPMWValue.Visible = FloorHeatingDeviceTypeList.HDLFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
+            pnlPMW.Visible = FloorHeatingDeviceTypeList.RENVETOFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
+            lbPMW.Visible = FloorHeatingDeviceTypeList.RENVETOFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
+            lbCalibrate.Visible = FloorHeatingDeviceTypeList.RENVETOFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
+            btnReadPMW.Visible = FloorHeatingDeviceTypeList.RENVETOFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
+            btnModifyPMW.Visible = FloorHeatingDeviceTypeList.RENVETOFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
+            lbCurrentPMW.Visible = FloorHeatingDeviceTypeList.RENVETOFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
+            lbCurrentPMWValue.Visible = FloorHeatingDeviceTypeList.RENVETOFloorHeatingWithVoltageAdjust.Contains(FHModuleTmp.DeviceType);
             #endregion
             #region G1器件温度窗口限制
             // High-precision devices start with one-decimal input of up to 4 characters, such as
@@ -731,7 +731,7 @@ namespace Buspro_Studio
                         rbSwitch2.Checked = true;
                     #endregion
                     #region 工作方式
-                    if (FloorHeatingDeviceTypeList.HDLFloorHeatingG1DeviceType.Contains(FHModuleTmp.DeviceType))
+                    if (FloorHeatingDeviceTypeList.RENVETOFloorHeatingG1DeviceType.Contains(FHModuleTmp.DeviceType))
                     {
                         // The high nibble is the work type. When it exceeds the last combo index
                         // it is masked with 0x1F, which keeps bit 4 and the on/off nibble, and
@@ -763,7 +763,7 @@ namespace Buspro_Studio
                             cbWorkType.SelectedIndex = 3;
                         else if ((temp.ChannelEnableAndType >> 4) == 4)
                             cbWorkType.SelectedIndex = 4;
-                        else if ((temp.ChannelEnableAndType >> 4) == 5 && FloorHeatingDeviceTypeList.HDLFloorHeatingDeviceType209.Contains(FHModuleTmp.DeviceType))
+                        else if ((temp.ChannelEnableAndType >> 4) == 5 && FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType209.Contains(FHModuleTmp.DeviceType))
                             cbWorkType.SelectedIndex = 4;
                         else
                             cbWorkType.SelectedIndex = 0;

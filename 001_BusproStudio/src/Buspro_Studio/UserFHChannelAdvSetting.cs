@@ -173,7 +173,7 @@ namespace Buspro_Studio
 			{
 				// Only 0-10V inversion device types show the 0-10V box, and they also relabel the
 				// inversion box with language entry 1197.
-				if (FloorHeatingDeviceTypeList.HDLFloorHeatingWith0to10VOutputInversionDeviceType
+				if (FloorHeatingDeviceTypeList.RENVETOFloorHeatingWith0to10VOutputInversionDeviceType
 					.Contains(FHModuleTmp.DeviceType))
 				{
 					chb010V.Visible = true;

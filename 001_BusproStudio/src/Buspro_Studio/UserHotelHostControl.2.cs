@@ -77,10 +77,10 @@ namespace Buspro_Studio
             TargetDataGridViewTmp.Tag = "0:0:12:38:12:26:26";
             pnlTarget.Controls.Add(TargetDataGridViewTmp);
             #endregion
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
             {
                 pnlThirdPartPanle.Visible = true;
-                if (HotelHostDeviceTypeList.HDLHotelHostUpgradeGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+                if (HotelHostDeviceTypeList.RENVETOHotelHostUpgradeGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                 {
                     this.btnButtonMutex.Visible = true;
                 }
@@ -99,7 +99,7 @@ namespace Buspro_Studio
             AddPageToolstripLable(ControlCommonCscont.myLanguageList[852].CurrentDisplay, ControlCommonCscont.PanelPageDefine.PageScene, 60);
 
             AddPageToolstripLable(ControlCommonCscont.myLanguageList[67].CurrentDisplay, ControlCommonCscont.PanelPageDefine.PageSpeciallockStatus, 60);
-            if (HotelHostDeviceTypeList.HDLHotelHostUpgradeGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType)|| HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(HotelHostTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostUpgradeGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType)|| HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(HotelHostTmp.DeviceType))
             {
                 AddPageToolstripLable(ControlCommonCscont.myLanguageList[131].CurrentDisplay, ControlCommonCscont.PanelPageDefine.PageFHALLChannelControlType, 60);
             }
@@ -111,10 +111,10 @@ namespace Buspro_Studio
             #endregion AddScenAndRoomPageToolstripLable
 
             #region my Advance
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
             {
                 AddAdvancePageToolstripLable(ControlCommonCscont.myLanguageList[1001].CurrentDisplay, ControlCommonCscont.PanelPageDefine.PagePanelLogicSetting, 23);
-                if (!(HotelHostDeviceTypeList.HDLHotelHostMiniRCUDeviceTypeList.Contains(HotelHostTmp.DeviceType)||HotelHostDeviceTypeList.HDLHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(HotelHostTmp.DeviceType)))
+                if (!(HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(HotelHostTmp.DeviceType)||HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(HotelHostTmp.DeviceType)))
                 {
                     AddAdvancePageToolstripLable(ControlCommonCscont.myLanguageList[1715].CurrentDisplay, ControlCommonCscont.PanelPageDefine.PageIRLearnControl, 40);
                     AddAdvancePageToolstripLable(ControlCommonCscont.myLanguageList[1716].CurrentDisplay, ControlCommonCscont.PanelPageDefine.PageIRDeviceLibrary, 40);
@@ -221,7 +221,7 @@ namespace Buspro_Studio
             #region FH
             this.HotelHostFHDataGirdViewTmp = new HotelHostFHDataGirdView(this.HotelHostTmp, ProjectStructTmp);
             HotelHostFHDataGirdViewTmp.isHotelCurtainChannelDisplay = true;
-            if (HotelHostDeviceTypeList.HDLHotelHost1stWithFloorHeatingSetting.Contains(HotelHostTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(HotelHostTmp.DeviceType))
             {
                 HotelHostFHDataGirdViewTmp.clFHModeDelay.Visible = false;
                 HotelHostFHDataGirdViewTmp.clFHFloorColdOrFloorHeatingChooseChannel.Visible = false;
@@ -236,7 +236,7 @@ namespace Buspro_Studio
             #endregion
             #region Fan
             string GenerationTwoInfo = "(0-250s)";
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
             {
                 GenerationTwoInfo = "(0-255min)";
             }
@@ -297,7 +297,7 @@ namespace Buspro_Studio
             #region HotelHostPanelFilterSettingControl
 
 
-            if (!HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+            if (!HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
             {
                 this.HotelHostPanelFilterSettingControlTmp = new HotelHostPanelFilterSettingControl(HotelHostTmp, ProjectStructTmp);
                 HotelHostPanelFilterSettingControlTmp.Tag = "0:767:0:78:0";
@@ -311,7 +311,7 @@ namespace Buspro_Studio
 
             #endregion HotelHostPanelFilterSettingControl
 
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
             {
                 UserLogicSettingControlTmp = new UserLogicSettingControl(HotelHostTmp.myLogic, CompanyProjectTmp, ProjectStructTmp, UserConfigControlTmp, UserMainControlTmp);
                 UserLogicSettingControlTmp.Dock = DockStyle.Fill;
@@ -341,7 +341,7 @@ namespace Buspro_Studio
                 #endregion HotelOwnerLogicTmp
             }
             this.HotelHostAdvanceOtherSettingControlTmp = new HotelHostAdvanceOtherSettingControl(HotelHostTmp, ProjectStructTmp);
-            if (HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                 HotelHostAdvanceOtherSettingControlTmp.Tag = "0:1004:0:78:0";
             else
                 HotelHostAdvanceOtherSettingControlTmp.Tag = "0:709:0:78:0";
@@ -353,7 +353,7 @@ namespace Buspro_Studio
             HotelHostAdvanceOtherSettingControlTmp.Visible = false;
             #endregion Scene Panel
                 #region Model judgment
-            if (!HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+            if (!HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
             {
                 tabConfig.TabPages.Remove(tabBasic);
             }
@@ -365,7 +365,7 @@ namespace Buspro_Studio
             {
                 tabConfig.TabPages.Remove(tabFunctions);
             }
-            if (HotelHostDeviceTypeList.HDLHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+            if (HotelHostDeviceTypeList.RENVETOHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
             {
                 tabFunctions.Text = ControlCommonCscont.myLanguageList[47].CurrentDisplay; //Functions
             }

@@ -308,7 +308,7 @@ namespace Buspro_Studio
                         tabFunctions.Controls.Add(UserGateWayBusProFunctionControlTmp);
                     }
                     UserGateWayBusProFunctionControlTmp.Visible = true;
-                    if(DeviceCommon.HotelHostDeviceTypeList.HDLHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+                    if(DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                     {
                         if (ProjectStructTmp.GateWayCommonForMQTTGateway.SidLists.objects.Where(p => p.spk == "hotel.rs").FirstOrDefault() == null)
                         {
@@ -388,7 +388,7 @@ namespace Buspro_Studio
                         UserSceneControlTmp.AddOffEvent += UserSceneControlTmp_AddOffEvent;
                         UserSceneControlTmp.AddNormalEvent += UserSceneControlTmp_AddNormalEvent;
                         UserSceneControlTmp.tsmReadCurrentScene.Visible = false;
-                        if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+                        if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                         {
                             UserSceneControlTmp.btnAdd.Visible = false;
                             UserSceneControlTmp.btnAddSceneFunction.Visible = false;

@@ -46,7 +46,7 @@ namespace Buspro_Studio
 			graphicsPath.AddArc(0, rectangle.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 90f, 90f);
 			graphicsPath.CloseFigure();
 			e.Graphics.FillPath(brush2, graphicsPath);
-			if (tabConfig.SelectedTab == tabBasic || DeviceCommon.NormalPanelDeviceTypeList.HDLNormalPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.DoorbellDeviceTypeList.minDoorBellDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.HotelCardReaderDeviceTypeList.HDLCardReaderDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
+			if (tabConfig.SelectedTab == tabBasic || DeviceCommon.NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.DoorbellDeviceTypeList.minDoorBellDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
 			{
 				string text = strDescription + ": " + PanelBasicTmp.strDescription;
 				if (e.Graphics.MeasureString(text, pnlPanelView1.Font).Width + 12f > (float)(sender as Control).Width)
@@ -139,7 +139,7 @@ namespace Buspro_Studio
 						e.Graphics.DrawImage(image, 0, 36);
 					}
 				}
-				if (DeviceCommon.NormalPanelDeviceTypeList.HDLNormalPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
+				if (DeviceCommon.NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
 				{
 					if (DeviceCommon.NormalPanelDeviceTypeList.mintPanelWithDecorativeLightDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
 					{
@@ -981,7 +981,7 @@ namespace Buspro_Studio
 						}
 					}
 				}
-				else if (DeviceCommon.HotelCardReaderDeviceTypeList.HDLCardReaderDeviceType.Contains(PanelBasicTmp.DeviceType) && picMHIC_Image != null)
+				else if (DeviceCommon.HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(PanelBasicTmp.DeviceType) && picMHIC_Image != null)
 				{
 					System.Drawing.Image image5 = picMHIC_Image;
 					if (PanelBasicTmp.strModel.Contains("MPTC03.48"))

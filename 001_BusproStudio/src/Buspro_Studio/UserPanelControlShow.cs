@@ -90,7 +90,7 @@ namespace Buspro_Studio
                 }
                 UserPanelAnalogTmp.ShowInfo();
             }
-            if (NormalPanelDeviceTypeList.HDLNormalPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
+            if (NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
             {
                 lb2.Text = ControlCommonCscont.myLanguageList[458].CurrentDisplay;
                 if (UserPanelBrightnessTmp == null)
@@ -1078,7 +1078,7 @@ namespace Buspro_Studio
                 }
             }
             else
-                    if (HotelCardReaderDeviceTypeList.HDLCardReaderDeviceType.Contains(PanelBasicTmp.DeviceType))
+                    if (HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(PanelBasicTmp.DeviceType))
             {
                 //处理亮度处理
                 if (!HotelCardReaderDeviceTypeList.DoorLockSpecialDeviceType.Contains(PanelBasicTmp.DeviceType))

@@ -47,8 +47,8 @@ namespace Buspro_Studio
                         cbTempCompen.Items.Add((i + 0.5f).ToString() + " " + CsConst.TemperatureUnitC);
                 }
                 if (Sensor_MiniDeviceTypeList.SensorsHasTemperatureDeviceTypeList.Contains(SensorBasicTmp.DeviceType) || Sensor_MiniDeviceTypeList.SensorsHasTemperatureCompensationDeviceTypeList.Contains(SensorBasicTmp.DeviceType) ||
-                    Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType)
-                    || Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType)
+                    Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType)
+                    || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType)
                     || AirkitSensorDeviceTypeList.AllAirkitSensorDeviceTypeList.Contains(SensorBasicTmp.DeviceType)||
                     Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType) && !Sensor_MSPUDeviceTypeList.SensorsWirelessDeviceTypeList.Contains(SensorBasicTmp.DeviceType) )
                 {
@@ -61,14 +61,14 @@ namespace Buspro_Studio
                     }
                 }
                 if (Sensor_MiniDeviceTypeList.SensorsHasLuxDeviceTypeList.Contains(SensorBasicTmp.DeviceType) || Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
-                    Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType)
+                    Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType)
                     || Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                 {
                     pnlLux.Visible = true;
                     this.Controls.SetChildIndex(pnlLux, 0);
                 }
-                if (Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType) && !Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType) ||
-                   Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType) ) //7in1 (except human sensor) and 8in1 have no illuminance compensation
+                if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType) && !Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType) ||
+                   Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType) ) //7in1 (except human sensor) and 8in1 have no illuminance compensation
                 {
                     lbLuxCompen.Visible = false;
                     numLux.Visible = false;
@@ -80,8 +80,8 @@ namespace Buspro_Studio
                     this.Controls.SetChildIndex(pnlUL, 0);
                 }
                 if (Sensor_MiniDeviceTypeList.SensorsWithIRDeviceTypeList.Contains(SensorBasicTmp.DeviceType) ||
-                    Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType)
-                    || Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
+                    Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType)
+                    || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                 {
                     pnlIR.Visible = true;
                     this.Controls.SetChildIndex(pnlIR, 0);
@@ -102,8 +102,8 @@ namespace Buspro_Studio
                     pnlPM25.Visible = true;
                     this.Controls.SetChildIndex(pnlPM25, 0);
                 }
-                if ( Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType)
-                    || Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_MiniDeviceTypeList.SensorsHasMicrowaveDeviceTypeList.Contains(SensorBasicTmp.DeviceType)
+                if ( Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType)
+                    || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_MiniDeviceTypeList.SensorsHasMicrowaveDeviceTypeList.Contains(SensorBasicTmp.DeviceType)
                     || Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType))
                 {
                     pnlDry1.Visible = true;
@@ -118,15 +118,15 @@ namespace Buspro_Studio
                 }
 
 
-                if (Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType)
-                    || Sensor_8In1DeviceTypeList.HDL8in1DeviceType375.Contains(SensorBasicTmp.DeviceType) || Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType)
+                if (Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType)
+                    || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType375.Contains(SensorBasicTmp.DeviceType) || Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType)
                     || Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType)|| Sensor_MiniDeviceTypeList.SensorsWaveWithTempCompenDeviceTypeList.Contains(SensorBasicTmp.DeviceType)
                     || AirkitSensorDeviceTypeList.AllAirkitSensorDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                 {
                     lbTempCompen.Text = ControlCommonCscont.myLanguageList[693].CurrentDisplay;
                     numTemp.MinNum = -10f;
                     numTemp.MaxNum = 10f;
-                    if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                    if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                     {
                         numTemp.Visible = false;
                         cbTempCompen.Visible = true;
@@ -134,7 +134,7 @@ namespace Buspro_Studio
                 }
 
                 if (Sensor_MiniDeviceTypeList.SensorSetSensitivityAS10.Contains(SensorBasicTmp.DeviceType)
-                    || Sensor_7In1DeviceTypeList.HDL7in1DeviceType328.Contains(SensorBasicTmp.DeviceType) || Sensor_8In1DeviceTypeList.HDL8in1DeviceType329.Contains(SensorBasicTmp.DeviceType))
+                    || Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType328.Contains(SensorBasicTmp.DeviceType) || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType329.Contains(SensorBasicTmp.DeviceType))
                 {
                     numUL.MaxNum = 10f;
                     numPIR.MaxNum = 10f;
@@ -151,7 +151,7 @@ namespace Buspro_Studio
                     numHumidity.MinNum = -20f;
                     numHumidity.MaxNum = 20f;
                 }
-                if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))  //7 in1 human sensor
+                if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))  //7 in1 human sensor
                 {
                     lbPIR.Text = ControlCommonCscont.myLanguageList[2523].CurrentDisplay + ":";//PIR / Human sensor
                     numPIR.Visible = false;
@@ -232,9 +232,9 @@ namespace Buspro_Studio
                                         if (SessionAddingTmp.BytesData[32] == 1) lbDry2Value.Text = ControlCommonCscont.myLanguageList[683].CurrentDisplay;//Normally off
                                         else lbDry2Value.Text = ControlCommonCscont.myLanguageList[587].CurrentDisplay;//Normally open
                                     }
-                                    else if (Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+                                    else if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                                     {
-                                        if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                                        if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                                         {
                                             if (SessionAddingTmp.BytesData[32] == 1) lbPIRValue.Text = ControlCommonCscont.myLanguageList[1154].CurrentDisplay;//Someone
                                             else lbPIRValue.Text = ControlCommonCscont.myLanguageList[1155].CurrentDisplay;//No one
@@ -249,7 +249,7 @@ namespace Buspro_Studio
                                         if (SessionAddingTmp.BytesData[34] == 1) lbDry2Value.Text = ControlCommonCscont.myLanguageList[683].CurrentDisplay;//Normally off
                                         else lbDry2Value.Text = ControlCommonCscont.myLanguageList[587].CurrentDisplay;//Normally open
                                     }
-                                    else if (Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+                                    else if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                                     {
                                         if (SessionAddingTmp.BytesData[29] == 1) lbPIRValue.Text = ControlCommonCscont.myLanguageList[660].CurrentDisplay;//Trigger
                                         else lbPIRValue.Text = ControlCommonCscont.myLanguageList[659].CurrentDisplay;//Not triggered
@@ -258,7 +258,7 @@ namespace Buspro_Studio
                                         if (SessionAddingTmp.BytesData[31] == 1) lbDry2Value.Text = ControlCommonCscont.myLanguageList[683].CurrentDisplay;//Normally off
                                         else lbDry2Value.Text = ControlCommonCscont.myLanguageList[587].CurrentDisplay;//Normally open
                                     }
-                                    else if (Sensor_MiniDeviceTypeList.HDLMiniSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
+                                    else if (Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                                     {
                                         if (Sensor_MiniDeviceTypeList.SensorsWithHumidityDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                                         {
@@ -340,7 +340,7 @@ namespace Buspro_Studio
                     if (SensorBasicTmp.TemperatureCompensation > 128)
                     {
                         Byte TempChangeTmp = (Byte)(SensorBasicTmp.TemperatureCompensation - 128);
-                        if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType)) //7 in1 human sensor
+                        if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType)) //7 in1 human sensor
                         {
                             float Value = float.Parse(CommonFunction.isFloatType((TempChangeTmp / 10).ToString() + "." + (TempChangeTmp % 10).ToString(), 0, 127));
                             cbTempCompen.Text = "-" + Value.ToString() + " " + CsConst.TemperatureUnitC;
@@ -359,7 +359,7 @@ namespace Buspro_Studio
                     }
                     else
                     {
-                        if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))//7 in1 human sensor
+                        if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))//7 in1 human sensor
                         {
                             float Value = float.Parse(CommonFunction.isFloatType((SensorBasicTmp.TemperatureCompensation / 10).ToString() + "." + (SensorBasicTmp.TemperatureCompensation % 10).ToString(), 0, 127));
                             cbTempCompen.Text = Value.ToString() + " " + CsConst.TemperatureUnitC;
@@ -504,7 +504,7 @@ namespace Buspro_Studio
         private void numTemp_ValueChangedEvent(object sender, float value)
         {
             if (isLoad) return;
-            if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))  //7 in1 human sensor
+            if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))  //7 in1 human sensor
             {
                 if (value >= 0)
                     SensorBasicTmp.TemperatureCompensation = Convert.ToByte(value*10);
@@ -578,7 +578,7 @@ namespace Buspro_Studio
         {
             Byte[] bufTmp = null;
             int TransID = 0x1604;
-            if (Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+            if (Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                 TransID = 0x1645;
             HDLUDP.AddBufToSndList(ref bufTmp, TransID, SensorBasicTmp.SubnetID, SensorBasicTmp.DeviceID,
                 false, false, false, SensorBasicTmp.DeviceIP, SensorBasicTmp);

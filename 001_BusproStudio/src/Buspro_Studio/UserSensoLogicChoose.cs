@@ -74,12 +74,12 @@ namespace Buspro_Studio
             cbChoose.Items.Clear();
             // Sensors in the 8-in-1 list page their logics by ten and hide the recovery column; a
             // second page 11-20 is offered unless the type is also in the 12-logic subset.
-            if (Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+            if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
             {
                 clRecovery.Visible = false;
                 cbChoose.Items.Add("1-10");
                 //有教室和办公室的传感器是只有10逻辑
-                if (!Sensor_8In1DeviceTypeList.HDL8in1DeviceTypewith12logic.Contains(SensorBasicTmp.DeviceType))
+                if (!Sensor_8In1DeviceTypeList.RENVETO8in1DeviceTypewith12logic.Contains(SensorBasicTmp.DeviceType))
                     cbChoose.Items.Add("11-20");
             }
             else if (Sensor_MiniDeviceTypeList.specialDeviceTypeLits1502.Contains(SensorBasicTmp.DeviceType))
@@ -93,7 +93,7 @@ namespace Buspro_Studio
                 // page, and all the rest also get 13-24.
                 cbChoose.Items.Add("1-12");
                 if ((!Sensor_MiniDeviceTypeList.SensorWith12LogicDeviceTypeList.Contains(SensorBasicTmp.DeviceType)) &&
-                    (!Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeWith12Logic.Contains(SensorBasicTmp.DeviceType)))
+                    (!Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeWith12Logic.Contains(SensorBasicTmp.DeviceType)))
                     cbChoose.Items.Add("13-24");
             }
 
@@ -119,7 +119,7 @@ namespace Buspro_Studio
             {
                 var info = SensorBasicTmp.mySensorLogicList[i];
                 //八合一的传感器只能支持到10个逻辑
-                if (Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+                if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                 {
                     // Page index 1 keeps LoopID 11 and above, index 0 keeps 1 to 10, and any other
                     // index, such as -1, applies no filter. Example: LoopID 14 is skipped on page
@@ -233,7 +233,7 @@ namespace Buspro_Studio
                 // LogicTrueOrFalse; other sensors keep the template colours. The cast expects
                 // every row to hold a SensorLogic in clObject.
                 SensorLogic sensorlogic = (SensorLogic) dgvLogic[clObject.Index, e.RowIndex].Value;
-                if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                 {
                     if (sensorlogic.LogicTrueOrFalse)
                     {
@@ -546,7 +546,7 @@ namespace Buspro_Studio
         {
             // Only sensors in the human-sensor list are queried; for other sensors, selecting a
             // row sends nothing.
-            if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+            if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
             {
                 // The payload is the logic's LoopID as a single byte, addressed by the sensor's
                 // subnet, device ID and IP; this method only queues the request and does not wait

@@ -117,7 +117,7 @@ namespace Buspro_Studio
             }
             // Human-sensor types show the PIR choice with the same pair of texts the group-status
             // combo uses; the stored values are still 0 and 1.
-            if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+            if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
             {
                 cbPIR.Items.Clear();
                 cbPIR.Items.Add(ControlCommonCscont.myLanguageList[1155].CurrentDisplay);
@@ -154,11 +154,11 @@ namespace Buspro_Studio
                 // ShowInfo accepts a stored logic number only inside numLogic's MinNum..MaxNum.
                 // Lowering MaxNum here therefore also decides which stored numbers get reset to 1
                 // when a logic is opened.
-                if (Sensor_MiniDeviceTypeList.SensorWith12LogicDeviceTypeList.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeWith12Logic.Contains(SensorBasicTmp.DeviceType))
+                if (Sensor_MiniDeviceTypeList.SensorWith12LogicDeviceTypeList.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeWith12Logic.Contains(SensorBasicTmp.DeviceType))
                 {
                     numLogic.MaxNum = 12;
                 }
-                else if (Sensor_8In1DeviceTypeList.HDL8in1DeviceTypewith12logic.Contains(SensorBasicTmp.DeviceType))
+                else if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceTypewith12logic.Contains(SensorBasicTmp.DeviceType))
                 {
                     numLogic.MaxNum = 10;
                 }
@@ -171,7 +171,7 @@ namespace Buspro_Studio
                 }
                 // Switch numbers for these types end at 240, the same ceiling CheckUV1Equal and
                 // CheckUV2Equal use for them.
-                if (Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+                if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                 {
                     numUV1.MaxNum = 240;
                     numUV2.MaxNum = 240;
@@ -276,7 +276,7 @@ namespace Buspro_Studio
             }
             // For these types an enable word of 0xffff is replaced with 0 before the rows are
             // built.
-            if (Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+            if (Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) || Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType))
             {
                 if (CurrentSelectLogic.LogicConditionEnable == 0xffff)
                 {
@@ -285,7 +285,7 @@ namespace Buspro_Studio
             }
             // The same reset for 8-in-1 types with temperature, whose enable value is compared
             // against 0xff instead.
-            if (Sensor_8In1DeviceTypeList.HDL8in1DeviceTypewithTemperature.Contains(SensorBasicTmp.DeviceType))
+            if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceTypewithTemperature.Contains(SensorBasicTmp.DeviceType))
             {
                 if (CurrentSelectLogic.LogicConditionEnable == 0xff)
                 {
@@ -296,8 +296,8 @@ namespace Buspro_Studio
             // first five lists, or for an MSPU sensor type that is not in the wireless list.
             if ((Sensor_MiniDeviceTypeList.SensorsHasTemperatureDeviceTypeList.Contains(SensorBasicTmp.DeviceType) ||
                 Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
-                Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
-                Sensor_8In1DeviceTypeList.HDL8in1DeviceTypewithTemperature.Contains(SensorBasicTmp.DeviceType)
+                Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
+                Sensor_8In1DeviceTypeList.RENVETO8in1DeviceTypewithTemperature.Contains(SensorBasicTmp.DeviceType)
                 || Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType)
                 ) || Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType) && (!Sensor_MSPUDeviceTypeList.SensorsWirelessDeviceTypeList.Contains(SensorBasicTmp.DeviceType)))
             {
@@ -401,8 +401,8 @@ namespace Buspro_Studio
             // the Remark column.
             if (Sensor_MiniDeviceTypeList.SensorsWithIRDeviceTypeList.Contains(SensorBasicTmp.DeviceType) ||
                 Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
-                Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
-                Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType)
+                Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
+                Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType)
                 || Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType)
                 )
             {
@@ -411,7 +411,7 @@ namespace Buspro_Studio
                 string remark = "N/A";
                 // For human-sensor types the row uses other label texts, and the Remark cell is
                 // left blank instead of N/A so numHumanHoldTime can sit over it.
-                if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                 {
                     dis = ControlCommonCscont.myLanguageList[2523].CurrentDisplay;//滞空人体
                     dgv = ControlCommonCscont.myLanguageList[2526].CurrentDisplay;
@@ -431,7 +431,7 @@ namespace Buspro_Studio
                 // The hold time is formatted into the MinuteAndSecond editor by
                 // CommonFunction.GetStringFromTime; numHumanHoldTime_FieldChangedEvent parses the
                 // text back when the user edits it.
-                if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                 {
                     numHumanHoldTime.Text = CommonFunction.GetStringFromTime(CurrentSelectLogic.HumanSensorHoldTime);
                 }
@@ -480,7 +480,7 @@ namespace Buspro_Studio
             // switch and 677 or 820 for the second.
             string UVDis1 = ControlCommonCscont.myLanguageList[676].CurrentDisplay;
             string UVDis2 = ControlCommonCscont.myLanguageList[677].CurrentDisplay;
-            if (Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+            if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
             {
                 UVDis1 = ControlCommonCscont.myLanguageList[819].CurrentDisplay;
                 UVDis2 = ControlCommonCscont.myLanguageList[820].CurrentDisplay;
@@ -554,8 +554,8 @@ namespace Buspro_Studio
                 Sensor_MiniDeviceTypeList.SensorsWithHumidityDeviceTypeList.Contains(SensorBasicTmp.DeviceType) ||
                 Sensor_MiniDeviceTypeList.SensorMASLADeviceTypeList.Contains(SensorBasicTmp.DeviceType) ||
                 Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
-                Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
-                Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType)
+                Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType) ||
+                Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType)
                 || Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType))
                     )
             {
@@ -582,7 +582,7 @@ namespace Buspro_Studio
             }
             // Every type except the 8-in-1 types gets the logic-condition row, which refers to
             // another logic block by number.
-            if (!Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+            if (!Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
             {
 
 
@@ -606,7 +606,7 @@ namespace Buspro_Studio
             }
             // Only human-sensor types have the group row, holding a group number, a status and a
             // hold time.
-            if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+            if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
             {
                 string dgv = ControlCommonCscont.myLanguageList[2526].CurrentDisplay;
                 string dis = ControlCommonCscont.myLanguageList[2524].CurrentDisplay;
@@ -845,7 +845,7 @@ namespace Buspro_Studio
                 ControlList.Add(cbPIR);
                 // Only human-sensor types get the hold-time editor, placed in the Remark cell that
                 // ShowInfo left blank for them.
-                if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                 {
                     numHumanHoldTime.Tag = e.RowIndex;
                     PublicFunction.addcontrols(clRemark.Index, e.RowIndex, numHumanHoldTime, dgvLogic, 20, 7);
@@ -957,7 +957,7 @@ namespace Buspro_Studio
             }
             // For human-sensor types, each row's text color shows whether the logic currently
             // reports that condition as true: TextReadColor when true, a dark grey otherwise.
-            if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType) && CurrentSelectLogic != null)
+            if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType) && CurrentSelectLogic != null)
             {
                 if (dgvLogic[clCondition.Index, e.RowIndex].Value.ToString() == ControlCommonCscont.myLanguageList[669].CurrentDisplay) //温度条件
                 {
@@ -1078,7 +1078,7 @@ namespace Buspro_Studio
                 }
             }
             // Same test as the block above; here the false case chooses ForceColor.
-            if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType) && CurrentSelectLogic != null)
+            if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType) && CurrentSelectLogic != null)
             {
                 if (dgvLogic[clCondition.Index, e.RowIndex].Value.ToString() == ControlCommonCscont.myLanguageList[669].CurrentDisplay) //温度条件
                 {
@@ -2013,7 +2013,7 @@ namespace Buspro_Studio
             {
                 if (numUV2.Value == numUV1.Value)
                 {
-                    if (Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+                    if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                     {
                         if (numUV1.Value <= 239) numUV2.Value = numUV1.Value + 1;
                         else
@@ -2043,7 +2043,7 @@ namespace Buspro_Studio
             {
                 if (numUV2.Value == numUV1.Value)
                 {
-                    if (Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+                    if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                     {
                         if (numUV2.Value <= 239) numUV1.Value = numUV2.Value + 1;
                         else

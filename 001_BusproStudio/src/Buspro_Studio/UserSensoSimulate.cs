@@ -73,7 +73,7 @@ namespace Buspro_Studio
                 if (DeviceCommon.Sensor_MiniDeviceTypeList.SensorsHasTemperatureDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType) ||
                         DeviceCommon.Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
                         DeviceCommon.Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
-                        DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
+                        DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
                         (DeviceCommon.Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType) &&
                         !DeviceCommon.Sensor_MSPUDeviceTypeList.SensorsWirelessDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType)))
                 {
@@ -85,7 +85,7 @@ namespace Buspro_Studio
                 if (DeviceCommon.Sensor_MiniDeviceTypeList.SensorsHasLuxDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType) ||
                     DeviceCommon.Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
                     DeviceCommon.Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
-                    DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
+                    DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
                     DeviceCommon.Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType))
                 {
                     this.pnlLux.Visible = true;
@@ -100,7 +100,7 @@ namespace Buspro_Studio
 
                 if (DeviceCommon.Sensor_MiniDeviceTypeList.SensorsWithIRDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType) ||
                     DeviceCommon.Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
-                    DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
+                    DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) ||
                     DeviceCommon.Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType))
                 {
                     this.pnlPIR.Visible = true;
@@ -134,7 +134,7 @@ namespace Buspro_Studio
                 // For 7-in-1 human-presence types, the PIR row gets a different caption and two
                 // different choices. Entry 1155 becomes index 0 and entry 1154 becomes index 1,
                 // and that index is what gets sent as the IR value.
-                if (DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(this.SensorBasicTmp.DeviceType))
+                if (DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(this.SensorBasicTmp.DeviceType))
                 {
                     this.chbPIR.Text = CommonUserControl.ControlCommonCscont.myLanguageList[2523].CurrentDisplay;
 
@@ -282,13 +282,13 @@ namespace Buspro_Studio
             // Bytes 1 and 2 hold the temperature and lux enable flags for every family.
             buffer[1] = this.SensorBasicTmp.TemperatureSimulateEnable;
             buffer[2] = this.SensorBasicTmp.LuxSimulateEnable;
-            if (!DeviceCommon.Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(this.SensorBasicTmp.DeviceType) && !DeviceCommon.Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) && !DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType)) buffer[11] = 20;//无线人体感应器Group
+            if (!DeviceCommon.Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(this.SensorBasicTmp.DeviceType) && !DeviceCommon.Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(this.SensorBasicTmp.DeviceType) && !DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType)) buffer[11] = 20;//无线人体感应器Group
 
             //HDLMiniSenserDeviceTypeList = 无线微波人感应器 + 无线感应器2156 + 无线人体感应器(霍尼) + 无线人体感应器（博通） + MASLA
-            if (DeviceCommon.Sensor_MiniDeviceTypeList.HDLMiniSenserDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType) && !DeviceCommon.Sensor_MiniDeviceTypeList.SensorsHasMicrowaveDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType) && !DeviceCommon.Sensor_MiniDeviceTypeList.SensorMASLADeviceTypeList.Contains(this.SensorBasicTmp.DeviceType)) buffer[11] = 2;
+            if (DeviceCommon.Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType) && !DeviceCommon.Sensor_MiniDeviceTypeList.SensorsHasMicrowaveDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType) && !DeviceCommon.Sensor_MiniDeviceTypeList.SensorMASLADeviceTypeList.Contains(this.SensorBasicTmp.DeviceType)) buffer[11] = 2;
             // The branches are tried in this order: Mini, 12-in-1, 7-in-1, MSOUT, MSPU. A type on
             // several lists gets the layout of the first one it matches.
-            if (DeviceCommon.Sensor_MiniDeviceTypeList.HDLMiniSenserDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType))
+            if (DeviceCommon.Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType))
             {
                 //微波感应器
                 if (DeviceCommon.Sensor_MiniDeviceTypeList.SensorsHasMicrowaveDeviceTypeList.Contains(this.SensorBasicTmp.DeviceType))
@@ -360,7 +360,7 @@ namespace Buspro_Studio
                 buffer[11] = 2;
                 buffer[12] = 2;
             }
-            else if (DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType))
+            else if (DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(this.SensorBasicTmp.DeviceType))
             {
                 // The 7-in-1 layout matches the Mini IR layout: enable at byte 6, readings at
                 // bytes 7 to 9, and IR value at byte 13.

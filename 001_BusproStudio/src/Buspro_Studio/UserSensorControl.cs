@@ -136,7 +136,7 @@ namespace Buspro_Studio
 
                 // For human-sensor 7-in-1 types, the side panel pnlHuman is shown and P1 to P4 get
                 // new heights and new Tag strings in place of the designer's values.
-                if (DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                if (DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                 {
                     pnlHuman.Visible = true;
                     P1.Height = 467;
@@ -232,7 +232,7 @@ namespace Buspro_Studio
 
                 // P3 holds presence-check parameters for human-sensor 7-in-1 types and the
                 // indicator-enable panel, docked to the top, for all others.
-                if (DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                if (DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                 {
                     UserPresenceCheckParamTmp = new UserPresenceCheckParam(SensorBasicTmp);
                     UserPresenceCheckParamTmp.Dock = DockStyle.Fill;
@@ -277,7 +277,7 @@ namespace Buspro_Studio
                 // For this family P1 is hidden and P2 and P3 get new Tags. Pheight starts at 440
                 // and drops to 300 for ATE-ID types, so P3's Tag ends with 530 for system-time
                 // types and 390 for ATE-ID types.
-                if (DeviceCommon.AirkitSensorDeviceTypeList.HDLHaylinHeykeSensorDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
+                if (DeviceCommon.AirkitSensorDeviceTypeList.RENVETOHaylinHeykeSensorDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                 {
                     int Pheight = 440;
                     P1.Visible = false;
@@ -311,8 +311,8 @@ namespace Buspro_Studio
                 // children.
                 if (DeviceCommon.Sensor_MiniDeviceTypeList.SensorsHasConstLuxDeviceTypeList.Contains(SensorBasicTmp.DeviceType)
                     || DeviceCommon.Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType)
-                    || DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeWithConstBright.Contains(SensorBasicTmp.DeviceType)
-                    || DeviceCommon.Sensor_8In1DeviceTypeList.HDL8in1DeviceTypeWithConstLux.Contains(SensorBasicTmp.DeviceType)
+                    || DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeWithConstBright.Contains(SensorBasicTmp.DeviceType)
+                    || DeviceCommon.Sensor_8In1DeviceTypeList.RENVETO8in1DeviceTypeWithConstLux.Contains(SensorBasicTmp.DeviceType)
                     )
                 {
                     UserConstLuxTmp = new UserConstLux(SensorBasicTmp);
@@ -323,7 +323,7 @@ namespace Buspro_Studio
 
                 // P4 gets the simulation panel except for constant-lux 8-in-1 types and
                 // air-quality types, where P4 is hidden and UserSensoSimulateTmp stays null.
-                if (DeviceCommon.Sensor_8In1DeviceTypeList.HDL8in1DeviceTypeWithConstLux.Contains(SensorBasicTmp.DeviceType) || DeviceCommon.AirkitSensorDeviceTypeList.AllAirkitSensorDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
+                if (DeviceCommon.Sensor_8In1DeviceTypeList.RENVETO8in1DeviceTypeWithConstLux.Contains(SensorBasicTmp.DeviceType) || DeviceCommon.AirkitSensorDeviceTypeList.AllAirkitSensorDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                 {
                     P4.Visible = false;
                 }
@@ -351,13 +351,13 @@ namespace Buspro_Studio
                 // types and the 1502 list.
                 UserSensorLogicPowerONDelayTmp = new UserSensorLogicPowerONDelay(SensorBasicTmp);
                 tabLogic.Controls.Add(UserSensorLogicPowerONDelayTmp);
-                if (DeviceCommon.Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || DeviceCommon.Sensor_MiniDeviceTypeList.specialDeviceTypeLits1502.Contains(SensorBasicTmp.DeviceType))
+                if (DeviceCommon.Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || DeviceCommon.Sensor_MiniDeviceTypeList.specialDeviceTypeLits1502.Contains(SensorBasicTmp.DeviceType))
                 {
                     UserSensorLogicPowerONDelayTmp.Visible = false;
                 }
 
                 // The IR tab is kept only for 8-in-1 and 12-in-1 types.
-                if (!(DeviceCommon.Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || DeviceCommon.Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType)))
+                if (!(DeviceCommon.Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType) || DeviceCommon.Sensor_12In1DeviceTypeList.HDL12in1DeviceType.Contains(SensorBasicTmp.DeviceType)))
                     tabConfig.Controls.Remove(tabIR);
 
                 // Air-quality types have no logic or security tab; range and automation settings
@@ -1393,7 +1393,7 @@ namespace Buspro_Studio
             {
                 // For mini sensors the indicator panel is visible only when the model reports
                 // isHasLEDWorkState, and hidden panels are not refreshed.
-                if (DeviceCommon.Sensor_MiniDeviceTypeList.HDLMiniSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType) && SensorBasicTmp is DeviceCommon.MiniSensor)
+                if (DeviceCommon.Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType) && SensorBasicTmp is DeviceCommon.MiniSensor)
                 {
                     UserIndicatorEnableTmp.Visible = (SensorBasicTmp as DeviceCommon.MiniSensor).isHasLEDWorkState;
                 }

@@ -71,12 +71,12 @@ namespace Buspro_Studio
                 // The indicator label and the presence-LED checkbox are shown only for device
                 // types in HDL7in1DeviceTypeHumanSensor; for other types they keep the hidden
                 // state set in the designer.
-                lbIndicator.Visible = Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType);
-                chbLED.Visible = Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType);
+                lbIndicator.Visible = Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType);
+                chbLED.Visible = Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType);
                 // Device families are tested in a fixed order: Mini, MSPU, 12in1, 7in1, 8in1,
                 // MSOUT, then Airkit. Only the first list that contains the type supplies rows,
                 // and a type in no list gets an empty grid.
-                if (Sensor_MiniDeviceTypeList.HDLMiniSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
+                if (Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                 {
                     // Within the Mini family the TemperatureSensorEnable row is decided on its
                     // own, apart from the else-if chain below, so it can be combined with any of
@@ -172,7 +172,7 @@ namespace Buspro_Studio
                     dgvEnable.Rows.Add(false, ControlCommonCscont.myLanguageList[650].CurrentDisplay);
                     dgvEnable.Rows.Add(false, ControlCommonCscont.myLanguageList[651].CurrentDisplay);
                 }
-                else if (Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+                else if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                 {
                     // Every 7in1 type starts with the TemperatureSensorEnable and LuxSensorEnable
                     // rows; only the third row and the optional last row depend on the
@@ -183,7 +183,7 @@ namespace Buspro_Studio
                     // Human-sensor types get a differently labelled third row. ShowInfo and the
                     // edit handler map either label to IRSensorEnable, so both rows drive the same
                     // field.
-                    if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                    if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                     {
                         dgvEnable.Rows.Add(false, ControlCommonCscont.myLanguageList[2625].CurrentDisplay);
                     }
@@ -199,12 +199,12 @@ namespace Buspro_Studio
                     dgvEnable.Rows.Add(false, ControlCommonCscont.myLanguageList[651].CurrentDisplay);
                     // Human-sensor types also get a last row for GroupStatusEnable, so they show
                     // nine rows against eight for other 7in1 types.
-                    if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                    if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                     {
                         dgvEnable.Rows.Add(false, ControlCommonCscont.myLanguageList[2524].CurrentDisplay);
                     }
                 }
-                else if (Sensor_8In1DeviceTypeList.HDL8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
+                else if (Sensor_8In1DeviceTypeList.RENVETO8in1DeviceType.Contains(SensorBasicTmp.DeviceType))
                 {
                     // The 8in1 family has seven rows and no LogicSensorEnable row. Its last two
                     // rows use labels of their own, which are matched to the same UV1SensorEnable
@@ -231,7 +231,7 @@ namespace Buspro_Studio
                     dgvEnable.Rows.Add(false, ControlCommonCscont.myLanguageList[650].CurrentDisplay);
                     dgvEnable.Rows.Add(false, ControlCommonCscont.myLanguageList[651].CurrentDisplay);
                 }
-                else if (AirkitSensorDeviceTypeList.HDLAirQualitySensorDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
+                else if (AirkitSensorDeviceTypeList.RENVETOAirQualitySensorDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                 {
                     // Airkit rows use their own labels. The first is matched to
                     // TemperatureSensorEnable, the second to HumiditySensorEnable and the third to
@@ -242,7 +242,7 @@ namespace Buspro_Studio
                     // The CO2SensorEnable row is left out for types in
                     // HDLAirQualitySensorWithoutCO2DeviceTypeList, so those types show three rows
                     // and the rest four.
-                    if (!AirkitSensorDeviceTypeList.HDLAirQualitySensorWithoutCO2DeviceTypeList.Contains(SensorBasicTmp.DeviceType))
+                    if (!AirkitSensorDeviceTypeList.RENVETOAirQualitySensorWithoutCO2DeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                         dgvEnable.Rows.Add(false, ControlCommonCscont.myLanguageList[1185].CurrentDisplay);
                 }
             }
@@ -271,12 +271,12 @@ namespace Buspro_Studio
                 // HDL7in1DeviceTypeHumanSensor types always show it, and other types show it only
                 // when isHaveSensorBroadcast is set.
                 if (!Sensor_MiniDeviceTypeList.SensorMASLADeviceTypeList.Contains(SensorBasicTmp.DeviceType) && 
-                    !Sensor_8In1DeviceTypeList.HDL8in1DeviceTypewithoutBroadcast.Contains(SensorBasicTmp.DeviceType) && 
+                    !Sensor_8In1DeviceTypeList.RENVETO8in1DeviceTypewithoutBroadcast.Contains(SensorBasicTmp.DeviceType) && 
                     !Sensor_12In1DeviceTypeList.HDL12in1DeviceTypeOld.Contains(SensorBasicTmp.DeviceType) && 
                         !Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType) && 
                         !Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType))
                 {
-                    if (Sensor_7In1DeviceTypeList.HDL7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
+                    if (Sensor_7In1DeviceTypeList.RENVETO7in1DeviceTypeHumanSensor.Contains(SensorBasicTmp.DeviceType))
                         chbBroadcast.Visible = true;
                     else
                         chbBroadcast.Visible = SensorBasicTmp.isHaveSensorBroadcast;

@@ -54,8 +54,8 @@ namespace Buspro_Studio
         {
             isLoad = true;
             if ((Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(SensorBasicTmp.DeviceType))
-                    || (Sensor_MiniDeviceTypeList.HDLMiniSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
-                    || (DeviceCommon.Sensor_7In1DeviceTypeList.HDL7in1DeviceType.Contains(SensorBasicTmp.DeviceType)))
+                    || (Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(SensorBasicTmp.DeviceType))
+                    || (DeviceCommon.Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType.Contains(SensorBasicTmp.DeviceType)))
             {
                 lbPowerOnDelay.Text = ControlCommonCscont.myLanguageList[821].CurrentDisplay;
             }
