@@ -314,5 +314,17 @@ namespace CommonUserControl
             TimeSpan ts3 = ts1.Subtract(ts2);
             return (int)ts3.TotalMilliseconds;
         }
+
+        /// <summary>
+        /// Size of a text drawn in a font (measured without a control)
+        /// </summary>
+        public static SizeF MeasureString(string text, Font font)
+        {
+            using (Bitmap bmp = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                return g.MeasureString(text, font);
+            }
+        }
     }
 }

@@ -137,6 +137,13 @@ namespace CommonUserControl
         [DefaultValue(false)]
         public bool isUnPaintCell { get; set; }
         /// <summary>
+        /// 下拉框画圆角边框（默认画）；不画边框时可只在下方画一条线
+        /// </summary>
+        [DefaultValue(true)]
+        public bool isDrawBorder { get; set; } = true;
+        [DefaultValue(false)]
+        public bool isDrawUnderLineWhenDrop { get; set; }
+        /// <summary>
         /// 定时设置 时间
         /// </summary>
         public int Minute { get; set; }
@@ -325,6 +332,8 @@ namespace CommonUserControl
             cell.MinValue = MinValue;
             cell.MaxValue = MaxValue;
             cell.isAutoMiddleHeight = isAutoMiddleHeight;
+            cell.isDrawBorder = isDrawBorder;
+            cell.isDrawUnderLineWhenDrop = isDrawUnderLineWhenDrop;
 
             return cell;
         }
@@ -397,7 +406,10 @@ namespace CommonUserControl
                     path.CloseFigure();
                     using (Pen pen = new Pen(Color.FromArgb(187, 187, 187)))
                     {
-                        graphics.DrawPath(pen, path);
+                        if (isDrawBorder)
+                            graphics.DrawPath(pen, path);
+                        else if (isDrawUnderLineWhenDrop)
+                            graphics.DrawLine(pen, Rect.Left, Rect.Bottom - 1, Rect.Right, Rect.Bottom - 1);
                     }
 
                     RectangleF rectContent = Rect;

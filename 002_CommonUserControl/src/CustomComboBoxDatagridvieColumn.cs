@@ -194,6 +194,35 @@ namespace CommonUserControl
         }
 
         /// <summary>
+        /// 下拉框画圆角边框（默认画）
+        /// </summary>
+        public bool isDrawBorder
+        {
+            get { return ComboBoxDatagridvieCellTemplate.isDrawBorder; }
+            set { SetCells(value, (cell, v) => cell.isDrawBorder = v); }
+        }
+
+        /// <summary>
+        /// 不画边框时，下拉框下方画一条线
+        /// </summary>
+        public bool isDrawUnderLineWhenDrop
+        {
+            get { return ComboBoxDatagridvieCellTemplate.isDrawUnderLineWhenDrop; }
+            set { SetCells(value, (cell, v) => cell.isDrawUnderLineWhenDrop = v); }
+        }
+
+        private void SetCells(bool value, Action<CustomComboBoxDatagridvieCell, bool> set)
+        {
+            set(ComboBoxDatagridvieCellTemplate, value);
+            if (DataGridView == null) return;
+            for (int i = 0; i < DataGridView.Rows.Count; i++)
+            {
+                CustomComboBoxDatagridvieCell cell = DataGridView.Rows.SharedRow(i).Cells[Index] as CustomComboBoxDatagridvieCell;
+                if (cell != null) set(cell, value);
+            }
+        }
+
+        /// <summary>
         /// 重新定义了 Setter，主要加上一个默认值
         /// </summary>
         [DefaultValue(DataGridViewColumnSortMode.Automatic)]
@@ -286,6 +315,8 @@ namespace CommonUserControl
             c.MaxValue = this.MaxValue;
 
             c.isAutoMiddleHeight = this.isAutoMiddleHeight;
+            c.isDrawBorder = this.isDrawBorder;
+            c.isDrawUnderLineWhenDrop = this.isDrawUnderLineWhenDrop;
 
             // 保险起见,直接创建一个 CustomComboBoxDatagridvieCell
             c.CellTemplate = (CustomComboBoxDatagridvieCell) this.CellTemplate.Clone();

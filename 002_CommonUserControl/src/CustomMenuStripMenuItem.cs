@@ -29,6 +29,11 @@ namespace CommonUserControl
 		/// </summary>
 		public bool isShowSelectMode{get;set;}
 		
+		/// <summary>
+		/// Show the mouse-over grey (on by default)
+		/// </summary>
+		public bool isShowMouseEnter{get;set;} = true;
+		
 		private bool _isMouseEnter=false;
 		
 		/// <summary>
@@ -266,7 +271,7 @@ namespace CommonUserControl
 				Foreground = new SolidBrush(ControlCommonCscont.SelectedColorBlue);
 			}
 			else {
-				if (isMouseEnter) {
+				if (isMouseEnter && isShowMouseEnter) {
 					e.Graphics.FillPath(MouseEnterGrayBrush, path);
 				}
 				else {

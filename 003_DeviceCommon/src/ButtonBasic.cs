@@ -59,6 +59,19 @@ namespace DeviceCommon
         public bool MechanicalSwitchOFFDelayMinuteUnit { get; set; }
 
         public bool isSaveOFFDelay { get; set; }
+
+        /// <summary>
+        /// 关延时（秒）
+        /// </summary>
+        public int OFFDelay { get; set; }
+
+        /// <summary>
+        /// 按键在该型号、该类型下最多可设的目标数：即按键持有的目标条数
+        /// </summary>
+        public int GetMaxCount(int deviceType, int typeIndex)
+        {
+            return KeyTargets.Count;
+        }
         #region 按键目标的写入
 
         /// <summary>

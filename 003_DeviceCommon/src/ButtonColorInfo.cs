@@ -17,6 +17,11 @@ namespace DeviceCommon
 
         public Color OFFColor { get; set; }
 
+        /// <summary>
+        /// 背光回路的颜色
+        /// </summary>
+        public Color BackChannelColor { get; set; }
+
         public int ColorMode { get; set; }
 
         public byte ColorType { get; set; }

@@ -18,6 +18,11 @@ namespace DeviceCommon
 
         public ObservableCollection<BuildingStruct> myBuildingList = new ObservableCollection<BuildingStruct>();
 
+        /// <summary>
+        /// 设备子节点（设备下分出的回路组）
+        /// </summary>
+        public ObservableCollection<DeviceChildNode> DeviceChildNodeList = new ObservableCollection<DeviceChildNode>();
+
         public ObservableCollection<string> BindGatewayMac { get; set; } = new ObservableCollection<string>();
 
         public ProjectStruct()
