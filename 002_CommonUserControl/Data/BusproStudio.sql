@@ -1,8 +1,9 @@
 -- Schema of the program's local database (SQLite). DataModule builds Data\BusproStudio.db from
 -- this script when the file is missing. Tables and columns are those the program's SQL reads and
 -- writes. The interface texts are not part of this program's sources: dbLanguage holds one row per
--- text number, 0 to 3112, whose English and Chinese columns hold only the marker #<number>, so that
--- myLanguageList[n] is the row of number n.
+-- text number, 0 to 3142, whose English and Chinese columns hold only the marker #<number>, so that
+-- myLanguageList[n] is the row of number n. Numbers 3113 and up are the ones this build gives to the
+-- texts the code names (MyControlLanguageDefine, LanguageIndex, EnumLanguageIndex).
 
 CREATE TABLE dbLanguage (ID INTEGER PRIMARY KEY, English TEXT, Chinese TEXT);
 CREATE TABLE dbControlLanguage (TextIndex INTEGER PRIMARY KEY AUTOINCREMENT, TextLength INTEGER, English TEXT, Chinese TEXT);
@@ -63,7 +64,7 @@ WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n
 SELECT n, '#' || n, '#' || n FROM number;
 
 INSERT INTO dbLanguage (ID, English, Chinese)
-WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 3112)
+WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 3142)
 SELECT n, '#' || n, '#' || n FROM number;
 
 -- Target control types (TargetControlType): the values of CommonEnum.TargetControlType, named as

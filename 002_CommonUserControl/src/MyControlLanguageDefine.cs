@@ -1,0 +1,34 @@
+namespace CommonUserControl
+{
+    /// <summary>
+    /// 以名称引用的界面文字编号（ControlCommonCscont.myLanguageList 的下标）。这些编号不在原有文字表中，
+    /// 由本程序接在最后一个编号之后，数据库 dbLanguage 中对应的行与其他行一样只含标记 #编号
+    /// </summary>
+    public static class MyControlLanguageDefine
+    {
+        public const int 上传工程失败 = 3113;
+        public const int 云端工程未分配 = 3114;
+        public const int 保存工程到云端失败 = 3115;
+        public const int 分配工程失败 = 3116;
+        public const int 创建工程失败 = 3117;
+        public const int 创建房间失败 = 3118;
+        public const int 功能模块 = 3119;
+        public const int 单元号 = 3120;
+        public const int 号机 = 3121;
+        public const int 房间已交付 = 3122;
+        public const int 文件上传失败 = 3123;
+        public const int 新房间上传云端失败 = 3124;
+        public const int 更新工程基本信息 = 3125;
+        public const int 栋 = 3126;
+        public const int 楼层号 = 3127;
+        public const int 添加伪组失败 = 3128;
+        public const int 添加功能失败 = 3129;
+        public const int 添加场景失败 = 3130;
+        public const int 添加房间失败 = 3131;
+        public const int 添加设备失败 = 3132;
+        public const int 添加逻辑失败 = 3133;
+        public const int 添加防区失败 = 3134;
+        public const int 绑定网关失败 = 3135;
+        public const int 错误码 = 3136;
+    }
+}
