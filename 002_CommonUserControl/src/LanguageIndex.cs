@@ -1,7 +1,7 @@
 namespace CommonUserControl
 {
     /// <summary>
-    /// 面板页面标签的文字编号（myLanguageList 的下标，接在 MyControlLanguageDefine 之后）
+    /// 面板页面标签的文字编号（myLanguageList 的下标，接在 Buspro_Studio.MyControlLanguageDefine 之后）
     /// </summary>
     public enum LanguageIndex
     {
