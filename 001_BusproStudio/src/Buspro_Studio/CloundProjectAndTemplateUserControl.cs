@@ -5,7 +5,8 @@
  * lists them; ShowInfo does the same while the caller waits. The fetch merges the cloud lists into
  * CsConst.myCompanyProject (UploadProjectInfoToClound); the grid shows the entries that belong to
  * the account, each row holding its CompanyProject in clCompanyObject. A double click on a row
- * opens that project in a tab of the main window.
+ * opens that project in a tab of the main window, after bringing a project that is only in the
+ * cloud down into the local database (FrmDownloadProjectProcess).
  */
 using System;
 using System.Linq;
@@ -112,6 +113,13 @@ namespace Buspro_Studio
             if (e.RowIndex < 0) return;
             CompanyProject temp = dgvProjectList[clCompanyObject.Index, e.RowIndex].Value as CompanyProject;
             if (temp == null) return;
+            if (!temp.isProjectExitInAccess)//云端工程先下载到本地
+            {
+                FrmDownloadProjectProcess FrmDownloadProjectProcessTmp = new FrmDownloadProjectProcess(temp, null, true);
+                FrmDownloadProjectProcessTmp.ShowDialog(FrmMainTmp);
+                if (!FrmDownloadProjectProcessTmp.isSucceed) return;
+                FrmMainTmp.CheckCloundProjectAfterDownload(temp);
+            }
             FrmMainTmp.LoadProjectLabel(temp, true);
         }
 
