@@ -211,9 +211,12 @@ namespace Buspro_Studio
             return newImage;
         }
 
+        /// <summary>
+        /// 本地连接的目标地址：本机 IP 所在网段的广播地址；读不到网卡时为设置中的总线地址 (Bus/DestIP)
+        /// </summary>
         public static string getABCBroadcastAddress()
         {
-            string strout = "255.255.255.255";
+            string strout = ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestIP", "127.0.0.1");
             try
             {
                 string subnetmask = "255.255.255.0";
