@@ -47,7 +47,7 @@ namespace DeviceCommon
         /// <summary>
         /// 页面表格的表头样式（与功能列表相同），字号为 fontSize 像素
         /// </summary>
-        public static void SetDataGridViewColumnHeader(DataGridView dgv, int fontSize)
+        public static void SetDataGridViewColumnHeader(DataGridView dgv, float fontSize)
         {
             dgv.EnableHeadersVisualStyles = false;
             dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
