@@ -31,6 +31,11 @@ namespace DeviceCommon
 
             public string sid { get; set; }
 
+            /// <summary>
+            /// 本地场景 (local 为 "true") 也上传到云端：从云端下载的场景
+            /// </summary>
+            public bool isAllowUploadWhenLocalScene { get; set; }
+
             public string name
             {
                 get

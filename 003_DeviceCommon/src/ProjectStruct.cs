@@ -73,7 +73,7 @@ namespace DeviceCommon
 
         public DateTime LastSysCloudTime { get; set; }
 
-        public DateTime uploadDeviceTime { get; set; }
+        public long uploadDeviceTime { get; set; }
 
         public ProjectTypeEnum myProjectTypeEnum { get; set; }
 

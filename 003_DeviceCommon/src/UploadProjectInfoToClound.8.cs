@@ -347,7 +347,7 @@ namespace DeviceCommon
         }
 
         [Serializable]
-        public class AddDeviceStruct
+        public class AddDeviceStruct : SignAutograph
         {
             /// <summary>
             /// 家庭ID
@@ -639,6 +639,8 @@ namespace DeviceCommon
             public List<InputFunction> condition;
 
             public string condition_type { get; set; }
+
+            public string detect_type { get; set; }
         }
 
         [Serializable]
