@@ -110,6 +110,13 @@ namespace DeviceCommon
         /// </summary>
         public bool isHasSubntMskIP { get; set; } = false;
 
+        /// <summary>
+        /// 网络搜索回复中的设备大类与小类
+        /// </summary>
+        public byte BigClass { get; set; }
+
+        public byte MinClass { get; set; }
+
         public string SubnetMaskIP
         {
             get { return _SubnetMaskIP; }
