@@ -19,15 +19,11 @@ namespace Buspro_Studio
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            Projecthelper.LoadDefaultIni();
+            CommonFunction.LoadCommonIni();
             LoadControlsText.LoadControlLanguageFromDatabase();
             LoadControlsText.LoadLanguageListFormDatabase();
             PanelControlType.LoadTargetControlType();
             TargetControlType.LoadTargetControlType();
-            AccountInfo.LoadAccountInfoList();
-            Projecthelper.LoadocalCompanyProject();
-
-            Application.Run(new FrmMain());
 		}
 	}
 }
