@@ -7,9 +7,6 @@
  * local IP.
  */
 using System;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
@@ -46,11 +43,9 @@ namespace Buspro_Studio
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             cbIP.Items.Clear();
-            foreach (IPAddress ip in Dns.GetHostAddresses(Dns.GetHostName()).Where(p => p.AddressFamily == AddressFamily.InterNetwork))
-            {
-                if (!cbIP.Items.Contains(ip.ToString())) cbIP.Items.Add(ip.ToString());
-            }
-            if (!cbIP.Items.Contains(CommonHelper.myLocalIP)) cbIP.Items.Insert(0, CommonHelper.myLocalIP);
+            if (CommonFunction.NetworkDeviceIPs.Count == 0) CommonFunction.getNetworkDeviceIPs();
+            foreach (string ip in CommonFunction.NetworkDeviceIPs)
+                cbIP.Items.Add(ip);
             cbIP.SelectedItem = CommonHelper.myLocalIP;
             txtGroup.Text = ControlCommonCscont.DefaultIni.IniReadValue("Remote", "Group", "");
             txtServerIP.Text = ControlCommonCscont.DefaultIni.IniReadValue("Remote", "ServerIP", "");
