@@ -45,9 +45,9 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 页面表格的表头样式（与功能列表相同），字号为 fontSize 像素
+        /// 页面表格的表头样式（与功能列表相同），字号为 fontSize 像素（默认与功能列表同为 12）
         /// </summary>
-        public static void SetDataGridViewColumnHeader(DataGridView dgv, float fontSize)
+        public static void SetDataGridViewColumnHeader(DataGridView dgv, float fontSize = 12)
         {
             dgv.EnableHeadersVisualStyles = false;
             dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
