@@ -7,7 +7,7 @@ namespace DeviceCommon
     /// Zigbee 智能门锁（经 Zigbee 转换器接入）；地暖也以此类接入，Type 为 FoolHeat
     /// </summary>
     [Serializable]
-    public class AlteVoZigbeeDoorLock : FunctionBasic
+    public partial class AlteVoZigbeeDoorLock : FunctionBasic
     {
         [JsonProperty]
         private string _AlteVoZigbeeDoorLockJsonMark = "AlteVoZigbeeDoorLock";

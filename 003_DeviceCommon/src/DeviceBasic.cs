@@ -134,6 +134,8 @@ namespace DeviceCommon
             TypeBacNetControlTarget,
             BacNetBasicInfo,
             BacNetConfigList,
+            无效,
+            转换器,
         }
 
         /// <summary>
@@ -551,6 +553,7 @@ namespace DeviceCommon
         public void OnProcess(int process)
         {
             _CurrenProcess = process;
+            DownloadOrUploadProcessEvent?.Invoke(process);
             if (PropertyChanged != null)
             {
                 PropertyChanged(this, null, process, "CurrenProcess");

@@ -9,7 +9,7 @@ namespace DeviceCommon
     /// Zigbee 转 Buspro 转换器：其下接入的 Zigbee 门锁、地暖等功能在 myFunctionList 中
     /// </summary>
     [Serializable()]
-    public class ZigbeeToBusproConverter : DeviceBasic
+    public partial class ZigbeeToBusproConverter : DeviceBasic
     {
         public ObservableCollection<FunctionBasic> myFunctionList = new ObservableCollection<FunctionBasic>();
 

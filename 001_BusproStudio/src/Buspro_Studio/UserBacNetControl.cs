@@ -755,7 +755,7 @@ namespace Buspro_Studio
         /// or, for a target edit, the flag on the target passed in objFunction. Other property
         /// names are ignored.
         /// </summary>
-        private void BacNetTmp_PropertyChanged(DeviceBasic objDev, object objFunction, object objProperty, string propertyname)
+        private void BacNetTmp_PropertyChanged(object objDev, object objFunction, object objProperty, string propertyname)
         {
             if (propertyname == "BackNetPort")
             {

@@ -979,8 +979,8 @@ namespace Buspro_Studio
                     // The typed address is normalized and written back. That write raises this
                     // handler again for the same cell, which normalizes the already normalized
                     // text.
-                    oTmp.GroupAddress = CommonFunction.CheckGroupAddress(
-                        MainGrid.Rows[e.RowIndex].Cells[clGroupAddress.Index].Value.ToString(), false);
+                    oTmp.GroupAddress = PublicFunction.CheckGroupAddress(
+                        MainGrid.Rows[e.RowIndex].Cells[clGroupAddress.Index].Value.ToString());
                     MainGrid.Rows[e.RowIndex].Cells[clGroupAddress.Index].Value = oTmp.GroupAddress;
                 }
 
@@ -1083,17 +1083,17 @@ namespace Buspro_Studio
         {
             if (isLoad) return;
             if (txtAddress.Text.Length > 0)
-                EIBToBusproConverterTmp.Address = CommonFunction.CheckGroupAddress(txtAddress.Text, false);
+                EIBToBusproConverterTmp.Address = PublicFunction.CheckGroupAddress(txtAddress.Text);
         }
 
         /// <summary>
-        /// On leaving the box, the text is reformatted with the second flag set to true. That
+        /// On leaving the box, the text is reformatted. That
         /// change raises TextChanged, which stores the address again.
         /// </summary>
         private void txtBand_Leave(object sender, System.EventArgs e)
         {
             if (isLoad) return;
-            txtAddress.Text = CommonFunction.CheckGroupAddress(txtAddress.Text, true);
+            txtAddress.Text = PublicFunction.CheckGroupAddress(txtAddress.Text);
         }
 
         /// <summary>

@@ -142,7 +142,7 @@ namespace Buspro_Studio
             }
         }
 
-        void RS232Tmp_PropertyChanged(DeviceBasic objDev, object objFunction, object objProperty, string propertyname)
+        void RS232Tmp_PropertyChanged(object objDev, object objFunction, object objProperty, string propertyname)
         {
             if (propertyname.Contains("myHVACFunction_myIRAClist") && objProperty is ControlTargets)
             {
