@@ -7,7 +7,7 @@ namespace DeviceCommon
     /// 电表回路
     /// </summary>
     [Serializable]
-    public class EnergyMeter : EnergyFunctionBasic
+    public partial class EnergyMeter : EnergyFunctionBasic
     {
         [JsonProperty]
         private string _EnergyMeterJsonMark = "EnergyMeter";

@@ -9,7 +9,7 @@ namespace DeviceCommon
     /// 能源模块：电表回路在 myEnergyMeterList 中
     /// </summary>
     [Serializable]
-    public class EnergyModule : DeviceBasic
+    public partial class EnergyModule : DeviceBasic
     {
         [JsonProperty]
         private string _EnergyModuleJsonMark = "EnergyModule";
