@@ -576,7 +576,7 @@ namespace DeviceCommon
                     {
                         if (BackWorkTmp.CancellationPending) break;
 
-                        CurtainTrietex tmp = (temp as TrietexCurtainModule).myCurtainTrietex[i];
+                        TrietexCurtain tmp = (temp as TrietexCurtainModule).myCurtainTrietex[i];
                         AddFunctionToStruct(ref retinfo, tmp, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid, temp.Remark, "");
                     }
                 }

@@ -7,7 +7,7 @@ namespace DeviceCommon
     /// 音乐模块（音源）的功能：网关上为 av.music
     /// </summary>
     [Serializable]
-    public class MusicModule : MusicBasicFunction
+    public partial class MusicModule : MusicBasicFunction
     {
         [JsonProperty]
         private string _MusicModuleJsonMark = "MusicModule";
