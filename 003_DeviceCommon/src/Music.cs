@@ -8,7 +8,7 @@ namespace DeviceCommon
     /// 音乐模块：各音乐区见 myMusicModule
     /// </summary>
     [Serializable]
-    public partial class Music : DeviceBasic
+    public partial class Music : NetworkDeviceBasic
     {
         [JsonProperty]
         private string _MusicJsonMark = "Music";
