@@ -365,13 +365,13 @@ namespace Buspro_Studio
 
         /// <summary>
         /// Runs as the loading dialog's task; uses the first signed-in account (null when none is
-        /// signed in) and the gateway model string, and its result replaces typeList for the caller
-        /// to read once the dialog closes.
+        /// signed in), and its result replaces typeList for the caller to read once the dialog
+        /// closes.
         /// </summary>
         private void FrmGetTypeList_TaskEventWithoutParam(CustomTask CustomTaskTmp)
         {
             DeviceCommon.AccountInfo accountInfoTmp = DeviceCommon.CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault();
-            typeList = DeviceCommon.UploadProjectInfoToClound.GetDriverTypeListFunction(accountInfoTmp, GateWayCommonTmp.strModel);
+            typeList = DeviceCommon.UploadProjectInfoToClound.GetDriverCodeTypeList(accountInfoTmp);
         }
 
         /// <summary>
