@@ -131,8 +131,8 @@ namespace Buspro_Studio
             // This is the same call the tab and combo handlers make when their data is not cached.
             UserConfigControlTmp.Control_Shown();
 
-            CommonFunction.SetDataGridViewColumnHeader(this.dgvUser, 11f);
-            CommonFunction.SetDataGridViewColumnHeader(this.dgvHistory, 11f);
+            CommonFunction.SetDataGridViewColumnHeader(this.dgvUser, 11);
+            CommonFunction.SetDataGridViewColumnHeader(this.dgvHistory, 11);
         }
 
 

@@ -27,6 +27,11 @@ namespace Buspro_Studio
         /// </summary>
         private bool isLoad;
 
+        /// <summary>
+        /// 自定义 MQTT 参数（放在连接参数下方）
+        /// </summary>
+        public UserGateWayCustomMqttInfo UserGateWayCustomMqttInfoTmp;
+
         public UserGatewayBasicInfo(CompanyProject company, ProjectStruct project, NetworkDeviceBasic device, UserConfigControl config)
         {
             CompanyProjectTmp = company;
@@ -34,6 +39,10 @@ namespace Buspro_Studio
             NetworkDeviceBasicTmp = device;
             UserConfigControlTmp = config;
             InitializeComponent();
+            UserGateWayCustomMqttInfoTmp = new UserGateWayCustomMqttInfo(device);
+            UserGateWayCustomMqttInfoTmp.Location = new Point(Pnl2.Left, Pnl2.Bottom + 12);
+            UserGateWayCustomMqttInfoTmp.Visible = !(device is BacNet);
+            this.Controls.Add(UserGateWayCustomMqttInfoTmp);
         }
 
         private void UserGatewayControl_Load(object sender, EventArgs e)
@@ -84,6 +93,7 @@ namespace Buspro_Studio
                 lbHomeIdValue.Text = dev.homeIdTmp.ToString();
                 lbGatewayIdValue.Text = dev.gatewayIdTmp.ToString();
                 ShowCloudStatus();
+                UserGateWayCustomMqttInfoTmp.ShowInfo();
 
                 if (dev.WirelessStatus < cbWirelessStatus.Items.Count) cbWirelessStatus.SelectedIndex = dev.WirelessStatus;
                 if (dev.WirelessBand < cbNetwork.Items.Count) cbNetwork.SelectedIndex = dev.WirelessBand;
