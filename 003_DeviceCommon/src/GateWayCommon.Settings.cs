@@ -1,7 +1,7 @@
 namespace DeviceCommon
 {
     /// <summary>
-    /// 网关页面修改后需要保存的设置项：重启、位置、门口机、时间，以及串口透传驱动
+    /// 网关页面修改后需要保存的设置项：重启、位置、门口机、时间，串口透传驱动，以及功能表的读取时间
     /// </summary>
     public partial class GateWayCommon
     {
@@ -49,5 +49,10 @@ namespace DeviceCommon
         /// 串口透传驱动（与其他 Modbus 驱动同一结构）
         /// </summary>
         public ModbusCommonDriver mySerialPassThroughtObj = new ModbusCommonDriver();
+
+        /// <summary>
+        /// 最后一次读取功能表的时间
+        /// </summary>
+        public System.DateTime ReadFunctionTime { get; set; }
     }
 }

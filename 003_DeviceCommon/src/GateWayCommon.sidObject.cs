@@ -10,7 +10,7 @@ namespace DeviceCommon
         /// 网关上的一个功能(sid)：所属设备(oid)、来源驱动、名称、功能类型(spk)、属性及附加配置
         /// </summary>
         [Serializable]
-        public class sidObject
+        public partial class sidObject
         {
             public string sid { get; set; }
 
