@@ -1,7 +1,7 @@
 namespace DeviceCommon
 {
     /// <summary>
-    /// 网关页面修改后需要保存的设置项：重启、位置、门口机、时间，串口透传驱动，以及功能表的读取时间
+    /// 网关页面修改后需要保存的设置项：重启、位置、门口机、时间，串口透传驱动，功能表的读取时间，以及群组控制所需的固件版本
     /// </summary>
     public partial class GateWayCommon
     {
@@ -54,5 +54,19 @@ namespace DeviceCommon
         /// 最后一次读取功能表的时间
         /// </summary>
         public System.DateTime ReadFunctionTime { get; set; }
+
+        /// <summary>
+        /// 网关固件版本（FirmwareVersion 中的第一个 主.次.修订 数字）不低于给定版本时支持群组控制
+        /// </summary>
+        public bool CheckGroupControlVersion(int major, int minor, int build)
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(FirmwareVersion ?? "", @"(\d+)\.(\d+)\.(\d+)");
+            if (!m.Success) return false;
+            int[] version = { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value) };
+            int[] need = { major, minor, build };
+            for (int i = 0; i < 3; i++)
+                if (version[i] != need[i]) return version[i] > need[i];
+            return true;
+        }
     }
 }
