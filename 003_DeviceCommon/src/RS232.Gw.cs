@@ -14,6 +14,13 @@ namespace DeviceCommon
         public byte ThirdPardConfigCount { get; set; }
         public byte ThirdPardConfigCount2 { get; set; }
         public byte ThirdPardConfigCount3 { get; set; }
+        public bool isSaveThirdPardConfigCount { get; set; }
+
+        /// <summary>
+        /// 第三方设备的刷新间隔
+        /// </summary>
+        public byte ThirdPardRefreshInterval { get; set; }
+        public bool isSaveThirdPardRefreshInterval { get; set; }
 
         public ObservableCollection<SensorFunctionBasic> mySensorList = new ObservableCollection<SensorFunctionBasic>();
 
