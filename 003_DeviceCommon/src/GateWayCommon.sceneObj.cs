@@ -24,6 +24,12 @@ namespace DeviceCommon
                 this.functions.CollectionChanged += Functions_CollectionChanged;
             }
 
+            public sceneObj(Guid guid, Guid project)
+                : base(guid, project)
+            {
+                this.functions.CollectionChanged += Functions_CollectionChanged;
+            }
+
             private void Functions_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
             {
                 NotifyPropertyChanged(this, "SceneInfo");

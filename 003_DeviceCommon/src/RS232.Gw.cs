@@ -17,9 +17,11 @@ namespace DeviceCommon
         public bool isSaveThirdPardConfigCount { get; set; }
 
         /// <summary>
-        /// 第三方设备的刷新间隔
+        /// 第三方设备的刷新间隔（第一、二、三组）
         /// </summary>
         public byte ThirdPardRefreshInterval { get; set; }
+        public byte ThirdPardRefreshInterval2 { get; set; }
+        public byte ThirdPardRefreshInterval3 { get; set; }
         public bool isSaveThirdPardRefreshInterval { get; set; }
 
         public ObservableCollection<SensorFunctionBasic> mySensorList = new ObservableCollection<SensorFunctionBasic>();

@@ -58,7 +58,7 @@ namespace Buspro_Studio
                 {
                     CustomLabelToolStripMenuItem s = (CustomLabelToolStripMenuItem)sender;
                     //如果未有上传或者读取页面，则直接先读该页面数据
-                    PanelPageDefine pageDef = GetDownloadOrUploadPageIndex();
+                    DeviceBasic.DeviceReadPageDefine pageDef = GetDownloadOrUploadPageIndex();
                     if (RS232Tmp.DeviceAddType == CommonEnum.DeviceAddType.ReadAdd)
                     {
                         if (!RS232Tmp.Downloading && !RS232Tmp.ReadedPages.Contains((int)pageDef))

@@ -1,7 +1,8 @@
 /*
  * The refresh interval of a third-party bridge (RS232 module or one port of a SH5106BG): how often
  * the module polls the third-party devices. The value is kept on the port's parameters when a port
- * is given, else on the module.
+ * is given, else on the module (for a module with several third-party paths, on the path's own
+ * value).
  */
 using System;
 using System.ComponentModel;
@@ -20,6 +21,11 @@ namespace Buspro_Studio
         /// </summary>
         public RS232PortParam RS232PortParamTmp { get; private set; }
 
+        /// <summary>
+        /// 第三方路径（多路径模块：Port232DeviceThirdPath2/3），为 null 时为第一路
+        /// </summary>
+        private ControlCommonCscont.PanelPageDefine? ThirdPathTmp;
+
         private bool isLoad;
 
         public UserRS232ThirdPartInterval(RS232 rs232, RS232PortParam port = null)
@@ -27,6 +33,33 @@ namespace Buspro_Studio
             RS232Tmp = rs232;
             RS232PortParamTmp = port;
             InitializeComponent();
+        }
+
+        public UserRS232ThirdPartInterval(RS232 rs232, ControlCommonCscont.PanelPageDefine thirdPath)
+        {
+            RS232Tmp = rs232;
+            ThirdPathTmp = thirdPath;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 模块本身的值（按第三方路径）
+        /// </summary>
+        private byte ModuleValue
+        {
+            get
+            {
+                if (ThirdPathTmp == ControlCommonCscont.PanelPageDefine.Port232DeviceThirdPath2) return RS232Tmp.ThirdPardRefreshInterval2;
+                if (ThirdPathTmp == ControlCommonCscont.PanelPageDefine.Port232DeviceThirdPath3) return RS232Tmp.ThirdPardRefreshInterval3;
+                return RS232Tmp.ThirdPardRefreshInterval;
+            }
+            set
+            {
+                if (ThirdPathTmp == ControlCommonCscont.PanelPageDefine.Port232DeviceThirdPath2) RS232Tmp.ThirdPardRefreshInterval2 = value;
+                else if (ThirdPathTmp == ControlCommonCscont.PanelPageDefine.Port232DeviceThirdPath3) RS232Tmp.ThirdPardRefreshInterval3 = value;
+                else RS232Tmp.ThirdPardRefreshInterval = value;
+                RS232Tmp.isSaveThirdPardRefreshInterval = true;
+            }
         }
 
         private void UserRS232ThirdPartInterval_Load(object sender, EventArgs e)
@@ -38,7 +71,7 @@ namespace Buspro_Studio
         public void ShowInfo()
         {
             isLoad = true;
-            txtValue.Text = (RS232PortParamTmp != null ? RS232PortParamTmp.ThirdPardRefreshInterval : RS232Tmp.ThirdPardRefreshInterval).ToString();
+            txtValue.Text = (RS232PortParamTmp != null ? RS232PortParamTmp.ThirdPardRefreshInterval : ModuleValue).ToString();
             isLoad = false;
         }
 
@@ -53,8 +86,7 @@ namespace Buspro_Studio
             }
             else
             {
-                RS232Tmp.ThirdPardRefreshInterval = value;
-                RS232Tmp.isSaveThirdPardRefreshInterval = true;
+                ModuleValue = value;
             }
         }
 
