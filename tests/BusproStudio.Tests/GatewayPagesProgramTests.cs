@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The gateway pages of the program on the shipped language list: the function page lists a
+    /// gateway's functions and narrows them by the search text, the group page lists the gateway's
+    /// groups without the deleted ones.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class GatewayPagesProgramTests : IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+
+        public GatewayPagesProgramTests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+        }
+
+        public void Dispose()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void FunctionPageNarrowsTheGatewayFunctionsBySearchText()
+        {
+            GateWayCommon gateway = new GateWayCommon();
+            gateway.SidLists.objects.Add(new GateWayCommon.sidObject { sid = "A", name = "Hall light", src = "buspro", spk = "light.switch" });
+            gateway.SidLists.objects.Add(new GateWayCommon.sidObject { sid = "B", name = "Bed light", src = "buspro", spk = "light.dimming" });
+            gateway.SidLists.objects.Add(new GateWayCommon.sidObject { sid = "C", name = "Old", src = "buspro", spk = "light.switch", isDeleteSidInfo = true });
+            Buspro_Studio.UserGateWayFunctionControl page = new Buspro_Studio.UserGateWayFunctionControl(null, new ProjectStruct(), gateway, null, null);
+            DataGridView grid = Field<DataGridView>(page, "MainGrid");
+
+            page.ShowInfo(gateway.SidLists.objects.ToList(), false);
+            Assert.Equal(2, grid.RowCount);
+
+            Field<UserStringComboBox>(page, "txtSearch").Text = "Hall";
+            page.ShowInfo(gateway.SidLists.objects.ToList(), true);
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal("Hall light", grid[grid.Columns["clName"].Index, 0].Value);
+        }
+
+        [Fact]
+        public void GroupPageListsTheGatewayGroupsButNotTheDeletedOnes()
+        {
+            GateWayCommon gateway = new GateWayCommon();
+            gateway.myGroupControl.objects.Add(new GateWayCommon.GroupControlObjectStructWhitFlag { sid = "G1", name = "All lights", type = "light" });
+            gateway.myGroupControl.objects.Add(new GateWayCommon.GroupControlObjectStructWhitFlag { sid = "G2", name = "Gone", type = "light", isDelete = true });
+            Buspro_Studio.UserGroupConrtol page = new Buspro_Studio.UserGroupConrtol(null, new ProjectStruct(), gateway, null);
+
+            page.ShowInfo();
+
+            DataGridView grid = Field<DataGridView>(page, "dgvGroup");
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal("All lights", grid[grid.Columns["clName"].Index, 0].Value);
+        }
+    }
+}
