@@ -8,7 +8,7 @@ namespace DeviceCommon
     /// 总线房间控制器（RCU）：IOU 之外，附带面板上还有门铃按键
     /// </summary>
     [Serializable]
-    public class BusRCU : IOU
+    public partial class BusRCU : IOU
     {
         [JsonProperty]
         private string _BusRCUJsonMark = "BusRCU";

@@ -517,6 +517,7 @@ namespace DeviceCommon
         public enum InvalidFunctionAndTargetAddDefine
         {
             Invalid = 0,
+            None = Invalid, //不桥接
             IR_function = 1,
             Lock_key_of_panel = 2,
             AC_power = 3, //开关

@@ -42,6 +42,8 @@ namespace DeviceCommon
 
         public List<BusToRS232> myBusToRS232 = new List<BusToRS232>();
 
+        public List<BusToRS232> myBusToRS485 = new List<BusToRS232>();
+
         public ObservableCollection<CurtainChannelBasic> myCurtainList = new ObservableCollection<CurtainChannelBasic>();
 
         public ObservableCollection<HVACFunction> myHVACFunction = new ObservableCollection<HVACFunction>();

@@ -34,6 +34,11 @@ namespace DeviceCommon
         public byte CoolMasterGroupID { get; set; }
 
         /// <summary>
+        /// Modbus 通用空调模块上的从机地址（1-254 为有效）
+        /// </summary>
+        public int ThirdPartACAddress { get; set; }
+
+        /// <summary>
         /// 第三方空调的地址（字符的字节）
         /// </summary>
         public List<byte> ThirdPartConfig = new List<byte>();
