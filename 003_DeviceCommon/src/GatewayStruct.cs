@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// 网关信息
     /// </summary>
     [Serializable]
-    public class GatewayStruct:PanelBasic
+    public partial class GatewayStruct:PanelBasic
     {
         /// <summary>
         /// 当前网关允许远端控制的开关键数
