@@ -5,13 +5,13 @@
 namespace DeviceCommon
 {
     /// <summary>
-    /// 红外空调网关（VRV）
+    /// 红外空调控制器（含中弘网关、VRV）
     /// </summary>
     public static class IRACCDeviceTypeList
     {
-        public static readonly int[] HDLIRACCDeviceTypeLists = new int[] { };
-        public static readonly int[] HDLIRAccDeviceTypeZhongHong = new int[] { };
-        public static readonly int[] HDLIRAccDeviceTypeZhongHongWithOutNetwork = new int[] { };
-        public static readonly int[] HDLVRVHasUISetup = new int[] { };
+        public static readonly int[] HDLIRACCDeviceTypeLists = { };
+        public static readonly int[] HDLIRAccDeviceTypeZhongHong = { };
+        public static readonly int[] HDLIRAccDeviceTypeZhongHongWithOutNetwork = { };
+        public static readonly int[] HDLVRVHasUISetup = { };
     }
 }
