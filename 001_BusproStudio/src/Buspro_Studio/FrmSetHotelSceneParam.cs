@@ -39,7 +39,7 @@ namespace Buspro_Studio
         /// <summary>
         /// Created on the first Add Target click and reused afterwards until it is disposed.
         /// </summary>
-        UserFunctionControl UserFunctionControlTmp;
+        CommonFunctionControl UserFunctionControlTmp;
         public FrmSetHotelSceneParam()
         {
             InitializeComponent();
@@ -361,7 +361,7 @@ namespace Buspro_Studio
             // Otherwise the same instance is shown again on top.
             if (UserFunctionControlTmp == null || UserFunctionControlTmp.IsDisposed)
             {
-                UserFunctionControlTmp = new UserFunctionControl();
+                UserFunctionControlTmp = new CommonFunctionControl();
                 UserFunctionControlTmp.SetHeight();
                 this.Controls.Add(UserFunctionControlTmp);
             }

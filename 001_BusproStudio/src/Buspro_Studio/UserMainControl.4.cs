@@ -249,7 +249,7 @@ namespace Buspro_Studio
         {
             if (UserFunctionControlTmp == null || UserFunctionControlTmp.IsDisposed)
             {
-                UserFunctionControlTmp = new UserFunctionControl();
+                UserFunctionControlTmp = new CommonFunctionControl();
                 UserFunctionControlTmp.SetHeight();
                 this.Controls.Add(UserFunctionControlTmp);
             }

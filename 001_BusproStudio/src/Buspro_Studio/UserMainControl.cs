@@ -208,7 +208,7 @@ namespace Buspro_Studio
 
             }
         }
-        public UserFunctionControl UserFunctionControlTmp;
+        public CommonFunctionControl UserFunctionControlTmp;
 
         public CompanyProject CompanyProjectTmp
         {
