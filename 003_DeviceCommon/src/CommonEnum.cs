@@ -422,6 +422,17 @@ namespace DeviceCommon
             PM10Sensor = 1312,
 
             HumanMovtionSensor = 1796,
+
+            //灯光页面所用的名称
+            Switch_Light = LightSwitch,
+            Dimmer_Light = LightDimming,
+            Dimmer_Light_With_ColorTemperature = LightCCT,
+            SeriesCompControlDimmer = LightCCT,//串联补偿调光，与色温调光同样显示
+            Fun_Switch = LightSwitch,
+            Fun_Dimming = LightDimming,
+            Fun_RGB = LightRGB,
+            Fun_CCT = LightCCT,
+            FunctionColorRGBCWW5Channel = LightRGBWY,//RGB + 冷白 + 暖白 五通道
         }
 
         public enum DeviceAddType

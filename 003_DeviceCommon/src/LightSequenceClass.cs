@@ -23,6 +23,14 @@ namespace DeviceCommon
 
             public int intRunTime { get; set; }
 
+            /// <summary>
+            /// 运行时间（0.1 秒为单位）显示为 分:秒.十分之一秒
+            /// </summary>
+            public string strRunTime
+            {
+                get { return (intRunTime / 600).ToString("D2") + ":" + (intRunTime / 10 % 60).ToString("D2") + "." + (intRunTime % 10); }
+            }
+
             public bool isSaveSequenStepSetting { get; set; }
         }
 

@@ -174,6 +174,19 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// 手动设置广播的子网号/设备号（不引发修改通知）
+        /// </summary>
+        public void SetSubnetIDManual(byte subnetID)
+        {
+            _BroadcastSubnetID = subnetID;
+        }
+
+        public void SetDeviceIDManual(byte deviceID)
+        {
+            _BroadcastDeviceID = deviceID;
+        }
+
+        /// <summary>
         /// 广播目标子网号
         /// </summary>
         public byte BroadcastSubnetID

@@ -359,7 +359,7 @@ namespace Buspro_Studio
                         lightTmp.CurrentBrightness = 0;
                         this[e.ColumnIndex, e.RowIndex].Value = global::Buspro_Studio.Properties.Resources.OFF;
                     }
-                    byte[] Data = { (byte)lightTmp.LoopID, lightTmp.CurrentBrightness, 0, 0 };
+                    byte[] Data = { (byte)lightTmp.LoopID, (byte)lightTmp.CurrentBrightness, 0, 0 };
                     HDLUDP.AddBufToSndList(ref Data, 49, DMXTmp.SubnetID, DMXTmp.DeviceID, false, false, false, DMXTmp.DeviceIP, DMXTmp);
                 }
             }            

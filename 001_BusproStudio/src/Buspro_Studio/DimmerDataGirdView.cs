@@ -573,7 +573,7 @@ namespace Buspro_Studio
                         LightDimmertmp.CurrentBrightness = 0;
                         this[e.ColumnIndex, e.RowIndex].Value = Buspro_Studio.Properties.Resources.OFF;
                     }
-                    byte[] data = { (byte)LightDimmertmp.LoopID, LightDimmertmp.CurrentBrightness, 0, 0 };
+                    byte[] data = { (byte)LightDimmertmp.LoopID, (byte)LightDimmertmp.CurrentBrightness, 0, 0 };
                     HDLUDP.AddBufToSndList(ref data, (ushort)0x31, DimmerTmp.SubnetID, DimmerTmp.DeviceID, false, false, false, DimmerTmp.DeviceIP, DimmerTmp);
                 }
             }

@@ -129,7 +129,7 @@ namespace Buspro_Studio
                         f.CurrentBrightness = 0;
                         this[e.ColumnIndex, e.RowIndex].Value = Properties.Resources.OFF;
                     }
-                    byte[] send = { (byte)f.LoopID, f.CurrentBrightness, 0, 0 };
+                    byte[] send = { (byte)f.LoopID, (byte)f.CurrentBrightness, 0, 0 };
                     HDLUDP.AddBufToSndList(ref send, 49, ((DeviceBasic)FanControlModuleTmp).SubnetID, ((DeviceBasic)FanControlModuleTmp).DeviceID, false, false, false, ((DeviceBasic)FanControlModuleTmp).DeviceIP, (DeviceBasic)FanControlModuleTmp);
                 }
             }
