@@ -447,7 +447,8 @@ namespace DeviceCommon
             InputMethod, LinkAdd, Manual, Manually, MouseClick, NewAdd, OneKeyAddDevice, Online,
             OnlineAdd, Physical, Projection, RS232, ReadAdd, ReadByExcel, ReadFromNet, Real,
             RealDevice, Search, SearchAdd, Simulation, SingleAddress, Static, Test, UserDefined,
-            UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device
+            UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device,
+            刷新 = HAP, //与 HAP 同义（窗帘页面两半分别用两个名称）
         }
 
         /// <summary>
@@ -529,6 +530,7 @@ namespace DeviceCommon
         {
             Invalid = 0,
             None = Invalid, //不桥接
+            NOrmalFunction = Invalid, //普通功能，不桥接
             IR_function = 1,
             Lock_key_of_panel = 2,
             AC_power = 3, //开关
@@ -595,6 +597,7 @@ namespace DeviceCommon
             UniversalSwitch = 0x58,
             SingleChannelControl = 0x59,//调光模式 89
             CurtainSwitch = 0x5C,//窗帘模式  92
+            Curtain = CurtainSwitch,
             GPRSControl = 0x5E,
             PanelControl = 0x5F, //95
 
