@@ -589,7 +589,7 @@ namespace Buspro_Studio
                         if (temp.LoopID == 0)
                             buffer[1] = 0;
                         buffer[2] = 0xfe;
-                        buffer[5] = LightBasicTmp.CurrentChannelType;
+                        buffer[5] = (byte)LightBasicTmp.CurrentChannelType;
                         // The colour entry is looked up by chnid equal to this channel's LoopID.
                         // Without one, bytes 6 to 11 stay 0.
                         if (temp.SceneColorRGBList.Where(p => p.chnid == LightBasicTmp.LoopID).FirstOrDefault() != null)

@@ -12,7 +12,7 @@ using static DeviceCommon.CommonEnum;
 namespace Buspro_Studio
 {
     [ToolboxItem(false)]
-    public class DryContactDataGridView : BaseDataGirdViewControl
+    public partial class DryContactDataGridView : BaseDataGirdViewControl
     {
         private DryContact DryContactTmp;
         private ProjectStruct ProjectStructTmp;
@@ -692,11 +692,11 @@ namespace Buspro_Studio
                 }
                 else if (e.ColumnIndex == this.clONDelay.Index)
                 {
-                    key.Delay = PublicFunction.GetMSTimeFromString(strValue);
+                    key.Delay = (byte)PublicFunction.GetMSTimeFromString(strValue);
                 }
                 else if (e.ColumnIndex == this.clOFFDelay.Index)
                 {
-                    key.OFFDelay = PublicFunction.GetMSTimeFromString(strValue);
+                    key.OFFDelay = (byte)PublicFunction.GetMSTimeFromString(strValue);
                 }
                 else if (e.ColumnIndex == this.clDimmingMemory.Index)
                 {
