@@ -11,7 +11,7 @@ namespace DeviceCommon
     /// 酒店主机：房间控制器之外，还有取电卡、门铃、房态、酒店场景、主人逻辑、扩展回路与第三方面板
     /// </summary>
     [Serializable]
-    public class HotelHost : BusRCU
+    public partial class HotelHost : BusRCU
     {
         #region 内部类型
 

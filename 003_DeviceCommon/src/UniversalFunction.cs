@@ -7,7 +7,7 @@ namespace DeviceCommon
     /// 通用开关（UV 开关）回路
     /// </summary>
     [Serializable]
-    public class UniversalFunction : FunctionBasic
+    public partial class UniversalFunction : FunctionBasic
     {
         [Newtonsoft.Json.JsonProperty]
         private string _UniversalFunctionJsonMark = "UniversalFunction";
