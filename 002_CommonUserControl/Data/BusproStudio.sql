@@ -20,6 +20,12 @@ CREATE TABLE projectTable (projectGuid TEXT PRIMARY KEY, userId INTEGER, LastMod
 CREATE TABLE houseTable (houseGuid TEXT, projectGuid TEXT, buildNo TEXT, unitNo TEXT, floorNo TEXT, houseNo TEXT, userId TEXT, isLoadedFromLocal BOOLEAN DEFAULT 0, houseJson TEXT, PRIMARY KEY (projectGuid, houseGuid));
 CREATE TABLE deviceTable (deviceGuid TEXT, projectGuid TEXT, houseGuid TEXT, deviceBasicJson TEXT, PRIMARY KEY (projectGuid, houseGuid, deviceGuid));
 CREATE TABLE templateTable (templateGuid TEXT, projectGuid TEXT, houseGuid TEXT, templateJson TEXT, PRIMARY KEY (projectGuid, houseGuid, templateGuid));
+-- The IR code library (IRDeviceLibraryTable, IRDeviceLirbraryKeyDefine, IRDeviceLibrayTreeView): brands per
+-- device class, the keys of each class and each brand's code sets. The program's sources hold no
+-- library entries, so these ship empty.
+CREATE TABLE defIRDeviceLibrary (ID INTEGER, DIndex INTEGER, NoteInChn TEXT, NoteInEng TEXT, PRIMARY KEY (ID, DIndex));
+CREATE TABLE defIRDeviceLibraryKey (DeviceID INTEGER, KeyID INTEGER, "Index" INTEGER, NoteInChn TEXT, NoteInEng TEXT, PRIMARY KEY (DeviceID, KeyID));
+CREATE TABLE defIRDeviceLibraryCode (ID INTEGER, DIndex INTEGER, CodeIndex INTEGER, Remark TEXT, Codes TEXT, PRIMARY KEY (ID, DIndex, CodeIndex));
 
 -- Panel control types: the byte-sized values of CommonEnum.InvalidFunctionAndTargetAddDefine, named
 -- as in that enum.

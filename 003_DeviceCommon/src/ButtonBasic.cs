@@ -7,7 +7,7 @@ namespace DeviceCommon
     /// 面板按键：模式、图标、目标以及按键的灯光与延时设置
     /// </summary>
     [Serializable]
-    public class ButtonBasic : FunctionBasic
+    public partial class ButtonBasic : FunctionBasic
     {
         [Newtonsoft.Json.JsonProperty]
         private string _ButtonBasicJsonMark = "ButtonBasic";

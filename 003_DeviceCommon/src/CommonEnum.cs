@@ -1,6 +1,6 @@
 namespace DeviceCommon
 {
-    public class CommonEnum
+    public partial class CommonEnum
     {
         
         public class DeviceConfigLargeAndSmallType
@@ -356,6 +356,8 @@ namespace DeviceCommon
             CurtainModule = 514,//窗帘模块()
             CurtainTrietex = 512,//无极调速()
             CurtainRoller = 513,//行程开关()
+            HotelHostCurtain = 519,//酒店主机回路组成的窗帘
+            HotelHostCurtainAndAC = 520,//酒店主机回路组成的窗帘兼空调
 
             DryContact = 1024,//dry干触点
             Button = 1025,
@@ -365,9 +367,11 @@ namespace DeviceCommon
             CoolMaster = 1793,
             IRAC = 1794,//红外空调
             ACPanel = 1795,//空调面板
+            HotelHostAC = 1797,//酒店主机回路组成的空调
 
             FoolHeat = 2048,//地暖，电采暖
             FoolHeatPanel = 2049,//地暖
+            ChildFloorHeating = 2050,//酒店主机回路组成的地暖
 
             MusicModel = 2304,       //音乐播放，音源
             ThirdPartMusic = 2305,   //三方音源

@@ -3,7 +3,8 @@
  * (PanelControlType.LoadTargetControlType), the target control types
  * (TargetControlType.LoadTargetControlType), the dry contact modes (DryContactMode.LoadListFromDatabase)
  * and the device-type catalogue for adding devices offline
- * (OffLineDeviceType.LoadDeviceTypeListFromDatabaseToPublicClass).
+ * (OffLineDeviceType.LoadDeviceTypeListFromDatabaseToPublicClass), and the IR code library's brands
+ * and keys (IRDeviceLibraryTable / IRDeviceLirbraryKeyDefine.LoadListFromDatabase).
  */
 using System.Collections.Generic;
 
@@ -16,6 +17,8 @@ namespace DeviceCommon
         public static List<TargetControlType> TargetControlTypeList = new List<TargetControlType>();
         public static List<OffLineDeviceType> myOffLineDeviceList = new List<OffLineDeviceType>();
         public static List<DryContactMode> myDryContactMode = new List<DryContactMode>();
+        public static List<IRDeviceLibraryTable> myIRDeviceLibraryTable = new List<IRDeviceLibraryTable>();
+        public static List<IRDeviceLirbraryKeyDefine> myIRDeviceLirbraryKeyDefine = new List<IRDeviceLirbraryKeyDefine>();
         #endregion
     }
 }

@@ -6,7 +6,7 @@ namespace DeviceCommon
     /// 风扇回路：开、关延时，循环次数以及绑定的通用开关
     /// </summary>
     [Serializable]
-    public class FanFunctionBasic : FunctionBasic
+    public partial class FanFunctionBasic : FunctionBasic
     {
         [Newtonsoft.Json.JsonProperty]
         private string _FanFunctionBasicJsonMark = "FanFunctionBasic";

@@ -38,7 +38,7 @@ namespace DeviceCommon
         private byte _FunctionEnable = 1;
         private byte _BindFunctionSubnetID;
         private byte _BindFunctionDeviceID;
-        private byte _BindFunctionChannelID;
+        private int _BindFunctionChannelID;
         private Guid _BindFunctionDeviceGuid;
         private int _bytChannelType;
         private byte _IconType;
@@ -273,7 +273,7 @@ namespace DeviceCommon
             }
         }
 
-        public byte BindFunctionChannelID
+        public int BindFunctionChannelID
         {
             get { return _BindFunctionChannelID; }
             set

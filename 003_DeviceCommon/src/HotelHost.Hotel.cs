@@ -9,10 +9,24 @@ namespace DeviceCommon
     /// </summary>
     public partial class HotelHost
     {
+        private FourChannelIRSender _myIRSender = new FourChannelIRSender();
+
         /// <summary>
-        /// 主机内置的红外发射（学习码、红外设备、红外空调）
+        /// 主机内置的红外发射（学习码、红外设备、红外空调），与主机同一地址与类型（红外页按类型选命令）
         /// </summary>
-        public FourChannelIRSender myIRSender = new FourChannelIRSender();
+        public FourChannelIRSender myIRSender
+        {
+            get
+            {
+                _myIRSender.DeviceGuid = DeviceGuid;
+                _myIRSender.ProjectGuid = ProjectGuid;
+                _myIRSender.DeviceType = DeviceType;
+                _myIRSender.SubnetID = SubnetID;
+                _myIRSender.DeviceID = DeviceID;
+                _myIRSender.DeviceIP = DeviceIP;
+                return _myIRSender;
+            }
+        }
 
         /// <summary>
         /// 无卡取电时所看的传感器（有人时保持取电）

@@ -217,7 +217,7 @@ namespace DeviceCommon
             [Serializable]
             public class BindOrShildDryContactKey
             {
-                public DryContactKey DryContactKey { get; set; }
+                public byte DryContactKey { get; set; }
 
                 public byte Enable { get; set; }
             }

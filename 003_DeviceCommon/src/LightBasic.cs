@@ -311,7 +311,7 @@ namespace DeviceCommon
         /// <summary>
         /// 测试回路：单回路调节（0x0031），按单元格状态开或关，调光时用给定亮度
         /// </summary>
-        public void TestChannel(DeviceBasic device, DataGridViewCell cell, bool isDimming, int value)
+        public void TestChannel(DeviceBasic device, DataGridViewCell cell, bool isDimming, int value = 0)
         {
             byte level;
             if (cell.Tag == null || Convert.ToByte(cell.Tag) == 0)

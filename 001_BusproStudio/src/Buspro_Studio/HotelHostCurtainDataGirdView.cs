@@ -447,7 +447,7 @@ namespace Buspro_Studio
                             {
                                 if ((HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType) && temp.HotelCurtainType == 1) || !HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType))
                                 {
-                                    SetHotelHostCurtainChannelConfig(temp, i, IOUTmp, myLightBasicList[count].LoopID);
+                                    SetHotelHostCurtainChannelConfig(temp, i, IOUTmp, (byte)myLightBasicList[count].LoopID);
                                     count++;
                                 }
                             }
