@@ -13,7 +13,6 @@ using static DeviceCommon.ControlTargets;
 using static DeviceCommon.DevicePanelRelation;
 using static DeviceCommon.GateWayCommon;
 using static DeviceCommon.HotelHostDeviceTypeList;
-using static DeviceCommon.HotelHostDeviceTypeList.DeviceIndicatorJoinDefine1;
 using static DeviceCommon.HVAC;
 
 namespace Buspro_Studio
@@ -309,7 +308,7 @@ namespace Buspro_Studio
                         tabFunctions.Controls.Add(UserGateWayBusProFunctionControlTmp);
                     }
                     UserGateWayBusProFunctionControlTmp.Visible = true;
-                    if(DeviceCommon.HotelHostDeviceTypeList.HDLHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+                    if(DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                     {
                         if (ProjectStructTmp.GateWayCommonForMQTTGateway.SidLists.objects.Where(p => p.spk == "hotel.rs").FirstOrDefault() == null)
                         {
@@ -389,7 +388,7 @@ namespace Buspro_Studio
                         UserSceneControlTmp.AddOffEvent += UserSceneControlTmp_AddOffEvent;
                         UserSceneControlTmp.AddNormalEvent += UserSceneControlTmp_AddNormalEvent;
                         UserSceneControlTmp.tsmReadCurrentScene.Visible = false;
-                        if (DeviceCommon.HotelHostDeviceTypeList.HDLHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
+                        if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                         {
                             UserSceneControlTmp.btnAdd.Visible = false;
                             UserSceneControlTmp.btnAddSceneFunction.Visible = false;
