@@ -9,7 +9,7 @@ namespace DeviceCommon
     /// 目标（命令）：目标地址、控制类型及四个参数，以及是否需要写入设备
     /// </summary>
     [Serializable]
-    public class ControlTargets : INotifyPropertyChanged
+    public partial class ControlTargets : INotifyPropertyChanged
     {
         /// <summary>
         /// 目标的取值

@@ -77,7 +77,7 @@ namespace Buspro_Studio
                         {
                             if (TargetControlType.strCurrent == cell)
                             {
-                                target.Type = TargetControlType.KeyFunType;
+                                target.Type = (byte)TargetControlType.KeyFunType;
                                 // Every parameter starts as "N/A", so any string GetParamString
                                 // does not fill shows as not applicable for the new type.
                                 string dis = "N/A";
@@ -136,9 +136,9 @@ namespace Buspro_Studio
                                 // The ON and OFF captions map to 100 and 0. Any other text must be
                                 // a number from 0 to 100, so typing "100" and choosing ON store
                                 // the same byte.
-                                if (cell == this.strON)
+                                if (cell == strON)
                                     target.Param2 = 100;
-                                else if (cell == this.strOFF)
+                                else if (cell == strOFF)
                                     target.Param2 = 0;
                                 else
                                     target.Param2 = System.Convert.ToByte(ControlCommonFunction.IsNumStringMode(cell, 0, 100, this[e.ColumnIndex, e.RowIndex], false, false));
@@ -243,11 +243,11 @@ namespace Buspro_Studio
                                 // Stop, Open and Close map to 0, 1 and 2. The two Jog captions are
                                 // built as direction text plus "-" plus the Jog text, and they map
                                 // to 0 and 0x80.
-                                if (cell == this.strStop)
+                                if (cell == strStop)
                                     target.Param2 = 0;
-                                else if (cell == this.strOpen)
+                                else if (cell == strOpen)
                                     target.Param2 = 1;
-                                else if (cell == this.strClose)
+                                else if (cell == strClose)
                                     target.Param2 = 2;
                                 else if (cell == ControlCommonCscont.strDirectUp + "-" + ControlCommonCscont.strJog)
                                 {
@@ -276,17 +276,17 @@ namespace Buspro_Studio
                                 // Switch only has the values 0 to 2 in Param2, so a larger value
                                 // left from another mode is reset to 0. Text matching none of the
                                 // captions keeps Param3 but still refreshes the row below.
-                                if (cell == this.strSwitch)
+                                if (cell == strSwitch)
                                 {
                                     target.Param3 = 1;
                                     if (target.Param2 > 2)
                                         target.Param2 = 0;
                                 }
-                                else if (cell == this.strPercent)
+                                else if (cell == strPercent)
                                 {
                                     target.Param3 = 2;
                                 }
-                                else if (cell == this.strAngle)
+                                else if (cell == strAngle)
                                 {
                                     target.Param3 = 3;
                                 }
@@ -330,7 +330,7 @@ namespace Buspro_Studio
                             {
                                 // Only the ON caption gives 0xff, and every other text, OFF
                                 // included, gives 0.
-                                if (cell == this.strON)
+                                if (cell == strON)
                                     target.Param2 = 0xff;
                                 else
                                     target.Param2 = 0;
