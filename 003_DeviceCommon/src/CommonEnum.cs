@@ -347,7 +347,13 @@ namespace DeviceCommon
             LightRGBWY = 261,
             LightRGBWAF = 262,
             LightDALI = 263,
+            Logic = 264,//逻辑灯
+            LogicC_D = 265,//逻辑灯
+            LogicRGB = 266,//逻辑灯
+            LogicCCT = 267,//逻辑灯
             LightCurrentDetaction = 268,
+            DT6 = 269,//逻辑灯
+            DT8 = 270,//逻辑灯
 
             ShangriLaCurtain = 518,
             DreamCurtain = 517,//(迪儿曼窗帘)

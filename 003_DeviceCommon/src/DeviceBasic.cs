@@ -595,7 +595,7 @@ namespace DeviceCommon
         /// <summary>
         /// 设备中的全部回路（所有以 FunctionBasic 为元素的集合）
         /// </summary>
-        protected IEnumerable<FunctionBasic> GetAllFunctions()
+        public IEnumerable<FunctionBasic> GetAllFunctions()
         {
             var list = new List<FunctionBasic>();
             foreach (var field in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
