@@ -25,7 +25,7 @@ namespace Buspro_Studio
         /// EditType returns this type, so the grid creates a control of this type whenever editing
         /// of the cell begins.
         /// </summary>
-        private static Type editorType = typeof(CollapseCellontrol);
+        private static Type editorType = typeof(DataGridViewLabelTextEditingControl);
 
         /// <summary>
         /// Clicks toggle this flag, and the column's isCollapse setter overwrites it. Paint never
