@@ -292,7 +292,7 @@ namespace Buspro_Studio
                                             }
                                             else
                                             {
-                                                Level = System.Convert.ToByte(IsNumStringMode(StrTmp, 0, 100));
+                                                Level = System.Convert.ToByte(ControlCommonFunction.IsNumStringMode(StrTmp, 0, 100));
                                             }
                                             d2Tmp.Brightness = Level;
                                             if (!DALI2LightChannelList.Select(p=>p.FunctionBasicTmp).Contains(temp.BindChannel))
@@ -318,7 +318,7 @@ namespace Buspro_Studio
                                     }
                                     else
                                     {
-                                        Level = System.Convert.ToByte(IsNumStringMode(StrTmp, 0, 100));
+                                        Level = System.Convert.ToByte(ControlCommonFunction.IsNumStringMode(StrTmp, 0, 100));
                                     }
                                     ChannelAndTargetBind temp1 = (ChannelAndTargetBind)dgvChannel[clChnObj.Index, k].Value;
                                     if (temp1.LightSceneList.Count > 0 && temp1.LightSceneList.Contains(ltmp.LightSceneClassTmp))
@@ -361,7 +361,7 @@ namespace Buspro_Studio
                     }
                     else
                     {
-                        Level = System.Convert.ToByte(IsNumStringMode(StrTmp, 0, 100));
+                        Level = System.Convert.ToByte(ControlCommonFunction.IsNumStringMode(StrTmp, 0, 100));
                     }
                     if (temp.TargetList != null && temp.TargetList.Count > 0)
                     {
@@ -439,7 +439,7 @@ namespace Buspro_Studio
                             if (device is LightDeviceBasic && !(device is HotelHost) && !(target.Param1 > ((LightDeviceBasic)device).MaxZoneCount))
                             {
                                 bool NeedRead = false;
-                                if (device.ReadedPages.Contains(DeviceBasic.DeviceReadPageDefine.YieldNo1) && ((LightDeviceBasic)device).myLightSceneClass.Where(p=>p.ZoneID == target.Param1 && p.LoopID== target.Param2).Count()>0)
+                                if (device.ReadedPages.Contains((int)DeviceBasic.DeviceReadPageDefine.YieldNo1) && ((LightDeviceBasic)device).myLightSceneClass.Where(p=>p.ZoneID == target.Param1 && p.LoopID== target.Param2).Count()>0)
                                 {
 
                                 }

@@ -367,7 +367,7 @@ namespace Buspro_Studio
                                     if (temp.LightSceneList[j].SceneBrightnessList[temp.Channel - 1] != byTmp)
                                     {
                                         temp.LightSceneList[j].SceneBrightnessList[temp.Channel - 1] = byTmp;
-                                        temp.LightSceneList[j].isSaveSceneLightBrightness = true;
+                                        temp.LightSceneList[j].isSaveSceneBrightness = true;
                                     }
                                 }
                             }
