@@ -13,7 +13,7 @@ using System.Data;
 namespace DeviceCommon
 {
     [Serializable]
-    public class PanelControlType
+    public partial class PanelControlType
     {
         public byte ID { get; set; }
 
