@@ -639,7 +639,7 @@ namespace DeviceCommon
                 }
             }
         }
-        public CommonEnum.AdvanceGatewaySensorEnum AdvanceGatewaySensorEnumTmp { get; set; }
+        public CommonEnum.InvalidFunctionAndTargetAddDefine AdvanceGatewaySensorEnumTmp { get; set; }
         /// <summary>
         /// Pads ChooseBitParam1 with zeros up to intCount and never shrinks it: with 3 items and
         /// intCount 5, two zeros are added; with 6 items nothing changes; 0 or a negative count
