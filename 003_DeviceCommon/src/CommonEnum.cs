@@ -347,7 +347,13 @@ namespace DeviceCommon
             LightRGBWY = 261,
             LightRGBWAF = 262,
             LightDALI = 263,
+            Logic = 264,//逻辑灯
+            LogicC_D = 265,//逻辑灯
+            LogicRGB = 266,//逻辑灯
+            LogicCCT = 267,//逻辑灯
             LightCurrentDetaction = 268,
+            DT6 = 269,//逻辑灯
+            DT8 = 270,//逻辑灯
 
             ShangriLaCurtain = 518,
             DreamCurtain = 517,//(迪儿曼窗帘)
@@ -548,6 +554,60 @@ namespace DeviceCommon
             FH_away_temp = 28,
             Choose_page = 29,
             IR_trigger_key_targets = 30,
+
+            //报警与能耗（面板控制类型表中的字节值）
+            Alarm = 31,
+            PM25Alarm = 32,
+            PM10Alarm = 33,
+            PowerConsumption = 34,
+            //按键、逻辑与回路类的功能（面板控制类型表中的字节值）
+            Button = 35,
+            NumberIC = 36,
+            Sensor = 37,
+            LogicGroup = 38,
+            LogicAndOr = 39,
+            Relay = 40,
+            Dimmer = 41,
+            DryContactOutKey = 42,
+            DryContactExpand = 43,
+            InvalidButtonInAND = 44,
+            InvalidButtonInOR = 45,
+            NewInvalidSensorInLogic = 46,
+            ZoneLoop = 47,
+            Scenario = 48,
+            LogicUVOpenClose = 49,
+            AreaControlComm = 50,
+            //音乐控制（面板控制类型表中的字节值）
+            PowerOn = 51,
+            PowerOff = 52,
+            Mute = 53,
+            UnMute = 54,
+            ADJVolume = 55,
+            AudioMode = 56,
+            ChannelADD = 57,
+            ChannelReduce = 58,
+            EQ1 = 59,
+            EQ2 = 60,
+            EQMode = 61,
+            Loudness = 62,
+            MoviePlayModeChange = 63,
+            MusicPlayModeChange = 64,
+            NetSwith = 65,
+            PlayNumber = 66,
+            X1 = 67,
+            X2 = 68,
+
+            //添加目标与功能时的方式
+            No = 100,
+            NoInvalid = 101,
+            Normal = 102,
+            NormalAdd = 103,
+            NOrmalFunction = 104,
+            Null = 105,
+            E_Default = 106,
+            GeneralTarget = 107,
+            INativeFunctionAddToCTWithKey = 108,
+            DisableReplaceTargetSame = 109,
 
             LCD_LEDSleep = 112,
 
