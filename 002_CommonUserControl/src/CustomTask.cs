@@ -130,14 +130,30 @@ namespace CommonUserControl
 
         protected void OnFinished()
         {
+            OnFinished("");
+        }
+
+        /// <summary>
+        /// 完成，并带上参数（如设备 Guid，让订阅者找到对应的行）
+        /// </summary>
+        protected void OnFinished(string strParam)
+        {
             ProgressEventHandler handler = Finished;
-            if (handler != null) handler(100, "");
+            if (handler != null) handler(100, strParam);
         }
 
         protected void onFailed(string strHint)
         {
+            onFailed(strHint, "");
+        }
+
+        /// <summary>
+        /// 失败，并带上参数（如设备 Guid）
+        /// </summary>
+        protected void onFailed(string strHint, string strParam)
+        {
             FailUpgradeEventHandler handler = Failed;
-            if (handler != null) handler(strHint, "");
+            if (handler != null) handler(strHint, strParam);
         }
     }
 }

@@ -262,7 +262,7 @@ namespace DeviceCommon
         public enum UpgradStatus
         {
             Success = 0,
-            Failed,
+            Fail,
         }
 
         public enum AdvanceGatewaySensorEnum

@@ -531,7 +531,7 @@ namespace DeviceCommon
         }
 
         [JsonIgnore]
-        public List<string> DeviceUpgradeLog = new List<string>();
+        public List<UpgradeLog> DeviceUpgradeLog = new List<UpgradeLog>();
 
         [JsonIgnore]
         public List<byte[]> CMD_E5F8Queue = new List<byte[]>();

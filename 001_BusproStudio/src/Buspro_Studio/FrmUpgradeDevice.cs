@@ -423,7 +423,7 @@ namespace Buspro_Studio
         /// Last reply from UploadProjectInfoToClound.ActiveFireWare; it is written by the loading
         /// task and read by the activate-column click after the dialog closes.
         /// </summary>
-        private DeviceCommon.CloundStruct.CloundReceiveDataNew CloundReceiveDataNewTmp;
+        private CloundStruct.CloundReceiveDataNew CloundReceiveDataNewTmp;
         /// <summary>
         /// Activation task: reads hardware, pauses with TimeBetwnNext, then reads activation info.
         /// Only if some account is signed in does it ask the cloud to activate, using the first
