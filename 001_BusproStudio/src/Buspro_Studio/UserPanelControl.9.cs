@@ -2,7 +2,7 @@
  * The wall-panel page's constructor and the collaborators the other parts of this class read:
  * the project the panel belongs to, the main control and the UserConfigControl host whose Read
  * and Write buttons the page uses. They are stored before InitializeComponent, since Load reads
- * them.
+ * them. The button and target grids are created right after InitializeComponent.
  */
 using CommonUserControl;
 using DeviceCommon;
@@ -24,6 +24,7 @@ namespace Buspro_Studio
             UserMainControlTmp = main;
             UserConfigControlTmp = config;
             InitializeComponent();
+            CreateButtonAndTargetGrids();
         }
     }
 }
