@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// 区域（楼栋、楼层、房间）：以 ParentGuid 组成的树，Level 为所在层数
     /// </summary>
     [Serializable]
-    public class BuildingStruct
+    public partial class BuildingStruct
     {
         private string _Room = "";
 
