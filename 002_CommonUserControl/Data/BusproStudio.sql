@@ -63,6 +63,13 @@ INSERT INTO DryMode (ID, NoteInChn, NoteInEng)
 WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 12)
 SELECT n, '#' || n, '#' || n FROM number;
 
+-- Panel button modes (ButtonMode): the button grids pick the list by position up to 6; the
+-- names are not in the program's sources, so each holds only the marker #<ID>.
+CREATE TABLE KeyMode (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
+INSERT INTO KeyMode (ID, NoteInChn, NoteInEng)
+WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 6)
+SELECT n, '#' || n, '#' || n FROM number;
+
 INSERT INTO dbLanguage (ID, English, Chinese)
 WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 3142)
 SELECT n, '#' || n, '#' || n FROM number;
