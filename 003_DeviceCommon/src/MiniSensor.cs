@@ -5,7 +5,7 @@ using System.Linq;
 namespace DeviceCommon
 {
     [System.Serializable()]
-    public class MiniSensor : SensorBasic
+    public partial class MiniSensor : SensorBasic
     {
         [JsonProperty]
         private string _MiniSensorJsonMark = "MiniSensorJsonMark";

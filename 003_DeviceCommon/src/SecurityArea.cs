@@ -13,13 +13,14 @@ namespace DeviceCommon
         #region 内部类型
 
         /// <summary>
-        /// 旁路（防区）参数：报警使能、报警方式与进入延时（按位）、常态设置、防区传感器与目标
+        /// 旁路（防区）参数：报警使能、报警方式与进入延时（按位）、常态设置、触发方式与当前状态、防区传感器与目标；
+        /// 回路号与名称为 FunctionBasic 的 LoopID、Name
         /// </summary>
         [Serializable]
-        public class AlarmByPassParameters
+        public class AlarmByPassParameters : FunctionBasic
         {
-            public byte LoopID { get; set; }
-            public string Name { get; set; }
+            public byte AlarmByPassTrigger { get; set; }
+            public byte AlarmByPassStatus { get; set; }
             public byte AlarmByPassAlarmEnable { get; set; }
             public byte AlarmByPassAlarmMode { get; set; }
             public byte AlarmByPassEntryDelayTimes { get; set; }
@@ -35,8 +36,6 @@ namespace DeviceCommon
         [Serializable]
         public class SecurityArmingSetting : AlarmByPassParameters
         {
-            public byte AlarmByPassTrigger { get; set; }
-            public byte AlarmByPassStatus { get; set; }
             public int ArmingType { get; set; }
             public int ArmingTriggerEnableWhenLeaving { get; set; }
             public bool isSaveArmingTriggerEnableWhenLeaving { get; set; }
@@ -64,12 +63,35 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 假期报警：开始与结束时的目标
+        /// 定时布防（ID 1-3，ModeChoose 为一种模式：0x01 全亮、0x02 定布防、0x04 外出、0x08 夜间）与
+        /// 定时撤防（ID 4 起，ModeChoose 按位选择撤防的模式）：使能与时、分
+        /// </summary>
+        [Serializable]
+        public class SecurityArmingModeParameters
+        {
+            public byte ID { get; set; }
+            public byte Enable { get; set; }
+            public byte Hour { get; set; }
+            public byte Minute { get; set; }
+            public byte ModeChoose { get; set; }
+            public bool isSaveInfo { get; set; }
+        }
+
+        /// <summary>
+        /// 假期报警：使能、开始与结束的时分秒，开始与结束时的目标
         /// </summary>
         [Serializable]
         public class SecurityVacationAlarmSetting
         {
             public byte ID { get; set; }
+            public byte Enable { get; set; }
+            public byte StartHour { get; set; }
+            public byte StartMinute { get; set; }
+            public byte StartSecond { get; set; }
+            public byte EndHour { get; set; }
+            public byte EndMinute { get; set; }
+            public byte EndSecond { get; set; }
+            public bool isSaveVacationTimeInfo { get; set; }
             public ObservableCollection<ControlTargets> OnTarget = new ObservableCollection<ControlTargets>();
             public ObservableCollection<ControlTargets> OffTarget = new ObservableCollection<ControlTargets>();
             public bool isSaveInfo { get; set; }
@@ -88,7 +110,7 @@ namespace DeviceCommon
         public ObservableCollection<SecurityBasicAlarm> mySecurityBasicAlarm = new ObservableCollection<SecurityBasicAlarm>();
         public ObservableCollection<SecurityAdvanceAlarmingSetting> mySecurityAdvanceAlarmingSetting = new ObservableCollection<SecurityAdvanceAlarmingSetting>();
         public ObservableCollection<SecurityArmingSetting> mySecurityArmingSetting = new ObservableCollection<SecurityArmingSetting>();
-        public ObservableCollection<byte> mySecurityArmingModeParameters = new ObservableCollection<byte>();
+        public ObservableCollection<SecurityArmingModeParameters> mySecurityArmingModeParameters = new ObservableCollection<SecurityArmingModeParameters>();
         public ObservableCollection<AlarmByPassParameters> myAlarmByPassParameters = new ObservableCollection<AlarmByPassParameters>();
         public ObservableCollection<SecurityVacationAlarmSetting> mySecurityVacationAlarmSetting = new ObservableCollection<SecurityVacationAlarmSetting>();
 

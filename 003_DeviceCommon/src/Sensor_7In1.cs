@@ -6,7 +6,7 @@ using System.Linq;
 namespace DeviceCommon
 {
     [Serializable]
-    public class Sensor_7In1 : SensorBasic
+    public partial class Sensor_7In1 : SensorBasic
     {
         [JsonProperty]
         string _Sensor_7In1JsonMark = "Sensor_7In1";
