@@ -55,7 +55,7 @@ namespace Buspro_Studio
         /// editors sit in P2.
         /// </summary>
         private UserFHChannelAdvSetting UserFHChannelAdvSettingTmp;
-        private UserFHSystemTimeSetting UserFHSystemTimeSettingTmp;
+        private UserLogicSystemTimeSetting UserFHSystemTimeSettingTmp;
         private UserFHDaylightSetting UserFHDaylightSettingTmp;
         private UserFHChannelTemperature UserFHChannelTemperatureTmp;
         private UserFHOutdoorTemperatrue UserFHOutdoorTemperatrueTmp;
@@ -378,7 +378,7 @@ namespace Buspro_Studio
             FHDataGridViewTmp.SelectionChanged += FHDataGridViewTmp_SelectionChanged;
             P1.Controls.Add(FHDataGridViewTmp);
 
-            UserFHSystemTimeSettingTmp = new UserFHSystemTimeSetting(FHModuleTmp);
+            UserFHSystemTimeSettingTmp = new UserLogicSystemTimeSetting(FHModuleTmp, FHModuleTmp.mySystemTime);
             P2.Controls.Add(UserFHSystemTimeSettingTmp);
 
             UserFHDaylightSettingTmp = new UserFHDaylightSetting(FHModuleTmp);

@@ -245,7 +245,7 @@ namespace Buspro_Studio
 				// Hours must be 0 to 23 and minutes 0 to 59, because HourAndMinute is assigned the
 				// stored value directly.
 				if (CurrentSelectFH.StartTimeH <= 23)
-					Time1.Hour = CurrentSelectFH.StartTimeH;
+					Time1.Hour = (byte)CurrentSelectFH.StartTimeH;
 				else
 				{
 					CurrentSelectFH.StartTimeH = 00;
@@ -253,21 +253,21 @@ namespace Buspro_Studio
 				}
 
 				if (CurrentSelectFH.StartTimeM <= 59)
-					Time1.Minute = CurrentSelectFH.StartTimeM;
+					Time1.Minute = (byte)CurrentSelectFH.StartTimeM;
 				else
 				{
 					CurrentSelectFH.StartTimeM = 00;
 					Time1.Minute = 00;
 				}
 				if (CurrentSelectFH.EndTimeH <= 23)
-					Time2.Hour = CurrentSelectFH.EndTimeH;
+					Time2.Hour = (byte)CurrentSelectFH.EndTimeH;
 				else
 				{
 					CurrentSelectFH.EndTimeH = 00;
 					Time2.Hour = 00;
 				}
 				if (CurrentSelectFH.EndTimeM <= 59)
-					Time2.Minute = CurrentSelectFH.EndTimeM;
+					Time2.Minute = (byte)CurrentSelectFH.EndTimeM;
 				else
 				{
 					CurrentSelectFH.EndTimeM = 00;
