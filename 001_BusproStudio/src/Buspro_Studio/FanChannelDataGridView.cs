@@ -53,7 +53,7 @@ namespace Buspro_Studio
             ((DeviceBasic)FanControlModuleTmp).PropertyChanged += new DeviceBasic.PropertyChangeDelegate(RelayTmp_PropertyChanged);
             // The power-off memory column is shown only for device types listed in
             // HDLFanModuleWithPowerRestoreDeviceTypeList.
-            if (FanModuleDeviceTypeList.HDLFanModuleWithPowerRestoreDeviceTypeList.Contains(((DeviceBasic)FanControlModuleTmp).DeviceType))
+            if (FanModuleDeviceTypeList.RENVETOFanModuleWithPowerRestoreDeviceTypeList.Contains(((DeviceBasic)FanControlModuleTmp).DeviceType))
                 clMemory.Visible = true;
             else
                 clMemory.Visible = false;
@@ -129,7 +129,7 @@ namespace Buspro_Studio
                         f.CurrentBrightness = 0;
                         this[e.ColumnIndex, e.RowIndex].Value = Properties.Resources.OFF;
                     }
-                    byte[] send = { (byte)f.LoopID, f.CurrentBrightness, 0, 0 };
+                    byte[] send = { (byte)f.LoopID, (byte)f.CurrentBrightness, 0, 0 };
                     HDLUDP.AddBufToSndList(ref send, 49, ((DeviceBasic)FanControlModuleTmp).SubnetID, ((DeviceBasic)FanControlModuleTmp).DeviceID, false, false, false, ((DeviceBasic)FanControlModuleTmp).DeviceIP, (DeviceBasic)FanControlModuleTmp);
                 }
             }
