@@ -540,7 +540,6 @@ namespace DeviceCommon
         {
             Invalid = 0,
             None = Invalid, //不桥接
-            NOrmalFunction = Invalid, //普通功能，不桥接
             IR_function = 1,
             Lock_key_of_panel = 2,
             AC_power = 3, //开关
