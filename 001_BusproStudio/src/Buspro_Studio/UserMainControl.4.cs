@@ -7,6 +7,7 @@ using LinkGateWay;
 using CommonUserControl;
 using myCustonForm;
 using DeviceCommon;
+using PanelControlEnum = DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using Newtonsoft.Json;
@@ -249,7 +250,7 @@ namespace Buspro_Studio
         {
             if (UserFunctionControlTmp == null || UserFunctionControlTmp.IsDisposed)
             {
-                UserFunctionControlTmp = new UserFunctionControl();
+                UserFunctionControlTmp = new CommonFunctionControl();
                 UserFunctionControlTmp.SetHeight();
                 this.Controls.Add(UserFunctionControlTmp);
             }
