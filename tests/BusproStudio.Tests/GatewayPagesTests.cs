@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using DeviceCommon;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace BusproStudio.Tests
@@ -9,8 +14,9 @@ namespace BusproStudio.Tests
     /// <summary>
     /// The rules the gateway, RS232 and music pages rest on, through the device model: the gateway
     /// firmware that allows group control, the floor and room a gateway function belongs to, the
-    /// device the catalogue makes for a SH5106BG, the progress event a Zigbee upgrade listens to and
-    /// the two-byte names of a music play list.
+    /// device the catalogue makes for a SH5106BG, the progress event a Zigbee upgrade listens to,
+    /// the two-byte names of a music play list, and the function page's read of a link gateway
+    /// (a local TCP listener plays the gateway).
     /// </summary>
     public class GatewayPagesTests
     {
@@ -69,6 +75,54 @@ namespace BusproStudio.Tests
         {
             Assert.Equal("Song", CommonFunction.Byte22String(Encoding.BigEndianUnicode.GetBytes("Song"), true));
             Assert.Equal("Song", CommonFunction.Byte22String(Encoding.Unicode.GetBytes("Song\0"), false));
+        }
+
+        [Fact]
+        public void FunctionPageReadTakesTheGatewayDevicesFunctionsAndScenes()
+        {
+            const string mac = "A1B2C3D4E5F6";
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            TcpClient client = new TcpClient();
+            client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+            GateWayCommon gateway = new GateWayCommon();
+            gateway.objects.device_mac = mac;
+            gateway.tcpClient = client.Client;
+            TcpClient gatewaySide = listener.AcceptTcpClient();
+
+            Dictionary<string, string> replies = new Dictionary<string, string>
+            {
+                { "device/list/get", "[{\"oid\":\"0101\",\"device_name\":\"Dimmer\"}]" },
+                { "function/list/get", "[{\"sid\":\"S1\",\"name\":\"Hall\",\"spk\":\"light.switch\"},{\"sid\":\"S2\",\"name\":\"Bed\",\"spk\":\"light.dimming\"}]" },
+                { "scene/list/get", "[{\"sid\":\"SC1\",\"name\":\"Evening\"}]" },
+            };
+            List<string> topics = new List<string>();
+            Task gatewayTask = Task.Run(() =>
+            {
+                byte[] buf = new byte[8192];
+                for (int i = 0; i < replies.Count; i++)
+                {
+                    int n = gatewaySide.GetStream().Read(buf, 0, buf.Length);
+                    string frame = Encoding.UTF8.GetString(buf, 0, n);
+                    string topic = frame.Substring("Topic:".Length, frame.IndexOf("\r\n") - "Topic:".Length);
+                    topics.Add(topic);
+                    string id = JObject.Parse(frame.Substring(frame.IndexOf("\r\n\r\n") + 4))["id"].ToString();
+                    string objects = replies.First(p => topic.EndsWith(p.Key)).Value;
+                    byte[] bytes = HDLUDP.CreatFinalSendContent(topic + "_reply", "{\"id\":\"" + id + "\",\"objects\":" + objects + "}", false, "");
+                    gateway.ReceiveMessageDel(bytes.Length, bytes);
+                }
+            });
+
+            Assert.True(gateway.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.GatewayFunction));
+            gatewayTask.Wait();
+
+            Assert.Equal(new[] { "/user/" + mac + "/custom/device/list/get", "/user/" + mac + "/custom/function/list/get", "/user/" + mac + "/custom/scene/list/get" }, topics);
+            Assert.Equal("Dimmer", gateway.OidLists.objects.Single().device_name);
+            Assert.Equal(new[] { "Hall", "Bed" }, gateway.SidLists.objects.Select(p => p.name));
+            Assert.Equal("Evening", gateway.SceneLists.objects.Single().name);
+            gatewaySide.Close();
+            client.Close();
+            listener.Stop();
         }
     }
 }
