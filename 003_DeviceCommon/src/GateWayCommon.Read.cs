@@ -3,7 +3,8 @@
  * on the gateway port (its address from the search, its own record or the device's IP) and asked
  * for its topics; each reply carries the same "objects" as the request that writes them and is
  * taken into the gateway's record and lists. The basic page reads the gateway record, the function
- * page its devices, functions and scenes, the scene/automation/security editors their lists.
+ * page its devices, functions and scenes, the scene/automation/security editors their lists; edited
+ * logics and securities are sent back with the edit topic, deleted ones with the delete topic.
  */
 using System;
 using System.Linq;
@@ -134,6 +135,53 @@ namespace DeviceCommon
             if (strContext == null) return false;
             securityLists securities = JsonConvert.DeserializeObject<securityLists>(strContext);
             if (securities != null) SecurityLists = securities;
+            return true;
+        }
+
+        /// <summary>
+        /// 保存逻辑或安防：修改过的发送编辑，标记删除的发送删除并从列表移除
+        /// </summary>
+        public bool SaveGatewayLogics(bool isSecurity)
+        {
+            if (!ConnectGateway()) return false;
+            System.Collections.Generic.List<LogicObject> list = isSecurity
+                ? SecurityLists.objects.Cast<LogicObject>().ToList()
+                : LogicResponse.objects.ToList();
+            System.Collections.Generic.List<LogicObject> deletes = list.Where(p => p.isDeleteLogic).ToList();
+            System.Collections.Generic.List<LogicObject> edits = list.Where(p => p.isSaveInfo && !p.isDeleteLogic).ToList();
+            if (edits.Count > 0)
+            {
+                TopicObj request;
+                if (isSecurity)
+                {
+                    securityLists temp = new securityLists();
+                    edits.ForEach(t => temp.objects.Add((SecurityObject)t));
+                    request = temp;
+                }
+                else
+                {
+                    logicResponse temp = new logicResponse();
+                    edits.ForEach(t => temp.objects.Add(t));
+                    request = temp;
+                }
+                request.id = getMessageID();
+                request.time_stamp = CommonFunction.ConvertDateTimeLong13().ToString();
+                string strContext = null;
+                if (!KNXUDP.FinalTcpSendArray(ref strContext, tcpClient, request, request.id, isSecurity ? editSecurityTopic : editLogicTopic, this, true))
+                    return false;
+                edits.ForEach(t => t.isSaveInfo = false);
+                CommonFunction.TimeBetwnNext(20, this);
+            }
+            if (deletes.Count > 0)
+            {
+                if (!SendDeleteSids(deletes.Select(p => p.sid), isSecurity ? deleteSecurityTopic : deleteLogicTopic))
+                    return false;
+                foreach (LogicObject item in deletes)
+                {
+                    if (isSecurity) SecurityLists.objects.Remove((SecurityObject)item);
+                    else LogicResponse.objects.Remove(item);
+                }
+            }
             return true;
         }
 
