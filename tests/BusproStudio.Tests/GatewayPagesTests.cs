@@ -124,5 +124,54 @@ namespace BusproStudio.Tests
             client.Close();
             listener.Stop();
         }
+
+        [Fact]
+        public void AutomationSaveSendsEditedLogicsThenDeletesTheDeletedOnes()
+        {
+            const string mac = "A1B2C3D4E5F6";
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            TcpClient client = new TcpClient();
+            client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+            GateWayCommon gateway = new GateWayCommon();
+            gateway.objects.device_mac = mac;
+            gateway.tcpClient = client.Client;
+            TcpClient gatewaySide = listener.AcceptTcpClient();
+            GateWayCommon.LogicObject kept = new GateWayCommon.LogicObject { sid = "L1", name = "Morning", isSaveInfo = true };
+            GateWayCommon.LogicObject gone = new GateWayCommon.LogicObject { sid = "L2", name = "Old", isDeleteLogic = true };
+            gateway.LogicResponse.objects.Add(kept);
+            gateway.LogicResponse.objects.Add(gone);
+
+            List<string> bodies = new List<string>();
+            Task gatewayTask = Task.Run(() =>
+            {
+                byte[] buf = new byte[8192];
+                for (int i = 0; i < 2; i++)
+                {
+                    int n = gatewaySide.GetStream().Read(buf, 0, buf.Length);
+                    string frame = Encoding.UTF8.GetString(buf, 0, n);
+                    string topic = frame.Substring("Topic:".Length, frame.IndexOf("\r\n") - "Topic:".Length);
+                    string body = frame.Substring(frame.IndexOf("\r\n\r\n") + 4);
+                    bodies.Add(topic + " " + body);
+                    string id = JObject.Parse(body)["id"].ToString();
+                    byte[] bytes = HDLUDP.CreatFinalSendContent(topic + "_reply", "{\"id\":\"" + id + "\",\"code\":\"0\"}", false, "");
+                    gateway.ReceiveMessageDel(bytes.Length, bytes);
+                }
+            });
+
+            Assert.True(gateway.SaveGatewayLogics(false));
+            gatewayTask.Wait();
+
+            Assert.StartsWith("/user/" + mac + "/custom/logic/edit ", bodies[0]);
+            Assert.Contains("\"Morning\"", bodies[0]);
+            Assert.DoesNotContain("\"Old\"", bodies[0]);
+            Assert.StartsWith("/user/" + mac + "/custom/logic/delete ", bodies[1]);
+            Assert.Contains("\"L2\"", bodies[1]);
+            Assert.False(kept.isSaveInfo);
+            Assert.Equal(new[] { kept }, gateway.LogicResponse.objects);
+            gatewaySide.Close();
+            client.Close();
+            listener.Stop();
+        }
     }
 }
