@@ -1,6 +1,7 @@
 /*
  * Reading and writing a link gateway from its configuration page: the gateway is reached over TCP
- * on the gateway port (its address from the search, its own record or the device's IP) and asked
+ * on the gateway port (its address from the search, its own record or the device's IP, taken
+ * through the bus's own address rule, so a broadcast address goes to the configured one) and asked
  * for its topics; each reply carries the same "objects" as the request that writes them and is
  * taken into the gateway's record and lists. The basic page reads the gateway record, the function
  * page its devices, functions and scenes, the scene/automation/security editors their lists; edited
@@ -36,7 +37,7 @@ namespace DeviceCommon
             try
             {
                 Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                socket.Connect(ip, HDLUDP.GatewayPort);
+                socket.Connect(HDLUDP.TargetAddress(ip), HDLUDP.GatewayPort);
                 tcpClient = socket;
                 Run();
                 return true;
