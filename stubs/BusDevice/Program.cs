@@ -14,7 +14,8 @@
  *
  * Usage:
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
- *             --device SUBNET:DEVICE:TYPE:REMARK ...
+ *             [--gateway MAC[:PORT]] --device SUBNET:DEVICE:TYPE:REMARK ...
+ * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
  * Numbers are decimal, or hex with 0x; the remark is at most 20 characters. Stop it with Ctrl+C
  * or by closing its standard input.
  */
@@ -55,6 +56,8 @@ namespace BusDevice
         {
             IPAddress ip = IPAddress.Loopback;
             List<int> ports = new List<int>();
+            string gatewayMac = null;
+            int gatewayPort = 8585;
             for (int i = 0; i < args.Length; i++)
             {
                 string value = i + 1 < args.Length ? args[i + 1] : "";
@@ -66,6 +69,12 @@ namespace BusDevice
                     case "--pair":
                         string[] pair = value.Split('=');
                         WriteOpcodeOfRead[ParseNumber(pair[0])] = ParseNumber(pair[1]);
+                        i++;
+                        break;
+                    case "--gateway":
+                        string[] gw = value.Split(':');
+                        gatewayMac = gw[0];
+                        gatewayPort = gw.Length > 1 ? ParseNumber(gw[1]) : 8585;
                         i++;
                         break;
                     case "--device":
@@ -101,6 +110,8 @@ namespace BusDevice
                 t.IsBackground = true;
                 t.Start();
             }
+            if (gatewayMac != null)
+                GatewayTopics.Start(ip, gatewayPort, gatewayMac);
             try
             {
                 Console.WriteLine("BusDevice: " + Devices.Count + " device(s) on " + ip + " port(s) " + string.Join(",", ports));

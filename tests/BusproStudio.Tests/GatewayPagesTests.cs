@@ -173,5 +173,29 @@ namespace BusproStudio.Tests
             client.Close();
             listener.Stop();
         }
+
+        [Fact]
+        public void GatewayStandInKeepsWrittenFunctionsAndScenesForTheNextRead()
+        {
+            const string mac = "0A0B0C0D0E0F";
+            BusDevice.GatewayTopics.Start(IPAddress.Loopback, HDLUDP.GatewayPort, mac);
+
+            GateWayCommon writer = new GateWayCommon();
+            writer.IPAddressForConnectTmp = "127.0.0.1";
+            writer.objects.device_mac = mac;
+            Assert.True(writer.ConnectGateway());
+            Assert.True(writer.AddSidFunctionList(new List<GateWayCommon.sidObject> { new GateWayCommon.sidObject { sid = "S1", name = "Hall", spk = "light.switch" } }));
+            Assert.True(writer.CreatScene(new List<GateWayCommon.sceneObj> { new GateWayCommon.sceneObj { sid = "SC1", name = "Evening" } }));
+            writer.closeClient();
+
+            GateWayCommon reader = new GateWayCommon();
+            reader.IPAddressForConnectTmp = "127.0.0.1";
+            Assert.True(reader.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.GatewayBasic));
+            Assert.Equal(mac, reader.objects.device_mac);
+            Assert.True(reader.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.GatewayFunction));
+            Assert.Equal("Hall", reader.SidLists.objects.Single().name);
+            Assert.Equal("Evening", reader.SceneLists.objects.Single().name);
+            reader.closeClient();
+        }
     }
 }
