@@ -687,6 +687,7 @@ namespace DeviceCommon
             LCD_LEDSleep = 112,
 
             PressKeyContinuously = 96,
+            LongPress = PressKeyContinuously,//长按（门锁报警目标）
             GroupControl = 114, //分组控制
             RGBControl = 115,
             FreshAirControl = 116,//新风控制
