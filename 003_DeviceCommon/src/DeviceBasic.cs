@@ -134,6 +134,8 @@ namespace DeviceCommon
             TypeBacNetControlTarget,
             BacNetBasicInfo,
             BacNetConfigList,
+            无效,
+            转换器,
         }
 
         /// <summary>
@@ -531,7 +533,7 @@ namespace DeviceCommon
         }
 
         [JsonIgnore]
-        public List<string> DeviceUpgradeLog = new List<string>();
+        public List<UpgradeLog> DeviceUpgradeLog = new List<UpgradeLog>();
 
         [JsonIgnore]
         public List<byte[]> CMD_E5F8Queue = new List<byte[]>();
@@ -551,6 +553,7 @@ namespace DeviceCommon
         public void OnProcess(int process)
         {
             _CurrenProcess = process;
+            DownloadOrUploadProcessEvent?.Invoke(process);
             if (PropertyChanged != null)
             {
                 PropertyChanged(this, null, process, "CurrenProcess");
@@ -595,7 +598,7 @@ namespace DeviceCommon
         /// <summary>
         /// 设备中的全部回路（所有以 FunctionBasic 为元素的集合）
         /// </summary>
-        protected IEnumerable<FunctionBasic> GetAllFunctions()
+        public IEnumerable<FunctionBasic> GetAllFunctions()
         {
             var list = new List<FunctionBasic>();
             foreach (var field in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))

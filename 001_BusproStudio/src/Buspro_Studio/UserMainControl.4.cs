@@ -250,7 +250,7 @@ namespace Buspro_Studio
         {
             if (UserFunctionControlTmp == null || UserFunctionControlTmp.IsDisposed)
             {
-                UserFunctionControlTmp = new UserFunctionControl();
+                UserFunctionControlTmp = new CommonFunctionControl();
                 UserFunctionControlTmp.SetHeight();
                 this.Controls.Add(UserFunctionControlTmp);
             }
