@@ -11,7 +11,6 @@ namespace Buspro_Studio
     using System.Linq;
     using System.Windows.Forms;
     using static CommonUserControl.ControlCommonCscont;
-    using static CommonUserControl.RelayDataGridView;
 
     public partial class UserRS232Control : CustomUserControl
     {
