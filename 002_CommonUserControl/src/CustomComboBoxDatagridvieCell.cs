@@ -161,6 +161,18 @@ namespace CommonUserControl
         public byte G { get; set; }
         public byte B { get; set; }
         public byte W { get; set; }
+        // 单元格中颜色值的其余通道：C 冷白，A 琥珀，F 第六通道（RGBWAF 的 F）
+        public byte C { get; set; }
+        public byte A { get; set; }
+        public byte F { get; set; }
+
+        // RGB 输入的单元格在色块右侧以文字显示的颜色值：XY（R、G 为 x、y）、RGB、RGBW、RGBCW、RGBWAF
+        public bool isDrawXYValue { get; set; }
+        public bool isDrawRGBValue { get; set; }
+        public bool isDrawRGBWValue { get; set; }
+        public bool isDrawRGBCWValue { get; set; }
+        public bool isDrawRGBWAFValue { get; set; }
+
 
         public string strTimeSplit
         {
@@ -472,6 +484,21 @@ namespace CommonUserControl
                         using (GraphicsPath pth = ControlCommonFunction.GetRoundRectPath(rect, 4))
                         {
                             graphics.FillPath(brushcolor, pth);
+                        }
+                    }
+
+                    if (isRGBInput && !isRGBWInput && (isDrawXYValue || isDrawRGBValue))
+                    {
+                        string strColor;
+                        if (isDrawXYValue) strColor = R + "," + G;
+                        else if (isDrawRGBWAFValue) strColor = R + "," + G + "," + B + "," + W + "," + A + "," + F;
+                        else if (isDrawRGBCWValue) strColor = R + "," + G + "," + B + "," + C + "," + W;
+                        else if (isDrawRGBWValue) strColor = R + "," + G + "," + B + "," + W;
+                        else strColor = R + "," + G + "," + B;
+                        SizeF colorSize = graphics.MeasureString(strColor, cellStyle.Font);
+                        using (Brush brushColorText = new SolidBrush(cellStyle.ForeColor))
+                        {
+                            graphics.DrawString(strColor, cellStyle.Font, brushColorText, cellBounds.X + 30, cellBounds.Y + (cellBounds.Height - colorSize.Height) / 2 + 1);
                         }
                     }
 

@@ -545,7 +545,7 @@ namespace Buspro_Studio
                             temp.CurrentBrightness = 0;
                             this[e.ColumnIndex, e.RowIndex].Value = Properties.Resources.OFF;
                         }
-                        byte[] bytData = { (byte)temp.LoopID, temp.CurrentBrightness, 0, 0 };
+                        byte[] bytData = { (byte)temp.LoopID, (byte)temp.CurrentBrightness, 0, 0 };
                         HDLUDP.AddBufToSndList(ref bytData, 0x0031, LightDeviceBasicTmp.SubnetID,
                         LightDeviceBasicTmp.DeviceID, false, false, false, LightDeviceBasicTmp.DeviceIP, LightDeviceBasicTmp);
                     }
