@@ -654,6 +654,7 @@ namespace DeviceCommon
         public enum TargetControlType
         {
             Invalid = 0,
+            UseFunctionMode = Invalid,//按功能自身的控制方式（粘贴目标时与 Invalid 一样不用）
             Scene = 0x55,//85
             Sequence = 0x56,//86（V1.9.9暂时不用，不加入列表）
             TimerSwitch = 0x57,//87
