@@ -92,5 +92,19 @@ namespace BusproStudio.Tests
             Assert.Equal(new[] { "A-1", "A-2", "D-1" }, rs232.RelayChannels.Select(p => p.Name));
             Assert.Equal(new[] { 1, 2, 3 }, rs232.RelayChannels.Select(p => (int)p.LoopID));
         }
+        [Fact]
+        public void FunctionPickerBuildsFromItsDesignerAndFoldsToItsTitleBar()
+        {
+            using (CommonFunctionControl picker = new CommonFunctionControl())
+            {
+                picker.Height = 500;
+                picker.btnMin_Click(picker.btnMin, EventArgs.Empty);
+                Assert.True(picker.Height < 100);
+                picker.SetCurrentDeviceType(CommonFunctionControl.AddTargetType.HotelHost);
+                Assert.Equal(CommonFunctionControl.AddTargetType.HotelHost, picker.AddTargetTypeTmp);
+                Assert.NotNull(picker.dgvFunction);
+                Assert.NotNull(picker.cbFunction);
+            }
+        }
     }
 }
