@@ -31,6 +31,7 @@ namespace DeviceCommon
             WallAppFunction,
             DLPMusicTarget,
             自定义控制, //面板自定义控制
+            Button按键添加, //无线遥控按键添加目标
         }
     }
 }
