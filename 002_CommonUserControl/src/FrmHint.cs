@@ -94,6 +94,25 @@ namespace CommonUserControl
         }
 
         /// <summary>
+        /// constructor
+        /// </summary>
+        /// <param name="strHint">Content</param>
+        /// <param name="bytDefaultButton">DialogButtons: the button Enter presses</param>
+        /// <param name="strSure">Sure Button Text</param>
+        /// <param name="strCancel">Cancel Button Text</param>
+        public FrmHint(string strHint, byte bytDefaultButton, string strSure, string strCancel)
+        {
+            InitializeComponent();
+            lbContent.Text = strHint;
+            btnSure.Text = strSure;
+            btnCancel.Text = strCancel;
+            if (bytDefaultButton == (byte)DialogButtons.Cancel)
+                AcceptButton = btnCancel;
+            else
+                AcceptButton = btnSure;
+        }
+
+        /// <summary>
         /// Cancel button click event
         /// </summary>
         /// <param name="sender">user control</param>
