@@ -440,7 +440,7 @@ namespace Buspro_Studio
                             else if (tnr.DeviceTmp is PanelBasic)
                             {
                                 resetPage = DeviceBasic.DeviceReadPageDefine.Key;
-                                (tnr.DeviceTmp as PanelBasic).ReadDeviceConfig((DeviceBasic.DeviceReadPageDefine.Key));
+                                ((DeviceBasic)tnr.DeviceTmp as PanelBasic).ReadDeviceConfig((DeviceBasic.DeviceReadPageDefine.Key));
                             }
                             tnr.DeviceTmp.Downloading = false;
                         }
