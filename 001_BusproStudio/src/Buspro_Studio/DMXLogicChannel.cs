@@ -411,6 +411,8 @@ namespace Buspro_Studio
                     {
                         Rows[e.RowIndex].Selected = true;
                     }
+                    if (this[clObject.Index, e.RowIndex].Value is LogicLight)
+                        new FRMLogicLightOverview((LogicLight)this[clObject.Index, e.RowIndex].Value).ShowDialog(FindForm());
                 }
             }
         }
