@@ -3,7 +3,7 @@ namespace Buspro_Studio
     /// <summary>
     /// 目标参数显示用到的总线常量。
     /// 取值按同一类目标在 GetParamString（TargetDataGridView.2.cs）和 CellValueChanged（TargetDataGridView.4.cs）中的写法对应：
-    /// 两处用同一组语言文字显示的类型与子功能取同一个值。代码中找不到对应写法的几项，取值另注。
+    /// 两处用同一组语言文字或同样参数写法显示的类型与子功能取同一个值。代码中找不到对应写法的几项，取值另注。
     /// </summary>
     public static class ControlConst
     {
@@ -20,7 +20,7 @@ namespace Buspro_Studio
             ProtocolControlFloorHeatingModeBySingleLogic = 0x58,
             /// <summary>面板控制，Param1 为 PanelFunction（0x5F）</summary>
             ProtocolControllingLoopDivisionInscenePanel = 0x5F,
-            /// <summary>定时开关：Param3/Param4 为时间（0x65）</summary>
+            /// <summary>Param3 为分:秒，与 0x65 的时间参数同样写法（0x65）</summary>
             ProtocolYorkAirCondition = 0x65,
             /// <summary>参数 0xEB 起的十一档（0x66）</summary>
             ProtocolSettingDripRate = 0x66,
