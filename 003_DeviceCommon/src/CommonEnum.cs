@@ -586,6 +586,7 @@ namespace DeviceCommon
             TimerSwitch = 0x57,//87
             UniversalSwitch = 0x58,
             SingleChannelControl = 0x59,//调光模式 89
+            Lighting = SingleChannelControl,//只有灯（单路调节）
             CurtainSwitch = 0x5C,//窗帘模式  92
             GPRSControl = 0x5E,
             PanelControl = 0x5F, //95

@@ -335,7 +335,7 @@ namespace DeviceCommon
         /// 按选定的设备、回路和控制方式填写目标
         /// </summary>
         public void SetTargetInfo(DeviceBasic DeviceTmp, DeviceBasic SourceDevice, FunctionBasic FunctionTmp, CommonEnum.InvalidFunctionAndTargetAddDefine PanelControEnumTmp,
-            TargetValueEnum TargetValueEnumTmp, bool isSetParam, int bytParam, int bytParam2, CommonEnum.TargetControlType TargetControlTypeTmp, bool isSpecialChange)
+            TargetValueEnum TargetValueEnumTmp, bool isSetParam, int bytParam, int bytParam2, CommonEnum.TargetControlType TargetControlTypeTmp, bool isSpecialChange = false)
         {
             Type = (byte)TargetControlTypeTmp;
             if (DeviceTmp != null)

@@ -85,7 +85,7 @@ namespace Buspro_Studio
                     {
                         int index = SceneEnableIndex(light);
                         bool inScene = HotelSceneInfoTmp.SceneFunctionEnableList.Count > index && CommonFunction.GetBit(HotelSceneInfoTmp.SceneFunctionEnableList[index], (light.LoopID - 1) % 8) == 1;
-                        if (!inScene && HotelHostDeviceTypeList.HDLHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType)) continue;
+                        if (!inScene && HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(IOUTmp.DeviceType)) continue;
                         enable = inScene;
                         if (HotelSceneInfoTmp.SceneBrightnessList.Count >= light.LoopID) brightness = HotelSceneInfoTmp.SceneBrightnessList[light.LoopID - 1].ToString();
                         if (HotelSceneInfoTmp.SceneLightRunTime.Count >= light.LoopID) runTime = HotelSceneInfoTmp.SceneLightRunTime[light.LoopID - 1].ToString();
