@@ -47,10 +47,22 @@ namespace DeviceCommon
         public string SubnetMaskIP { get { return _SubnetMaskIP; } set { _SubnetMaskIP = value; NotifyPropertyChanged(_SubnetMaskIP, "NetworkInfo"); } }
 
         /// <summary>
-        /// 上传云端时主机对应的网关 ID（只在上传过程中用）
+        /// 上传云端时主机对应的网关 ID（只在上传过程中用；记在网络部分上，绑定网关时由云端写入）
         /// </summary>
         [JsonIgnore]
-        public long gatewayIdTmp { get; set; }
+        public long gatewayIdTmp
+        {
+            get { return GetNetworkPart().gatewayIdTmp; }
+            set { GetNetworkPart().gatewayIdTmp = value; }
+        }
+
+        /// <summary>
+        /// 上传云端时，主机作为酒店 RCU 网关绑定到项目：交给云端的是带主机地址的网络部分
+        /// </summary>
+        public static implicit operator NetworkDeviceBasic(HotelHost host)
+        {
+            return host == null ? null : host.GetNetworkPart();
+        }
 
         public bool isSaveNetworkInfo { get; set; }
 

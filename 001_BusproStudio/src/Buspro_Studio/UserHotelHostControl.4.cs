@@ -312,7 +312,7 @@ namespace Buspro_Studio
                     {
                         if (ProjectStructTmp.GateWayCommonForMQTTGateway.SidLists.objects.Where(p => p.spk == "hotel.rs").FirstOrDefault() == null)
                         {
-                            string spkstr = DeviceCommon.CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp, null);
+                            string spkstr = DeviceCommon.CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp);
                             if (spkstr != "")
                             {
                                 if (spkstr.Length == 16)
@@ -333,7 +333,7 @@ namespace Buspro_Studio
                         }
                         if (ProjectStructTmp.GateWayCommonForMQTTGateway.SidLists.objects.Where(p => p.spk == "hotel.alarm").FirstOrDefault() == null)
                         {
-                            string spkstr = CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp, null);
+                            string spkstr = CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp);
                             if (spkstr != "")
                             {
                                 if (spkstr.Length == 16)
@@ -354,7 +354,7 @@ namespace Buspro_Studio
                         }
                         if (ProjectStructTmp.GateWayCommonForMQTTGateway.SidLists.objects.Where(p => p.spk == "hotel.doorbell").FirstOrDefault() == null)
                         {
-                            string spkstr = CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp, null);
+                            string spkstr = CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp);
                             if (spkstr != "")
                             {
                                 if (spkstr.Length == 16)
