@@ -103,6 +103,10 @@ namespace Buspro_Studio
                 return new UserLogicSettingControl((Logic)DeviceBasicTmp, CompanyProjectTmp, ProjectStructTmp, this, UserMainControlTmp);
             if (DeviceBasicTmp is Dimmer)
                 return new UserDimmerControl((Dimmer)DeviceBasicTmp, ProjectStructTmp, this);
+            if (DeviceBasicTmp is HotelHost)
+                return new UserHotelHostControl(CompanyProjectTmp, (HotelHost)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
+            if (DeviceBasicTmp is FourChannelIRSender)
+                return new IRDeviceLibrary((FourChannelIRSender)DeviceBasicTmp, ProjectStructTmp);
             if (DeviceBasicTmp is DryContact)
                 return new UserDryContactControl((DryContact)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
             if (DeviceBasicTmp is PanelBasic)
@@ -129,6 +133,8 @@ namespace Buspro_Studio
                 return DeviceBasic.DeviceReadPageDefine.AllInfo;
             if (ConfigPage is UserDimmerControl)
                 return (ConfigPage as UserDimmerControl).GetDownloadOrUploadPageIndex();
+            if (ConfigPage is UserHotelHostControl)
+                return (ConfigPage as UserHotelHostControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserDryContactControl)
                 return (ConfigPage as UserDryContactControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserPanelControl)
@@ -155,6 +161,10 @@ namespace Buspro_Studio
                 (ConfigPage as UserLogicSettingControl).ShowInfo();
             else if (ConfigPage is UserDimmerControl)
                 (ConfigPage as UserDimmerControl).ShowInfo(true);
+            else if (ConfigPage is UserHotelHostControl)
+                (ConfigPage as UserHotelHostControl).ShowInfo();
+            else if (ConfigPage is IRDeviceLibrary)
+                (ConfigPage as IRDeviceLibrary).ShowInfo();
             else if (ConfigPage is UserDryContactControl)
                 (ConfigPage as UserDryContactControl).ShowInfo();
             else if (ConfigPage is UserPanelControl)
