@@ -26,6 +26,11 @@ namespace DeviceCommon
                 _myIRSender.DeviceIP = DeviceIP;
                 return _myIRSender;
             }
+            set
+            {
+                if (value != null)
+                    _myIRSender = value;
+            }
         }
 
         /// <summary>

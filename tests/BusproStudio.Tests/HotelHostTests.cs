@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using DeviceCommon;
+using DeviceCommon.DeviceConvert;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace BusproStudio.Tests
@@ -47,6 +49,26 @@ namespace BusproStudio.Tests
             Assert.Same(ir, host.myIRSender);
             // the library page lets only AC codes into the first two IR devices of a hotel host
             Assert.Equal(2, ir.MaxACCount);
+        }
+
+        [Fact]
+        public void HostsIRDevicesAreSavedWithTheProject()
+        {
+            ProjectStruct project = new ProjectStruct();
+            HotelHost host = HostAtStandIn();
+            IRCode tv = new IRCode(host.DeviceGuid, project.ProjectGuid);
+            tv.Name = "TV";
+            host.myIRSender.NewIRCodes.Add(tv);
+            project.myDeviceList.Add(host);
+            string json = JsonConvert.SerializeObject(project);
+
+            ProjectStruct read = JsonConvert.DeserializeObject<ProjectStruct>(json, new DeviceBasicConverter(project.ProjectGuid), new FunctionBasicConverter(project.ProjectGuid),
+                new ControlTargetsConverter(project.ProjectGuid), new SensorInfoConverter(project.ProjectGuid), new ACSlaveInfoConverter(project.ProjectGuid),
+                new TemperatureSensorConverter(project.ProjectGuid), new LinkGatewayGroupAddressConverter());
+
+            HotelHost readHost = Assert.IsType<HotelHost>(read.myDeviceList.Single());
+            Assert.Equal("TV", readHost.myIRSender.NewIRCodes.Single().Name);
+            Assert.Equal(host.DeviceID, readHost.myIRSender.DeviceID);
         }
 
         [Fact]
