@@ -11,7 +11,7 @@ namespace DeviceCommon
     /// 面板上的空调页：空调地址、温度范围、模式与风速选择、外接传感器和同步从机
     /// </summary>
     [Serializable]
-    public class PanelAC : FunctionBasic
+    public partial class PanelAC : FunctionBasic
     {
         /// <summary>
         /// 外接传感器（或窗帘继电器回路）：地址、回路号、启用与反向
