@@ -129,7 +129,7 @@ namespace DeviceCommon
 
         public int bytPanelStyleStart { get; set; }
 
-        public int PasswordEnable1 { get; set; }
+        public byte PasswordEnable1 { get; set; }
 
         public byte TotalPages { get; set; }
 
@@ -139,7 +139,7 @@ namespace DeviceCommon
 
         public bool isUploadRawFile { get; set; }
 
-        public int PasswordEnable2 { get; set; }
+        public byte PasswordEnable2 { get; set; }
 
         public int ButtonCountInOnePage { get; set; }
 

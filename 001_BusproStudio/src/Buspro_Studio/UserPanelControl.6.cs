@@ -30,7 +30,7 @@ namespace Buspro_Studio
               if (this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
                 return;
               ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
-              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+              AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
             }
             else if (this.CurrentSelectedPage == (byte) 101)
             {
@@ -82,7 +82,7 @@ namespace Buspro_Studio
                       if (basic != null)
                       {
                         lb.Name = str;
-                        lb.BindFunctionChannelID = (int) basic.LoopID;
+                        lb.BindFunctionChannelID = (byte) basic.LoopID;
                         if (!((int) basic.Type != 256 && (int) basic.Type != 257 && (int) basic.Type != 258 && (int) basic.Type != 263) || (int) basic.Type == 259)
                           lb.Type = basic.Type;
                       }
@@ -178,10 +178,10 @@ namespace Buspro_Studio
                       if (Rs232DeviceTypeList.RS232DeviceListCurtaiReadConfigWithNormal.Contains<int>(device.DeviceType) || ModbusDeviceTypeList.HDLAcDeviceTypeList.Contains<int>(device.DeviceType))
                       {
                         if (basic.ThirdPartConfig.Count > 0)
-                          channelBasic.BindFunctionChannelID = (int) basic.ThirdPartConfig[0];
+                          channelBasic.BindFunctionChannelID = basic.ThirdPartConfig[0];
                       }
                       else
-                        channelBasic.BindFunctionChannelID = (int) basic.LoopID;
+                        channelBasic.BindFunctionChannelID = (byte) basic.LoopID;
                       channelBasic.BindFunctionDeviceGuid = device.DeviceGuid;
                       channelBasic.BindFunctionSubnetID = device.SubnetID;
                       channelBasic.BindFunctionDeviceID = device.DeviceID;
@@ -203,7 +203,7 @@ namespace Buspro_Studio
               if (this.CurrentSelectedPage != (byte) 108 || this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
                 return;
               ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
-              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+              AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
             }
           }
           else
@@ -230,7 +230,7 @@ namespace Buspro_Studio
               if (this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
                 return;
               ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
-              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+              AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
             }
           }
         }

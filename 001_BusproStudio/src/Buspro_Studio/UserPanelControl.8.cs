@@ -42,7 +42,7 @@ namespace Buspro_Studio
                 {
                     myTs.Visible = false;
                     pnlButton1.Visible = false;
-                    int t = GetDownloadOrUploadPageIndex();
+                    int t = (int)GetDownloadOrUploadPageIndex();
 
                     // The device is read only when it was added as a device in use, when the page
                     // index from GetDownloadOrUploadPageIndex is not yet in ReadedPages, and when
