@@ -1,8 +1,9 @@
 /*
  * What the metal-panel pages edit on the panel beyond the read/write blocks: the icons placed on
  * each page of the overview (DragInfo: one type/channel byte pair per position), and the
- * over-temperature and frost protection settings of the floor-heating page, each naming the
- * device whose temperature it reads. The pages raise the save flags; they stay null or empty
+ * over-temperature and frost protection settings of the floor-heating page: on or off, the
+ * temperature, and where the temperature comes from (a type, one device's address, or a list of
+ * sensors). The pages raise the save flags; they stay null or empty
  * until something fills them.
  */
 using System.Collections.Generic;
@@ -43,10 +44,26 @@ namespace DeviceCommon
         /// </summary>
         public class ProtectSetting
         {
+            /// <summary>
+            /// 保护启用
+            /// </summary>
+            public byte bytEnable;
+            /// <summary>
+            /// 保护温度
+            /// </summary>
+            public byte bytTemperature;
+            /// <summary>
+            /// 温度来源类型
+            /// </summary>
+            public byte bytTempSourceType;
             public byte bytTempSourceSub;
             public byte bytTempSourceDev;
             public byte bytTempSourceChn;
             public bool isSaveInfo;
+            /// <summary>
+            /// 温度来源的传感器
+            /// </summary>
+            public System.Collections.ObjectModel.ObservableCollection<PanelAC.SensorInfo> mySensorInfo = new System.Collections.ObjectModel.ObservableCollection<PanelAC.SensorInfo>();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace DeviceCommon
     /// 面板上的地暖页：地暖地址、温度范围与模式
     /// </summary>
     [Serializable]
-    public class PanelFH : FunctionBasic
+    public partial class PanelFH : FunctionBasic
     {
         [Newtonsoft.Json.JsonProperty]
         private string _PanelFHJsonMark = "PanelFH";
