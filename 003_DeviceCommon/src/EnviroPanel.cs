@@ -30,6 +30,7 @@ namespace DeviceCommon
             public ObservableCollection<byte> ButtonTouchSensitivity = new ObservableCollection<byte>();
             public ObservableCollection<byte> ButtonTouchHint = new ObservableCollection<byte>();
             public ObservableCollection<byte> ButtonOprateAndDisplayEnable = new ObservableCollection<byte>();
+            public ObservableCollection<byte> ButtonCombinationList = new ObservableCollection<byte>();
 
             public PageInfo()
             {

@@ -1,5 +1,6 @@
 /*
- * What the metal-panel pages edit on the panel beyond the read/write blocks: the icons placed on
+ * What the metal-panel pages edit on the panel beyond the read/write blocks: whether the other page
+ * is on (bitOther, after the eight page bits of bitScenePage to bitThermostat), the icons placed on
  * each page of the overview (DragInfo: one type/channel byte pair per position), and the
  * over-temperature and frost protection settings of the floor-heating page: on or off, the
  * temperature, and where the temperature comes from (a type, one device's address, or a list of
@@ -26,6 +27,22 @@ namespace DeviceCommon
         /// 防冻保护设置
         /// </summary>
         public ProtectSetting FPSetting;
+
+        /// <summary>
+        /// 其他页面启用（页面启用的第二个字节的第0位，接在前八个页面之后）
+        /// </summary>
+        public bool bitOther
+        {
+            get
+            {
+                return PageEnableList != null && PageEnableList.Count > 1 && CommonFunction.GetBit(PageEnableList[1], 0) == 1;
+            }
+            set
+            {
+                if (PageEnableList != null && PageEnableList.Count > 1)
+                    PageEnableList[1] = value ? CommonFunction.SetBit(PageEnableList[1], 0) : CommonFunction.ClearBit(PageEnableList[1], 0);
+            }
+        }
 
         /// <summary>
         /// 一个页面的图标：每个位置两个字节，设备类型和通道，0为空

@@ -262,7 +262,7 @@ namespace Buspro_Studio
             if (isLoad)
                 return;
             if (PanelBasicTmp is MatalMultiFunction)
-                ((PanelBasicTmp as MatalMultiFunction).UIStyle = (byte)cbTheme.SelectedIndex);
+                (PanelBasicTmp as MatalMultiFunction).UIStyle = (byte)cbTheme.SelectedIndex;
         }
 
         private void cbLanguage_SelectedIndexChanged(object sender, EventArgs e)
