@@ -30,6 +30,7 @@ namespace DeviceCommon
             public ObservableCollection<byte> ButtonTouchSensitivity = new ObservableCollection<byte>();
             public ObservableCollection<byte> ButtonTouchHint = new ObservableCollection<byte>();
             public ObservableCollection<byte> ButtonOprateAndDisplayEnable = new ObservableCollection<byte>();
+            public ObservableCollection<byte> ButtonDisPlayStyle = new ObservableCollection<byte>();
 
             public PageInfo()
             {
@@ -37,6 +38,7 @@ namespace DeviceCommon
                 ButtonTouchSensitivity.CollectionChanged += (s, e) => NotifyPropertyChanged("ButtonTouchSensitivity");
                 ButtonTouchHint.CollectionChanged += (s, e) => NotifyPropertyChanged("ButtonTouchHint");
                 ButtonOprateAndDisplayEnable.CollectionChanged += (s, e) => NotifyPropertyChanged("ButtonOprateAndDisplayEnable");
+                ButtonDisPlayStyle.CollectionChanged += (s, e) => NotifyPropertyChanged("ButtonDisPlayStyle");
             }
 
             public string PageInfoJsonMark

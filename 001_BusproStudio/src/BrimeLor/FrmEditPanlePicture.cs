@@ -447,7 +447,7 @@ namespace Buspro_Studio
                             }
                         }
 
-                        SaveDraleLorIcons(iconInfo.LoopID, iconInfo.PageID, map, iconInfo.largeType, iconInfo.smallType, iconInfo.ImgType);
+                        SaveFangZeIcons(LoopID, iconInfo.PageID, map, iconInfo.largeType, iconInfo.smallType, iconInfo.ImgType);
                     }
                 }
             }
