@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// 区域（楼栋、楼层、房间）：以 ParentGuid 组成的树，Level 为所在层数
     /// </summary>
     [Serializable]
-    public class BuildingStruct
+    public partial class BuildingStruct
     {
         private string _Room = "";
 
@@ -51,6 +51,11 @@ namespace DeviceCommon
 
         [JsonIgnore]
         public bool isSelected { get; set; }
+
+        /// <summary>
+        /// 已删除（GVP 工程中删除的楼层与房间仍留在列表里）
+        /// </summary>
+        public bool isDelet { get; set; }
 
         [JsonIgnore]
         public bool isExtended { get; set; }
