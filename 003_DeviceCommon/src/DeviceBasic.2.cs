@@ -66,6 +66,16 @@ namespace DeviceCommon
                 device = CreateDevice("FHModule");
             else if (SH5106BGDeviceType.AllSH5106BGDeviceType.Contains(deviceType))
                 device = CreateDevice("SH5106BG");
+            else if (HDLIRSenderDeviceType.HDNewIrModuleDeviceTypeLists.Contains(deviceType)
+                || HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains(deviceType)
+                || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains(deviceType)
+                || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1301.Contains(deviceType)
+                || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains(deviceType)
+                || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType729.Contains(deviceType)
+                || HDLIRSenderDeviceType.RENVETONewIRModuleDeviceType1303.Contains(deviceType))
+                device = CreateDevice("FourChannelIRSender");
+            else if (IRACCDeviceTypeList.HDLIRACCDeviceTypeLists.Contains(deviceType))
+                device = CreateDevice("IRACC");
             if (device != null)
                 device.DeviceType = deviceType;
             return device;

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace DeviceCommon
 {
@@ -95,14 +96,33 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// 发射通道数：四通道
+        /// </summary>
+        [JsonIgnore]
+        public override byte intMaxValue
+        {
+            get { return 4; }
+        }
+
+        /// <summary>
         /// 可存的红外设备数（其后一项为“通用”）
         /// </summary>
         public int MaxIRDevice { get; set; }
 
         /// <summary>
-        /// 红外空调数（NewIRCodes 的前几项）
+        /// 红外空调数：NewIRCodes 的前几项是空调（码库页只许把空调码放到这几项）；6100 为三个，
+        /// 酒店主机内置的为两个，其余四通道模块为四个
         /// </summary>
-        public int MaxACCount { get; set; }
+        [JsonIgnore]
+        public int MaxACCount
+        {
+            get
+            {
+                if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains(DeviceType)) return 3;
+                if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(DeviceType)) return 2;
+                return 4;
+            }
+        }
 
         /// <summary>
         /// 每个红外设备可学习的按键数

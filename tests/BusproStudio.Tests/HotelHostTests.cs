@@ -45,6 +45,17 @@ namespace BusproStudio.Tests
             Assert.Equal(3600, ir.DeviceType);
             Assert.Equal(host.DeviceGuid, ir.DeviceGuid);
             Assert.Same(ir, host.myIRSender);
+            // the library page lets only AC codes into the first two IR devices of a hotel host
+            Assert.Equal(2, ir.MaxACCount);
+        }
+
+        [Fact]
+        public void IREmitterTypeOpensAsAFourChannelSender()
+        {
+            DeviceBasic device = DeviceBasic.SetDeviceCatalog(HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300[0]);
+            FourChannelIRSender sender = Assert.IsType<FourChannelIRSender>(device);
+            Assert.Equal(4, sender.intMaxValue);
+            Assert.Equal(4, sender.MaxACCount);
         }
 
         [Fact]
