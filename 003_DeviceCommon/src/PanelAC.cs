@@ -199,6 +199,21 @@ namespace DeviceCommon
 
             public bool isSavePanelSlaveList { get; set; }
 
+            /// <summary>
+            /// 同步的空调面板：所在项目中地址为 SubnetID、DeviceID 的设备，找不到时为空
+            /// </summary>
+            [JsonIgnore]
+            public DeviceBasic BindDevice
+            {
+                get
+                {
+                    ProjectStruct project = CsConst.myProjectList.Where(p => p != null && p.ProjectGuid == ProjectGuid).FirstOrDefault();
+                    if (project == null)
+                        return null;
+                    return project.myDeviceList.Where(d => d.SubnetID == SubnetID && d.DeviceID == DeviceID).FirstOrDefault();
+                }
+            }
+
             public void SetSubnetIDManual(byte subnetID)
             {
                 _SubnetID = subnetID;
