@@ -63,9 +63,9 @@ namespace Buspro_Studio
             // The IP from objects wins only when objects exists and its address is non-empty.
             // Otherwise the gateway's own DeviceIP is used.
             if ((GateWayCommonTmp.objects != null) && GateWayCommonTmp.objects.ip_address != "")
-                GateWayCommonTmp.BusproNetworkDeviceBasicTmp.DeviceIP = GateWayCommonTmp.objects.ip_address;
+                GateWayCommonTmp.NetworkDeviceBasicTmp.DeviceIP = GateWayCommonTmp.objects.ip_address;
             else
-                GateWayCommonTmp.BusproNetworkDeviceBasicTmp.DeviceIP = GateWayCommonTmp.DeviceIP;
+                GateWayCommonTmp.NetworkDeviceBasicTmp.DeviceIP = GateWayCommonTmp.DeviceIP;
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             // The panel gets the same NetworkDeviceBasicTmp that the read and save chains use, so
             // both sides work on one shared object.
@@ -166,22 +166,22 @@ namespace Buspro_Studio
             isShowTimeOut = true;
             // The write mirrors the read order and stops at the first failed call. Settings
             // already written stay on the device.
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveRemoteProjectInfo()) //Project信息
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveRemoteProjectInfo(DeviceBasic.DeviceReadPageDefine.All)) //Project信息
                 return;
 
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveRemoteServerInfo()) //Server信息
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveRemoteServerInfo(DeviceBasic.DeviceReadPageDefine.All)) //Server信息
                 return;
 
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMqttServerAddress()) //1308对客户开放的Server地址和主题
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMqttServerAddress(DeviceBasic.DeviceReadPageDefine.All)) //1308对客户开放的Server地址和主题
                 return;
 
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTClientIdUserNamePasswordInfo()) //1308对客户开放的ClientID和UserName，Password     
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTClientIdUserNamePasswordInfo(DeviceBasic.DeviceReadPageDefine.All)) //1308对客户开放的ClientID和UserName，Password     
                 return;
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTSubscribeInfo()) //设置自定义MQTT订阅Topic
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTSubscribeInfo(DeviceBasic.DeviceReadPageDefine.All)) //设置自定义MQTT订阅Topic
                 return;
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTSecretKey())
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTSecretKey(DeviceBasic.DeviceReadPageDefine.All))
                 return;
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTPublishInfo()) //设置自定义MQTT推送Topic
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTPublishInfo(DeviceBasic.DeviceReadPageDefine.All)) //设置自定义MQTT推送Topic
                 return;
             isShowTimeOut = false;
         }
