@@ -5,7 +5,7 @@ namespace DeviceCommon
 {
     /// <summary>
     /// 彩屏面板：面板图片编辑读取页面（每页的图标列表）与按页的按键布局。
-    /// 读取页面的操作码不在代码中，取命名常量（请求为页号，回复第 25 字节为页号、其后为图标列表）；从第 1 页读起，面板回复的页号不是所请求的页时结束。
+    /// 读取页面的操作码不在代码中，取命名常量（请求为页号，回复第 25 字节为页号、其后为图标列表）；从第 1 页读起，面板回复的页号不是所请求的页、或该页没有图标时结束。
     /// </summary>
     public partial class EnviroPanel
     {
@@ -29,7 +29,7 @@ namespace DeviceCommon
                 byte[] buf = new byte[] { (byte)page };
                 if (!HDLUDP.AddBufToSndList(ref buf, ReadPageInfoCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, (byte)page))
                     return page > 1;
-                if (buf.Length < 26 || buf[25] != page)
+                if (buf.Length < 26 || buf[25] != page || !buf.Skip(26).Take(PageIconCount).Any(b => b != 0))
                     return true;
                 PageInfo info = myPageInfo.Where(p => p.PageID == page).FirstOrDefault();
                 if (info == null)

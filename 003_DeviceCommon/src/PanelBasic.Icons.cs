@@ -6,19 +6,20 @@ namespace DeviceCommon
 {
     /// <summary>
     /// 面板基类：面板图片编辑的图片（myIconInfo），以及按地址写入、读回图片数据的帧。
-    /// 帧的操作码不在代码中，取命名常量（请求、回复为请求 + 1）：数据为 4 字节地址（高位在前）加最多 IconBlockSize 字节；读取时回复第 29 字节起为数据。
+    /// 帧的操作码不在代码中，取命名常量（请求、回复为请求 + 1；读取的操作码为写入的减 2）：写入的数据为 4 字节地址（高位在前）加最多 IconBlockSize 字节；
+    /// 读取的请求为 4 字节地址，回复第 25 字节起为地址、第 29 字节起为该地址的数据。
     /// </summary>
     public partial class PanelBasic
     {
         /// <summary>
         /// 写入图片数据
         /// </summary>
-        public const int WriteIconCommand = 0xEF34;
+        public const int WriteIconCommand = 0xEF36;
 
         /// <summary>
-        /// 读取图片数据：请求为 4 字节地址加 1 字节长度
+        /// 读取图片数据：请求为 4 字节地址
         /// </summary>
-        public const int ReadIconCommand = 0xEF38;
+        public const int ReadIconCommand = 0xEF34;
 
         /// <summary>
         /// 每帧图片数据的字节数
@@ -74,9 +75,8 @@ namespace DeviceCommon
                 for (int offset = 0; offset < data.Length; offset += IconBlockSize)
                 {
                     int length = Math.Min(IconBlockSize, data.Length - offset);
-                    byte[] buf = new byte[5];
+                    byte[] buf = new byte[4];
                     SetAddress(buf, icon.LoopID + offset);
-                    buf[4] = (byte)length;
                     if (!HDLUDP.AddBufToSndList(ref buf, ReadIconCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
                         return false;
                     Array.Copy(buf, 29, data, offset, Math.Max(0, Math.Min(length, buf.Length - 29)));
