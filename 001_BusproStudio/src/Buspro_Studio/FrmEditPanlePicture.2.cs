@@ -49,7 +49,7 @@ namespace Buspro_Studio
                 if (panel != null)
                     for (int i = 0; i < dgvDevice.MainGrid.RowCount; i++)
                     {
-                        if (dgvDevice.MainGrid[dgvDevice.clProjectObj.Index, i].Value.Equals(panel))
+                        if (dgvDevice.MainGrid[dgvDevice.clDeviceOject.Index, i].Value.Equals(panel))
                         {
                             dgvDevice.MainGrid.CurrentCell = dgvDevice.MainGrid[dgvDevice.clSubID.Index, i];
                             break;
