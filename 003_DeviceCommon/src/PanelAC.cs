@@ -17,7 +17,7 @@ namespace DeviceCommon
         /// 外接传感器（或窗帘继电器回路）：地址、回路号、启用与反向
         /// </summary>
         [Serializable]
-        public class SensorInfo : INotifyPropertyChanged
+        public partial class SensorInfo : INotifyPropertyChanged
         {
             [JsonProperty]
             private string _SensorInfoJsonMark = "SensorInfo";
