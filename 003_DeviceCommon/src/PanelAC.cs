@@ -11,7 +11,7 @@ namespace DeviceCommon
     /// 面板上的空调页：空调地址、温度范围、模式与风速选择、外接传感器和同步从机
     /// </summary>
     [Serializable]
-    public class PanelAC : FunctionBasic
+    public partial class PanelAC : FunctionBasic
     {
         /// <summary>
         /// 外接传感器（或窗帘继电器回路）：地址、回路号、启用与反向
@@ -198,6 +198,21 @@ namespace DeviceCommon
             }
 
             public bool isSavePanelSlaveList { get; set; }
+
+            /// <summary>
+            /// 同步的空调面板：所在项目中地址为 SubnetID、DeviceID 的设备，找不到时为空
+            /// </summary>
+            [JsonIgnore]
+            public DeviceBasic BindDevice
+            {
+                get
+                {
+                    ProjectStruct project = CsConst.myProjectList.Where(p => p != null && p.ProjectGuid == ProjectGuid).FirstOrDefault();
+                    if (project == null)
+                        return null;
+                    return project.myDeviceList.Where(d => d.SubnetID == SubnetID && d.DeviceID == DeviceID).FirstOrDefault();
+                }
+            }
 
             public void SetSubnetIDManual(byte subnetID)
             {
