@@ -1,0 +1,98 @@
+/*
+ * The refresh interval of a third-party bridge (RS232 module or one port of a SH5106BG): how often
+ * the module polls the third-party devices. The value is kept on the port's parameters when a port
+ * is given, else on the module (for a module with several third-party paths, on the path's own
+ * value).
+ */
+using System;
+using System.ComponentModel;
+using CommonUserControl;
+using DeviceCommon;
+
+namespace Buspro_Studio
+{
+    [ToolboxItem(false)]
+    public partial class UserRS232ThirdPartInterval : CustomUserControl
+    {
+        private RS232 RS232Tmp;
+
+        /// <summary>
+        /// 串口参数（多串口模块），为 null 时使用模块本身
+        /// </summary>
+        public RS232PortParam RS232PortParamTmp { get; private set; }
+
+        /// <summary>
+        /// 第三方路径（多路径模块：Port232DeviceThirdPath2/3），为 null 时为第一路
+        /// </summary>
+        private ControlCommonCscont.PanelPageDefine? ThirdPathTmp;
+
+        private bool isLoad;
+
+        public UserRS232ThirdPartInterval(RS232 rs232, RS232PortParam port = null)
+        {
+            RS232Tmp = rs232;
+            RS232PortParamTmp = port;
+            InitializeComponent();
+        }
+
+        public UserRS232ThirdPartInterval(RS232 rs232, ControlCommonCscont.PanelPageDefine thirdPath)
+        {
+            RS232Tmp = rs232;
+            ThirdPathTmp = thirdPath;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 模块本身的值（按第三方路径）
+        /// </summary>
+        private byte ModuleValue
+        {
+            get
+            {
+                if (ThirdPathTmp == ControlCommonCscont.PanelPageDefine.Port232DeviceThirdPath2) return RS232Tmp.ThirdPardRefreshInterval2;
+                if (ThirdPathTmp == ControlCommonCscont.PanelPageDefine.Port232DeviceThirdPath3) return RS232Tmp.ThirdPardRefreshInterval3;
+                return RS232Tmp.ThirdPardRefreshInterval;
+            }
+            set
+            {
+                if (ThirdPathTmp == ControlCommonCscont.PanelPageDefine.Port232DeviceThirdPath2) RS232Tmp.ThirdPardRefreshInterval2 = value;
+                else if (ThirdPathTmp == ControlCommonCscont.PanelPageDefine.Port232DeviceThirdPath3) RS232Tmp.ThirdPardRefreshInterval3 = value;
+                else RS232Tmp.ThirdPardRefreshInterval = value;
+                RS232Tmp.isSaveThirdPardRefreshInterval = true;
+            }
+        }
+
+        private void UserRS232ThirdPartInterval_Load(object sender, EventArgs e)
+        {
+            LoadControlsText.DisplayTextToFormWhenFirstShow(this);
+            ShowInfo();
+        }
+
+        public void ShowInfo()
+        {
+            isLoad = true;
+            txtValue.Text = (RS232PortParamTmp != null ? RS232PortParamTmp.ThirdPardRefreshInterval : ModuleValue).ToString();
+            isLoad = false;
+        }
+
+        private void txtValue_TextChanged(object sender, EventArgs e)
+        {
+            if (isLoad || txtValue.Text == "") return;
+            byte value = Convert.ToByte(ControlCommonFunction.IsNumStringMode(txtValue.Text, 0, 255, null));
+            if (RS232PortParamTmp != null)
+            {
+                RS232PortParamTmp.ThirdPardRefreshInterval = value;
+                RS232PortParamTmp.isSaveThirdPardRefreshInterval = true;
+            }
+            else
+            {
+                ModuleValue = value;
+            }
+        }
+
+        private void txtValue_Leave(object sender, EventArgs e)
+        {
+            txtValue.Text = ControlCommonFunction.IsNumStringMode(txtValue.Text, 0, 255, null);
+        }
+    }
+}
