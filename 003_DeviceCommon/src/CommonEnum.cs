@@ -459,6 +459,8 @@ namespace DeviceCommon
             RealDevice, Search, SearchAdd, Simulation, SingleAddress, Static, Test, UserDefined,
             UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device,
             刷新 = HAP, //与 HAP 同义（窗帘页面两半分别用两个名称）
+            // 工程与设备列表用到的名称（无编号，取本枚举接下来的空号）
+            输入添加 = Device + 1, 搜索自动离线搜索, 添加设备, 添加设备设备通道,
         }
 
         /// <summary>
@@ -649,6 +651,8 @@ namespace DeviceCommon
 
             SensorBasic_UV = 274, //240基本传感器的UV功能
             RGB,
+            // 主界面添加功能时用到的名称（无编号，取本枚举接下来的空号）
+            SensorOutputControl, UVControl, SceneControl,
         }
 
         public enum TargetControlType

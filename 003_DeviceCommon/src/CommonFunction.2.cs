@@ -268,7 +268,8 @@ namespace DeviceCommon
      DeviceBasic tmpDevice, FunctionBasic FunctionTmp, string strName,
             int iSensorType, int DryContactID, bool isSetParam = false, int bytParam = 0, int bytParam2 = 0,
             int TargetChooseBitEnable = 0, byte[] ChooseBitParam1 = null, bool isSetScene = false, GateWayCommon.sceneObj sceneObjTmp = null,
-            ControlTargets.TargetValueEnum TargetValueEnumTmp = ControlTargets.TargetValueEnum.ON, GateWayCommon.LogicObject LogicObjectTmp = null)
+            ControlTargets.TargetValueEnum TargetValueEnumTmp = ControlTargets.TargetValueEnum.ON, GateWayCommon.LogicObject LogicObjectTmp = null,
+            GateWayCommon.GroupControlObjectStructWhitFlag GroupControlObjectTmp = null)
         {
             GateWayCommon.sidObject tmpSid = null;
             if (tmpDevice as VirtualDeviceBasic != null) return null;
@@ -356,6 +357,11 @@ namespace DeviceCommon
                     if (isSetScene && sceneObjTmp != null && tmpSid != null)
                     {
                         SetSeneFunction(sceneObjTmp, tmpSid, TargetValueEnumTmp, isSetParam, bytParam, bytParam2, TargetChooseBitEnable, ChooseBitParam1);
+                    }
+                    if (isSetScene && GroupControlObjectTmp != null && tmpSid != null && GroupControlObjectTmp.sids.Where(p => p.sid == tmpSid.sid).Count() == 0)
+                    {
+                        GroupControlObjectTmp.sids.Add(new GateWayCommon.GroupControlSidsStruct() { sid = tmpSid.sid, spk = tmpSid.spk });
+                        GroupControlObjectTmp.isSave = true;
                     }
                     if (isSetScene && LogicObjectTmp != null && tmpSid != null)
                     {

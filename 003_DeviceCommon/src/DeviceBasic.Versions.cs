@@ -3,8 +3,8 @@ using System;
 namespace DeviceCommon
 {
     /// <summary>
-    /// 设备基类：读取固件版本、硬件版本，以及让设备自己指示位置（快速查找）。
-    /// 这三条命令的操作码不在代码中，取命名常量（请求、回复为请求 + 1）；版本为回复第 25 字节起的字符串（与搜索回复中的固件版本同为 22 字节）。
+    /// 设备基类：读取固件版本、硬件版本、底座版本，以及让设备自己指示位置（快速查找）。
+    /// 这几条命令的操作码不在代码中，取命名常量（请求、回复为请求 + 1）；版本为回复第 25 字节起的字符串（与搜索回复中的固件版本同为 22 字节）。
     /// </summary>
     public partial class DeviceBasic
     {
@@ -22,6 +22,11 @@ namespace DeviceCommon
         /// 快速查找：设备指示灯闪烁以便现场找到它
         /// </summary>
         public const int QuickFindDeviceCommand = 0xEF18;
+
+        /// <summary>
+        /// 读取底座(基础板)版本
+        /// </summary>
+        public const int ReadBaseVersionCommand = 0xEF40;
 
         /// <summary>
         /// 从设备读取固件版本
@@ -43,6 +48,14 @@ namespace DeviceCommon
             if (version == null) return false;
             HardwareVersion = version;
             return true;
+        }
+
+        /// <summary>
+        /// 从设备读取底座版本；读不到时为空串
+        /// </summary>
+        public string ReadDeviceBaseVersion()
+        {
+            return ReadDeviceVersion(ReadBaseVersionCommand) ?? "";
         }
 
         /// <summary>

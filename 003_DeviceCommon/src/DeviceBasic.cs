@@ -136,6 +136,7 @@ namespace DeviceCommon
             BacNetConfigList,
             无效,
             转换器,
+            第一页, //工程导入时设备的页面号（无编号，取本枚举接下来的空号）
         }
 
         /// <summary>

@@ -372,7 +372,7 @@ namespace DeviceCommon
         }
 
         [Serializable]
-        public class GroupControlObjectStructWhitFlag : GroupControlObjectStruct
+        public partial class GroupControlObjectStructWhitFlag : GroupControlObjectStruct
         {
             public bool isNewAdd { get; set; } = false;
             public bool isSave { get; set; } = false;

@@ -8,7 +8,7 @@ namespace DeviceCommon
         /// 通用驱动的一个通道：通道号及对应的网关功能sid
         /// </summary>
         [Serializable]
-        public class DriverChannelInfoDefine
+        public partial class DriverChannelInfoDefine
         {
             public string channel { get; set; }
 

@@ -332,7 +332,7 @@ namespace DeviceCommon
 
             private void MqttClient_Connected(object sender, EventArgs e)
             {
-                CsConst.myRemoteConnecType = CsConst.RemoteConnecType.MQTT;
+                CsConst.myRemoteConnecType = CsConst.myRemoteConnecType == CsConst.RemoteConnecType.CustomMqttConnect ? CsConst.RemoteConnecType.CustomMqttLogined : CsConst.RemoteConnecType.MQTT;
                 mqttClient.SubscribeAsync(new List<TopicFilter>() {
                     new TopicFilter(@"/base/" + CsConst.CurrentRemoteGateway.gatewayId.ToString() + @"/#", MqttQualityOfServiceLevel.AtMostOnce),
                     new TopicFilter(@"/user/" + CsConst.CurrentRemoteGateway.gatewayId.ToString() + @"/#", MqttQualityOfServiceLevel.AtMostOnce),

@@ -19,11 +19,15 @@ namespace Buspro_Studio
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            CommonFunction.LoadCommonIni();
+            Projecthelper.LoadDefaultIni();
             LoadControlsText.LoadControlLanguageFromDatabase();
             LoadControlsText.LoadLanguageListFormDatabase();
             PanelControlType.LoadTargetControlType();
             TargetControlType.LoadTargetControlType();
+            AccountInfo.LoadAccountInfoList();
+            Projecthelper.LoadocalCompanyProject();
+
+            Application.Run(new FrmMain());
 		}
 	}
 }

@@ -252,6 +252,8 @@ namespace Buspro_Studio
             {
                 UserFunctionControlTmp = new CommonFunctionControl();
                 UserFunctionControlTmp.SetHeight();
+                UserFunctionControlTmp.AddOnEvent += (s, e) => AddTargetsToShownPage((FunctionDataGridView)s, ControlTargets.TargetValueEnum.SwitchOn);
+                UserFunctionControlTmp.AddOffEvent += (s, e) => AddTargetsToShownPage((FunctionDataGridView)s, ControlTargets.TargetValueEnum.SwitchOff);
                 this.Controls.Add(UserFunctionControlTmp);
             }
 
@@ -267,6 +269,21 @@ namespace Buspro_Studio
             UserFunctionControlTmp.SetCurrentEditDeviceType(iCurrentEditDeviceType);
             UserFunctionControlTmp.btnMax_Click(UserFunctionControlTmp.btnMax, null);
             UserFunctionControlTmp.Location = new Point((this.Width - UserFunctionControlTmp.Width) / 2, (this.Height - UserFunctionControlTmp.Height) / 2);
+        }
+
+        /// <summary>
+        /// 功能选择器选中的功能交给当前显示的设备页面作为目标（各页面的 UserFunctionControlTmp_AddTargets）
+        /// </summary>
+        private void AddTargetsToShownPage(FunctionDataGridView dgvTmp, ControlTargets.TargetValueEnum TargetValueEnumTmp)
+        {
+            UserConfigControl shown = pnlConfig3.Controls.OfType<UserConfigControl>().FirstOrDefault(p => p.Visible);
+            if (shown == null) return;
+            foreach (Control page in shown.Controls)
+            {
+                System.Reflection.MethodInfo add = page.GetType().GetMethod("UserFunctionControlTmp_AddTargets", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
+                    null, new Type[] { typeof(FunctionDataGridView), typeof(ControlTargets.TargetValueEnum) }, null);
+                if (add != null) { add.Invoke(page, new object[] { dgvTmp, TargetValueEnumTmp }); return; }
+            }
         }
 
         public void ShowProjectPreferences()
