@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using CommonUserControl;
 using System.Threading;
-using static BLL.DeviceStatusBLL;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Management;

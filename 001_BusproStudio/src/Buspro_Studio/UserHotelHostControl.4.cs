@@ -10,7 +10,6 @@ using System.Linq;
 using System.Windows.Forms;
 using static CommonUserControl.ControlCommonCscont;
 using static DeviceCommon.ControlTargets;
-using static DeviceCommon.DevicePanelRelation;
 using static DeviceCommon.GateWayCommon;
 using static DeviceCommon.HotelHostDeviceTypeList;
 using static DeviceCommon.HVAC;

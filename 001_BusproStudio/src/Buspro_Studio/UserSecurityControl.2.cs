@@ -10,10 +10,8 @@ using CommonUserControl;
 using DeviceCommon;
 using static DeviceCommon.DeviceBasic;
 using Newtonsoft.Json;
-using static DeviceCommon.CommonClass;
 using static DeviceCommon.SecurityArea;
 using static CommonUserControl.ControlCommonCscont;
-using static Buspro_Studio.DataGridViewExt;
 
 namespace Buspro_Studio
 {

@@ -12,7 +12,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using static HDL_Buspro_Setup_Tool.ProgressForm;
 
 namespace Buspro_Studio
 {
