@@ -9,7 +9,6 @@ using System.Linq;
 using System.Management;
 using System.Net;
 using System.Windows.Forms;
-using Buspro_Studio.Helper;
 using CommonUserControl;
 using DeviceCommon;
 using static DeviceCommon.GVP;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using CommonUserControl;
-using Device;
 using DeviceCommon;
 using SplashForm;
 using static CommonUserControl.ControlCommonCscont;

@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using DeviceCommon;
 using CommonUserControl;
 using System.Drawing;
-using Buspro_Studio.General_Common;
 
 namespace Buspro_Studio
 {

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
-using Buspro_Studio.ServerForm;
 using System.Collections.Specialized;
 using Newtonsoft.Json;
 using System.Diagnostics;

@@ -10,8 +10,6 @@ using myCustonForm;
 using System.Drawing;
 using System.ComponentModel;
 using CommonUserControl;
-using Buspro_Studio.NotificationForms;
-using Buspro_Studio.Translate;
 
 
 #pragma warning disable 108, 114

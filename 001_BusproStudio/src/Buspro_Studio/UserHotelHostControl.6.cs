@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Device.Location;
 using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Timers;
@@ -10,7 +9,6 @@ using DeviceCommon;
 using myCustonForm;
 using CommonUserControl;
 using DeviceCommon;
-using RENVETO_Buspro_Setup_Tool.VirtualAppliance;
 using System.IO.Ports;
 using Newtonsoft.Json;
 using ToolTip = System.Windows.Forms.ToolTip;

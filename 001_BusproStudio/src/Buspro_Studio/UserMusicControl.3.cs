@@ -3,7 +3,6 @@ using DeviceCommon;
 using myCustonForm;
 using System;
 using System.Collections.Generic;
-using System.Device.Location;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 using HDL_Buspro_Setup_Tool;
-using HDL_Buspro_Setup_Tool.UI.Design;
 using LinkGateWay;
 using myCustonForm;
 using SplashForm;

@@ -1,8 +1,5 @@
 using CommonUserControl;
 using DeviceCommon;
-using RENVETO_Buspro_Setup_Tool.bll;
-using RENVETO_Buspro_Setup_Tool.DLP_Class;
-using RENVETO_Buspro_Setup_Tool.DLPScene6Group;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using RENVETO_Buspro_Setup_Tool.PanelAC.Pageview;
 using System.Linq;
 using CommonUserControl;
 using DeviceCommon;
