@@ -3,10 +3,8 @@ using DeviceCommon;
 using myCustonForm;
 using System;
 using System.Collections.Generic;
-using System.Device.Location;
 using System.Drawing;
 using System.Windows.Forms;
-using static DeviceCommon.Const.FileNameAndPath;
 
 namespace Buspro_Studio
 {
