@@ -1,6 +1,6 @@
 namespace DeviceCommon
 {
-    public class CommonEnum
+    public partial class CommonEnum
     {
         
         public class DeviceConfigLargeAndSmallType
@@ -262,7 +262,7 @@ namespace DeviceCommon
         public enum UpgradStatus
         {
             Success = 0,
-            Failed,
+            Fail,
         }
 
         public enum AdvanceGatewaySensorEnum
@@ -347,7 +347,13 @@ namespace DeviceCommon
             LightRGBWY = 261,
             LightRGBWAF = 262,
             LightDALI = 263,
+            Logic = 264,//逻辑灯
+            LogicC_D = 265,//逻辑灯
+            LogicRGB = 266,//逻辑灯
+            LogicCCT = 267,//逻辑灯
             LightCurrentDetaction = 268,
+            DT6 = 269,//逻辑灯
+            DT8 = 270,//逻辑灯
 
             ShangriLaCurtain = 518,
             DreamCurtain = 517,//(迪儿曼窗帘)
@@ -356,6 +362,8 @@ namespace DeviceCommon
             CurtainModule = 514,//窗帘模块()
             CurtainTrietex = 512,//无极调速()
             CurtainRoller = 513,//行程开关()
+            HotelHostCurtain = 519,//酒店主机回路组成的窗帘
+            HotelHostCurtainAndAC = 520,//酒店主机回路组成的窗帘兼空调
 
             DryContact = 1024,//dry干触点
             Button = 1025,
@@ -365,9 +373,11 @@ namespace DeviceCommon
             CoolMaster = 1793,
             IRAC = 1794,//红外空调
             ACPanel = 1795,//空调面板
+            HotelHostAC = 1797,//酒店主机回路组成的空调
 
             FoolHeat = 2048,//地暖，电采暖
             FoolHeatPanel = 2049,//地暖
+            ChildFloorHeating = 2050,//酒店主机回路组成的地暖
 
             MusicModel = 2304,       //音乐播放，音源
             ThirdPartMusic = 2305,   //三方音源
@@ -422,6 +432,17 @@ namespace DeviceCommon
             PM10Sensor = 1312,
 
             HumanMovtionSensor = 1796,
+
+            //灯光页面所用的名称
+            Switch_Light = LightSwitch,
+            Dimmer_Light = LightDimming,
+            Dimmer_Light_With_ColorTemperature = LightCCT,
+            SeriesCompControlDimmer = LightCCT,//串联补偿调光，与色温调光同样显示
+            Fun_Switch = LightSwitch,
+            Fun_Dimming = LightDimming,
+            Fun_RGB = LightRGB,
+            Fun_CCT = LightCCT,
+            FunctionColorRGBCWW5Channel = LightRGBWY,//RGB + 冷白 + 暖白 五通道
         }
 
         public enum DeviceAddType
@@ -436,7 +457,8 @@ namespace DeviceCommon
             InputMethod, LinkAdd, Manual, Manually, MouseClick, NewAdd, OneKeyAddDevice, Online,
             OnlineAdd, Physical, Projection, RS232, ReadAdd, ReadByExcel, ReadFromNet, Real,
             RealDevice, Search, SearchAdd, Simulation, SingleAddress, Static, Test, UserDefined,
-            UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device
+            UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device,
+            刷新 = HAP, //与 HAP 同义（窗帘页面两半分别用两个名称）
         }
 
         /// <summary>
@@ -517,6 +539,7 @@ namespace DeviceCommon
         public enum InvalidFunctionAndTargetAddDefine
         {
             Invalid = 0,
+            None = Invalid, //不桥接
             IR_function = 1,
             Lock_key_of_panel = 2,
             AC_power = 3, //开关
@@ -548,6 +571,60 @@ namespace DeviceCommon
             FH_away_temp = 28,
             Choose_page = 29,
             IR_trigger_key_targets = 30,
+
+            //报警与能耗（面板控制类型表中的字节值）
+            Alarm = 31,
+            PM25Alarm = 32,
+            PM10Alarm = 33,
+            PowerConsumption = 34,
+            //按键、逻辑与回路类的功能（面板控制类型表中的字节值）
+            Button = 35,
+            NumberIC = 36,
+            Sensor = 37,
+            LogicGroup = 38,
+            LogicAndOr = 39,
+            Relay = 40,
+            Dimmer = 41,
+            DryContactOutKey = 42,
+            DryContactExpand = 43,
+            InvalidButtonInAND = 44,
+            InvalidButtonInOR = 45,
+            NewInvalidSensorInLogic = 46,
+            ZoneLoop = 47,
+            Scenario = 48,
+            LogicUVOpenClose = 49,
+            AreaControlComm = 50,
+            //音乐控制（面板控制类型表中的字节值）
+            PowerOn = 51,
+            PowerOff = 52,
+            Mute = 53,
+            UnMute = 54,
+            ADJVolume = 55,
+            AudioMode = 56,
+            ChannelADD = 57,
+            ChannelReduce = 58,
+            EQ1 = 59,
+            EQ2 = 60,
+            EQMode = 61,
+            Loudness = 62,
+            MoviePlayModeChange = 63,
+            MusicPlayModeChange = 64,
+            NetSwith = 65,
+            PlayNumber = 66,
+            X1 = 67,
+            X2 = 68,
+
+            //添加目标与功能时的方式
+            No = 100,
+            NoInvalid = 101,
+            Normal = 102,
+            NormalAdd = 103,
+            NOrmalFunction = 104,
+            Null = 105,
+            E_Default = 106,
+            GeneralTarget = 107,
+            INativeFunctionAddToCTWithKey = 108,
+            DisableReplaceTargetSame = 109,
 
             LCD_LEDSleep = 112,
 
@@ -582,7 +659,9 @@ namespace DeviceCommon
             TimerSwitch = 0x57,//87
             UniversalSwitch = 0x58,
             SingleChannelControl = 0x59,//调光模式 89
+            Lighting = SingleChannelControl,//只有灯（单路调节）
             CurtainSwitch = 0x5C,//窗帘模式  92
+            Curtain = CurtainSwitch,
             GPRSControl = 0x5E,
             PanelControl = 0x5F, //95
 
