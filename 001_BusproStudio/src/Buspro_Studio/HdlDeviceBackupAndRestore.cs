@@ -1,0 +1,60 @@
+/*
+ * One device in a backup file (.dat, a BinaryFormatter list of these): its address, type and
+ * remark, and its whole model as the project file writes it (JSON), so that the backup can be
+ * written back to the device or imported into a house as a new device.
+ */
+using System;
+using DeviceCommon;
+using DeviceCommon.DeviceConvert;
+using Newtonsoft.Json;
+
+namespace Buspro_Studio
+{
+    /// <summary>
+    /// 设备备份记录
+    /// </summary>
+    [Serializable]
+    public class HdlDeviceBackupAndRestore
+    {
+        public int DeviceType { get; set; }
+
+        public byte SubnetID { get; set; }
+
+        public byte DeviceID { get; set; }
+
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// 设备模型（与工程文件相同的 JSON）
+        /// </summary>
+        public string DeviceJson { get; set; }
+
+        public HdlDeviceBackupAndRestore()
+        {
+        }
+
+        public HdlDeviceBackupAndRestore(DeviceBasic device)
+        {
+            DeviceType = device.DeviceType;
+            SubnetID = device.SubnetID;
+            DeviceID = device.DeviceID;
+            Remark = device.Remark;
+            DeviceJson = JsonConvert.SerializeObject(device);
+        }
+
+        /// <summary>
+        /// 由记录还原设备模型
+        /// </summary>
+        public DeviceBasic ToDevice(Guid projectGuid)
+        {
+            return JsonConvert.DeserializeObject<DeviceBasic>(DeviceJson,
+                new DeviceBasicConverter(projectGuid),
+                new FunctionBasicConverter(projectGuid),
+                new ControlTargetsConverter(projectGuid),
+                new SensorInfoConverter(projectGuid),
+                new ACSlaveInfoConverter(projectGuid),
+                new TemperatureSensorConverter(projectGuid),
+                new LinkGatewayGroupAddressConverter());
+        }
+    }
+}
