@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Buspro_Studio;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The batch tools of the main window: the backup file and the initialise task.
+    /// </summary>
+    [Collection("Bus")]
+    public class BatchToolsTests
+    {
+        private static Relay RelayAt(byte deviceID)
+        {
+            Relay relay = new Relay();
+            relay.SubnetID = BusDeviceFixture.Subnet;
+            relay.DeviceID = deviceID;
+            relay.DeviceIP = "127.0.0.1";
+            return relay;
+        }
+
+        [Fact]
+        public void BackedUpDeviceImportsIntoAHouseWithItsChannels()
+        {
+            ProjectStruct project = new ProjectStruct();
+            Relay relay = RelayAt(BusDeviceFixture.RelayID);
+            relay.Remark = "Stair relay";
+            LightRelay channel = new LightRelay(relay.DeviceGuid, project.ProjectGuid);
+            channel.LoopID = 2;
+            channel.Name = "Landing";
+            relay.myLightDimmerList.Add(channel);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+            try
+            {
+                RestoreDevice.BackupDevices(new[] { relay }, file);
+                List<DeviceBasic> imported = RestoreDevice.ImprotDATFile(project, RestoreDevice.ReadBackupFile(file));
+
+                Relay back = Assert.IsType<Relay>(Assert.Single(imported));
+                Assert.Equal(new object[] { relay.SubnetID, relay.DeviceID, "Stair relay" }, new object[] { back.SubnetID, back.DeviceID, back.Remark });
+                Assert.Equal("Landing", back.myLightDimmerList.Single(p => p.LoopID == 2).Name);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        private static string RunInitialize(Relay relay)
+        {
+            string result = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                InitializeThReadWorker worker = new InitializeThReadWorker(relay, relay.SubnetID, relay.DeviceID, relay.DeviceGuid.ToString(), relay.DeviceIP);
+                worker.Finished += (percent, strGuid) => { result = "finished " + strGuid; done.Set(); };
+                worker.Failed += (hint, strGuid) => { result = "failed " + strGuid; done.Set(); };
+                worker.Start();
+                Assert.True(done.WaitOne(30000));
+            }
+            return result;
+        }
+
+        [Fact]
+        public void InitialiseFinishesWhenTheDeviceAnswersAndFailsWhenNoneDoes()
+        {
+            Relay present = RelayAt(BusDeviceFixture.RelayID);
+            Assert.Equal("finished " + present.DeviceGuid, RunInitialize(present));
+
+            Relay absent = RelayAt(99);
+            Assert.Equal("failed " + absent.DeviceGuid, RunInitialize(absent));
+        }
+    }
+}
