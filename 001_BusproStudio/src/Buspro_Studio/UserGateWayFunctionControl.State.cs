@@ -62,6 +62,9 @@ namespace Buspro_Studio
             isLoad = true;
             MySwitch.CurrentSelectedIndex = 0;
             isLoad = false;
+            UserGateWayAddDeviceControlSidTmp = new UserGateWayAddDeviceControlSid(GateWayCommonTmp) { Location = new System.Drawing.Point(8, 8) };
+            P3.Controls.Add(UserGateWayAddDeviceControlSidTmp);
+            SetUserGateWayAddDeviceControlSidTmpWidth();
             RefreshFunctionTime();
         }
 

@@ -83,7 +83,7 @@ namespace Buspro_Studio
         private UserPanelSensorSourceInfo UserPanelSensorSourceInfoTmp;
         private UserPanelStandbyForeSatin UserPanelStandbyForeSatinTmp;
         private UserPanleBaseType UserPanleBaseTypeTmp;
-        private UserSceneControl UserSceneControlTmp;
+        private LinkGateWay.UserSceneControl UserSceneControlTmp;
         private userDLPACControl userDLPACControlTmp;
         private userDLPFHControl userDLPFHControlTmp;
         private userDLPOtherSetting userDLPOtherSettingTmp;
