@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Device.Location;
 using System.Drawing;
 using System.Windows.Forms;
-using static DeviceCommon.Const.FileNameAndPath;
 
 namespace Buspro_Studio
 {
