@@ -11,6 +11,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using CommonUserControl;
@@ -117,6 +118,17 @@ namespace Buspro_Studio
                 return new UserLinkGatewayMainControl(CompanyProjectTmp, ProjectStructTmp, (GateWayCommon)DeviceBasicTmp, this, UserMainControlTmp);
             if (DeviceBasicTmp is ZigbeeMiniGateway)
                 return new UserZigbeeMiniGatewayControl((ZigbeeMiniGateway)DeviceBasicTmp);
+            if (DeviceBasicTmp is Music)
+                return new UserMusicControl((Music)DeviceBasicTmp);
+            if (DeviceBasicTmp is RS232)
+                return new UserRS232Control((RS232)DeviceBasicTmp, ProjectStructTmp, this, UserMainControlTmp);
+            if (DeviceBasicTmp is EnergyModule)
+                return new UserEnergyControl((EnergyModule)DeviceBasicTmp, UserMainControlTmp, ProjectStructTmp);
+            FunctionBasic ZigbeeFunction = (DeviceBasicTmp as ZigbeeToBusproConverter)?.myFunctionList.FirstOrDefault();
+            if (ZigbeeFunction is AlteVoZigbeeDoorLock)
+                return new UserZigbeeDoorLockControl(this, UserMainControlTmp, (ZigbeeToBusproConverter)DeviceBasicTmp, (AlteVoZigbeeDoorLock)ZigbeeFunction, ProjectStructTmp);
+            if (ZigbeeFunction != null)
+                return new UserZigbeeFloorHeatControl(this, UserMainControlTmp, (ZigbeeToBusproConverter)DeviceBasicTmp, ZigbeeFunction);
             return null;
         }
 
@@ -143,6 +155,10 @@ namespace Buspro_Studio
                 return (ConfigPage as UserLinkGatewayMainControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserZigbeeMiniGatewayControl)
                 return (ConfigPage as UserZigbeeMiniGatewayControl).GetDownloadOrUploadPageIndex();
+            if (ConfigPage is UserRS232Control)
+                return (ConfigPage as UserRS232Control).GetDownloadOrUploadPageIndex();
+            if (ConfigPage is UserEnergyControl)
+                return (ConfigPage as UserEnergyControl).GetDownloadOrUploadPageIndex();
             return DeviceBasic.DeviceReadPageDefine.AllInfo;
         }
 
@@ -169,6 +185,16 @@ namespace Buspro_Studio
                 (ConfigPage as UserLinkGatewayMainControl).ShowInfo();
             else if (ConfigPage is UserZigbeeMiniGatewayControl)
                 (ConfigPage as UserZigbeeMiniGatewayControl).ShowInfo();
+            else if (ConfigPage is UserMusicControl)
+                (ConfigPage as UserMusicControl).ShowInfo();
+            else if (ConfigPage is UserRS232Control)
+                (ConfigPage as UserRS232Control).ShowInfo();
+            else if (ConfigPage is UserEnergyControl)
+                (ConfigPage as UserEnergyControl).ShowInfo();
+            else if (ConfigPage is UserZigbeeDoorLockControl)
+                (ConfigPage as UserZigbeeDoorLockControl).ShowInfo();
+            else if (ConfigPage is UserZigbeeFloorHeatControl)
+                (ConfigPage as UserZigbeeFloorHeatControl).ShowInfo();
         }
 
         /// <summary>
