@@ -407,6 +407,7 @@ namespace Buspro_Studio
 									UserSceneControlTmp.AddOffEvent += UserSceneControlTmp_AddOffEvent;
 									UserSceneControlTmp.AddOnEvent += UserSceneControlTmp_AddOnEvent;
 									UserSceneControlTmp.AddControlEvent += UserSceneControlTmp_AddControlEvent;
+									UserSceneControlTmp.AddSceneBusproFunctionEvent += UserSceneControlTmp_AddSceneBusproFunctionEvent;
 									UserSceneControlTmp.btnSys.Visible = true;
 									UserSceneControlTmp.tsmReadCurrentScene.Visible = false;
 									UserSceneControlTmp.tsmAllowDelete.Visible = false;
