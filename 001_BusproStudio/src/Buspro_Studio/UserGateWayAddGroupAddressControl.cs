@@ -7,7 +7,6 @@
 using CommonUserControl;
 using DeviceCommon;
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
