@@ -15,7 +15,7 @@ using CommonUserControl;
 namespace Buspro_Studio
 {
     [ToolboxItem(false)]
-    public class CurtainDataGridView : BaseDataGirdViewControl
+    public partial class CurtainDataGridView : BaseDataGirdViewControl
     {
         private LightDeviceBasic LightDeviceBasicTmp;
         private ProjectStruct ProjectStructTmp;
@@ -26,7 +26,7 @@ namespace Buspro_Studio
         private DataGridViewTextBoxColumn clName;
         private DataGridViewTextBoxColumn clOpenRunTime;
         private DataGridViewTextBoxColumn clCloseRunTime;
-        private DataGridViewImageColumn clTest;
+        public DataGridViewImageColumn clTest;
         private DataGridViewTextBoxColumn clObject;
 
         public CurtainDataGridView(LightDeviceBasic temp, ProjectStruct project)
@@ -40,6 +40,7 @@ namespace Buspro_Studio
 
         public void ShowChannelInfo()
         {
+            if (RS232Tmp != null) { ShowRS232Channels(); return; }
             isLoad = true;
             Rows.Clear();
             foreach (CurtainChannel curtain in LightDeviceBasicTmp.myCurtainChannel)
