@@ -387,6 +387,7 @@ namespace Buspro_Studio
                         UserSceneControlTmp.AddOnEvent += UserSceneControlTmp_AddOnEvent;
                         UserSceneControlTmp.AddOffEvent += UserSceneControlTmp_AddOffEvent;
                         UserSceneControlTmp.AddNormalEvent += UserSceneControlTmp_AddNormalEvent;
+                        UserSceneControlTmp.AddSceneBusproFunctionEvent += (s, a) => ShowUserFunctionControl();
                         UserSceneControlTmp.tsmReadCurrentScene.Visible = false;
                         if (DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelSupportSaasDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                         {
