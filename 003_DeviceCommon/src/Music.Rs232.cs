@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace DeviceCommon
@@ -10,6 +11,7 @@ namespace DeviceCommon
         /// <summary>
         /// FM 电台（序号即列表位置）：名称和频率（MHz）
         /// </summary>
+        [Serializable]
         public class FMStation
         {
             public string Name { get; set; } = "";
