@@ -654,6 +654,7 @@ namespace DeviceCommon
         public enum TargetControlType
         {
             Invalid = 0,
+            UseFunctionMode = Invalid,//按功能自身的控制方式（粘贴目标时与 Invalid 一样不用）
             Scene = 0x55,//85
             Sequence = 0x56,//86（V1.9.9暂时不用，不加入列表）
             TimerSwitch = 0x57,//87
@@ -687,6 +688,7 @@ namespace DeviceCommon
             LCD_LEDSleep = 112,
 
             PressKeyContinuously = 96,
+            LongPress = PressKeyContinuously,//长按（门锁报警目标）
             GroupControl = 114, //分组控制
             RGBControl = 115,
             FreshAirControl = 116,//新风控制
