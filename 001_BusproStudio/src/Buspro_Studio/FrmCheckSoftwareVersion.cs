@@ -91,13 +91,14 @@ namespace Buspro_Studio
         private void btnUpdate_Click(object sender, EventArgs e)
         {
             string url = CsConst.strNewestVersionCloundFileId;
-            string name = Path.GetFileName(new Uri(url).LocalPath);
-            if (string.IsNullOrEmpty(name)) name = "Setup_" + CsConst.strNewestVersionInClound + ".exe";
-            string path = Path.Combine(Application.StartupPath, "Download", name);
+            string path = "";
             bool isSucceed = false;
             Cursor.Current = Cursors.WaitCursor;
             try
             {
+                string name = Path.GetFileName(new Uri(url).LocalPath);
+                if (string.IsNullOrEmpty(name)) name = "Setup_" + CsConst.strNewestVersionInClound + ".exe";
+                path = Path.Combine(Application.StartupPath, "Download", name);
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
                 using (WebClient client = new WebClient())
                     client.DownloadFile(url, path);
