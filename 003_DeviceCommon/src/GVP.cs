@@ -8,7 +8,7 @@ using System.Collections.ObjectModel;
 
 namespace DeviceCommon
 {
-    public class GVP : DeviceBasic
+    public partial class GVP : DeviceBasic
     {
         /// <summary>
         /// GVP 已建立自己的工程
