@@ -364,10 +364,26 @@ namespace DeviceCommon
             CurtainRoller = 513,//行程开关()
             HotelHostCurtain = 519,//酒店主机回路组成的窗帘
             HotelHostCurtainAndAC = 520,//酒店主机回路组成的窗帘兼空调
+            // 窗帘页面比较的两种窗帘通道（号码不在首个提交中，取窗帘段的下两个空号）
+            CurtainAngle = 521,//按角度步进，电机回报角度
+            CurtainByOperationTimeNoPosition = 522,//按运行时间，无位置
 
             DryContact = 1024,//dry干触点
             Button = 1025,
             AlteVoScreenKey = 1026,//新风面板
+            // 干接点页面为干接点选的类型（号码不在首个提交中，取干接点段的下一批空号）
+            NoSemantics = 1027,//无语义
+            DryContactTemperatureBroadcast = 1028,
+            DryContactCareBell = 1029,
+            AssignBrightnessWithDelay = 1030,
+            ModeControl = 1031,
+            DryContactDND = 1032,
+            DryContactMURT = 1033,
+            DryContactCleanRoom = 1034,
+            DryContactSecurity = 1035,
+            DryContactPower = 1036,
+            DryContactSleeping = 1037,
+            DryContactOnlyScene = 1038,
 
             HVAC = 1792,//空调，效果器
             CoolMaster = 1793,

@@ -12,12 +12,11 @@ namespace DeviceCommon
     public class FunctionBasic
     {
         /// <summary>
-        /// 回路的子类型
+        /// 回路的子类型：与回路的 Type（CommonEnum.FunctionList）比较
         /// </summary>
-        public enum FunctionType
+        public static class FunctionType
         {
-            None = 0,
-            CurtainAngle,
+            public const CommonEnum.FunctionList CurtainAngle = CommonEnum.FunctionList.CurtainAngle;
         }
 
         /// <summary>

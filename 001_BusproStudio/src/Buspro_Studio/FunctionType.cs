@@ -19,5 +19,7 @@ namespace Buspro_Studio
         public const CommonEnum.FunctionList FunctionTypeCurtainActuator = CommonEnum.FunctionList.CurtainModule;
         /// <summary>行程开关窗帘：开 1、关 2、停</summary>
         public const CommonEnum.FunctionList FunctionTypeCurtainControl = CommonEnum.FunctionList.CurtainRoller;
+        /// <summary>电机回报角度的窗帘通道（窗帘页面读取角度）</summary>
+        public const CommonEnum.FunctionList MotorValue = CommonEnum.FunctionList.CurtainAngle;
     }
 }
