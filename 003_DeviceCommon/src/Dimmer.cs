@@ -9,7 +9,7 @@ namespace DeviceCommon
     /// 调光器：调光回路、回路参数、区域场景以及 DALI 镇流器分组
     /// </summary>
     [Serializable]
-    public class Dimmer : LightDeviceBasic
+    public partial class Dimmer : LightDeviceBasic
     {
         /// <summary>
         /// DALI 的一个镇流器地址或分组：id 地址号，bytType 0xF0 为分组，group 组内的地址（文字），
@@ -35,7 +35,7 @@ namespace DeviceCommon
         /// 一个 DALI2 镇流器（显示其信息的窗体按它打开）
         /// </summary>
         [Serializable]
-        public class DALIChannelInfo
+        public partial class DALIChannelInfo
         {
         }
 
@@ -175,6 +175,11 @@ namespace DeviceCommon
                     return false;
                 OnProcess(90);
             }
+            if ((PageIndex == DeviceReadPageDefine.AllInfo && DimmerDeviceType.DALIDimmerDeviceTypeLists.Contains(DeviceType)) || PageIndex == DeviceReadPageDefine.DALI2Ballasts)
+            {
+                if (!ReadDALIBallasts())
+                    return false;
+            }
             if (!ReadDeviceRemarkAddSetReadPages(PageIndex))
                 return false;
             OnProcess(100);
@@ -192,6 +197,8 @@ namespace DeviceCommon
                 return false;
             OnProcess(60);
             if (!SaveSceneInfo(PageIndex, 90))
+                return false;
+            if (isUploadBallastInfo && !SaveDALIBallasts())
                 return false;
             isDeviceInfoChanged = false;
             OnProcess(100);

@@ -12,7 +12,7 @@ namespace DeviceCommon
     /// 干接点模块：干接点（按键）及其目标、温度探头、安防输入、防拆报警、附带的面板功能（背光、睡眠组）
     /// </summary>
     [Serializable]
-    public class DryContact : LightDeviceBasic
+    public partial class DryContact : LightDeviceBasic
     {
         [JsonProperty]
         private string _DryContactJsonMark = "DryContact";

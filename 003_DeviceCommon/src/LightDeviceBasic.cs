@@ -11,7 +11,7 @@ namespace DeviceCommon
     /// 以及回路备注与调光参数的读写
     /// </summary>
     [Serializable]
-    public class LightDeviceBasic : DeviceBasic
+    public partial class LightDeviceBasic : DeviceBasic
     {
         [JsonProperty]
         private string _LightDeviceBasicJsonMark = "LightDeviceBasic";
