@@ -6,7 +6,7 @@ namespace DeviceCommon
     /// 面板上的音乐页：音乐设备地址与音源设置
     /// </summary>
     [Serializable]
-    public class MusicPanel : FunctionBasic
+    public partial class MusicPanel : FunctionBasic
     {
         [Newtonsoft.Json.JsonProperty]
         private string _MusicPanelJsonMark = "MusicPanel";

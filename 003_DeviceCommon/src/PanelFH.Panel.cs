@@ -3,7 +3,7 @@
  * blocks: where its temperature comes from (0 internal, 1 external, 2 average), the temperature
  * compensation (0x80 marks a negative value, TemperatureCompensationDecimal 5 adds a half degree),
  * the display accuracy (1 whole degrees, 0 half degrees) and the on/off state the test sends, with
- * the save flags the page raises.
+ * the save flags the page raises; and the page of the panel it sits on, as PanelAC.PageID.
  */
 namespace DeviceCommon
 {
@@ -32,6 +32,11 @@ namespace DeviceCommon
         public byte TemperatureDisplayUnitType { get; set; }
 
         public bool isSaveTemperatureDisplayUnitType { get; set; }
+
+        /// <summary>
+        /// 所在页面
+        /// </summary>
+        public int PageID { get; set; }
 
         /// <summary>
         /// 地热开关状态
