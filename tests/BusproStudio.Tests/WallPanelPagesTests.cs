@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using CommonUserControl;
 using Buspro_Studio;
 using DeviceCommon;
 using Xunit;
@@ -7,10 +9,32 @@ using Xunit;
 namespace BusproStudio.Tests
 {
     /// <summary>
-    /// The metal panel's pages and the panel button list edit the model they show.
+    /// The metal panel's pages and the panel button list edit the model they show (on the shipped
+    /// language list and button modes, which the pages put in their rows).
     /// </summary>
-    public class WallPanelPagesTests
+    [Collection("LocalDatabase")]
+    public class WallPanelPagesTests : IDisposable
     {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+
+        public WallPanelPagesTests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CsConst.myPanelButtonMode.Clear();
+        }
+
+        public void Dispose()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            CsConst.myPanelButtonMode.Clear();
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
         [Fact]
         public void FloorHeatingRangeEditedOnTheMetalPanelPageMarksTheLimitForSaving()
         {
