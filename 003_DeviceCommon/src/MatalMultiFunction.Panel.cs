@@ -1,6 +1,7 @@
 /*
  * What the metal-panel pages edit on the panel beyond the read/write blocks: whether the other page
- * is on (bitOther, after the eight page bits of bitScenePage to bitThermostat), the icons placed on
+ * is on (bitOther, after the eight page bits of bitScenePage to bitThermostat) and the keys of
+ * that page (myCommonOther, up to OtherButtonCount), the icons placed on
  * each page of the overview (DragInfo: one type/channel byte pair per position), and the
  * over-temperature and frost protection settings of the floor-heating page: on or off, the
  * temperature, and where the temperature comes from (a type, one device's address, or a list of
@@ -13,6 +14,16 @@ namespace DeviceCommon
 {
     public partial class MatalMultiFunction : PanelBasic
     {
+        /// <summary>
+        /// 其他页面的按键
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<OtherPageFunction> myCommonOther = new System.Collections.ObjectModel.ObservableCollection<OtherPageFunction>();
+
+        /// <summary>
+        /// 其他页面的按键数
+        /// </summary>
+        public byte OtherButtonCount { get; set; }
+
         /// <summary>
         /// 页面拖放图标信息
         /// </summary>

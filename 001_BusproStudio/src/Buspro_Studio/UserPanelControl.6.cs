@@ -120,7 +120,7 @@ namespace Buspro_Studio
                   otherPageFunction.BindFunctionDeviceGuid = deviceBasic.DeviceGuid;
                   otherPageFunction.BindFunctionSubnetID = deviceBasic.SubnetID;
                   otherPageFunction.BindFunctionDeviceID = deviceBasic.DeviceID;
-                  otherPageFunction.BindFunctionChannelID = (int) Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, (long) byte.MaxValue, (DataGridViewCell) null, false, false));
+                  otherPageFunction.BindFunctionChannelID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, (long) byte.MaxValue, (DataGridViewCell) null, false, false));
                   if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
                   {
                     DeviceCommon.FunctionBasic basic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
@@ -128,7 +128,7 @@ namespace Buspro_Studio
                     if (basic != null)
                     {
                       otherPageFunction.Name = str;
-                      otherPageFunction.BindFunctionChannelID = (int) basic.LoopID;
+                      otherPageFunction.BindFunctionChannelID = (byte) basic.LoopID;
                     }
                   }
                   otherPageFunction.TargetType = (byte) 89;
