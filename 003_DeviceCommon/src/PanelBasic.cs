@@ -46,6 +46,10 @@ namespace DeviceCommon
         /// </summary>
         public static readonly List<byte> SimpleModeList = new List<byte>();
         /// <summary>
+        /// 有多个状态（各有目标）的按键模式：面板页面为这些模式列出各状态（9、10、11、14、16、17、18、19、21）
+        /// </summary>
+        public static readonly List<byte> MultiStatusModeList = new List<byte> { 9, 10, 11, 14, 16, 17, 18, 19, 21 };
+        /// <summary>
         /// 无线遥控按键需要读取目标的模式（模式号不在首个提交中，为空）
         /// </summary>
         public static readonly List<byte> WirelessRemoteValidMode = new List<byte>();
