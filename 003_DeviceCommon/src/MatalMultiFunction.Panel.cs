@@ -1,8 +1,10 @@
 /*
- * What the metal-panel pages edit on the panel beyond the read/write blocks: the icons placed on
+ * What the metal-panel pages edit on the panel beyond the read/write blocks: whether the other page
+ * is on (bitOther, after the eight page bits of bitScenePage to bitThermostat), the icons placed on
  * each page of the overview (DragInfo: one type/channel byte pair per position), and the
- * over-temperature and frost protection settings of the floor-heating page, each naming the
- * device whose temperature it reads. The pages raise the save flags; they stay null or empty
+ * over-temperature and frost protection settings of the floor-heating page: on or off, the
+ * temperature, and where the temperature comes from (a type, one device's address, or a list of
+ * sensors). The pages raise the save flags; they stay null or empty
  * until something fills them.
  */
 using System.Collections.Generic;
@@ -27,6 +29,22 @@ namespace DeviceCommon
         public ProtectSetting FPSetting;
 
         /// <summary>
+        /// 其他页面启用（页面启用的第二个字节的第0位，接在前八个页面之后）
+        /// </summary>
+        public bool bitOther
+        {
+            get
+            {
+                return PageEnableList != null && PageEnableList.Count > 1 && CommonFunction.GetBit(PageEnableList[1], 0) == 1;
+            }
+            set
+            {
+                if (PageEnableList != null && PageEnableList.Count > 1)
+                    PageEnableList[1] = value ? CommonFunction.SetBit(PageEnableList[1], 0) : CommonFunction.ClearBit(PageEnableList[1], 0);
+            }
+        }
+
+        /// <summary>
         /// 一个页面的图标：每个位置两个字节，设备类型和通道，0为空
         /// </summary>
         public class DragInfo
@@ -43,10 +61,26 @@ namespace DeviceCommon
         /// </summary>
         public class ProtectSetting
         {
+            /// <summary>
+            /// 保护启用
+            /// </summary>
+            public byte bytEnable;
+            /// <summary>
+            /// 保护温度
+            /// </summary>
+            public byte bytTemperature;
+            /// <summary>
+            /// 温度来源类型
+            /// </summary>
+            public byte bytTempSourceType;
             public byte bytTempSourceSub;
             public byte bytTempSourceDev;
             public byte bytTempSourceChn;
             public bool isSaveInfo;
+            /// <summary>
+            /// 温度来源的传感器
+            /// </summary>
+            public System.Collections.ObjectModel.ObservableCollection<PanelAC.SensorInfo> mySensorInfo = new System.Collections.ObjectModel.ObservableCollection<PanelAC.SensorInfo>();
         }
     }
 }
