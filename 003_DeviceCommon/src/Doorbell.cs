@@ -7,7 +7,7 @@ namespace DeviceCommon
     /// 门铃面板
     /// </summary>
     [Serializable]
-    public class Doorbell : PanelBasic
+    public partial class Doorbell : PanelBasic
     {
         [JsonProperty()]
         string _DoorbellJsonMark = nameof(Doorbell);

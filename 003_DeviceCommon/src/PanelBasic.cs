@@ -11,7 +11,7 @@ namespace DeviceCommon
     /// 面板类设备：按键、空调页、地暖页、音乐页、新风页以及背光、休眠、广播等面板设置
     /// </summary>
     [Serializable]
-    public class PanelBasic : DeviceBasic
+    public partial class PanelBasic : DeviceBasic
     {
         #region 操作码
         /// <summary>

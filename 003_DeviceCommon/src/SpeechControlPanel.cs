@@ -5,7 +5,7 @@
  */
 namespace DeviceCommon
 {
-    public class SpeechControlPanel : PanelBasic
+    public partial class SpeechControlPanel : PanelBasic
     {
         /// <summary>
         /// 面板内置的网关
