@@ -1,7 +1,7 @@
 /*
- * The pages of a DLP panel: one check per entry of PanelBasic.PageEnableList (1 shown on the
- * panel, 0 hidden). A change writes the entry back, marks isSavePageEnableList and raises
- * ItemCheckEvent, so that the panel page redraws its page tabs.
+ * The page overview of a DLP panel: one tick per page in PanelBasic.PageEnableList (1 for a page
+ * that is on). A change marks isSavePageEnableList and raises ItemCheckEvent, on which the
+ * wall-panel page redraws its page bar.
  */
 using System;
 using System.ComponentModel;
@@ -20,14 +20,12 @@ namespace Buspro_Studio
     {
         private PanelBasic PanelBasicTmp;
         private bool isLoad;
+        private CheckedListBox chbList;
 
         /// <summary>
-        /// 页面勾选改变
+        /// 页面启用改变
         /// </summary>
         public event EventHandler ItemCheckEvent;
-
-        private Label lbTitle;
-        private CheckedListBox chbPages;
 
         public UserPanelPageControl(PanelBasic temp)
         {
@@ -41,41 +39,42 @@ namespace Buspro_Studio
             if (PanelBasicTmp == null)
                 return;
             isLoad = true;
-            chbPages.Items.Clear();
+            chbList.Items.Clear();
             for (int i = 0; i < PanelBasicTmp.PageEnableList.Count; i++)
-                chbPages.Items.Add(ControlCommonCscont.myLanguageList[255].CurrentDisplay + (i + 1).ToString(), PanelBasicTmp.PageEnableList[i] == 1);
+                chbList.Items.Add(ControlCommonCscont.myLanguageList[255].CurrentDisplay + (i + 1).ToString(), PanelBasicTmp.PageEnableList[i] == 1);
             isLoad = false;
         }
 
-        private void chbPages_ItemCheck(object sender, ItemCheckEventArgs e)
+        private void chbList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             if (isLoad || PanelBasicTmp == null || e.Index >= PanelBasicTmp.PageEnableList.Count)
                 return;
             PanelBasicTmp.PageEnableList[e.Index] = (byte)(e.NewValue == CheckState.Checked ? 1 : 0);
             PanelBasicTmp.isSavePageEnableList = true;
-            ItemCheckEvent?.Invoke(this, EventArgs.Empty);
+            if (ItemCheckEvent != null)
+                ItemCheckEvent(this, EventArgs.Empty);
         }
 
         private void InitializeComponent()
         {
-            this.lbTitle = new Label();
-            this.chbPages = new CheckedListBox();
+            this.chbList = new CheckedListBox();
             this.SuspendLayout();
-            this.lbTitle.AutoSize = true;
-            this.lbTitle.Location = new Point(12, 8);
-            this.lbTitle.Name = "lbTitle";
-            this.lbTitle.Text = "Pages";
-            this.chbPages.CheckOnClick = true;
-            this.chbPages.Location = new Point(12, 30);
-            this.chbPages.Name = "chbPages";
-            this.chbPages.Size = new Size(240, 160);
-            this.chbPages.ItemCheck += new ItemCheckEventHandler(this.chbPages_ItemCheck);
-            this.Controls.Add(this.chbPages);
-            this.Controls.Add(this.lbTitle);
+            // 
+            // chbList
+            // 
+            this.chbList.BorderStyle = BorderStyle.None;
+            this.chbList.CheckOnClick = true;
+            this.chbList.Dock = DockStyle.Fill;
+            this.chbList.Name = "chbList";
+            this.chbList.ItemCheck += new ItemCheckEventHandler(this.chbList_ItemCheck);
+            // 
+            // UserPanelPageControl
+            // 
+            this.Controls.Add(this.chbList);
             this.Name = "UserPanelPageControl";
-            this.Size = new Size(530, 200);
+            this.Padding = new Padding(12);
+            this.Size = new Size(300, 260);
             this.ResumeLayout(false);
-            this.PerformLayout();
         }
     }
 }
