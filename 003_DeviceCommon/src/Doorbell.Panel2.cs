@@ -1,7 +1,7 @@
 namespace DeviceCommon
 {
     /// <summary>
-    /// 门铃：房间基本信息与机械开关关闭延时
+    /// 门铃：房间基本信息、机械开关关闭延时、指示灯目标
     /// </summary>
     public partial class Doorbell
     {
@@ -16,5 +16,23 @@ namespace DeviceCommon
         /// 机械开关关闭延时（秒）
         /// </summary>
         public byte MechaniSwitchOFFDelay { get; set; }
+
+        public bool isSaveDoorBellTouchSensitivity { get; set; }
+
+        /// <summary>
+        /// 指示灯状态与目标；其变化作为门铃的属性变化 myHotelLEDIndicatorStatus_... 通知
+        /// </summary>
+        public HotelLEDIndicatorStatus myHotelLEDIndicatorStatus = new HotelLEDIndicatorStatus();
+
+        private void SetLEDIndicatorNotify()
+        {
+            myHotelLEDIndicatorStatus.PropertyChanged -= HotelLEDIndicatorStatus_PropertyChanged;
+            myHotelLEDIndicatorStatus.PropertyChanged += HotelLEDIndicatorStatus_PropertyChanged;
+        }
+
+        private void HotelLEDIndicatorStatus_PropertyChanged(object obj, object property, string propertyname)
+        {
+            NotifyPropertyChanged(this, null, property, "myHotelLEDIndicatorStatus_" + propertyname);
+        }
     }
 }

@@ -13,6 +13,7 @@ namespace DeviceCommon
         string _DoorbellJsonMark = nameof(Doorbell);
         public Doorbell():base()
         {
+            SetLEDIndicatorNotify();
         }
 
         public string DoorbellJsonMark { get => _DoorbellJsonMark; }
