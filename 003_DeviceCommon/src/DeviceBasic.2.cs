@@ -42,6 +42,14 @@ namespace DeviceCommon
             else if (HotelACPanelDeviceTypeList.mintHotelACDeviceType.Contains(deviceType)
                 || HotelACPanelDeviceTypeList.mintHotelNewACDeviceType.Contains(deviceType))
                 device = CreateDevice("HotelACPanel");
+            else if (DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("DLPPanel");
+            else if (NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("NormalPanle");
+            else if (RemoteControlPanelDeviceTypeList.RENVETORemoteControlPanelDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("RemoteControlPanel");
+            else if (HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(deviceType))
+                device = CreateDevice("HotelCardReader");
             else if (GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(deviceType))
                 device = CreateDevice("GatewayStruct");
             else if (MixMoudleDeviceType.AllMixMoudleDeviceType.Contains(deviceType))
