@@ -1,6 +1,6 @@
 /*
  * The base of a Wi-Fi panel on its base page: how many load channels the base under the panel
- * has (PanelBasic.bytBaseChannelCount, read from the device, shown only).
+ * has (PanelBasic.bytBaseChannelCount, shown only).
  */
 using System.ComponentModel;
 using System.Drawing;
