@@ -94,16 +94,17 @@ namespace Buspro_Studio
             {
                 CurrentSelectIndex = CurrentButtonGrid.CurrentRow.Index;
                 cbType.Items.Clear();
-                if (temp.Mode == 9 || temp.Mode == 14 || temp.Mode == 21)
-                {
-                    cbType.Items.Add(ControlCommonCscont.myLanguageList[115].CurrentDisplay);
-                    cbType.Items.Add(ControlCommonCscont.myLanguageList[114].CurrentDisplay);
-                }
-                else if (temp.Mode == 10 || temp.Mode == 11)
-                {
-                    cbType.Items.Add(ControlCommonCscont.myLanguageList[temp.Mode == 10 ? 350 : 352].CurrentDisplay);
-                    cbType.Items.Add(ControlCommonCscont.myLanguageList[351].CurrentDisplay);
-                }
+                int[] states = null;
+                if (temp.Mode == 9) states = new[] { 115, 114 };
+                else if (temp.Mode == 10) states = new[] { 350, 351 };
+                else if (temp.Mode == 11) states = new[] { 352, 351 };
+                else if (temp.Mode == 14 || temp.Mode == 21) states = new[] { 114, 115 };
+                else if (temp.Mode == 16) states = new[] { 353, 354 };
+                else if (temp.Mode == 17) states = new[] { 353, 355 };
+                else if (temp.Mode == 18 || temp.Mode == 19) states = new[] { 356, 357, 358, 359 };
+                if (states != null)
+                    foreach (int text in states)
+                        cbType.Items.Add(ControlCommonCscont.myLanguageList[text].CurrentDisplay);
                 cbType.Visible = cbType.Items.Count > 0;
                 if (cbType.Items.Count > 0)
                     cbType.SelectedIndex = 0;
