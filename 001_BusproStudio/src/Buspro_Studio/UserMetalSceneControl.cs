@@ -1,10 +1,9 @@
 /*
- * The key page of a metal panel (scenes, and on a knob panel its scene, light and curtain keys):
- * the panel's keys of the selected page in ButtonDataGridViewTmp (XTKnobButtonDataGridViewTmp on a
- * knob panel), and the targets of the selected key in TargetDataGridViewTmp. A key with several
- * states offers them in cbType; lbHint1 tells the key's mode and how many targets it takes. The
- * targets the user picks are added through the panel page's AddTargetToButton. Auto_Click is
- * raised by the Auto button, on which the panel page fills the selected key's targets.
+ * The scene page of a metal panel: its buttons (for the wall-mounted XT knob, its knob buttons)
+ * above the targets of the selected button, with the type box of a button whose mode has several
+ * states, the hint line of the selected button and the Auto button, whose click the wall-panel
+ * page handles. Functions the wall-panel page hands over are added to the selected button through
+ * UserPanelControl.AddTargetToButton, as on the page's own button tab.
  */
 using System;
 using System.ComponentModel;
@@ -18,7 +17,7 @@ using static DeviceCommon.ControlTargets;
 namespace Buspro_Studio
 {
     /// <summary>
-    /// 金属面板按键页
+    /// 金属面板（场景页面）
     /// </summary>
     [ToolboxItem(false)]
     public class UserMetalSceneControl : CustomUserControl
@@ -26,26 +25,25 @@ namespace Buspro_Studio
         private MatalMultiFunction MatalMultiFunctionTmp;
         private ProjectStruct ProjectStructTmp;
         private UserPanelControl UserPanelControlTmp;
-        private bool isLoadTarget;
-        private int CurrentSelectIndex;
-
-        /// <summary>
-        /// 自动添加目标
-        /// </summary>
-        public event EventHandler Auto_Click;
+        private ButtonBasic CurrentSelectedButtonBasic;
 
         public ButtonDataGridView ButtonDataGridViewTmp;
         public XTKnobButtonDataGridView XTKnobButtonDataGridViewTmp;
         public TargetDataGridView TargetDataGridViewTmp;
         public ImageCombo cbType;
         public Label lbHint1;
-        private Button btnAuto;
+        private CustomButton btnAuto;
 
-        public UserMetalSceneControl(MatalMultiFunction temp, ProjectStruct project, UserPanelControl parent)
+        /// <summary>
+        /// 自动添加目标
+        /// </summary>
+        public event EventHandler Auto_Click;
+
+        public UserMetalSceneControl(MatalMultiFunction temp, ProjectStruct project, UserPanelControl panel)
         {
             MatalMultiFunctionTmp = temp;
             ProjectStructTmp = project;
-            UserPanelControlTmp = parent;
+            UserPanelControlTmp = panel;
             InitializeComponent();
         }
 
@@ -54,139 +52,134 @@ namespace Buspro_Studio
             get { return MatalMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains(MatalMultiFunctionTmp.DeviceType); }
         }
 
-        private DataGridView CurrentButtonGrid
-        {
-            get { return isXTKnob ? (DataGridView)XTKnobButtonDataGridViewTmp : ButtonDataGridViewTmp; }
-        }
-
         public void ShowInfo()
         {
-            if (MatalMultiFunctionTmp == null)
-                return;
-            int page = UserPanelControlTmp == null ? 0 : UserPanelControlTmp.SelectedPage;
-            ButtonDataGridViewTmp.Visible = !isXTKnob;
-            XTKnobButtonDataGridViewTmp.Visible = isXTKnob;
             if (isXTKnob)
-                XTKnobButtonDataGridViewTmp.ShowButtonInfo(CurrentSelectIndex, page);
+                XTKnobButtonDataGridViewTmp.ShowButtonInfo(0);
             else
-                ButtonDataGridViewTmp.ShowButtonInfo(CurrentSelectIndex, page);
-            ButtonDataGridViewTmp_SelectionChanged(CurrentButtonGrid, EventArgs.Empty);
+                ButtonDataGridViewTmp.ShowButtonInfo(0);
+            ButtonDataGridViewTmp_SelectionChanged(ButtonDataGridViewTmp, EventArgs.Empty);
         }
 
-        private ButtonBasic SelectedButton
+        private ButtonBasic GetSelectedButton(DataGridView dgv, int objectColumn)
         {
-            get
-            {
-                DataGridView grid = CurrentButtonGrid;
-                if (grid.CurrentRow == null || grid.CurrentRow.Index < 0)
-                    return null;
-                int column = isXTKnob ? XTKnobButtonDataGridViewTmp.clObject.Index : ButtonDataGridViewTmp.clObject.Index;
-                return grid[column, grid.CurrentRow.Index].Value as ButtonBasic;
-            }
-        }
-
-        public void ButtonDataGridViewTmp_SelectionChanged(object sender, EventArgs e)
-        {
-            ButtonBasic temp = SelectedButton;
-            isLoadTarget = true;
-            TargetDataGridViewTmp.Rows.Clear();
-            if (temp != null)
-            {
-                CurrentSelectIndex = CurrentButtonGrid.CurrentRow.Index;
-                cbType.Items.Clear();
-                int[] states = null;
-                if (temp.Mode == 9) states = new[] { 115, 114 };
-                else if (temp.Mode == 10) states = new[] { 350, 351 };
-                else if (temp.Mode == 11) states = new[] { 352, 351 };
-                else if (temp.Mode == 14 || temp.Mode == 21) states = new[] { 114, 115 };
-                else if (temp.Mode == 16) states = new[] { 353, 354 };
-                else if (temp.Mode == 17) states = new[] { 353, 355 };
-                else if (temp.Mode == 18 || temp.Mode == 19) states = new[] { 356, 357, 358, 359 };
-                if (states != null)
-                    foreach (int text in states)
-                        cbType.Items.Add(ControlCommonCscont.myLanguageList[text].CurrentDisplay);
-                cbType.Visible = cbType.Items.Count > 0;
-                if (cbType.Items.Count > 0)
-                    cbType.SelectedIndex = 0;
-                int MaxCount = temp.GetMaxCount(MatalMultiFunctionTmp.DeviceType, cbType.Visible ? cbType.SelectedIndex : 0);
-                lbHint1.Text = string.Format(ControlCommonCscont.myLanguageList[349].CurrentDisplay, ButtonMode.ConvertorKeyModeToPublicModeGroup(temp.Mode), MaxCount.ToString());
-                TargetDataGridViewTmp.ButtonBasicTmp = temp;
-                TargetDataGridViewTmp.ShowTargets(MatalMultiFunctionTmp.DeviceType, cbType.Visible ? cbType.SelectedIndex : 0);
-            }
-            isLoadTarget = false;
-        }
-
-        public void cbType_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (cbType.SelectedIndex < 0 || isLoadTarget || TargetDataGridViewTmp.ButtonBasicTmp == null)
-                return;
-            TargetDataGridViewTmp.ShowTargets(MatalMultiFunctionTmp.DeviceType, cbType.Visible ? cbType.SelectedIndex : 0);
+            if (dgv.CurrentRow == null)
+                return null;
+            return dgv[objectColumn, dgv.CurrentRow.Index].Value as ButtonBasic;
         }
 
         /// <summary>
-        /// 把选中的功能作为目标加到按键列表当前按键
+        /// 显示所选按键的目标
+        /// </summary>
+        public void ButtonDataGridViewTmp_SelectionChanged(object sender, EventArgs e)
+        {
+            CurrentSelectedButtonBasic = isXTKnob ? GetSelectedButton(XTKnobButtonDataGridViewTmp, XTKnobButtonDataGridViewTmp.clObject.Index)
+                                                  : GetSelectedButton(ButtonDataGridViewTmp, ButtonDataGridViewTmp.clObject.Index);
+            lbHint1.Text = "";
+            if (CurrentSelectedButtonBasic != null)
+                lbHint1.Text = string.Format(ControlCommonCscont.myLanguageList[349].CurrentDisplay,
+                    ButtonMode.ConvertorKeyModeToPublicModeGroup(CurrentSelectedButtonBasic.Mode), CurrentSelectedButtonBasic.GetMaxCount(MatalMultiFunctionTmp.DeviceType, 0));
+            cbType_SelectedIndexChanged(cbType, e);
+        }
+
+        /// <summary>
+        /// 按类型显示目标
+        /// </summary>
+        public void cbType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            TargetDataGridViewTmp.ButtonBasicTmp = CurrentSelectedButtonBasic;
+            TargetDataGridViewTmp.ShowTargets(MatalMultiFunctionTmp.DeviceType, cbType.Visible && cbType.SelectedIndex > 0 ? cbType.SelectedIndex : 0);
+        }
+
+        /// <summary>
+        /// 把所选功能加为按键的目标
         /// </summary>
         public void AddTargetToButton(TargetValueEnum TargetValueEnumTmp, FunctionDataGridView dgvTmp, ButtonDataGridView buttonView, TargetDataGridView targetView, string strHint)
         {
-            if (buttonView == null || buttonView.CurrentRow == null)
-                return;
-            ButtonBasic temp = buttonView[buttonView.clObject.Index, buttonView.CurrentRow.Index].Value as ButtonBasic;
-            UserPanelControl.AddTargetToButton(ProjectStructTmp, MatalMultiFunctionTmp, TargetValueEnumTmp, dgvTmp, temp, targetView, cbType, strHint);
-            ButtonDataGridViewTmp_SelectionChanged(buttonView, EventArgs.Empty);
+            ButtonBasic button = GetSelectedButton(buttonView, buttonView.clObject.Index);
+            UserPanelControl.AddTargetToButton(ProjectStructTmp, MatalMultiFunctionTmp, TargetValueEnumTmp, dgvTmp, button, targetView, cbType, strHint);
         }
 
-        /// <summary>
-        /// 把选中的功能作为目标加到旋钮面板按键列表当前按键
-        /// </summary>
         public void AddTargetToXTButton(TargetValueEnum TargetValueEnumTmp, FunctionDataGridView dgvTmp, XTKnobButtonDataGridView buttonView, TargetDataGridView targetView, string strHint)
         {
-            if (buttonView == null || buttonView.CurrentRow == null)
-                return;
-            ButtonBasic temp = buttonView[buttonView.clObject.Index, buttonView.CurrentRow.Index].Value as ButtonBasic;
-            UserPanelControl.AddTargetToButton(ProjectStructTmp, MatalMultiFunctionTmp, TargetValueEnumTmp, dgvTmp, temp, targetView, cbType, strHint);
-            ButtonDataGridViewTmp_SelectionChanged(buttonView, EventArgs.Empty);
+            ButtonBasic button = GetSelectedButton(buttonView, buttonView.clObject.Index);
+            UserPanelControl.AddTargetToButton(ProjectStructTmp, MatalMultiFunctionTmp, TargetValueEnumTmp, dgvTmp, button, targetView, cbType, strHint);
+        }
+
+        private void btnAuto_Click(object sender, EventArgs e)
+        {
+            if (Auto_Click != null)
+                Auto_Click(sender, e);
         }
 
         private void InitializeComponent()
         {
-            ButtonDataGridViewTmp = new ButtonDataGridView(MatalMultiFunctionTmp);
-            XTKnobButtonDataGridViewTmp = new XTKnobButtonDataGridView(MatalMultiFunctionTmp);
-            TargetDataGridViewTmp = new TargetDataGridView(MatalMultiFunctionTmp.DeviceType);
-            cbType = new ImageCombo();
-            lbHint1 = new Label();
-            btnAuto = new Button();
-            SuspendLayout();
-            foreach (DataGridView grid in new DataGridView[] { ButtonDataGridViewTmp, XTKnobButtonDataGridViewTmp })
-            {
-                grid.Location = new Point(12, 12);
-                grid.Size = new Size(420, 360);
-                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                grid.SelectionChanged += new EventHandler(ButtonDataGridViewTmp_SelectionChanged);
-                Controls.Add(grid);
-            }
-            btnAuto.Location = new Point(444, 12);
-            btnAuto.Name = "btnAuto";
-            btnAuto.Size = new Size(90, 26);
-            btnAuto.Text = "Auto";
-            btnAuto.Click += (s, e) => Auto_Click?.Invoke(this, e);
-            cbType.DropDownStyle = ComboBoxStyle.DropDownList;
-            cbType.Location = new Point(544, 12);
-            cbType.Name = "cbType";
-            cbType.Size = new Size(160, 24);
-            cbType.SelectedIndexChanged += new EventHandler(cbType_SelectedIndexChanged);
-            lbHint1.AutoSize = true;
-            lbHint1.Location = new Point(444, 46);
-            lbHint1.Name = "lbHint1";
-            TargetDataGridViewTmp.Location = new Point(444, 70);
-            TargetDataGridViewTmp.Size = new Size(600, 302);
-            Controls.Add(TargetDataGridViewTmp);
-            Controls.Add(lbHint1);
-            Controls.Add(cbType);
-            Controls.Add(btnAuto);
-            Name = "UserMetalSceneControl";
-            Size = new Size(1060, 390);
-            ResumeLayout(false);
-            PerformLayout();
+            this.ButtonDataGridViewTmp = new ButtonDataGridView(MatalMultiFunctionTmp);
+            this.XTKnobButtonDataGridViewTmp = new XTKnobButtonDataGridView(MatalMultiFunctionTmp);
+            this.TargetDataGridViewTmp = new TargetDataGridView(MatalMultiFunctionTmp.DeviceType);
+            this.cbType = new ImageCombo();
+            this.lbHint1 = new Label();
+            this.btnAuto = new CustomButton();
+            this.SuspendLayout();
+            // 
+            // ButtonDataGridViewTmp
+            // 
+            this.ButtonDataGridViewTmp.Location = new Point(12, 12);
+            this.ButtonDataGridViewTmp.Name = "ButtonDataGridViewTmp";
+            this.ButtonDataGridViewTmp.Size = new Size(856, 220);
+            this.ButtonDataGridViewTmp.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.ButtonDataGridViewTmp.SelectionChanged += new EventHandler(this.ButtonDataGridViewTmp_SelectionChanged);
+            // 
+            // XTKnobButtonDataGridViewTmp
+            // 
+            this.XTKnobButtonDataGridViewTmp.Location = new Point(12, 12);
+            this.XTKnobButtonDataGridViewTmp.Name = "XTKnobButtonDataGridViewTmp";
+            this.XTKnobButtonDataGridViewTmp.Size = new Size(856, 220);
+            this.XTKnobButtonDataGridViewTmp.SelectionChanged += new EventHandler(this.ButtonDataGridViewTmp_SelectionChanged);
+            this.XTKnobButtonDataGridViewTmp.Visible = isXTKnob;
+            this.ButtonDataGridViewTmp.Visible = !isXTKnob;
+            // 
+            // cbType
+            // 
+            this.cbType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbType.Location = new Point(12, 244);
+            this.cbType.Name = "cbType";
+            this.cbType.Size = new Size(160, 24);
+            this.cbType.Visible = false;
+            this.cbType.SelectedIndexChanged += new EventHandler(this.cbType_SelectedIndexChanged);
+            // 
+            // btnAuto
+            // 
+            this.btnAuto.Location = new Point(190, 242);
+            this.btnAuto.Name = "btnAuto";
+            this.btnAuto.Size = new Size(80, 26);
+            this.btnAuto.Text = "Auto";
+            this.btnAuto.Click += new EventHandler(this.btnAuto_Click);
+            // 
+            // lbHint1
+            // 
+            this.lbHint1.AutoSize = true;
+            this.lbHint1.Location = new Point(290, 248);
+            this.lbHint1.Name = "lbHint1";
+            // 
+            // TargetDataGridViewTmp
+            // 
+            this.TargetDataGridViewTmp.Location = new Point(12, 280);
+            this.TargetDataGridViewTmp.Name = "TargetDataGridViewTmp";
+            this.TargetDataGridViewTmp.Size = new Size(856, 260);
+            // 
+            // UserMetalSceneControl
+            // 
+            this.Controls.Add(this.ButtonDataGridViewTmp);
+            this.Controls.Add(this.XTKnobButtonDataGridViewTmp);
+            this.Controls.Add(this.cbType);
+            this.Controls.Add(this.btnAuto);
+            this.Controls.Add(this.lbHint1);
+            this.Controls.Add(this.TargetDataGridViewTmp);
+            this.Name = "UserMetalSceneControl";
+            this.Size = new Size(880, 552);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -1,8 +1,7 @@
 /*
- * Other settings of a DLP panel: the temperature unit (PanelBasic.TemperatureUnit, 0 Celsius,
- * 1 Fahrenheit; marks isSaveTemperatureUnit and raises TemperatureUnitChanged, so that the panel
- * page resets the air-conditioner ranges to the new unit) and the date and time format
- * (DateFormat, TimeFormat; marks isSaveTimeAndDate).
+ * The other settings of a DLP panel: its temperature unit (PanelBasic.TemperatureUnit, 0 Celsius,
+ * 1 Fahrenheit). A change marks isSaveTemperatureUnit and raises TemperatureUnitChanged, on which
+ * the wall-panel page resets its air conditioners' temperature ranges to the unit.
  */
 using System;
 using System.ComponentModel;
@@ -14,7 +13,7 @@ using DeviceCommon;
 namespace Buspro_Studio
 {
     /// <summary>
-    /// DLP 其他设置
+    /// 面板其他设置
     /// </summary>
     [ToolboxItem(false)]
     public class userDLPOtherSetting : CustomUserControl
@@ -22,17 +21,8 @@ namespace Buspro_Studio
         private PanelBasic PanelBasicTmp;
         private bool isLoad;
 
-        /// <summary>
-        /// 温度单位改变
-        /// </summary>
-        public event EventHandler TemperatureUnitChanged;
-
         private Label lbUnit;
         private ComboBox cbUnit;
-        private Label lbDate;
-        private ComboBox cbDate;
-        private Label lbTime;
-        private ComboBox cbTime;
 
         public userDLPOtherSetting(PanelBasic temp)
         {
@@ -45,9 +35,7 @@ namespace Buspro_Studio
             if (PanelBasicTmp == null)
                 return;
             isLoad = true;
-            cbUnit.SelectedIndex = Math.Min((int)PanelBasicTmp.TemperatureUnit, cbUnit.Items.Count - 1);
-            cbDate.SelectedIndex = Math.Min((int)PanelBasicTmp.DateFormat, cbDate.Items.Count - 1);
-            cbTime.SelectedIndex = Math.Min((int)PanelBasicTmp.TimeFormat, cbTime.Items.Count - 1);
+            cbUnit.SelectedIndex = PanelBasicTmp.TemperatureUnit < cbUnit.Items.Count ? PanelBasicTmp.TemperatureUnit : -1;
             isLoad = false;
         }
 
@@ -57,65 +45,42 @@ namespace Buspro_Studio
                 return;
             PanelBasicTmp.TemperatureUnit = (byte)cbUnit.SelectedIndex;
             PanelBasicTmp.isSaveTemperatureUnit = true;
-            TemperatureUnitChanged?.Invoke(this, EventArgs.Empty);
+            if (TemperatureUnitChanged != null) TemperatureUnitChanged(this, EventArgs.Empty);
         }
 
-        private void cbDateTime_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (isLoad || PanelBasicTmp == null || cbDate.SelectedIndex < 0 || cbTime.SelectedIndex < 0)
-                return;
-            PanelBasicTmp.DateFormat = (byte)cbDate.SelectedIndex;
-            PanelBasicTmp.TimeFormat = (byte)cbTime.SelectedIndex;
-            PanelBasicTmp.isSaveTimeAndDate = true;
-        }
+        /// <summary>
+        /// 温度单位改变
+        /// </summary>
+        public event EventHandler TemperatureUnitChanged;
 
         private void InitializeComponent()
         {
             this.lbUnit = new Label();
             this.cbUnit = new ComboBox();
-            this.lbDate = new Label();
-            this.cbDate = new ComboBox();
-            this.lbTime = new Label();
-            this.cbTime = new ComboBox();
             this.SuspendLayout();
+            //
+            // lbUnit
+            //
             this.lbUnit.AutoSize = true;
             this.lbUnit.Location = new Point(12, 15);
             this.lbUnit.Name = "lbUnit";
             this.lbUnit.Text = "Temperature unit";
-            this.cbUnit.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cbUnit.Items.AddRange(new object[] { "°C", "°F" });
+            //
+            // cbUnit
+            //
             this.cbUnit.Location = new Point(200, 12);
             this.cbUnit.Name = "cbUnit";
-            this.cbUnit.Size = new Size(120, 21);
+            this.cbUnit.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbUnit.Size = new Size(160, 21);
+            this.cbUnit.Items.AddRange(new object[] { "°C", "°F" });
             this.cbUnit.SelectedIndexChanged += new EventHandler(this.cbUnit_SelectedIndexChanged);
-            this.lbDate.AutoSize = true;
-            this.lbDate.Location = new Point(12, 45);
-            this.lbDate.Name = "lbDate";
-            this.lbDate.Text = "Date format";
-            this.cbDate.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cbDate.Items.AddRange(new object[] { "YYYY/MM/DD", "MM/DD/YYYY", "DD/MM/YYYY" });
-            this.cbDate.Location = new Point(200, 42);
-            this.cbDate.Name = "cbDate";
-            this.cbDate.Size = new Size(120, 21);
-            this.cbDate.SelectedIndexChanged += new EventHandler(this.cbDateTime_SelectedIndexChanged);
-            this.lbTime.AutoSize = true;
-            this.lbTime.Location = new Point(12, 75);
-            this.lbTime.Name = "lbTime";
-            this.lbTime.Text = "Time format";
-            this.cbTime.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cbTime.Items.AddRange(new object[] { "24h", "12h" });
-            this.cbTime.Location = new Point(200, 72);
-            this.cbTime.Name = "cbTime";
-            this.cbTime.Size = new Size(120, 21);
-            this.cbTime.SelectedIndexChanged += new EventHandler(this.cbDateTime_SelectedIndexChanged);
-            this.Controls.Add(this.cbTime);
-            this.Controls.Add(this.lbTime);
-            this.Controls.Add(this.cbDate);
-            this.Controls.Add(this.lbDate);
+            //
+            // userDLPOtherSetting
+            //
             this.Controls.Add(this.cbUnit);
             this.Controls.Add(this.lbUnit);
             this.Name = "userDLPOtherSetting";
-            this.Size = new Size(530, 106);
+            this.Size = new Size(530, 48);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
