@@ -1,18 +1,20 @@
+/*
+ * One key of a metal panel's "other" page: a function of another device bound to the key (its
+ * device, subnet, device ID and channel, from FunctionBasic), with the type of target it controls.
+ * The wall-panel page fills a free key when a function is added to the other page.
+ */
 using System;
 
 namespace DeviceCommon
 {
-    /// <summary>
-    /// 金属面板“其他”页上的一个按键：绑定的设备通道与目标类型
-    /// </summary>
-    [Serializable]
     public class OtherPageFunction : FunctionBasic
     {
-        public OtherPageFunction() : base()
+        public OtherPageFunction()
         {
         }
 
-        public OtherPageFunction(Guid guid, Guid project) : base(guid, project)
+        public OtherPageFunction(Guid guid, Guid project)
+            : base(guid, project)
         {
         }
 
