@@ -1,19 +1,10 @@
-using System.Collections.ObjectModel;
-
 namespace DeviceCommon
 {
     /// <summary>
-    /// 金属面板“其他”页的按键
+    /// 金属面板的光环显示模式（“其他”页的按键见 MatalMultiFunction.Panel.cs）
     /// </summary>
     public partial class MatalMultiFunction
     {
-        public ObservableCollection<OtherPageFunction> myCommonOther = new ObservableCollection<OtherPageFunction>();
-
-        /// <summary>
-        /// 界面支持“其他”按键总数
-        /// </summary>
-        public byte OtherButtonCount { get; set; }
-
         /// <summary>
         /// 光环显示模式
         /// </summary>
