@@ -1,28 +1,59 @@
-/*
- * A DLP panel: a wall panel with a screen, read and written as a PanelBasic. Beyond that it marks
- * for saving its humidity source, its custom OLED buttons and, per page, the way the page's buttons
- * combine (PageCombinationWay), when the panel page sees them change.
- */
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+
 namespace DeviceCommon
 {
+    /// <summary>
+    /// DLP 触摸屏面板
+    /// </summary>
+    [Serializable]
     public class DLPPanel : PanelBasic
     {
-        /// <summary>
-        /// 湿度来源需要保存
-        /// </summary>
-        public bool isSaveHumiditySource { get; set; }
+        [JsonProperty()]
+        string _DLPPanelJsonMark = nameof(DLPPanel);
+
+        public DLPPanel() : base()
+        {
+        }
+
+        public string DLPPanelJsonMark { get => _DLPPanelJsonMark; }
 
         /// <summary>
-        /// 自定义OLED按键需要保存
+        /// 页面组合方式：页号与组合方式
         /// </summary>
-        public bool isSaveFYOLEDCustomButton { get; set; }
-
-        /// <summary>
-        /// 页面的按键组合方式
-        /// </summary>
+        [Serializable]
         public class PageCombinationWay
         {
+            public byte ID { get; set; }
+
+            public byte CombinationWay { get; set; }
+
             public bool isSaveCombinationWay { get; set; }
+        }
+
+        public List<PageCombinationWay> PageCombinationWays = new List<PageCombinationWay>();
+
+        /// <summary>
+        /// 数码管自定义按键
+        /// </summary>
+        public List<byte> FYOLEDCustomButton = new List<byte>();
+
+        public bool isSaveFYOLEDCustomButton { get; set; }
+
+        public bool isSaveHumiditySource { get; set; }
+
+        public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            if (!ReadPanelCommonConfig(PageIndex)) return false;
+            return ReadDeviceRemarkAddSetReadPages(PageIndex);
+        }
+
+        public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            if (!SavePanelCommonConfig(PageIndex)) return false;
+            OnProcess(100);
+            return true;
         }
     }
 }

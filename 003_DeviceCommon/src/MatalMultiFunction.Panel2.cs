@@ -1,0 +1,15 @@
+namespace DeviceCommon
+{
+    /// <summary>
+    /// 金属面板的光环显示模式（“其他”页的按键见 MatalMultiFunction.Panel.cs）
+    /// </summary>
+    public partial class MatalMultiFunction
+    {
+        /// <summary>
+        /// 光环显示模式
+        /// </summary>
+        public byte LightRingDisplayMode { get; set; }
+
+        public bool isSaveLightRingDisplayMode { get; set; }
+    }
+}
