@@ -311,7 +311,7 @@ namespace Buspro_Studio
                     {
                         if (ProjectStructTmp.GateWayCommonForMQTTGateway.SidLists.objects.Where(p => p.spk == "hotel.rs").FirstOrDefault() == null)
                         {
-                            string spkstr = DeviceCommon.CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp, null);
+                            string spkstr = DeviceCommon.CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp);
                             if (spkstr != "")
                             {
                                 if (spkstr.Length == 16)
@@ -332,7 +332,7 @@ namespace Buspro_Studio
                         }
                         if (ProjectStructTmp.GateWayCommonForMQTTGateway.SidLists.objects.Where(p => p.spk == "hotel.alarm").FirstOrDefault() == null)
                         {
-                            string spkstr = CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp, null);
+                            string spkstr = CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp);
                             if (spkstr != "")
                             {
                                 if (spkstr.Length == 16)
@@ -353,7 +353,7 @@ namespace Buspro_Studio
                         }
                         if (ProjectStructTmp.GateWayCommonForMQTTGateway.SidLists.objects.Where(p => p.spk == "hotel.doorbell").FirstOrDefault() == null)
                         {
-                            string spkstr = CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp, null);
+                            string spkstr = CommonFunction.GetOidString(ProjectStructTmp, ProjectStructTmp.GateWayCommonForMQTTGateway, HotelHostTmp);
                             if (spkstr != "")
                             {
                                 if (spkstr.Length == 16)
