@@ -30,7 +30,7 @@ namespace Buspro_Studio
               if (this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
                 return;
               ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
-              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+              AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
             }
             else if (this.CurrentSelectedPage == (byte) 101)
             {
@@ -82,7 +82,7 @@ namespace Buspro_Studio
                       if (basic != null)
                       {
                         lb.Name = str;
-                        lb.BindFunctionChannelID = (int) basic.LoopID;
+                        lb.BindFunctionChannelID = (byte) basic.LoopID;
                         if (!((int) basic.Type != 256 && (int) basic.Type != 257 && (int) basic.Type != 258 && (int) basic.Type != 263) || (int) basic.Type == 259)
                           lb.Type = basic.Type;
                       }
@@ -120,7 +120,7 @@ namespace Buspro_Studio
                   otherPageFunction.BindFunctionDeviceGuid = deviceBasic.DeviceGuid;
                   otherPageFunction.BindFunctionSubnetID = deviceBasic.SubnetID;
                   otherPageFunction.BindFunctionDeviceID = deviceBasic.DeviceID;
-                  otherPageFunction.BindFunctionChannelID = (int) Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, (long) byte.MaxValue, (DataGridViewCell) null, false, false));
+                  otherPageFunction.BindFunctionChannelID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, (long) byte.MaxValue, (DataGridViewCell) null, false, false));
                   if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
                   {
                     DeviceCommon.FunctionBasic basic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
@@ -128,7 +128,7 @@ namespace Buspro_Studio
                     if (basic != null)
                     {
                       otherPageFunction.Name = str;
-                      otherPageFunction.BindFunctionChannelID = (int) basic.LoopID;
+                      otherPageFunction.BindFunctionChannelID = (byte) basic.LoopID;
                     }
                   }
                   otherPageFunction.TargetType = (byte) 89;
@@ -178,10 +178,10 @@ namespace Buspro_Studio
                       if (Rs232DeviceTypeList.RS232DeviceListCurtaiReadConfigWithNormal.Contains<int>(device.DeviceType) || ModbusDeviceTypeList.HDLAcDeviceTypeList.Contains<int>(device.DeviceType))
                       {
                         if (basic.ThirdPartConfig.Count > 0)
-                          channelBasic.BindFunctionChannelID = (int) basic.ThirdPartConfig[0];
+                          channelBasic.BindFunctionChannelID = basic.ThirdPartConfig[0];
                       }
                       else
-                        channelBasic.BindFunctionChannelID = (int) basic.LoopID;
+                        channelBasic.BindFunctionChannelID = (byte) basic.LoopID;
                       channelBasic.BindFunctionDeviceGuid = device.DeviceGuid;
                       channelBasic.BindFunctionSubnetID = device.SubnetID;
                       channelBasic.BindFunctionDeviceID = device.DeviceID;
@@ -203,7 +203,7 @@ namespace Buspro_Studio
               if (this.CurrentSelectedPage != (byte) 108 || this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
                 return;
               ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
-              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+              AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
             }
           }
           else
@@ -230,7 +230,7 @@ namespace Buspro_Studio
               if (this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
                 return;
               ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
-              this.AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
+              AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
             }
           }
         }
