@@ -114,6 +114,11 @@ namespace DeviceCommon
         public ObservableCollection<AlarmByPassParameters> myAlarmByPassParameters = new ObservableCollection<AlarmByPassParameters>();
         public ObservableCollection<SecurityVacationAlarmSetting> mySecurityVacationAlarmSetting = new ObservableCollection<SecurityVacationAlarmSetting>();
 
+        /// <summary>
+        /// 布撤防终端：可为本区布防、撤防的设备（使能、子网号、设备号、备注）
+        /// </summary>
+        public ObservableCollection<PanelAC.SensorInfo> myByPassSettingArmingSetting = new ObservableCollection<PanelAC.SensorInfo>();
+
         public SecurityArea()
         {
             SetEvent();
@@ -130,6 +135,12 @@ namespace DeviceCommon
             DelayParameters.CollectionChanged += (s, e) =>
             {
                 NotifyPropertyChanged(DelayParameters, "DelayParameters");
+            };
+            myByPassSettingArmingSetting.CollectionChanged += (s, e) =>
+            {
+                if (e.NewItems == null) return;
+                foreach (PanelAC.SensorInfo info in e.NewItems)
+                    info.PropertyChanged += (o, args) => NotifyPropertyChanged(o, "myByPassSettingArmingSetting_" + (args.PropertyName == "Remark" ? "Remark" : "SensorInfo"));
             };
         }
 

@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
-using Buspro_Studio.Languange;
-using static Buspro_Studio.Helper.ImportFromCSVHelper;
-using Buspro_Studio.Helper;
 using NeoTabControlLibrary;
 
 namespace Buspro_Studio
