@@ -11,7 +11,7 @@ namespace CommonUserControl
 	/// <summary>
 	/// Description of MyCustomCheckBoxeList.
 	/// </summary>
-public class MyCustomCheckBoxeList:BaseDataGirdViewControl
+public partial class MyCustomCheckBoxeList:BaseDataGirdViewControl
 	{		
 		private CustomCheckBoxColumn clCheck;
 		private DataGridViewTextBoxColumn clText;

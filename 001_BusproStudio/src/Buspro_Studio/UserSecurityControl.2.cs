@@ -48,7 +48,7 @@ namespace Buspro_Studio
                                 {
                                     if (NewTargetTmp != null)
                                     {
-                                        if (!SetArmingAndDisArmingTargetParam(myArm, null, null, CommonEnum.InvalidFunctionAndTargetAddDefine.E_Default, ControlTargets.TargetValueEnum.E_EnableAll, false, 0, 0, CommonEnum.TargetControlType.Logic, true, NewTargetTmp))
+                                        if (!SetArmingAndDisArmingTargetParam(myArm, null, null, CommonEnum.InvalidFunctionAndTargetAddDefine.E_Default, ControlTargets.TargetValueEnum.E_EnableAll, false, 0, 0, CommonEnum.TargetControlType.Invalid, true, NewTargetTmp))
                                         {
                                             break;
                                         }
@@ -108,7 +108,7 @@ namespace Buspro_Studio
                                 {
                                     if (NewTargetTmp != null)
                                     {
-                                        if (!SetBasicAlarmTargetParam(SecurityBasicAlarmTmp, null, null, CommonEnum.InvalidFunctionAndTargetAddDefine.E_Default, ControlTargets.TargetValueEnum.E_EnableAll, false, 0, 0, CommonEnum.TargetControlType.Logic, true, NewTargetTmp))
+                                        if (!SetBasicAlarmTargetParam(SecurityBasicAlarmTmp, null, null, CommonEnum.InvalidFunctionAndTargetAddDefine.E_Default, ControlTargets.TargetValueEnum.E_EnableAll, false, 0, 0, CommonEnum.TargetControlType.Invalid, true, NewTargetTmp))
                                         {
                                             break;
                                         }

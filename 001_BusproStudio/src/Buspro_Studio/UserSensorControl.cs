@@ -508,7 +508,7 @@ namespace Buspro_Studio
                                     // the device, function and parameter arguments are
                                     // placeholders; the loop stops when the routine reports the
                                     // 20-target cap.
-                                    if (!SetSensorLogicTargetParam(TempLevel, null, null, DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine.Normal, DeviceCommon.ControlTargets.TargetValueEnum.None, false, 0, 0, DeviceCommon.CommonEnum.TargetControlType.Normal, true, target))
+                                    if (!SetSensorLogicTargetParam(TempLevel, null, null, DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine.Normal, DeviceCommon.ControlTargets.TargetValueEnum.None, false, 0, 0, DeviceCommon.CommonEnum.TargetControlType.Invalid, true, target))
                                     {
                                         break;
                                     }
@@ -556,7 +556,7 @@ namespace Buspro_Studio
                                     {
                                         // SetSensorLoicTarget returns true on every path, so each
                                         // non-null pasted target is offered in turn.
-                                        if (!SetSensorLoicTarget(null, null, DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine.Normal, DeviceCommon.ControlTargets.TargetValueEnum.None, false, 0, 0, DeviceCommon.CommonEnum.TargetControlType.Normal, true, target))
+                                        if (!SetSensorLoicTarget(null, null, DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine.Normal, DeviceCommon.ControlTargets.TargetValueEnum.None, false, 0, 0, DeviceCommon.CommonEnum.TargetControlType.Invalid, true, target))
                                         {
                                             break;
                                         }
@@ -605,7 +605,7 @@ namespace Buspro_Studio
                                 {
                                     // Stops at the first target that SetAlarmTargetParam rejects
                                     // because eight slots are already filled.
-                                    if (!SetAlarmTargetParam(temp, null, null, DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine.Normal, DeviceCommon.ControlTargets.TargetValueEnum.None, false, 0, 0, DeviceCommon.CommonEnum.TargetControlType.Normal, true, target))
+                                    if (!SetAlarmTargetParam(temp, null, null, DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine.Normal, DeviceCommon.ControlTargets.TargetValueEnum.None, false, 0, 0, DeviceCommon.CommonEnum.TargetControlType.Invalid, true, target))
                                     {
                                         break;
                                     }
