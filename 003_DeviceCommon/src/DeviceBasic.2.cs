@@ -56,6 +56,10 @@ namespace DeviceCommon
                 device = CreateDevice("Sensor_12In1");
             else if (Sensor_MSPUDeviceTypeList.HDLMSPUSenserDeviceTypeList.Contains(deviceType))
                 device = CreateDevice("Sensor_MSPU");
+            else if (Sensor_MSOUTDeviceTypeList.HDLMSOUTDeviceType.Contains(deviceType))
+                device = CreateDevice("Sensor_MSOUT");
+            else if (AirkitSensorDeviceTypeList.AllAirkitSensorDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("AirkitSensor");
             else if (DryContactDeviceType.RENVETODryContactDeviceTypeList.Contains(deviceType))
                 device = CreateDevice("DryContact");
             else if (Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList.Contains(deviceType))

@@ -109,6 +109,10 @@ namespace Buspro_Studio
                 return new UserPanelControl(CompanyProjectTmp, (PanelBasic)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
             if (DeviceBasicTmp is SensorBasic)
                 return new UserSensorControl((SensorBasic)DeviceBasicTmp, ProjectStructTmp, this, UserMainControlTmp);
+            if (DeviceBasicTmp is FHModule)
+                return new UserFH((FHModule)DeviceBasicTmp, ProjectStructTmp, this, UserMainControlTmp);
+            if (DeviceBasicTmp is SecurityModule)
+                return new UserSecurityControl((SecurityModule)DeviceBasicTmp, ProjectStructTmp, this, UserMainControlTmp);
             if (DeviceBasicTmp is BacNet)
                 return new UserBacNetControl(CompanyProjectTmp, ProjectStructTmp, (BacNet)DeviceBasicTmp, this);
             if (DeviceBasicTmp is EIBConverter)
@@ -135,6 +139,10 @@ namespace Buspro_Studio
                 return (ConfigPage as UserPanelControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserSensorControl)
                 return (ConfigPage as UserSensorControl).GetDownloadOrUploadPageIndex();
+            if (ConfigPage is UserFH)
+                return (ConfigPage as UserFH).GetDownloadOrUploadPageIndex();
+            if (ConfigPage is UserSecurityControl)
+                return (ConfigPage as UserSecurityControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserBacNetControl)
                 return (ConfigPage as UserBacNetControl).GetDownloadOrUploadPageIndex();
             if (ConfigPage is UserEIBToBusproConverterControl)
@@ -161,6 +169,10 @@ namespace Buspro_Studio
                 (ConfigPage as UserPanelControl).ShowInfo();
             else if (ConfigPage is UserSensorControl)
                 (ConfigPage as UserSensorControl).ShowInfo();
+            else if (ConfigPage is UserFH)
+                (ConfigPage as UserFH).ShowInfo();
+            else if (ConfigPage is UserSecurityControl)
+                (ConfigPage as UserSecurityControl).ShowInfo();
             else if (ConfigPage is UserBacNetControl)
                 (ConfigPage as UserBacNetControl).ShowInfo();
             else if (ConfigPage is UserEIBToBusproConverterControl)
