@@ -21,6 +21,12 @@ CREATE TABLE projectTable (projectGuid TEXT PRIMARY KEY, userId INTEGER, LastMod
 CREATE TABLE houseTable (houseGuid TEXT, projectGuid TEXT, buildNo TEXT, unitNo TEXT, floorNo TEXT, houseNo TEXT, userId TEXT, isLoadedFromLocal BOOLEAN DEFAULT 0, houseJson TEXT, PRIMARY KEY (projectGuid, houseGuid));
 CREATE TABLE deviceTable (deviceGuid TEXT, projectGuid TEXT, houseGuid TEXT, deviceBasicJson TEXT, PRIMARY KEY (projectGuid, houseGuid, deviceGuid));
 CREATE TABLE templateTable (templateGuid TEXT, projectGuid TEXT, houseGuid TEXT, templateJson TEXT, PRIMARY KEY (projectGuid, houseGuid, templateGuid));
+-- The IR code library (IRDeviceLibraryTable, IRDeviceLirbraryKeyDefine, IRDeviceLibrayTreeView): brands per
+-- device class, the keys of each class and each brand's code sets. The program's sources hold no
+-- library entries, so these ship empty.
+CREATE TABLE defIRDeviceLibrary (ID INTEGER, DIndex INTEGER, NoteInChn TEXT, NoteInEng TEXT, PRIMARY KEY (ID, DIndex));
+CREATE TABLE defIRDeviceLibraryKey (DeviceID INTEGER, KeyID INTEGER, "Index" INTEGER, NoteInChn TEXT, NoteInEng TEXT, PRIMARY KEY (DeviceID, KeyID));
+CREATE TABLE defIRDeviceLibraryCode (ID INTEGER, DIndex INTEGER, CodeIndex INTEGER, Remark TEXT, Codes TEXT, PRIMARY KEY (ID, DIndex, CodeIndex));
 
 -- Panel control types: the byte-sized values of CommonEnum.InvalidFunctionAndTargetAddDefine, named
 -- as in that enum.
@@ -61,6 +67,13 @@ INSERT INTO tmpAirControlTypeForPanelControl (ID, NoteInChn, NoteInEng, IndexVal
 -- the program's sources, so each holds only the marker #<ID>.
 INSERT INTO DryMode (ID, NoteInChn, NoteInEng)
 WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 12)
+SELECT n, '#' || n, '#' || n FROM number;
+
+-- Panel button modes (ButtonMode): the button grids pick the list by position up to 6; the
+-- names are not in the program's sources, so each holds only the marker #<ID>.
+CREATE TABLE KeyMode (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
+INSERT INTO KeyMode (ID, NoteInChn, NoteInEng)
+WITH RECURSIVE number(n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM number WHERE n < 6)
 SELECT n, '#' || n, '#' || n FROM number;
 
 INSERT INTO dbLanguage (ID, English, Chinese)
