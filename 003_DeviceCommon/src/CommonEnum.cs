@@ -457,7 +457,8 @@ namespace DeviceCommon
             InputMethod, LinkAdd, Manual, Manually, MouseClick, NewAdd, OneKeyAddDevice, Online,
             OnlineAdd, Physical, Projection, RS232, ReadAdd, ReadByExcel, ReadFromNet, Real,
             RealDevice, Search, SearchAdd, Simulation, SingleAddress, Static, Test, UserDefined,
-            UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device
+            UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device,
+            刷新 = HAP, //与 HAP 同义（窗帘页面两半分别用两个名称）
         }
 
         /// <summary>
@@ -658,7 +659,9 @@ namespace DeviceCommon
             TimerSwitch = 0x57,//87
             UniversalSwitch = 0x58,
             SingleChannelControl = 0x59,//调光模式 89
+            Lighting = SingleChannelControl,//只有灯（单路调节）
             CurtainSwitch = 0x5C,//窗帘模式  92
+            Curtain = CurtainSwitch,
             GPRSControl = 0x5E,
             PanelControl = 0x5F, //95
 
