@@ -31,6 +31,7 @@ namespace DeviceCommon
             public ObservableCollection<byte> ButtonTouchHint = new ObservableCollection<byte>();
             public ObservableCollection<byte> ButtonOprateAndDisplayEnable = new ObservableCollection<byte>();
             public ObservableCollection<byte> ButtonDisPlayStyle = new ObservableCollection<byte>();
+            public ObservableCollection<byte> ButtonCombinationList = new ObservableCollection<byte>();
 
             public PageInfo()
             {
@@ -131,7 +132,7 @@ namespace DeviceCommon
 
         public int bytPanelStyleStart { get; set; }
 
-        public int PasswordEnable1 { get; set; }
+        public byte PasswordEnable1 { get; set; }
 
         public byte TotalPages { get; set; }
 
@@ -141,7 +142,7 @@ namespace DeviceCommon
 
         public bool isUploadRawFile { get; set; }
 
-        public int PasswordEnable2 { get; set; }
+        public byte PasswordEnable2 { get; set; }
 
         public int ButtonCountInOnePage { get; set; }
 
