@@ -7,12 +7,13 @@ namespace DeviceCommon
     /// 门铃面板
     /// </summary>
     [Serializable]
-    public class Doorbell : PanelBasic
+    public partial class Doorbell : PanelBasic
     {
         [JsonProperty()]
         string _DoorbellJsonMark = nameof(Doorbell);
         public Doorbell():base()
         {
+            SetLEDIndicatorNotify();
         }
 
         public string DoorbellJsonMark { get => _DoorbellJsonMark; }
