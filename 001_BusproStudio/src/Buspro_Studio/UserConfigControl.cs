@@ -110,6 +110,8 @@ namespace Buspro_Studio
                 return new IRDeviceLibrary((FourChannelIRSender)DeviceBasicTmp, ProjectStructTmp);
             if (DeviceBasicTmp is DryContact)
                 return new UserDryContactControl((DryContact)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
+            if (DeviceBasicTmp is RemoteControlPanel)
+                return new UserRemoteControlPanelControl((RemoteControlPanel)DeviceBasicTmp, UserMainControlTmp);
             if (DeviceBasicTmp is PanelBasic)
                 return new UserPanelControl(CompanyProjectTmp, (PanelBasic)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
             if (DeviceBasicTmp is SensorBasic)
@@ -193,6 +195,8 @@ namespace Buspro_Studio
                 (ConfigPage as UserDryContactControl).ShowInfo();
             else if (ConfigPage is UserPanelControl)
                 (ConfigPage as UserPanelControl).ShowInfo();
+            else if (ConfigPage is UserRemoteControlPanelControl)
+                (ConfigPage as UserRemoteControlPanelControl).ShowInfo();
             else if (ConfigPage is UserSensorControl)
                 (ConfigPage as UserSensorControl).ShowInfo();
             else if (ConfigPage is UserFH)
