@@ -129,6 +129,8 @@ namespace DeviceCommon
                     if (!ReadInfo(null, arrySend, 0, 0, 31, false)) return false;
                 }
 
+                if (!ReadPanelPageSettings()) return false;
+
                 if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) ||
                     MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceTypeWithStandbyBrightness.Contains(DeviceType) ||
                     MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) ||
@@ -488,6 +490,7 @@ namespace DeviceCommon
             OnProcess(1);
 
             if (MatalMultiFunctionDeviceTypeList.MatalMutiFunctionDeviceWithSleepGroup.Contains(DeviceType)) if (!SaveSleepGroup(PageIndex)) return false;
+            if (!SavePanelPageSettings()) return false;
             if (!SaveChannelPropertieValue(null, 0, 0, PageIndex)) return false;
             else if (!SaveChannelPropertieValue(null, 5, 1, PageIndex)) return false;
             else

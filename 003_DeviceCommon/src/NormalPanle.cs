@@ -22,12 +22,14 @@ namespace DeviceCommon
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
             if (!ReadPanelCommonConfig(PageIndex)) return false;
+            if (!ReadPanelButtonSetting(PageIndex)) return false;
             return ReadDeviceRemarkAddSetReadPages(PageIndex);
         }
 
         public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
             if (!SavePanelCommonConfig(PageIndex)) return false;
+            if (!SavePanelButtonSetting(PageIndex)) return false;
             OnProcess(100);
             return true;
         }
