@@ -13,7 +13,7 @@ using CommonUserControl;
 namespace DeviceCommon
 {
     [Serializable]
-    public class ButtonMode
+    public partial class ButtonMode
     {
         public byte ID { get; set; }
         public string NoteInChn { get; set; }

@@ -709,6 +709,7 @@ namespace DeviceCommon
             RGBControl = 115,
             FreshAirControl = 116,//新风控制
             AlteVoScenePanel = 117,
+            GateWay = 118,//not numbered in the code that names it: the next free number
         }
 
 

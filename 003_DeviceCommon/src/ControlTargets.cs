@@ -44,6 +44,8 @@ namespace DeviceCommon
             RoomTemperatureState,
             FloorTemperature,
             acstOutdoorTemperature,
+            // not numbered in the code that names it: the next free number of this enum
+            绑定模式开启_与GT模式兼容Default = 28,
         }
 
         [field: NonSerialized]

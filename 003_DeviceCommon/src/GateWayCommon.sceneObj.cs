@@ -12,7 +12,7 @@ namespace DeviceCommon
         /// 网关上的一个场景：sid、名称、分组、延时、所属空间及场景里的各功能
         /// </summary>
         [Serializable]
-        public class sceneObj : FunctionBasic
+        public partial class sceneObj : FunctionBasic
         {
             private string _name = "";
             private string _group = "";

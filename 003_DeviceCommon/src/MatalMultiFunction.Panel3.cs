@@ -17,6 +17,11 @@ namespace DeviceCommon
 
         public bool isSaveKnobSetting { get; set; }
 
+        /// <summary>
+        /// 冰川旗舰屏的屏幕亮度有修改
+        /// </summary>
+        public bool isSaveBingChuanScreenBrightness { get; set; }
+
         public bool ReadKnobSetting()
         {
             byte[] data = ReadPanelData(ReadKnobSettingCommand);

@@ -244,7 +244,7 @@ namespace Buspro_Studio
                     }
                     else if (DeviceCommon.NormalPanelDeviceTypeList.NormalPanelWithDimmerBaseDevice.Contains(PanelBasicTmp.DeviceType))
                     {
-                        DimmerDataGirdViewTmp = new DimmerDataGirdView(PanelBasicTmp, ProjectStructTmp);
+                        DimmerDataGirdViewTmp = new DimmerDataGirdView((LightDeviceBasic)(DeviceBasic)PanelBasicTmp, ProjectStructTmp);
                         DimmerDataGirdViewTmp.Tag = "0:0:12:12:0";
                         DimmerDataGirdViewTmp.LocationChanged += new System.EventHandler(DimmerDataGirdViewTmp_LocationChanged);
                         pnlBaseChn.Controls.Add(DimmerDataGirdViewTmp);

@@ -221,7 +221,7 @@ namespace Buspro_Studio
                 if (this.CurrentSelectedPage != (byte) 202)
                   return;
                 sceneObj sceneObj = (sceneObj) this.UserSceneControlTmp.dgvChoose[this.UserSceneControlTmp.clSceneObj.Index, this.UserSceneControlTmp.dgvChoose.CurrentRow.Index].Value;
-                UserMainControl.AddGatewayBurproFunction(this.CompanyProjectTmp, this.ProjectStructTmp, (this.PanelBasicTmp as SpeechControlPanel).myGateway, dgvTmp, true, sceneObj, TargetValueEnumTmp, (string) null, (List<DeviceBasic>) null);
+                UserMainControl.AddGatewayBurproFunction(this.CompanyProjectTmp, this.ProjectStructTmp, (this.PanelBasicTmp as SpeechControlPanel).myGateway, dgvTmp, true, sceneObj, TargetValueEnumTmp, (GateWayCommon.LogicObject) null, (GateWayCommon.GroupControlObjectStructWhitFlag) null);
                 this.UserSceneControlTmp.dgvChoose_SelectionChanged((object) this.UserSceneControlTmp.dgvChoose, (EventArgs) null);
               }
             }

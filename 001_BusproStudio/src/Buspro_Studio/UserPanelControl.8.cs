@@ -444,7 +444,7 @@ namespace Buspro_Studio
 
                         // SysPanelKeyWithScenario is always given the key that actually sits in
                         // the template's list, whether newly added or found.
-                        TargetTemplate.SysPanelKeyWithScenario(ProjectStructTmp, ButtonBasicTmp, PanelBasicTmp, TargetTemplateTmp, TemplateBindKeyTmp);
+                        TargetTemplate.SysPanelKeyWithScenario(ProjectStructTmp, ButtonBasicTmp, PanelBasicTmp, TargetTemplateTmp, TemplateBindKeyTmp, 0);
                         break;
                     }
                 }
