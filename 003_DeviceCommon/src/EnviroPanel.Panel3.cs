@@ -3,15 +3,15 @@ using System.Linq;
 namespace DeviceCommon
 {
     /// <summary>
-    /// 环境面板：新增的空调、地暖、音乐页的读取，与港版面板风格的读写
+    /// 环境面板：新增的空调、地暖、音乐页的读取，与港版面板风格的写入
     /// </summary>
     public partial class EnviroPanel
     {
-        // 地暖页：负载（地暖号），回复（地暖号，模式，普通、白天、夜间、离开温度）；写入为读取 + 2，负载同回复
+        // 地暖页：负载（地暖号），回复（地暖号，模式，普通、白天、夜间、离开温度）
         public const int ReadEnviroFHInfoCommand = 0x1A5C;
-        // 音乐页：负载（音乐号），回复（音乐号，启用，播放器，播放/暂停/停止）；写入为读取 + 2，负载同回复
+        // 音乐页：负载（音乐号），回复（音乐号，启用，播放器，播放/暂停/停止）
         public const int ReadEnviroMusicInfoCommand = 0x1A60;
-        // 港版面板风格：回复（风格号）；写入为读取 + 2，负载同回复
+        // 港版面板风格：写入为读取 + 2，负载（风格号）
         public const int ReadHKVersionPanelStyleCommand = 0x1A64;
 
         private static byte Byte(byte[] data, int index)
@@ -46,14 +46,6 @@ namespace DeviceCommon
             return true;
         }
 
-        public bool SaveFHInfo(PanelFH fh)
-        {
-            if (!SavePanelData(ReadEnviroFHInfoCommand + 2, (byte)fh.LoopID, fh.FHStatusMode, fh.FHStatusNormalTemperature,
-                fh.FHStatusDayTemperature, fh.FHStatusNightTemperature, fh.FHStatusAwayTemperature)) return false;
-            fh.isSaveFHStatus = false;
-            return true;
-        }
-
         /// <summary>
         /// 读取一个音乐页的启用、播放器与播放状态（读取默认设置时保留调用者设好的默认值）
         /// </summary>
@@ -68,25 +60,6 @@ namespace DeviceCommon
             music.isSaveMusicBasicInfo = false;
             music.isSaveChoosePlayer = false;
             music.isSavePauseStop = false;
-            return true;
-        }
-
-        public bool SaveMusicInfo(MusicPanel music)
-        {
-            if (!SavePanelData(ReadEnviroMusicInfoCommand + 2, (byte)music.LoopID, (byte)music.Enable, music.ChoosePlayer, music.PlayPauseStop))
-                return false;
-            music.isSaveMusicBasicInfo = false;
-            music.isSaveChoosePlayer = false;
-            music.isSavePauseStop = false;
-            return true;
-        }
-
-        public bool ReadHKVersionPanelStyle()
-        {
-            byte[] data = ReadPanelData(ReadHKVersionPanelStyleCommand);
-            if (data == null) return false;
-            HKVersionPanelStyle = Byte(data, 0);
-            isSaveHKVersionPanelStyle = false;
             return true;
         }
 
