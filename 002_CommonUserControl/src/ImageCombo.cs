@@ -26,6 +26,15 @@ namespace CommonUserControl
         }
 
         /// <summary>
+        /// 底色：设计器给的透明底色取窗口底色（下拉框的输入框不能透明）
+        /// </summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? SystemColors.Window : value; }
+        }
+
+        /// <summary>
         /// 边框颜色
         /// </summary>
         public Color BorderColorOut

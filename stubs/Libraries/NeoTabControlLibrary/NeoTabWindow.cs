@@ -1,13 +1,14 @@
 // A small replacement of a third-party library for this build, written from its callers:
 // a tab window on the standard TabControl, with the title height, title padding and the
-// typed selection events that the program uses.
+// typed selection events that the program uses. The designers call its BeginInit/EndInit.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace NeoTabControlLibrary
 {
-    public class NeoTabWindow : TabControl
+    public class NeoTabWindow : TabControl, ISupportInitialize
     {
         private int titleHeight = 26;
         private bool addTitleLeftPadding;
@@ -15,6 +16,16 @@ namespace NeoTabControlLibrary
         public NeoTabWindow()
         {
             ItemSize = new Size(ItemSize.Width, titleHeight);
+        }
+
+        public void BeginInit()
+        {
+            SuspendLayout();
+        }
+
+        public void EndInit()
+        {
+            ResumeLayout();
         }
 
         /// <summary>
