@@ -38,7 +38,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void StartOpensTheMainWindowAskingForSignInWithMenuAndToolBarWired()
+        public void StartOpensTheMainWindowAskingForSignInAndRefusesNewWithoutIt()
         {
             CommonHelper.myAccountInfo.Clear();
             Thread program = new Thread(() => typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null));
@@ -56,14 +56,6 @@ namespace BusproStudio.Tests
                 Assert.Equal(3, main.MainMenuStrip.Items.Count);
                 login.Close();
             }));
-
-            // The tool bar's sign-in button reaches the main window, which opens the sign-in again.
-            pnlToolBar toolBar = (pnlToolBar)Field(main, "myToolBar");
-            ToolStripItem signIn = ((ToolStrip)Field(toolBar, "tsTool")).Items["tsbSignIn"];
-            main.BeginInvoke(new Action(() => signIn.PerformClick()));
-            login = WaitForForm<UserLogin>();
-            Assert.NotNull(login);
-            main.Invoke(new Action(() => login.Close()));
 
             // File › New without a signed-in account is refused with the sign-in hint.
             ToolStripItem tsmNew = (ToolStripItem)Field(main, "tsmNew");

@@ -14,7 +14,7 @@ namespace Buspro_Studio
         /// <summary>
         /// 设备初始化
         /// </summary>
-        public const int InitializeCommand = 0xEF40;
+        public const int InitializeCommand = 0xEF44;
 
         private readonly DeviceBasic DeviceBasicTmp;
         private readonly byte SubnetID;

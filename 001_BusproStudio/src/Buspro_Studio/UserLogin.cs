@@ -117,6 +117,8 @@ namespace LinkGateWay
         private void UserLogin_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (!isSignInSucceed && CloseEvent != null) CloseEvent(this, e);
+            // A closed sign-in is done with: the main window makes a new one when it sees this one disposed
+            if (Modal && IsHandleCreated) BeginInvoke(new Action(Dispose));
         }
 
         private void txtPassword_KeyDown(object sender, KeyEventArgs e)
