@@ -81,6 +81,22 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// 已打开的项目 projectGuid 中的设备：先按 deviceGuid，没有时按子网ID、设备ID；找不到时为空
+        /// </summary>
+        public static DeviceBasic FindProjectDevice(Guid projectGuid, Guid deviceGuid, byte subnetID, byte deviceID)
+        {
+            ProjectStruct project = CsConst.myProjectList.Where(p => p != null && p.ProjectGuid == projectGuid).FirstOrDefault();
+            if (project == null)
+                return null;
+            DeviceBasic device = null;
+            if (deviceGuid != Guid.Empty)
+                device = project.myDeviceList.Where(p => p.DeviceGuid == deviceGuid).FirstOrDefault();
+            if (device == null)
+                device = project.myDeviceList.Where(p => p.SubnetID == subnetID && p.DeviceID == deviceID).FirstOrDefault();
+            return device;
+        }
+
+        /// <summary>
         /// 网关对象的房间（uids 中的第一个房间 Guid）同步到它在 buspro 驱动中对应的设备回路（子网ID、设备ID、回路号为十六进制）。
         /// 驱动取 GateWayCommonTmp，为空时取主网关
         /// </summary>

@@ -16,18 +16,7 @@ namespace DeviceCommon
         [JsonIgnore]
         public DeviceBasic BindDevice
         {
-            get
-            {
-                ProjectStruct project = CsConst.myProjectList.Where(p => p != null && p.ProjectGuid == ProjectGuid).FirstOrDefault();
-                if (project == null)
-                    return null;
-                DeviceBasic device = null;
-                if (TargetDeviceGuid != Guid.Empty)
-                    device = project.myDeviceList.Where(p => p.DeviceGuid == TargetDeviceGuid).FirstOrDefault();
-                if (device == null)
-                    device = project.myDeviceList.Where(p => p.SubnetID == SubnetID && p.DeviceID == DeviceID).FirstOrDefault();
-                return device;
-            }
+            get { return CommonFunction.FindProjectDevice(ProjectGuid, TargetDeviceGuid, SubnetID, DeviceID); }
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using Newtonsoft.Json;
 
 namespace DeviceCommon
@@ -14,18 +12,7 @@ namespace DeviceCommon
             [JsonIgnore]
             public DeviceBasic BindDevice
             {
-                get
-                {
-                    ProjectStruct project = CsConst.myProjectList.Where(p => p != null && p.ProjectGuid == ProjectGuid).FirstOrDefault();
-                    if (project == null)
-                        return null;
-                    DeviceBasic device = null;
-                    if (DeviceGuid != Guid.Empty)
-                        device = project.myDeviceList.Where(p => p.DeviceGuid == DeviceGuid).FirstOrDefault();
-                    if (device == null)
-                        device = project.myDeviceList.Where(p => p.SubnetID == SubnetID && p.DeviceID == DeviceID).FirstOrDefault();
-                    return device;
-                }
+                get { return CommonFunction.FindProjectDevice(ProjectGuid, DeviceGuid, SubnetID, DeviceID); }
             }
         }
     }

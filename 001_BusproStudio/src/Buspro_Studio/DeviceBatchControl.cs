@@ -35,7 +35,7 @@ namespace Buspro_Studio
         protected DeviceBatchControl(CompanyProject company)
         {
             CompanyProjectTmp = company;
-            BatchQueue = TaskQueueTable.Instance.GetTaskQueue(GetType().Name + "_" + Guid.NewGuid());
+            BatchQueue = new TaskQueue(GetType().Name);
             InitializeComponent();
         }
 

@@ -6,7 +6,6 @@
 using System;
 using System.Drawing;
 using System.Globalization;
-using System.Linq;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
@@ -33,15 +32,6 @@ namespace Buspro_Studio
             InitializeComponent();
         }
 
-        /// <summary>
-        /// 十六进制文本（以空格分隔）转为字节
-        /// </summary>
-        public static byte[] HexToBytes(string strHex)
-        {
-            return (strHex ?? "").Split(new[] { ' ', ',', '-' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(s => byte.Parse(s, NumberStyles.HexNumber)).ToArray();
-        }
-
         private void btnSend_Click(object sender, EventArgs e)
         {
             byte subnetID, deviceID;
@@ -52,7 +42,7 @@ namespace Buspro_Studio
                 subnetID = byte.Parse(txtSubnetID.Text);
                 deviceID = byte.Parse(txtDeviceID.Text);
                 command = int.Parse(txtCommand.Text.Replace("0x", ""), NumberStyles.HexNumber);
-                buf = HexToBytes(txtData.Text);
+                buf = CommonFunction.HexToByte(txtData.Text.Replace(',', ' ').Replace('-', ' '));
             }
             catch (Exception ex)
             {
