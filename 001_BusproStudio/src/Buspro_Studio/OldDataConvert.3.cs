@@ -154,7 +154,7 @@ namespace Buspro_Studio
             NewRelayTmp.AddDoorbellButton();
             if (null != RelayTmp.hotelDoorbell)
                 NewRelayTmp.myAdditionalNormalPanle.myButtonList[0].FunctionEnable = System.Convert.ToByte(RelayTmp.hotelDoorbell.Enable);
-            if (DeviceCommon.HotelHostDeviceTypeList.HDLItalyHostModule.Contains(NewRelayTmp.DeviceType))
+            if (DeviceCommon.HotelHostDeviceTypeList.RENVETOItalyHostModule.Contains(NewRelayTmp.DeviceType))
             {
                 for (int i = 9; i <= 13; i++)
                 {
