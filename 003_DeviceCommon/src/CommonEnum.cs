@@ -459,6 +459,19 @@ namespace DeviceCommon
             Fun_RGB = LightRGB,
             Fun_CCT = LightCCT,
             FunctionColorRGBCWW5Channel = LightRGBWY,//RGB + 冷白 + 暖白 五通道
+            //旧版工程转换（OldDataConvert）所用的名称；无对应的类型取各段的下一批空号
+            LightDimmer = LightDimming,
+            LightCoolor = LightRGB,//彩色灯
+            LightStair = 271,//楼梯灯
+            CurtainSingleRelay = 523,
+            CurtainRelay = 524,
+            CurtainRGW = 525,
+            CurtainDimming = 526,
+            Curtain232 = 527,
+            Music10 = 2311,
+            Music61 = 2312,
+            Music62 = 2313,
+            Music64 = 2314,
         }
 
         public enum DeviceAddType

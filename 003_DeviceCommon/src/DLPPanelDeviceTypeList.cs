@@ -31,5 +31,6 @@ namespace DeviceCommon
         public static readonly int[] mintDLPWithHumidity = { };
         public static readonly int[] mintDLPWithTemperatureUnitDisplayTypeDeviceType = { };
         public static readonly int[] mintDLPwithoutFloorHeating = { };
+        public static readonly int[] mintDLPwithAcControlHighPrecision = { };
     }
 }

@@ -62,5 +62,7 @@ namespace DeviceCommon
         public static readonly int[] mintPanelWithDecorativeLight4ButtonDeviceTypeList = { };
         public static readonly int[] mintPanelWithDecorativeLight8ButtonDeviceTypeList = { };
         public static readonly int[] mintPanelWithDecorativeLightDeviceTypeList = { };
+        public static readonly int[] withNearbySensorPanleDeviceType = { };
+        public static readonly int[] mintHotelACDeviceTypeInfraredWithOld = { };
     }
 }

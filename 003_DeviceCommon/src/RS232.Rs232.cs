@@ -10,18 +10,6 @@ namespace DeviceCommon
     public partial class RS232 : DeviceBasic
     {
         /// <summary>
-        /// 过滤网关模式（RS232ToBusMode 为 4）下放行的总线地址
-        /// </summary>
-        [Serializable]
-        public class FilterInfo
-        {
-            public byte Index { get; set; }
-            public bool Enable { get; set; }
-            public byte SubnetID { get; set; }
-            public byte DeviceID { get; set; }
-        }
-
-        /// <summary>
         /// 第三方 Modbus 从机
         /// </summary>
         [Serializable]
@@ -36,14 +24,17 @@ namespace DeviceCommon
         /// <summary>
         /// 模块串口的参数（Param1、Param2）
         /// </summary>
-        public RS232PortParam myRS232PortSetting = new RS232PortParam { ID = 1 };
+        public RS232PortParam myRS232PortParam = new RS232PortParam { ID = 1 };
 
         /// <summary>
         /// RS232 转总线：收到的串口数据与它发出的总线目标
         /// </summary>
         public List<RS232ToBus> myRS232ToBus = new List<RS232ToBus>();
 
-        public ObservableCollection<FilterInfo> myFilterList = new ObservableCollection<FilterInfo>();
+        /// <summary>
+        /// 过滤网关模式（RS232ToBusMode 为 4）下放行的总线地址
+        /// </summary>
+        public ObservableCollection<PanelAC.SensorInfo> myFilterList = new ObservableCollection<PanelAC.SensorInfo>();
         public bool isSaveFilter { get; set; }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace Buspro_Studio
             numMode = new NumericUpDown { Name = "numMode", Maximum = 255, Location = new Point(160, 12), Size = new Size(80, 24) };
             numMode.ValueChanged += numMode_ValueChanged;
             pnlPorts = new FlowLayoutPanel { Name = "pnlPorts", Location = new Point(12, 48), Size = new Size(760, 400), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom };
-            List<RS232PortParam> ports = RS232Tmp is SH5106BG ? (RS232Tmp as SH5106BG).mySH5106BGRSPortSetting : new List<RS232PortParam> { RS232Tmp.myRS232PortSetting };
+            List<RS232PortParam> ports = RS232Tmp is SH5106BG ? (RS232Tmp as SH5106BG).mySH5106BGRSPortSetting : new List<RS232PortParam> { RS232Tmp.myRS232PortParam };
             foreach (RS232PortParam port in ports)
             {
                 UserRS232Port portControl = new UserRS232Port(port);

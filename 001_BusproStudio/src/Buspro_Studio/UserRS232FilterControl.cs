@@ -54,8 +54,8 @@ namespace Buspro_Studio
             isLoad = true;
             numCount.Value = RS232Tmp.myFilterList.Count;
             dgvFilter.Rows.Clear();
-            foreach (RS232.FilterInfo filter in RS232Tmp.myFilterList)
-                dgvFilter.Rows.Add(filter.Index, filter.Enable, filter.SubnetID.ToString(), filter.DeviceID.ToString(), filter);
+            foreach (PanelAC.SensorInfo filter in RS232Tmp.myFilterList)
+                dgvFilter.Rows.Add(filter.ID, filter.Enable == 1, filter.SubnetID.ToString(), filter.DeviceID.ToString(), filter);
             isLoad = false;
         }
 
@@ -65,7 +65,7 @@ namespace Buspro_Studio
             int count = (int)numCount.Value;
             while (RS232Tmp.myFilterList.Count > count) RS232Tmp.myFilterList.RemoveAt(RS232Tmp.myFilterList.Count - 1);
             while (RS232Tmp.myFilterList.Count < count)
-                RS232Tmp.myFilterList.Add(new RS232.FilterInfo { Index = (byte)(RS232Tmp.myFilterList.Count + 1), Enable = true });
+                RS232Tmp.myFilterList.Add(new PanelAC.SensorInfo(RS232Tmp.ProjectGuid) { ID = (byte)(RS232Tmp.myFilterList.Count + 1), Enable = 1 });
             RS232Tmp.isSaveFilter = true;
             ShowInfo();
         }
@@ -73,9 +73,9 @@ namespace Buspro_Studio
         private void dgvFilter_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (isLoad || e.RowIndex < 0) return;
-            RS232.FilterInfo filter = (RS232.FilterInfo)dgvFilter[4, e.RowIndex].Value;
+            PanelAC.SensorInfo filter = (PanelAC.SensorInfo)dgvFilter[4, e.RowIndex].Value;
             string str = Convert.ToString(dgvFilter[e.ColumnIndex, e.RowIndex].Value);
-            if (e.ColumnIndex == 1) filter.Enable = str.ToLower() == "true";
+            if (e.ColumnIndex == 1) filter.Enable = (byte)(str.ToLower() == "true" ? 1 : 0);
             else if (e.ColumnIndex == 2) filter.SubnetID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(str, 0, 255, dgvFilter[e.ColumnIndex, e.RowIndex]));
             else if (e.ColumnIndex == 3) filter.DeviceID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(str, 0, 255, dgvFilter[e.ColumnIndex, e.RowIndex]));
             else return;
