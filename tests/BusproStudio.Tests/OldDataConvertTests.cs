@@ -6,6 +6,7 @@ using Xunit;
 
 namespace BusproStudio.Tests
 {
+    [Collection("LocalDatabase")]
     public class OldDataConvertTests
     {
         private readonly DeviceCommon.ProjectStruct project = new DeviceCommon.ProjectStruct();
@@ -140,6 +141,37 @@ namespace BusproStudio.Tests
             Assert.Equal(300, curtain.ForwardRunTime);
             Assert.Equal(301, curtain.BackwardRunTime);
             Assert.Equal(3, curtain.BackwardONDelay);
+        }
+
+        [Fact]
+        public void Rs232PortSettingsRs485CommandsAndFilterAddressesCarryOver()
+        {
+            var old = new RENVETO_Buspro_Setup_Tool.RS232
+            {
+                byt232Paut = 3, byt485Paut = 5, byt485Paity = 1, bytMode = 4, SomfyID = 7,
+                my4852BUS = new List<RENVETO_Buspro_Setup_Tool.RS232.RS2BUS>
+                {
+                    new RENVETO_Buspro_Setup_Tool.RS232.RS2BUS { ID = 2, Remark = "Shade",
+                        TmpRS232 = new RENVETO_Buspro_Setup_Tool.RS232.RS232Command { blnEnable = 1, RSCMD = new byte[] { 0x41, 0x42, 0x43, 2 } } },
+                },
+                myFilter = new List<byte[]> { new byte[] { 1, 1, 3, 9 } },
+            };
+            var rs232 = new DeviceCommon.RS232();
+
+            OldDataConvert.CoverRS232DataFunction(project, old, rs232);
+
+            Assert.Equal(3, rs232.myRS232PortParam.Param1);
+            Assert.Equal(5, rs232.myRS485PortParam.Param1);
+            Assert.Equal(1, rs232.myRS485PortParam.Param2);
+            Assert.Equal(4, rs232.RS232ToBusMode);
+            var command = rs232.myRS485ToBus.Single();
+            Assert.Equal("Shade", command.Name);
+            // the last byte of the old command is its length
+            Assert.Equal(new byte[] { 0x41, 0x42 }, command.RSCMD.ToArray());
+            var filter = rs232.myFilterList.Single();
+            Assert.Equal(1, filter.Enable);
+            Assert.Equal(3, filter.SubnetID);
+            Assert.Equal(9, filter.DeviceID);
         }
     }
 }
