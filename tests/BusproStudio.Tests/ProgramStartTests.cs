@@ -14,8 +14,10 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// The program's start: Program.Main (the start-up loads, then Application.Run(new FrmMain()))
-    /// runs on its own thread with no saved account. The main window is left open: its close path
-    /// ends the process (FrmMain_FormClosed calls Environment.Exit).
+    /// runs on its own thread with no saved account. The start reads the account list beside the
+    /// program, which under the test host is the host's folder (shared by every run, and written by
+    /// any sign-in), so the test saves an empty list there first. The main window is left open: its
+    /// close path ends the process (FrmMain_FormClosed calls Environment.Exit).
     /// </summary>
     [Collection("LocalDatabase")]
     public class ProgramStartTests
@@ -41,6 +43,8 @@ namespace BusproStudio.Tests
         public void StartOpensTheMainWindowAskingForSignInAndRefusesNewWithoutIt()
         {
             CommonHelper.myAccountInfo.Clear();
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.StartupPath, "User"));
+            AccountInfo.SaveAccountInfoList();
             Thread program = new Thread(() => typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null));
             program.SetApartmentState(ApartmentState.STA);
             program.IsBackground = true;
@@ -56,6 +60,17 @@ namespace BusproStudio.Tests
                 Assert.Equal(3, main.MainMenuStrip.Items.Count);
                 login.Close();
             }));
+
+            // The tool bar's sign-in button reaches the main window, which opens the sign-in again
+            // (the closed dialog disposed itself, so the main window makes a new one).
+            pnlToolBar toolBar = (pnlToolBar)Field(main, "myToolBar");
+            ToolStripItem signIn = ((ToolStrip)Field(toolBar, "tsTool")).Items["tsbSignIn"];
+            main.BeginInvoke(new Action(() => signIn.PerformClick()));
+            UserLogin second = WaitForForm<UserLogin>();
+            Assert.NotNull(second);
+            Assert.True(login.IsDisposed);
+            Assert.NotSame(login, second);
+            main.Invoke(new Action(() => second.Close()));
 
             // File › New without a signed-in account is refused with the sign-in hint.
             ToolStripItem tsmNew = (ToolStripItem)Field(main, "tsmNew");
