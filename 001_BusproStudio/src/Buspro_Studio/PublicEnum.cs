@@ -15,10 +15,13 @@ namespace Buspro_Studio
             HideDeviceBox,
         }
 
+        /// <summary>
+        /// The step in the list: the mover adds it to the item's index
+        /// </summary>
         public enum MoveUpOrDown
         {
-            Up,
-            Down,
+            Up = -1,
+            Down = 1,
         }
 
         public enum DimmereviceCatalog
