@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The main window's own file paths (File › Save As writes the selected project, File › Open reads it back,
+    /// plain or encrypted) and the floor tree's edits on a project page, as the menu and context-menu handlers run them.
+    /// </summary>
+    public partial class ProjectFilesTests
+    {
+        private static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs the body on a thread of its own with a message loop, as the main window's handlers run
+        /// </summary>
+        private static void OnWindowThread(Action body)
+        {
+            Exception error = null;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                Form host = new Form() { ShowInTaskbar = false };
+                host.Shown += (s, e) =>
+                {
+                    try { body(); }
+                    catch (Exception ex) { error = ex; }
+                    host.Close();
+                };
+                Application.Run(host);
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        [Fact]
+        public void SaveAsWritesTheProjectThatOpenReadsBackPlainAndEncrypted()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = NewProject();
+            using (FrmMain main = new FrmMain())
+            {
+                ((pnlToolBar)Field(main, "myToolBar")).CurrentSelectedProject = company;
+                string plainPath = Path.Combine(strFolder, "saved.studioproj");
+                Call(main, "Frm_TaskEventWithObject", plainPath, null);
+                string encryptedPath = Path.Combine(strFolder, "encrypted.studioproj");
+                File.WriteAllBytes(encryptedPath, DesEncrypt.Encrypt(File.ReadAllText(plainPath)));
+
+                // Open reads the file and refuses a project that is already listed: it has read the project's identity
+                CsConst.myCompanyProject = new List<CompanyProject> { new CompanyProject() { CompanyProjectGuid = company.CompanyProjectGuid } };
+                foreach (string path in new[] { plainPath, encryptedPath })
+                {
+                    main.GetType().GetField("isHintExit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
+                    Call(main, "Frm_TaskEventWithObject1", path, null);
+                    Assert.True((bool)Field(main, "isHintExit"), path);
+                }
+            }
+        }
+
+        [Fact]
+        public void ExitSavesTheAccountAndTheRecentProjectListThatTheNextStartLoads()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "User"));
+            CompanyProject company = NewProject();
+            company.ProjectSavePath = Path.Combine(strFolder, "recent.studioproj");
+            CommonFunction.SaveAsCompanyProject(company, company.ProjectSavePath);
+            CsConst.myCompanyProject = new List<CompanyProject> { company };
+            CommonHelper.myAccountInfo = new List<AccountInfo> { new AccountInfo() { Account = "exit@example.invalid" } };
+
+            OnWindowThread(() => Assert.True(new FrmMain().CheckProjectSavingBeforeCloseMainForm()));
+
+            CsConst.myCompanyProject = new List<CompanyProject>();
+            CommonHelper.myAccountInfo = new List<AccountInfo>();
+            Projecthelper.LoadocalCompanyProject();
+            AccountInfo.LoadAccountInfoList();
+            Assert.Equal(company.ProjectSavePath, CsConst.myCompanyProject.Single(p => p.CompanyProjectGuid == company.CompanyProjectGuid).ProjectSavePath);
+            Assert.Equal("exit@example.invalid", CommonHelper.myAccountInfo.Single().Account);
+        }
+
+        [Fact]
+        public void TheFloorTreeAddsFloorsAndRoomsUnderThemMovesAndRenamesThem()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = NewProject();
+            company.projectType = "RealEstate";
+            ProjectStruct lower = new ProjectStruct() { ProjectGuid = Guid.NewGuid(), buildNo = "1", unitNo = "1", floorNo = "1", houseNo = "101" };
+            company.ProjectStructList.Add(lower);
+            OnWindowThread(() =>
+            {
+                // the project opens on its tab with the first house in building, unit, floor and house order
+                FrmMain main = new FrmMain();
+                company.isLoadedFileFromLocal = true;
+                main.LoadProjectLabel(company, true, true);
+                UserMainControl page = main.CurrentShowUserMainControl;
+                Assert.Same(lower, page.CurrentSelectedProject);
+
+                page.SelectedType = PublicEnum.DeviceBoxAndZone.Zone;
+                Call(page, "btnFloor_Click", Field(page, "btnFloor"), EventArgs.Empty);
+                BuildingStruct floor = lower.myBuildingList.Single();
+                Assert.Equal(0, floor.Level);
+                Assert.Equal(RoomType.Floor, floor.roomType);
+
+                Action<BuildingStruct> click = b => Call(page, "pnlFloor_MouseDown", Field(page, "pnlFloor"), new MouseEventArgs(MouseButtons.Left, 1, b.CurrentRectangle.X + 2, b.CurrentRectangle.Y + 2, 0));
+                click(floor);
+                Call(page, "tsmChild_Click", Field(page, "tsmChild"), EventArgs.Empty);
+                Call(page, "tsmChild_Click", Field(page, "tsmChild"), EventArgs.Empty);
+                BuildingStruct[] rooms = lower.myBuildingList.Skip(1).ToArray();
+                Assert.All(rooms, r => { Assert.Equal(floor.BuildingGuid, r.ParentGuid); Assert.Equal(1, r.Level); Assert.Equal(RoomType.Zone, r.roomType); });
+
+                // a room takes no room under it
+                click(rooms[1]);
+                Call(page, "tsmChild_Click", Field(page, "tsmChild"), EventArgs.Empty);
+                Assert.Equal(3, lower.myBuildingList.Count);
+
+                ((TextBox)Field(page, "TxtZone")).Text = "Kitchen";
+                Call(page, "tsmUp_Click", Field(page, "tsmUp"), EventArgs.Empty);
+                Assert.Equal(new[] { floor, rooms[1], rooms[0] }, lower.myBuildingList.ToArray());
+                Assert.Equal("Kitchen", lower.myBuildingList[1].Room);
+                Call(page, "tsmDown_Click", Field(page, "tsmDown"), EventArgs.Empty);
+                Assert.Equal(new[] { floor, rooms[0], rooms[1] }, lower.myBuildingList.ToArray());
+            });
+        }
+    }
+}
