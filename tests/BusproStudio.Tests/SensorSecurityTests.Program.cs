@@ -9,7 +9,8 @@ namespace BusproStudio.Tests
     /// <summary>
     /// The fan-coil and presence-sensor panels of the program: the HVAC test panel sends the
     /// status shown and reads it back through the bus stand-in, the work-mode panel keeps its
-    /// choice on the channels and reports it, and the copy dialog copies the presence settings.
+    /// choice on the channels and reports it, and the copy dialog, shown as its page shows it (a button of a hidden form takes no click),
+    /// copies the presence settings.
     /// </summary>
     [Collection("Bus")]
     public class SensorSecurityProgramTests
@@ -73,9 +74,12 @@ namespace BusproStudio.Tests
             source.PresenceCheckLevel = 7;
             source.PresenceCheckDelay = 300;
 
-            FrmChooseHumanSensor frm = new FrmChooseHumanSensor(project, source);
-            Find<CheckedListBox>(frm, "clbSensor").SetItemChecked(0, true);
-            Find<Button>(frm, "btnOK").PerformClick();
+            using (FrmChooseHumanSensor frm = new FrmChooseHumanSensor(project, source))
+            {
+                frm.Show();
+                Find<CheckedListBox>(frm, "clbSensor").SetItemChecked(0, true);
+                Find<Button>(frm, "btnOK").PerformClick();
+            }
 
             Assert.Equal(7, other.PresenceCheckLevel);
             Assert.Equal(300, other.PresenceCheckDelay);
