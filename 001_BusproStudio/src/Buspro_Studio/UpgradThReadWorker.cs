@@ -97,10 +97,9 @@ namespace Buspro_Studio
         /// </summary>
         private bool SendFile(byte[] file, string strGuid)
         {
-            string strTimeOut = ControlCommonCscont.myLanguageList[89].CurrentDisplay;
             if (!DeviceBasicTmp.StartUpgrade(file.Length))
             {
-                onFailed(strTimeOut, strGuid);
+                onFailed(TimeOutHint(), strGuid);
                 return false;
             }
             int blockCount = (file.Length + DeviceBasic.UpgradeBlockSize - 1) / DeviceBasic.UpgradeBlockSize;
@@ -114,17 +113,25 @@ namespace Buspro_Studio
                 byte[] block = file.Skip(i * DeviceBasic.UpgradeBlockSize).Take(DeviceBasic.UpgradeBlockSize).ToArray();
                 if (!DeviceBasicTmp.SendUpgradeBlock(i, block))
                 {
-                    onFailed(strTimeOut, strGuid);
+                    onFailed(TimeOutHint(), strGuid);
                     return false;
                 }
                 OnProgress((i + 1) * 100 / blockCount, strGuid);
             }
             if (!DeviceBasicTmp.EndUpgrade(blockCount))
             {
-                onFailed(strTimeOut, strGuid);
+                onFailed(TimeOutHint(), strGuid);
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// 超时提示，失败时才读
+        /// </summary>
+        private static string TimeOutHint()
+        {
+            return ControlCommonCscont.myLanguageList[89].CurrentDisplay;
         }
 
         private static string GetMd5(byte[] data)
