@@ -174,6 +174,11 @@ namespace CloudServer
                 // projects (communities) of the account
                 case "/smart-footstone/mgmt/community/project/create":
                     long communityId = store.Add("communities", request, "communityId", "id");
+                    // a home or public-building project is one house, made with the project
+                    string projectType = (string)request["projectType"];
+                    if (projectType == "Home" || projectType == "PublicBuilding")
+                        store.Add("houses", new JObject { ["communityCode"] = request["communityCode"], ["communityId"] = communityId,
+                            ["houseName"] = request["communityName"], ["homeName"] = request["communityName"] }, "houseId", "homeId", "id");
                     return Reply(0, communityId.ToString(), communityId);
                 case "/smart-footstone/mgmt/community/project/getAllInfoList":
                     return Ok(Page(store.Find("communities", request, "companyId"), request));
