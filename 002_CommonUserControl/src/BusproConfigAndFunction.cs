@@ -2,7 +2,8 @@
  * The functions that the main control opens as tabs beside the device list (search, upload,
  * upgrade, the project tools and so on): UserMainControl keeps one entry per open tab and tells
  * them apart by ConfigAndFunction. Several functions are known under more than one name; each
- * name is its own value.
+ * name is its own value, but for the floor and room page, whose tab is added, shown and closed under
+ * three names (FloorAndRoom, RoomAndDevice, 建筑结构_货盘): those are one value.
  */
 namespace CommonUserControl
 {
@@ -68,7 +69,6 @@ namespace CommonUserControl
             ReadDeviceConfig,
             ReadDeviceConfigFile,
             ReadDeviceConfiguration,
-            RoomAndDevice,
             Restore,
             RestoreDevice,
             ScenariMode,
@@ -98,7 +98,6 @@ namespace CommonUserControl
             安防配置,
             工程文件,
             帮助与视频,
-            建筑结构_货盘,
             搜索设备,
             目标编辑,
             红外测试,
@@ -110,7 +109,9 @@ namespace CommonUserControl
             逻辑编辑器,
             配置,
             项目,
-            首选项
+            首选项,
+            RoomAndDevice = FloorAndRoom,
+            建筑结构_货盘 = FloorAndRoom,
         }
     }
 }

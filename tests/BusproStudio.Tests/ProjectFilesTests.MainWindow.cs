@@ -110,6 +110,9 @@ namespace BusproStudio.Tests
                 company.isLoadedFileFromLocal = true;
                 main.LoadProjectLabel(company, true, true);
                 UserMainControl page = main.CurrentShowUserMainControl;
+                Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) };
+                window.Controls.Add(page);
+                window.Show();
                 Assert.Same(lower, page.CurrentSelectedProject);
 
                 page.SelectedType = PublicEnum.DeviceBoxAndZone.Zone;
@@ -136,6 +139,15 @@ namespace BusproStudio.Tests
                 Assert.Equal("Kitchen", lower.myBuildingList[1].Room);
                 Call(page, "tsmDown_Click", Field(page, "tsmDown"), EventArgs.Empty);
                 Assert.Equal(new[] { floor, rooms[0], rooms[1] }, lower.myBuildingList.ToArray());
+
+                // the floor and room page opens as the tab it is listed under, shows the tree, and its Close takes the tab off
+                page.ShowFloorAndRoom();
+                System.Collections.IList tabs = (System.Collections.IList)Field(page, "AdditionOrder");
+                Assert.Same(tabs.Cast<object>().Single(), page.GetType().GetProperty("CurrentSelectedConfig", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page));
+                UserBulidingStructList structure = (UserBulidingStructList)Field(page, "UserBulidingStructListTmp");
+                Call(structure, "btnClose_Click", structure, EventArgs.Empty);
+                Assert.Empty(tabs);
+                Assert.Null(Field(page, "UserBulidingStructListTmp"));
             });
         }
     }
