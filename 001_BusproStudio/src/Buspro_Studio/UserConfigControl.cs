@@ -1,6 +1,7 @@
 /*
  * Hosts one device's configuration page in the main window's config panel. The constructor picks
- * the page for the device's family (the model class the device was created as) and docks it under
+ * the page for the device's family (the model class the device was created as; relay, DMX and fan
+ * modules, of which no page stands, get their channel grid) and docks it under
  * a bar with the Read and Write buttons and a progress label. Read and Write ask the page which
  * device page its selected tab stands for (GetDownloadOrUploadPageIndex), run the model's
  * ReadDeviceConfig or SaveDeviceConfig for that page behind the busy dialog (FrmLoading), and
@@ -110,6 +111,14 @@ namespace Buspro_Studio
                 return new IRDeviceLibrary((FourChannelIRSender)DeviceBasicTmp, ProjectStructTmp);
             if (DeviceBasicTmp is DryContact)
                 return new UserDryContactControl((DryContact)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
+            if (DeviceBasicTmp is Relay)
+                return new RelayDataGridView(DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp);
+            if (DeviceBasicTmp is DMX)
+                return new DMXDataGirdView((DMX)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp);
+            if (DeviceBasicTmp is FanControlModule)
+                return new FanChannelDataGridView((FanControlModule)DeviceBasicTmp, ProjectStructTmp);
+            if (DeviceBasicTmp is CurtainBasic)
+                return new UserCurtainControl((CurtainBasic)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp);
             if (DeviceBasicTmp is RemoteControlPanel)
                 return new UserRemoteControlPanelControl((RemoteControlPanel)DeviceBasicTmp, UserMainControlTmp);
             if (DeviceBasicTmp is PanelBasic)
@@ -195,6 +204,14 @@ namespace Buspro_Studio
                 (ConfigPage as UserDryContactControl).ShowInfo();
             else if (ConfigPage is UserPanelControl)
                 (ConfigPage as UserPanelControl).ShowInfo();
+            else if (ConfigPage is RelayDataGridView)
+                (ConfigPage as RelayDataGridView).ShowChannelInfo();
+            else if (ConfigPage is DMXDataGirdView)
+                (ConfigPage as DMXDataGirdView).ShowChannelInfo();
+            else if (ConfigPage is FanChannelDataGridView)
+                (ConfigPage as FanChannelDataGridView).ShowChannelInfo();
+            else if (ConfigPage is UserCurtainControl)
+                (ConfigPage as UserCurtainControl).ShowInfo();
             else if (ConfigPage is UserRemoteControlPanelControl)
                 (ConfigPage as UserRemoteControlPanelControl).ShowInfo();
             else if (ConfigPage is UserSensorControl)

@@ -1,6 +1,6 @@
 /*
  * Reading of the project files: every saved model class carries a private "<Class>JsonMark" (or
- * "<Class>JsonMask") field holding its class name. A converter reads the object, finds the most
+ * "<Class>JsonMask") field holding its class name (some with the suffix "JsonMark"). A converter reads the object, finds the most
  * derived DeviceCommon class named by those marks that fits the declared type, creates it, fills
  * it from the JSON and hands it the project it is read into. Writing is left to Json.NET.
  */
@@ -66,7 +66,9 @@ namespace DeviceCommon.DeviceConvert
                 if (!property.Name.EndsWith("JsonMark") && !property.Name.EndsWith("JsonMask")) continue;
                 if (property.Value.Type != JTokenType.String) continue;
                 Type t;
-                if (!ModelTypes.TryGetValue((string)property.Value, out t)) continue;
+                string name = (string)property.Value;
+                if (name.EndsWith("JsonMark") || name.EndsWith("JsonMask")) name = name.Substring(0, name.Length - 8);
+                if (!ModelTypes.TryGetValue(name, out t)) continue;
                 if (!objectType.IsAssignableFrom(t)) continue;
                 if (found == null || found.IsAssignableFrom(t))
                     found = t;
