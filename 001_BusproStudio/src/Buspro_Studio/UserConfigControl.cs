@@ -1,7 +1,8 @@
 /*
  * Hosts one device's configuration page in the main window's config panel. The constructor picks
  * the page for the device's family (the model class the device was created as) and docks it under
- * a bar with the Read and Write buttons and a progress label. Read and Write ask the page which
+ * a bar with the Read and Write buttons and a progress label, once the page has loaded (pages size
+ * the children their Load makes). Read and Write ask the page which
  * device page its selected tab stands for (GetDownloadOrUploadPageIndex), run the model's
  * ReadDeviceConfig or SaveDeviceConfig for that page behind the busy dialog (FrmLoading), and
  * redraw the page through its ShowInfo when the bus has answered. Pages call back through ReadDeviceConfig(obj, ..)
@@ -84,7 +85,6 @@ namespace Buspro_Studio
             ConfigPage = CreateConfigPage();
             if (ConfigPage != null)
             {
-                ConfigPage.Dock = DockStyle.Fill;
                 this.Controls.Add(ConfigPage);
                 ConfigPage.BringToFront();
             }
@@ -93,6 +93,15 @@ namespace Buspro_Studio
                 btnRead.Enabled = false;
                 btnUpload.Enabled = false;
             }
+        }
+
+        /// <summary>
+        /// 页面先加载（其 Load 建立的子控件随后随尺寸调整），再填满本控件
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (ConfigPage != null) ConfigPage.Dock = DockStyle.Fill;
+            base.OnLoad(e);
         }
 
         /// <summary>
