@@ -15,7 +15,7 @@ namespace CommonUserControl
     /// <summary>
     /// 表格基类
     /// </summary>
-    public class BaseDataGirdViewControl : DataGridView
+    public partial class BaseDataGirdViewControl : DataGridView
     {
         /// <summary>
         /// 时间输入框区域
