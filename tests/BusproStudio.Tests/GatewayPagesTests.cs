@@ -193,8 +193,9 @@ namespace BusproStudio.Tests
             Assert.True(reader.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.GatewayBasic));
             Assert.Equal(mac, reader.objects.device_mac);
             Assert.True(reader.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.GatewayFunction));
-            Assert.Equal("Hall", reader.SidLists.objects.Single().name);
-            Assert.Equal("Evening", reader.SceneLists.objects.Single().name);
+            // the stand-in's store is shared by the tests of this run: look for this test's objects
+            Assert.Equal("Hall", reader.SidLists.objects.Single(p => p.sid == "S1").name);
+            Assert.Equal("Evening", reader.SceneLists.objects.Single(p => p.sid == "SC1").name);
             reader.closeClient();
         }
     }
