@@ -45,8 +45,10 @@ namespace BusproStudio.Tests
                 Call(frm, "btnSend_Click", null, EventArgs.Empty);
 
                 string line = ((ListBox)Field(frm, "lstLog")).Items[0].ToString();
-                // the stand-in answers a request it holds no write for with the request's own payload
-                Assert.StartsWith("1-20 1234: 0A 0B 0C -> 0A 0B 0C", line);
+                // the stand-in answers a request it holds no write for with the request's own payload,
+                // padded to 200 bytes; the frame's CRC is not part of the reply shown
+                string expected = "1-20 1234: 0A 0B 0C -> 0A 0B 0C" + string.Concat(Enumerable.Repeat(" 00", 197));
+                Assert.Equal(expected, line);
             }
         }
 

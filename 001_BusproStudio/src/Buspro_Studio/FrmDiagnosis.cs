@@ -1,7 +1,7 @@
 /*
  * The command (diagnosis) window: a raw bus command to one address – subnet ID, device ID, the
  * opcode and the payload in hex – sent through HDLUDP to the program's bus address; the window
- * lists each command sent and the reply's payload (or that none came).
+ * lists each command sent and the reply's payload without the frame's CRC (or that none came).
  */
 using System;
 using System.Drawing;
@@ -52,8 +52,8 @@ namespace Buspro_Studio
             string strSent = string.Format("{0}-{1} {2:X4}: {3}", subnetID, deviceID, command, BitConverter.ToString(buf).Replace("-", " "));
             bool isNeedReply = chbNeedReply.Checked;
             bool isOK = HDLUDP.AddBufToSndList(ref buf, command, subnetID, deviceID, false, isNeedReply, false, null, null);
-            string strReply = !isNeedReply ? "" : isOK && buf != null && buf.Length > 25
-                ? " -> " + BitConverter.ToString(buf, 25).Replace("-", " ")
+            string strReply = !isNeedReply ? "" : isOK && buf != null && buf.Length > 27
+                ? " -> " + BitConverter.ToString(buf, 25, buf.Length - 27).Replace("-", " ")
                 : " -> no reply";
             lstLog.Items.Insert(0, strSent + strReply);
         }
