@@ -3,7 +3,8 @@
  * (CsConst.myOffLineDeviceList, loaded from the local database) are listed by function type;
  * choosing one, a subnet ID, a first device ID and a count adds that many devices of the type to
  * the current project at consecutive device IDs, skipping addresses the project already uses.
- * The devices are added offline: nothing is sent to the bus. Close raises CloseEvent.
+ * The devices are added offline: nothing is sent to the bus. "By button" opens the addressing of
+ * a device by its program button (FrmAddDeviceByPressButton). Close raises CloseEvent.
  */
 using System;
 using System.ComponentModel;
@@ -38,6 +39,7 @@ namespace Buspro_Studio
         private NumericUpDown numCount;
         private Button btnAdd;
         private Button btnClose;
+        private Button btnPressButton;
 
         public FrmAddOfflineDevice(CompanyProject company, AddDeviceEnumDefine addType, UserMainControl main)
         {
@@ -100,6 +102,14 @@ namespace Buspro_Studio
             numDeviceID.Value = Math.Min(254, NextFreeDeviceID(subnetID, deviceID));
         }
 
+        /// <summary>
+        /// 按设备的编程按钮给它地址
+        /// </summary>
+        private void btnPressButton_Click(object sender, EventArgs e)
+        {
+            new FrmAddDeviceByPressButton().ShowDialog(FindForm());
+        }
+
         private void btnClose_Click(object sender, EventArgs e)
         {
             if (CloseEvent != null) CloseEvent(this, e);
@@ -124,7 +134,13 @@ namespace Buspro_Studio
             this.numCount = NewNumber("numCount", 148, 254);
             this.btnAdd = new Button();
             this.btnClose = new Button();
+            this.btnPressButton = new Button();
             this.SuspendLayout();
+            this.btnPressButton.Location = new Point(324, 12);
+            this.btnPressButton.Size = new Size(100, 26);
+            this.btnPressButton.Name = "btnPressButton";
+            this.btnPressButton.Text = "By button";
+            this.btnPressButton.Click += new EventHandler(this.btnPressButton_Click);
             this.btnAdd.Location = new Point(216, 12);
             this.btnAdd.Size = new Size(100, 26);
             this.btnAdd.Name = "btnAdd";
@@ -153,7 +169,7 @@ namespace Buspro_Studio
             this.dgvType.Columns.Add("clDescription", "Description");
             this.dgvType.Columns.Add("clFunctionType", "Function");
             this.BackColor = Color.White;
-            this.Controls.AddRange(new Control[] { this.numSubnetID, this.numDeviceID, this.numCount, this.btnAdd, this.btnClose, this.dgvType });
+            this.Controls.AddRange(new Control[] { this.numSubnetID, this.numDeviceID, this.numCount, this.btnAdd, this.btnPressButton, this.btnClose, this.dgvType });
             this.Name = "FrmAddOfflineDevice";
             this.Size = new Size(800, 400);
             this.ResumeLayout(false);
