@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// Device pages opened as the main window opens them (a UserConfigControl in a shown window)
+    /// and read from the bus stand-in with the Read button: the security page, whose sizing
+    /// handlers need the target grids its Load makes, and the KNX converter page, whose grid
+    /// handlers read each new row's values as it is added.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class FamilyPagesTests : IClassFixture<BusDeviceFixture>, IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+
+        public FamilyPagesTests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+        }
+
+        public void Dispose()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private static UserConfigControl Open(Form form, DeviceBasic device)
+        {
+            device.SubnetID = BusDeviceFixture.Subnet;
+            device.DeviceID = BusDeviceFixture.RelayID;
+            device.DeviceIP = "127.0.0.1";
+            UserConfigControl config = new UserConfigControl(device, null, new ProjectStruct(), null, null, false) { Dock = DockStyle.Fill };
+            form.Controls.Add(config);
+            form.Show();
+            return config;
+        }
+
+        [Fact]
+        public void SecurityPageOpensAndReads()
+        {
+            using (Form form = new Form { Width = 1200, Height = 900 })
+            {
+                SecurityModule security = new SecurityModule { DeviceType = 900 };
+                UserConfigControl config = Open(form, security);
+
+                Assert.Single(config.Controls.OfType<UserSecurityControl>());
+                config.btnRead.PerformClick();
+                Assert.False(security.DownloadFail);
+                Assert.NotEmpty(security.ReadedPages);
+            }
+        }
+
+        [Fact]
+        public void KnxConverterPageShowsTheObjectsRead()
+        {
+            using (Form form = new Form { Width = 1200, Height = 900 })
+            {
+                EIBConverter converter = new EIBConverter { DeviceType = 902 };
+                UserConfigControl config = Open(form, converter);
+                UserEIBToBusproConverterControl page = config.Controls.OfType<UserEIBToBusproConverterControl>().Single();
+
+                config.btnRead.PerformClick();
+
+                Assert.False(converter.DownloadFail);
+                Assert.NotEmpty(converter.EIBConverterObjLists);
+                DataGridView grid = (DataGridView)typeof(UserEIBToBusproConverterControl).GetField("MainGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                Assert.Equal(converter.EIBConverterObjLists.Count, grid.RowCount);
+                Assert.Equal("0/0/0", grid[1, 0].Value);
+            }
+        }
+    }
+}
