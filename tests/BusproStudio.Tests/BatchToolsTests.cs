@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Buspro_Studio;
 using DeviceCommon;
 using Xunit;
@@ -72,6 +74,28 @@ namespace BusproStudio.Tests
 
             Relay absent = RelayAt(99);
             Assert.Equal("failed " + absent.DeviceGuid, RunInitialize(absent));
+        }
+
+        [Fact]
+        public void LoadTestAllOnSwitchesEveryChannelOfTheProjectAtTheDevice()
+        {
+            CompanyProject company = new CompanyProject();
+            ProjectStruct house = new ProjectStruct { ProjectName = "House" };
+            company.ProjectStructList.Add(house);
+            Relay relay = RelayAt(BusDeviceFixture.RelayID);
+            for (byte i = 1; i <= 2; i++)
+                relay.myLightDimmerList.Add(new LightRelay(relay.DeviceGuid, house.ProjectGuid) { LoopID = i });
+            house.myDeviceList.Add(relay);
+
+            // as UserMainControl.ShowProjectLoadTest opens it from Tool › Load test
+            using (FrmLoadTest page = new FrmLoadTest(company))
+            {
+                page.LoadChannelList();
+                DataGridView grid = (DataGridView)typeof(FrmLoadTest).GetField("dgvChannel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                Assert.Equal(2, grid.RowCount);
+                ((Button)typeof(FrmLoadTest).GetField("btnAllOn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).PerformClick();
+                Assert.Equal(new object[] { (byte)1, (byte)1 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Tag).ToArray());
+            }
         }
     }
 }

@@ -66,6 +66,7 @@ namespace Buspro_Studio
             this.tsmUpgrade = new CommonUserControl.CustomMenuStripMenuItem();
             this.tsmImage = new CommonUserControl.CustomMenuStripMenuItem();
             this.tsmIR = new CommonUserControl.CustomMenuStripMenuItem();
+            this.tsmLoad = new CommonUserControl.CustomMenuStripMenuItem();
             this.tsmDiagnosis = new CommonUserControl.CustomMenuStripMenuItem();
             this.tsmCMD = new CommonUserControl.CustomMenuStripMenuItem();
             this.tsmInitia = new CommonUserControl.CustomMenuStripMenuItem();
@@ -565,6 +566,7 @@ namespace Buspro_Studio
             this.tsmUpgrade,
             this.tsmImage,
             this.tsmIR,
+            this.tsmLoad,
             this.tsmDiagnosis,
             this.tsmCMD,
             this.tsmInitia,
@@ -1059,6 +1061,32 @@ namespace Buspro_Studio
             this.tsmIR.Text = "IR Learner";
             this.tsmIR.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.tsmIR.Click += new System.EventHandler(this.tsmIR_Click);
+            // 
+            // tsmLoad
+            // 
+            this.tsmLoad.AutoSize = false;
+            this.tsmLoad.BackColor = System.Drawing.Color.White;
+            this.tsmLoad.CompanyProjectGuid = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.tsmLoad.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.tsmLoad.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
+            this.tsmLoad.isAddFunctionToTemplate = false;
+            this.tsmLoad.isClearMenuItem = false;
+            this.tsmLoad.isEditTemplate = false;
+            this.tsmLoad.isProjectNode = false;
+            this.tsmLoad.isRemoveTemplate = false;
+            this.tsmLoad.IsShowItemHint = false;
+            this.tsmLoad.isShowMouseEnter = true;
+            this.tsmLoad.isShowSelectMode = false;
+            this.tsmLoad.isUnAssignedNode = false;
+            this.tsmLoad.isUnVisibleShortCut = false;
+            this.tsmLoad.LeftTextAlign = 12;
+            this.tsmLoad.MargeeRegion = false;
+            this.tsmLoad.Name = "tsmLoad";
+            this.tsmLoad.ProjectName = "";
+            this.tsmLoad.Size = new System.Drawing.Size(326, 32);
+            this.tsmLoad.Text = "Load test";
+            this.tsmLoad.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.tsmLoad.Click += new System.EventHandler(this.tsmLoad_Click);
             // 
             // tsmDiagnosis
             // 

@@ -81,6 +81,7 @@ namespace Buspro_Studio
         private CustomMenuStripMenuItem tsmUpgrade;
         private CustomMenuStripMenuItem tsmSys;
         private CustomMenuStripMenuItem tsmIR;
+        private CustomMenuStripMenuItem tsmLoad;
         private CustomMenuStripMenuItem tsmMeshIP;
         private CustomMenuStripMenuItem tsmInitia;
         private CustomMenuStripMenuItem tsnLanguage;
