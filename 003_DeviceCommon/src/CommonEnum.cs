@@ -473,11 +473,10 @@ namespace DeviceCommon
             InputMethod, LinkAdd, Manual, Manually, MouseClick, NewAdd, OneKeyAddDevice, Online,
             OnlineAdd, Physical, Projection, RS232, ReadAdd, ReadByExcel, ReadFromNet, Real,
             RealDevice, Search, SearchAdd, Simulation, SingleAddress, Static, Test, UserDefined,
-            UsingDevice, Vitual, add, button, single, MANUAL, Delete,
+            UsingDevice, Vitual, add, button, single, MANUAL, Delete, Device,
             刷新 = HAP, //与 HAP 同义（窗帘页面两半分别用两个名称）
-            Device = IP, //与 IP 同义：搜索加入工程的设备（升级页与设备右键菜单以此名列出实际设备）
             // 工程与设备列表用到的名称（无编号，取本枚举接下来的空号）
-            输入添加 = Delete + 2, 搜索自动离线搜索, 添加设备, 添加设备设备通道,
+            输入添加 = Device + 1, 搜索自动离线搜索, 添加设备, 添加设备设备通道,
         }
 
         /// <summary>
