@@ -34,6 +34,14 @@ namespace BusproStudio.Tests
             return null;
         }
 
+        // A closed sign-in disposes itself once its modal loop has ended; the next click waits
+        // for that, so that it is not taken in by the ending loop.
+        private static void WaitUntilDisposed(Form form)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!form.IsDisposed && sw.ElapsedMilliseconds < 10000) Thread.Sleep(50);
+        }
+
         private static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
@@ -65,12 +73,14 @@ namespace BusproStudio.Tests
             // (the closed dialog disposed itself, so the main window makes a new one).
             pnlToolBar toolBar = (pnlToolBar)Field(main, "myToolBar");
             ToolStripItem signIn = ((ToolStrip)Field(toolBar, "tsTool")).Items["tsbSignIn"];
+            WaitUntilDisposed(login);
             main.BeginInvoke(new Action(() => signIn.PerformClick()));
             UserLogin second = WaitForForm<UserLogin>();
             Assert.NotNull(second);
             Assert.True(login.IsDisposed);
             Assert.NotSame(login, second);
             main.Invoke(new Action(() => second.Close()));
+            WaitUntilDisposed(second);
 
             // File › New without a signed-in account is refused with the sign-in hint.
             ToolStripItem tsmNew = (ToolStripItem)Field(main, "tsmNew");

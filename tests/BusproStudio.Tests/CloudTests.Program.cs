@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using LinkGateWay;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The cloud jobs through the program's own forms against the cloud stand-in: the sign-in
+    /// dialog, and the project list that lists the account's cloud projects and brings one down.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class CloudProgramTests : IClassFixture<CloudServerFixture>, IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+
+        public CloudProgramTests(CloudServerFixture server)
+        {
+            CloudServerFixture.PointAt(server.Url);
+            Directory.CreateDirectory(strFolder);
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "User"));
+            CommonHelper.myAccountInfo = new List<AccountInfo>();
+        }
+
+        public void Dispose()
+        {
+            // the sign-in saves the account list beside the host; leave no signed-in account there
+            CommonHelper.myAccountInfo = new List<AccountInfo>();
+            AccountInfo.SaveAccountInfoList();
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static string SignInThroughTheDialog(UserLogin login, string password)
+        {
+            ((TextBox)Field(login, "txtAccount")).Text = CloudServerFixture.Account;
+            ((TextBox)Field(login, "txtPassword")).Text = password;
+            login.GetType().GetMethod("btnSignIn_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { null, EventArgs.Empty });
+            return ((Label)Field(login, "lbHint")).Text;
+        }
+
+        [Fact]
+        public void TheSignInDialogRefusesAWrongPasswordAndSignsTheRightOneIn()
+        {
+            using (UserLogin login = new UserLogin())
+            {
+                string signed = null;
+                login.SignInEvent += (account, id) => signed = account;
+
+                Assert.NotEqual("", SignInThroughTheDialog(login, "wrong"));
+                Assert.Null(signed);
+                Assert.Empty(CommonHelper.myAccountInfo);
+
+                Assert.Equal("", SignInThroughTheDialog(login, CloudServerFixture.Password));
+                Assert.Equal(CloudServerFixture.Account, signed);
+                AccountInfo saved = CommonHelper.myAccountInfo.Single();
+                Assert.True(saved.isSignIned);
+                Assert.StartsWith("Bearer ", saved.accessToken);
+            }
+            CommonHelper.myAccountInfo = new List<AccountInfo>();
+            AccountInfo.LoadAccountInfoList();
+            Assert.True(CommonHelper.myAccountInfo.Single().isSignIned);
+        }
+
+        [Fact]
+        public void TheProjectListShowsACloudProjectOfTheAccountAndBringsItDown()
+        {
+            using (UserLogin login = new UserLogin())
+                SignInThroughTheDialog(login, CloudServerFixture.Password);
+            AccountInfo account = CommonHelper.myAccountInfo.Single();
+            CompanyProject made = new CompanyProject() { communityName = "Villa " + Guid.NewGuid().ToString("N"), projectType = "Home", protocolType = "BUSPRO" };
+            Assert.Equal(0, UploadProjectInfoToClound.AddNewCompanyProject(made, account).code);
+            CsConst.myCompanyProject = new List<CompanyProject>();
+
+            using (CloundProjectAndTemplateUserControl list = new CloundProjectAndTemplateUserControl(null, false))
+            {
+                list.ShowInfo();
+                DataGridViewRow row = list.dgvProjectList.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[list.clProjectName.Index].Value == made.communityName);
+                CompanyProject listed = (CompanyProject)row.Cells[list.clCompanyObject.Index].Value;
+                Assert.False(listed.isProjectExitInAccess);
+
+                using (FrmDownloadProjectProcess download = new FrmDownloadProjectProcess(listed, null, true))
+                {
+                    download.ShowDialog();
+                    Assert.True(download.isSucceed);
+                }
+                Assert.True(listed.isProjectExitInAccess);
+                Assert.NotEqual(0, listed.ProjectStructList.Single().houseId);
+            }
+            CsConst.myCompanyProject = new List<CompanyProject>();
+            CommonFunction.GetProjectListFromDataBasic();
+            Assert.Contains(CsConst.myCompanyProject, p => p.communityName == made.communityName);
+        }
+    }
+}
