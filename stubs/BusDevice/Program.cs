@@ -2,8 +2,10 @@
  * Stand-in for devices on the UDP bus (not a device, and not a copy of any device's firmware).
  * It listens on 127.0.0.1 only and plays the devices given on its command line, so that the
  * program's search, read and write jobs have something to talk to on this machine:
- *   - search 0x000E -> 0x000F (remark), 0xF003 -> 0xF004 (MAC), 0xE548 -> 0xE549 (remark), one
- *     reply per device, with the device type, subnet id and device id it was started with;
+ *   - search 0x000E -> 0x000F (remark), 0xF003 -> 0xF004 (MAC), 0xE548 -> 0xE549 (remark),
+ *     network search 0xE54A -> 0xE54B (MAC, remark, and 127.0.0.1 as its IP and route), one
+ *     reply per device, with the device type, subnet id and device id it was started with (the
+ *     program keeps the network-search replies of its network device types only);
  *   - every other request addressed to one of its devices -> the reply opcode (request + 1).
  *     Every request is kept as "last written" under its opcode. The reply payload is the last
  *     payload written with the paired write opcode (the read opcode + 2, or as given by --pair)
@@ -264,10 +266,31 @@ namespace BusDevice
                         Array.Copy(RemarkBytes(d), 0, reply, 2, 20);
                         yield return Frame(d, 0xE549, fromSubnet, fromDevice, reply, false, ip);
                         continue;
+                    case 0xE54A:
+                        yield return Frame(d, 0xE54B, fromSubnet, fromDevice, NetworkSearchReply(d, payload, ip), false, ip);
+                        continue;
                 }
                 if (all) continue;
                 yield return Frame(d, (opcode + 1) & 0xFFFF, fromSubnet, fromDevice, ReplyPayload(d, opcode, payload), big, ip);
             }
+        }
+
+        /// <summary>
+        /// The network search reply's payload: the request's two bytes, two class bytes (zero),
+        /// one spare byte, MAC (8), remark (20), IP, route IP, the MAC's last six bytes as the
+        /// IP MAC, subnet mask, and DHCP off.
+        /// </summary>
+        static byte[] NetworkSearchReply(Device d, byte[] request, IPAddress ip)
+        {
+            byte[] reply = new byte[52];
+            Array.Copy(request, reply, Math.Min(2, request.Length));
+            Array.Copy(d.MAC, 0, reply, 5, 8);
+            Array.Copy(RemarkBytes(d), 0, reply, 13, 20);
+            Array.Copy(ip.GetAddressBytes(), 0, reply, 33, 4);
+            Array.Copy(ip.GetAddressBytes(), 0, reply, 37, 4);
+            Array.Copy(d.MAC, 2, reply, 41, 6);
+            Array.Copy(new byte[] { 255, 0, 0, 0 }, 0, reply, 47, 4);
+            return reply;
         }
 
         static string Key(Device d, int opcode)

@@ -4,7 +4,9 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Buspro_Studio;
+using CommonUserControl;
 using DeviceCommon;
 using Xunit;
 
@@ -68,6 +70,46 @@ namespace BusproStudio.Tests
                          new object[] { found[0].OldSubnetID, found[0].OldDeviceID, found[0].DeviceType, found[0].Remark, found[0].MAC, found[0].DeviceIP, found[0].DeviceAddType });
             Assert.IsType<FHModule>(found[1]);
             Assert.Equal(new object[] { (byte)1, (byte)20, heating }, new object[] { found[1].OldSubnetID, found[1].OldDeviceID, found[1].DeviceType });
+        }
+    }
+
+    /// <summary>
+    /// The search window (FrmSearch) as SearchEvent shows it; it runs alone, as it loads the language list.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class SearchWindowTests
+    {
+        [Fact]
+        public void NetworkSearchWindowClosesByItselfAfterItsThreeRounds()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString(), "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase(); // the window's title in network mode
+            FrmMain main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            CsConst.isSearchNetWorkDevice = true;
+            CommonHelper.isSearchBusproDevice = false;
+            try
+            {
+                FrmSearch search = new FrmSearch(main, new CompanyProject(), null, null, false);
+                search.Show();
+                System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+                while (!search.IsDisposed && clock.ElapsedMilliseconds < 12000)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.True(search.IsDisposed, "the network search window stays open");
+                Assert.Equal(new[] { 3, 0 }, new[] { (int)search.SearchRecentCount, (int)search.SearchRecentCountForF003 });
+                Assert.True(main.isStopSearch);
+            }
+            finally
+            {
+                CsConst.isSearchNetWorkDevice = false;
+                if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+                DataModule.myLocalDataConn = null;
+            }
         }
     }
 }

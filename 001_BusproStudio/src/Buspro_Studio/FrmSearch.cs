@@ -4,7 +4,8 @@
  * sends the mini-gateway packet, sends the first round and starts the timer. Each tick then calls
  * SendSearchCommand, which picks the packets from shared mode flags and bumps one of two round
  * counters. After three normal rounds the tick switches to at most three MAC rounds, which also
- * sit three ticks apart, then closes. However the window closes (Cancel, the background worker
+ * sit three ticks apart, then closes; a network-device search sends no MAC rounds and closes on
+ * the tick after the switch. However the window closes (Cancel, the background worker
  * finishing, or the tick), the main form is told to stop searching, and the disabling overlay is
  * released when the search was finished or cancelled.
  */
@@ -369,7 +370,7 @@ namespace Buspro_Studio
             // Traced for a plain bus search: rounds 1 to 3 go out at Shown and on ticks 3 and 4.
             // The phase ends on tick 5, MAC rounds go out on ticks 8, 9 and 10, and tick 11
             // closes.
-            if (isStopSend000E && SearchRecentCountForF003 >= 3)
+            if (isStopSend000E && (SearchRecentCountForF003 >= 3 || CsConst.isSearchNetWorkDevice))
             {
                 //已经发送000E也发送000E，同时F003已经发送3次，说明已经搜完总线设备
                 this.Close();
