@@ -17,6 +17,9 @@ namespace DeviceCommon
 	/// </summary>
 	public partial class GateWayCommon : DeviceBasic
 	{
+		[JsonProperty]
+		private string _GateWayCommonJsonMark = "GateWayCommon";
+
 		#region 房间覆盖协议
 
 		/// <summary>

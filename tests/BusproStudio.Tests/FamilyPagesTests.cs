@@ -81,5 +81,24 @@ namespace BusproStudio.Tests
                 Assert.Equal("0/0/0", grid[1, 0].Value);
             }
         }
+
+        [Fact]
+        public void AGatewaySavedInAProjectFileOpensOnTheLinkGatewayPage()
+        {
+            Directory.CreateDirectory(strFolder);
+            CompanyProject company = new CompanyProject { CompanyProjectGuid = Guid.NewGuid() };
+            ProjectStruct house = new ProjectStruct { ProjectGuid = Guid.NewGuid() };
+            house.myDeviceList.Add(new GateWayCommon { DeviceID = 21 });
+            company.ProjectStructList.Add(house);
+            string path = Path.Combine(strFolder, "gateway.studioproj");
+            Assert.True(CommonFunction.SaveAsCompanyProject(company, path));
+
+            DeviceBasic gateway = CommonFunction.GetCompanyProject(new CompanyProject() { ProjectSavePath = path }, 0, 0, false)
+                .ProjectStructList.Single().myDeviceList.Single();
+
+            Assert.IsType<GateWayCommon>(gateway);
+            using (Form form = new Form { Width = 1200, Height = 900 })
+                Assert.Single(Open(form, gateway).Controls.OfType<UserLinkGatewayMainControl>());
+        }
     }
 }
