@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -139,6 +140,65 @@ namespace BusproStudio.Tests
                 Assert.Equal("Evening", grid[2, 0].Value);
             }
             socket.Close();
+        }
+    }
+
+    /// <summary>
+    /// The global scenario edit: a panel key's single-channel target shows in the target grid as the
+    /// tool fills it on selecting the key (Mono raises RowsAdded as the row is added, and the grid's
+    /// handler reads the row's values then), and the channel it drives is listed below.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class ToolsProgramScenarioEditTests : IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+
+        public ToolsProgramScenarioEditTests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+            TargetControlType.LoadTargetControlType();
+        }
+
+        public void Dispose()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void SelectedKeysSingleChannelTargetAndItsChannelAreShown()
+        {
+            ProjectStruct house = new ProjectStruct();
+            CsConst.myProjectList.Add(house);
+            Relay relay = new Relay { SubnetID = 1, DeviceID = 20, Remark = "Stair relay" };
+            relay.myLightDimmerList.Add(new LightRelay(relay.DeviceGuid, house.ProjectGuid) { LoopID = 1, Name = "Lamp" });
+            EnviroPanel panel = new EnviroPanel { SubnetID = 1, DeviceID = 10 };
+            ButtonBasic key = new ButtonBasic(panel.DeviceGuid, house.ProjectGuid) { LoopID = 1, Name = "Key 1" };
+            key.KeyTargets.Add(new ControlTargets(house.ProjectGuid, key.FunctionGuid) { ID = 1, Type = 0x59, SubnetID = 1, DeviceID = 20, Param1 = 1, Param2 = 100 });
+            panel.myButtonList.Add(key);
+            house.myDeviceList.Add(relay);
+            house.myDeviceList.Add(panel);
+
+            using (Form window = new Form { ShowInTaskbar = false, Size = new Size(1200, 800) })
+            {
+                TargetEditTool tool = new TargetEditTool(null, null, house) { Dock = DockStyle.Fill };
+                window.Controls.Add(tool);
+                window.Show();
+                tool.ShowInfo(true);
+
+                TargetDataGridView targets = (TargetDataGridView)typeof(TargetEditTool).GetField("TargetDataGridViewTmp", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool);
+                Assert.Equal(1, targets.RowCount);
+                Assert.Equal(new object[] { "Lamp", "SingleChannelControl", TargetDataGridView.strON },
+                    new[] { targets[targets.clName.Index, 0].Value, targets[targets.clType.Index, 0].Value, targets[targets.clParam2.Index, 0].Value });
+                DataGridView channels = (DataGridView)typeof(TargetEditTool).GetField("dgvChannel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool);
+                Assert.Equal("Lamp", Assert.IsType<ChannelAndTargetBind>(channels[channels.ColumnCount - 1, 0].Value).BindChannel.Name);
+            }
+            CsConst.myProjectList.Remove(house);
         }
     }
 }
