@@ -320,7 +320,7 @@ namespace Buspro_Studio
                             for (int j = 0; j < TargetDataGridViewTmp.RowCount; j++)
                             {
                                 ControlTargets myControlTargetsTmp = (ControlTargets)TargetDataGridViewTmp[TargetDataGridViewTmp.clControlTarget.Index, j].Value;
-                                if (myControlTargetsTmp.BindChannel.Equals(temp.BindChannel))
+                                if (temp.BindChannel.Equals(myControlTargetsTmp.BindChannel))
                                 {
                                     TargetDataGridViewTmp[TargetDataGridViewTmp.clName.Index, j].Value = myControlTargetsTmp.strName;
                                 }
