@@ -12,7 +12,8 @@
  *     "oid"), an object into the stored object; delete removes the listed sids; cover/add replaces;
  *   - a read answers with the stored objects: an empty list before any write, and for the
  *     "gateway" family a record holding the MAC the stand-in was started with.
- * So a write then a read round-trips. It computes nothing gateway-specific beyond that.
+ * Each gateway of the topics ("/user/<mac>") has its own store. So a write then a read
+ * round-trips. It computes nothing gateway-specific beyond that.
  */
 using System;
 using System.Collections.Generic;
@@ -117,18 +118,19 @@ namespace BusDevice
             {
                 JToken objects = request["objects"];
                 JToken stored;
-                Stored.TryGetValue(family, out stored);
+                string key = topic.Substring(0, at) + "/" + family;
+                Stored.TryGetValue(key, out stored);
                 if (verb == "get" || verb == "list/get" || verb == "list")
                 {
                     reply["objects"] = stored != null ? stored.DeepClone() : Empty(family);
                 }
                 else if (verb == "cover/add" && objects != null)
                 {
-                    Stored[family] = objects.DeepClone();
+                    Stored[key] = objects.DeepClone();
                 }
                 else if ((verb == "add" || verb == "edit") && objects != null)
                 {
-                    Stored[family] = Merge(stored, objects);
+                    Stored[key] = Merge(stored, objects);
                 }
                 else if (verb == "delete" && objects is JArray && stored is JArray)
                 {

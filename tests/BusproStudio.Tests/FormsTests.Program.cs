@@ -58,7 +58,8 @@ namespace BusproStudio.Tests
             Assert.True(done.WaitOne(10000));
             Assert.Equal(device.DeviceGuid.ToString(), finished);
             Assert.Equal(new[] { 33, 66, 100 }, progress);
-            Assert.False(device.isUpgrading);
+            // the worker clears the flag once its report has been given
+            Assert.True(SpinWait.SpinUntil(() => !device.isUpgrading, 2000));
 
             byte[] lastBlock = new byte[] { 0, 2 };
             Assert.True(HDLUDP.AddBufToSndList(ref lastBlock, DeviceBasic.UpgradeDataCommand - 2, device.SubnetID, device.DeviceID, false, true, false, "127.0.0.1", null));
