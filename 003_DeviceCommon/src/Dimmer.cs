@@ -157,7 +157,8 @@ namespace DeviceCommon
         {
             if (!ReadDeviceBasciCommonConfig(PageIndex))
                 return false;
-            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.LoopDimmer)
+            // The dimmer page reads its channel tab as DimmerBasic and its scene tab as Scene
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.LoopDimmer || PageIndex == DeviceReadPageDefine.DimmerBasic)
             {
                 if (!ReadChannels(() => new LightDimmer(DeviceGuid, ProjectGuid)))
                     return false;
@@ -169,7 +170,7 @@ namespace DeviceCommon
                     return false;
                 OnProcess(50);
             }
-            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.LightScene)
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.LightScene || PageIndex == DeviceReadPageDefine.Scene)
             {
                 if (!ReadSceneInfo())
                     return false;

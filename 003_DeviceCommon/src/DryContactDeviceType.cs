@@ -1,7 +1,7 @@
 /*
  * Device-type list. The device-type numbers of this family are not in the first commit;
- * a list whose name carries its number holds that number, the others are filled as the device
- * types become known.
+ * a list whose name carries its number holds that number, RENVETODryContactDeviceTypeList holds all
+ * of those, and the others are filled as the device types become known.
  */
 namespace DeviceCommon
 {
@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// </summary>
     public static class DryContactDeviceType
     {
-        public static readonly int[] RENVETODryContactDeviceTypeList = new int[] { };
+        public static readonly int[] RENVETODryContactDeviceTypeList = new int[] { 360 };
         public static readonly int[] WirelessMS04WithOneCurtain = new int[] { };
         public static readonly int[] MS04IModuleWithCombinationONAndOFF = new int[] { };
         public static readonly int[] MS04IModuleWithTemperature = new int[] { };

@@ -31,6 +31,7 @@ namespace BusproStudio.Tests
 
         public void Dispose()
         {
+            host.Dispose();
             if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
             DataModule.myLocalDataConn = null;
             try { Directory.Delete(strFolder, true); } catch (IOException) { }
@@ -49,11 +50,17 @@ namespace BusproStudio.Tests
         /// <summary>
         /// The page the main window shows for the device (UserMainControl.ShowDeviceConfig).
         /// </summary>
-        private static UserConfigControl OpenPage(DeviceBasic device)
+        private readonly Form host = new Form { Width = 1000, Height = 900 };
+
+        private UserConfigControl OpenPage(DeviceBasic device)
         {
             ProjectStruct project = new ProjectStruct();
             project.myDeviceList.Add(device);
-            return new UserConfigControl(device, new CompanyProject(), project, null, null, false);
+            UserConfigControl config = new UserConfigControl(device, new CompanyProject(), project, null, null, false);
+            config.Dock = DockStyle.Fill;
+            host.Controls.Add(config);
+            host.Show();
+            return config;
         }
 
         private static T Page<T>(UserConfigControl config) where T : Control
@@ -150,6 +157,51 @@ namespace BusproStudio.Tests
             byte[] buf = new byte[] { 0 };
             Assert.True(HDLUDP.AddBufToSndList(ref buf, 0x7004 - 2, module.SubnetID, module.DeviceID, false, true, false, module.DeviceIP, module));
             Assert.Equal(new byte[] { 0, 4, 0 }, buf.Skip(HDLUDP.PayloadOffset).Take(3));
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) return (T)c;
+                T inner = Find<T>(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void DimmerPageReadsItsChannelsAndWritesAnEditedName()
+        {
+            UserConfigControl config = OpenPage(AtStandIn<Dimmer>(BusDeviceFixture.DimmerID, 2));
+            DimmerDataGirdView grid = Find<DimmerDataGirdView>(Page<UserDimmerControl>(config));
+
+            config.btnRead.PerformClick();
+            Assert.Equal(2, grid.RowCount);
+            grid[Column(grid, "clName"), 0].Value = "Lounge";
+            config.btnUpload.PerformClick();
+
+            Dimmer read = AtStandIn<Dimmer>(BusDeviceFixture.DimmerID, 2);
+            Assert.True(read.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.DimmerBasic));
+            Assert.Equal("Lounge", read.myLightDimmerList.Single(p => p.LoopID == 1).Name);
+        }
+
+        [Fact]
+        public void DryContactPageReadsItsInputsAndWritesAnEditedName()
+        {
+            DryContact module = AtStandIn<DryContact>(BusDeviceFixture.RelayID, 2);
+            module.DeviceType = DryContactDeviceType.MS04DryContactSpecial360[0];
+            UserConfigControl config = OpenPage(module);
+            DryContactDataGridView grid = Find<DryContactDataGridView>(Page<UserDryContactControl>(config));
+
+            config.btnRead.PerformClick();
+            Assert.Equal(2, grid.RowCount);
+            grid[Column(grid, "clName"), 1].Value = "Window";
+            config.btnUpload.PerformClick();
+
+            DryContact read = AtStandIn<DryContact>(BusDeviceFixture.RelayID, 2);
+            Assert.True(read.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.Page_DryContact));
+            Assert.Equal("Window", read.myDryContactKey.Single(p => p.LoopID == 2).Name);
         }
 
         [Fact]

@@ -350,7 +350,11 @@ namespace Buspro_Studio
                         strMaxOutputInputLevel,
                         key
                     };
-                this.Rows.Add(value);
+                // The row gets its values before it is added: RowsAdded reads them, and Mono's
+                // Rows.Add(values) raises it before it fills the cells
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(this, value);
+                this.Rows.Add(row);
             }
 
             isLoad = false;
@@ -470,7 +474,11 @@ namespace Buspro_Studio
                     strMaxOutputInputLevel,
                     key
                     };
-                this.Rows.Add(value);
+                // The row gets its values before it is added: RowsAdded reads them, and Mono's
+                // Rows.Add(values) raises it before it fills the cells
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(this, value);
+                this.Rows.Add(row);
             }
 
             isLoad = false;
