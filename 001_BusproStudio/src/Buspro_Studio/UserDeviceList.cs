@@ -65,7 +65,9 @@ namespace Buspro_Studio
                 DataGridViewCellStyle style = MainGrid.RowTemplate.DefaultCellStyle;
                 style.SelectionBackColor = value ? Color.FromArgb(223, 235, 255) : style.BackColor;
                 style.SelectionForeColor = value ? Color.FromArgb(34, 34, 34) : style.ForeColor;
-                MainGrid.DefaultCellStyle = style;
+                // 只换选中色：整体换成行模板样式会丢掉字体（Mono 下单元格因字体为空画不出）
+                MainGrid.DefaultCellStyle.SelectionBackColor = style.SelectionBackColor;
+                MainGrid.DefaultCellStyle.SelectionForeColor = style.SelectionForeColor;
                 MainGrid.Invalidate();
             }
         }
