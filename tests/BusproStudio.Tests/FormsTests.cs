@@ -99,4 +99,31 @@ namespace BusproStudio.Tests
             }
         }
     }
+
+    [Collection("LocalDatabase")]
+    public class UpgradePageTests
+    {
+        [Fact]
+        public void UpgradePageListsADeviceTheSearchFound()
+        {
+            CommonUserControl.ControlCommonCscont.LanguageID = 0;
+            CommonUserControl.LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = new CompanyProject();
+            ProjectStruct house = new ProjectStruct { ProjectName = "House" };
+            company.ProjectStructList.Add(house);
+            // as the search (FrmMain_backgroundWorker1) adds it
+            house.myDeviceList.Add(new Relay { SubnetID = 1, DeviceID = 20, DeviceType = 0x01AC, DeviceIP = "127.0.0.1", MAC = "00.11.22.33.44.55.66.77", DeviceAddType = CommonEnum.DeviceAddType.IP });
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            {
+                // as UserMainControl.ShowProjectUpgrade opens it
+                Buspro_Studio.FrmUpgradeDevice page = new Buspro_Studio.FrmUpgradeDevice(company, null) { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(page);
+                form.Show();
+                page.ProjectStructTmp = house;
+                page.SetNeedUpgrdaeDevice(false);
+                Buspro_Studio.UserDeviceList list = (Buspro_Studio.UserDeviceList)typeof(Buspro_Studio.FrmUpgradeDevice).GetField("UserDeviceListTmp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+                Assert.Equal("20", Assert.Single(list.MainGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>()).Cells[list.clDevID.Index].Value);
+            }
+        }
+    }
 }
