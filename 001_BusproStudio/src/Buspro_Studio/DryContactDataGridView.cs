@@ -350,11 +350,7 @@ namespace Buspro_Studio
                         strMaxOutputInputLevel,
                         key
                     };
-                // The row gets its values before it is added: RowsAdded reads them, and Mono's
-                // Rows.Add(values) raises it before it fills the cells
-                DataGridViewRow row = new DataGridViewRow();
-                row.CreateCells(this, value);
-                this.Rows.Add(row);
+                this.Rows.Add(value);
             }
 
             isLoad = false;
@@ -474,11 +470,7 @@ namespace Buspro_Studio
                     strMaxOutputInputLevel,
                     key
                     };
-                // The row gets its values before it is added: RowsAdded reads them, and Mono's
-                // Rows.Add(values) raises it before it fills the cells
-                DataGridViewRow row = new DataGridViewRow();
-                row.CreateCells(this, value);
-                this.Rows.Add(row);
+                this.Rows.Add(value);
             }
 
             isLoad = false;
