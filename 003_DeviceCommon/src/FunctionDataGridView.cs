@@ -695,27 +695,13 @@ namespace DeviceCommon
             }
         }
 
-        private Rectangle DragBoxFromMouseDown = Rectangle.Empty;
-
         /// <summary>
-        /// Selected function rows pressed with the left button and moved start a drag of this grid onto the floor panel,
-        /// which puts the selected functions into the room they are dropped on
+        /// Selected function rows dragged onto the floor panel carry this grid; the panel puts the selected
+        /// functions into the room they are dropped on
         /// </summary>
-        protected override void OnMouseDown(MouseEventArgs e)
+        protected override object GetDragData(int rowIndex)
         {
-            base.OnMouseDown(e);
-            DragBoxFromMouseDown = e.Button == MouseButtons.Left && HitTest(e.X, e.Y).RowIndex >= 0
-                ? new Rectangle(new Point(e.X - SystemInformation.DragSize.Width / 2, e.Y - SystemInformation.DragSize.Height / 2), SystemInformation.DragSize)
-                : Rectangle.Empty;
-        }
-
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            base.OnMouseMove(e);
-            if (e.Button != MouseButtons.Left || DragBoxFromMouseDown == Rectangle.Empty || DragBoxFromMouseDown.Contains(e.X, e.Y)) return;
-            DragBoxFromMouseDown = Rectangle.Empty;
-            if (SelectedRows.Count > 0)
-                DoDragDrop(this, DragDropEffects.Copy);
+            return SelectedRows.Count > 0 ? this : null;
         }
 
         private void FunctionMainGrid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)

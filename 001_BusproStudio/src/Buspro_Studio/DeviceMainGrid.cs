@@ -200,30 +200,14 @@ namespace Buspro_Studio
             e.Handled = true;
         }
 
-        private Rectangle DragBoxFromMouseDown = Rectangle.Empty;
-        private int DragRowIndex = -1;
-
         /// <summary>
-        /// A device row pressed with the left button and moved starts a drag of the device onto the floor panel
-        /// (UserMainControl.pnlFloor_DragDrop); the search result grid, which shows the check column, marks it as searched
+        /// A device row dragged onto the floor panel (UserMainControl.pnlFloor_DragDrop) carries its device;
+        /// the search result grid, which shows the check column, marks it as searched
         /// </summary>
-        protected override void OnMouseDown(MouseEventArgs e)
+        protected override object GetDragData(int rowIndex)
         {
-            base.OnMouseDown(e);
-            DragRowIndex = e.Button == MouseButtons.Left ? HitTest(e.X, e.Y).RowIndex : -1;
-            DragBoxFromMouseDown = DragRowIndex < 0 ? Rectangle.Empty
-                : new Rectangle(new Point(e.X - SystemInformation.DragSize.Width / 2, e.Y - SystemInformation.DragSize.Height / 2), SystemInformation.DragSize);
-        }
-
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            base.OnMouseMove(e);
-            if (e.Button != MouseButtons.Left || DragBoxFromMouseDown == Rectangle.Empty || DragBoxFromMouseDown.Contains(e.X, e.Y)) return;
-            DragBoxFromMouseDown = Rectangle.Empty;
-            if (DragRowIndex >= RowCount) return;
-            DeviceBasic device = this[clDeviceObject.Index, DragRowIndex].Value as DeviceBasic;
-            if (device != null)
-                DoDragDrop(new DeviceDoDrag() { DeviceBasicTmp = device, isSearch = clCheck.Visible }, DragDropEffects.Copy);
+            DeviceBasic device = this[clDeviceObject.Index, rowIndex].Value as DeviceBasic;
+            return device == null ? null : new DeviceDoDrag() { DeviceBasicTmp = device, isSearch = clCheck.Visible };
         }
 
         private void MainGrid_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
