@@ -260,6 +260,7 @@ namespace DeviceCommon
                         if (account != null)
                         {
                             account.accessToken = CommonHelper.SignResponeDataTm.headerPrefix + CommonHelper.SignResponeDataTm.accessToken;
+                            account.userId = CommonHelper.SignResponeDataTm.userId;
                             account.SignTime = DateTime.Now;
                             BuriedPointUserInfo BuriedPointUserInfoTmp = new BuriedPointUserInfo();
                             if (CsConst.BuriedPointStructTmp.userInfo.Where(p => p.account == account.Account).Count() == 0)

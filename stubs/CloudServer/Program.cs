@@ -11,8 +11,9 @@
  * for a house, and uploaded files are stored in the data folder and the list, find and download
  * calls answer from what is stored, in the reply shape {code, message, data} the callers parse.
  * The software catalogue ({"apps":[...],"versions":[...]}) and the firmware catalogue
- * ({"firmware":[...],"versions":[...]}; an entry's fileName is served from the catalogue's folder
- * under /firmware/) are read from the files it is started with. A path no job reaches answers with code 404.
+ * ({"firmware":[...],"versions":[...]}) are read from the files it is started with; an entry's
+ * fileName is served from its catalogue's folder (under /software/ or /firmware/). A path no job
+ * reaches answers with code 404.
  */
 using System;
 using System.Collections.Generic;
@@ -25,9 +26,9 @@ using Newtonsoft.Json.Linq;
 
 namespace CloudServer
 {
-    public class Program
+    public partial class Program
     {
-        string account = "", password = "", baseUrl, dataFolder, firmwareFolder;
+        string account = "", password = "", baseUrl, dataFolder, firmwareFolder, softwareFolder;
         JObject software = new JObject();
         JObject firmware = new JObject();
         CloudStore store;
@@ -50,7 +51,10 @@ namespace CloudServer
                     case "--password": password = args[i + 1]; break;
                     case "--port": port = int.Parse(args[i + 1]); break;
                     case "--data": dataFolder = args[i + 1]; break;
-                    case "--software": software = JObject.Parse(File.ReadAllText(args[i + 1])); break;
+                    case "--software":
+                        software = JObject.Parse(File.ReadAllText(args[i + 1]));
+                        softwareFolder = Path.GetDirectoryName(Path.GetFullPath(args[i + 1]));
+                        break;
                     case "--firmware":
                         firmware = JObject.Parse(File.ReadAllText(args[i + 1]));
                         firmwareFolder = Path.GetDirectoryName(Path.GetFullPath(args[i + 1]));
@@ -63,6 +67,9 @@ namespace CloudServer
                 if (entry["fileName"] != null && entry["url"] == null) entry["url"] = baseUrl + "/firmware/" + Uri.EscapeDataString((string)entry["fileName"]);
             foreach (JObject entry in (firmware["versions"] ?? new JArray()).OfType<JObject>())
                 if (entry["fileName"] != null && entry["encryptionFileUrl"] == null) entry["encryptionFileUrl"] = baseUrl + "/firmware/" + Uri.EscapeDataString((string)entry["fileName"]);
+
+            foreach (JObject entry in (software["versions"] ?? new JArray()).OfType<JObject>())
+                if (entry["fileName"] != null && entry["packageUrl"] == null) entry["packageUrl"] = baseUrl + "/software/" + Uri.EscapeDataString((string)entry["fileName"]);
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(baseUrl + "/");
@@ -149,7 +156,10 @@ namespace CloudServer
                 return Reply(401, "wrong account or password", null);
             string token = Guid.NewGuid().ToString("N");
             lock (tokens) tokens.Add(token);
-            return Ok(new JObject { ["headerPrefix"] = "Bearer ", ["accessToken"] = token });
+            // the account's user id is made at its first sign-in and kept
+            JObject user = store.Find("users", new JObject { ["account"] = account }, "account").FirstOrDefault();
+            long userId = user != null ? (long)user["userId"] : store.Add("users", new JObject { ["account"] = account }, "userId");
+            return Ok(new JObject { ["headerPrefix"] = "Bearer ", ["accessToken"] = token, ["userId"] = userId });
         }
 
         static JObject Page(List<JObject> all, JObject request)
@@ -301,7 +311,7 @@ namespace CloudServer
                 case "/home-wisdom/program/device/groupcontrol/infos":
                     return Ok(new JArray(store.Find("groupControls", request, "homeId", "gatewayId")));
             }
-            return Reply(404, "not served by the stand-in: " + path, null);
+            return AnswerSupport(path, request) ?? Reply(404, "not served by the stand-in: " + path, null);
         }
 
         /// <summary>
@@ -433,6 +443,7 @@ namespace CloudServer
             string name = Path.GetFileName(Uri.UnescapeDataString(path));
             if (path.StartsWith("/files/")) file = Path.Combine(dataFolder, "files", name);
             else if (path.StartsWith("/firmware/") && firmwareFolder != null) file = Path.Combine(firmwareFolder, name);
+            else if (path.StartsWith("/software/") && softwareFolder != null) file = Path.Combine(softwareFolder, name);
             if (file == null || !File.Exists(file))
             {
                 Write(context, 404, "text/plain", Encoding.UTF8.GetBytes("not found"));

@@ -9,7 +9,7 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// Runs the cloud server stand-in on a free port of 127.0.0.1 with one account and a software
-    /// catalogue, and points the program's cloud settings at it.
+    /// catalogue (whose newest version's package it serves), and points the program's cloud settings at it.
     /// </summary>
     public class CloudServerFixture
     {
@@ -29,7 +29,8 @@ namespace BusproStudio.Tests
             Directory.CreateDirectory(folder);
             string software = Path.Combine(folder, "apps.json");
             File.WriteAllText(software, "{\"apps\":[{\"appId\":1,\"appCode\":\"studio\",\"appName\":\"RENVETO Studio\"}]," +
-                "\"versions\":[{\"appCode\":\"studio\",\"version\":\"9.2.0\",\"isEnforce\":false},{\"appCode\":\"studio\",\"version\":\"9.10.0\",\"isEnforce\":true}]}");
+                "\"versions\":[{\"appCode\":\"studio\",\"version\":\"9.2.0\",\"isEnforce\":false},{\"appCode\":\"studio\",\"version\":\"9.10.0\",\"isEnforce\":true,\"remark\":\"fixes\",\"fileName\":\"Setup_9.10.0.exe\"}]}");
+            File.WriteAllText(Path.Combine(folder, "Setup_9.10.0.exe"), "package 9.10.0");
             string[] args = { "--account", Account, "--password", Password, "--port", port.ToString(), "--data", Path.Combine(folder, "data"), "--software", software };
             Thread server = new Thread(() => CloudServer.Program.Main(args));
             server.IsBackground = true;

@@ -61,7 +61,8 @@ namespace BusproStudio.Tests
             using (UserLogin login = new UserLogin())
             {
                 string signed = null;
-                login.SignInEvent += (account, id) => signed = account;
+                long userId = 0;
+                login.SignInEvent += (account, id) => { signed = account; userId = id; };
 
                 Assert.NotEqual("", SignInThroughTheDialog(login, "wrong"));
                 Assert.Null(signed);
@@ -72,6 +73,9 @@ namespace BusproStudio.Tests
                 AccountInfo saved = CommonHelper.myAccountInfo.Single();
                 Assert.True(saved.isSignIned);
                 Assert.StartsWith("Bearer ", saved.accessToken);
+                // the sign-in reply's user id reaches the account and the main window's handler
+                Assert.NotEqual(0, userId);
+                Assert.Equal(userId, saved.userId);
             }
             CommonHelper.myAccountInfo = new List<AccountInfo>();
             AccountInfo.LoadAccountInfoList();
