@@ -37,7 +37,8 @@ namespace DeviceCommon
         public static Queue<AppSession> CMD_E5F6Queue = new Queue<AppSession>();
 
         /// <summary>
-        /// The device found by the address-by-button search.
+        /// The device found by the address-by-button search: the acknowledgement of its new
+        /// address (0xE5F8) goes to its CMD_E5F8Queue.
         /// </summary>
         public static List<DeviceBasic> CMD_E5F8Device = new List<DeviceBasic>();
 
@@ -170,6 +171,9 @@ namespace DeviceCommon
                     break;
                 case 0xE5F6:
                     lock (CMD_E5F6Queue) CMD_E5F6Queue.Enqueue(session);
+                    break;
+                case 0xE5F8:
+                    foreach (DeviceBasic device in CMD_E5F8Device.ToArray()) device.CMD_E5F8Queue.Add(frame);
                     break;
                 case 0x1604: CMD_1604Queue.Add(session); break;
                 case 0x1617: CMD_1617Queue.Add(session); break;

@@ -6,6 +6,10 @@
  *     network search 0xE54A -> 0xE54B (MAC, remark, and 127.0.0.1 as its IP and route), one
  *     reply per device, with the device type, subnet id and device id it was started with (the
  *     program keeps the network-search replies of its network device types only);
+ *   - a device given with --pressed (its program button held) answers the broadcast 0xE5F5 with
+ *     0xE5F6 carrying its subnet and device id, and takes the address of a broadcast 0xE5F7
+ *     (new subnet, new device id), acknowledged by 0xE5F8 from the new address; then it leaves
+ *     the button mode (a 0xE5F7 addressed to a device is answered as any other request);
  *   - every other request addressed to one of its devices -> the reply opcode (request + 1).
  *     Every request is kept as "last written" under its opcode. The reply payload is the last
  *     payload written with the paired write opcode (the read opcode + 2, or as given by --pair)
@@ -16,7 +20,7 @@
  *
  * Usage:
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
- *             [--gateway MAC[:PORT]] --device SUBNET:DEVICE:TYPE:REMARK ...
+ *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE] --device SUBNET:DEVICE:TYPE:REMARK ...
  * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
  * Numbers are decimal, or hex with 0x; the remark is at most 20 characters. Stop it with Ctrl+C
  * or by closing its standard input.
@@ -46,6 +50,7 @@ namespace BusDevice
             public int DeviceType;
             public string Remark;
             public byte[] MAC;
+            public bool Pressed;
         }
 
         static readonly List<Device> Devices = new List<Device>();
@@ -59,6 +64,7 @@ namespace BusDevice
             IPAddress ip = IPAddress.Loopback;
             List<int> ports = new List<int>();
             string gatewayMac = null;
+            List<string> pressed = new List<string>();
             int gatewayPort = 8585;
             for (int i = 0; i < args.Length; i++)
             {
@@ -79,6 +85,7 @@ namespace BusDevice
                         gatewayPort = gw.Length > 1 ? ParseNumber(gw[1]) : 8585;
                         i++;
                         break;
+                    case "--pressed": pressed.Add(value); i++; break;
                     case "--device":
                         string[] parts = value.Split(new[] { ':' }, 4);
                         Device d = new Device();
@@ -101,6 +108,12 @@ namespace BusDevice
                 return 2;
             }
             if (ports.Count == 0) ports.Add(6000);
+            foreach (string address in pressed)
+            {
+                string[] parts = address.Split(':');
+                foreach (Device d in Devices)
+                    if (d.SubnetID == ParseNumber(parts[0]) && d.DeviceID == ParseNumber(parts[1])) d.Pressed = true;
+            }
 
             List<Socket> sockets = new List<Socket>();
             foreach (int port in ports)
@@ -268,6 +281,17 @@ namespace BusDevice
                         continue;
                     case 0xE54A:
                         yield return Frame(d, 0xE54B, fromSubnet, fromDevice, NetworkSearchReply(d, payload, ip), false, ip);
+                        continue;
+                    case 0xE5F5:
+                        if (d.Pressed) yield return Frame(d, 0xE5F6, fromSubnet, fromDevice, new[] { d.SubnetID, d.DeviceID }, false, ip);
+                        continue;
+                    case 0xE5F7:
+                        if (!all) break;
+                        if (!d.Pressed || payload.Length < 2) continue;
+                        d.SubnetID = payload[0];
+                        d.DeviceID = payload[1];
+                        d.Pressed = false;
+                        yield return Frame(d, 0xE5F8, fromSubnet, fromDevice, new[] { d.SubnetID, d.DeviceID }, false, ip);
                         continue;
                 }
                 if (all) continue;
