@@ -50,6 +50,8 @@ namespace DeviceCommon
                 device = CreateDevice("RemoteControlPanel");
             else if (HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(deviceType))
                 device = CreateDevice("HotelCardReader");
+            else if (MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("MatalMultiFunction");
             else if (GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(deviceType))
                 device = CreateDevice("GatewayStruct");
             else if (MixMoudleDeviceType.AllMixMoudleDeviceType.Contains(deviceType))

@@ -258,9 +258,9 @@ namespace DeviceCommon
                             return false;
                         }
                     }
-                    // Device types in intFangZeDimmerDeviceType get no icon frame. For the others,
+                    // Device types in intDraleLorDimmerDeviceType get no icon frame. For the others,
                     // subcommand 8 carries the icon type and is gated by isSaveMetalPanleIconType.
-                    if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType))//无此选项
+                    if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType))//无此选项
                     {
                         if (PageIndex == DeviceReadPageDefine.Eff || obj.isSaveMetalPanleIconType)
                         {
@@ -850,7 +850,7 @@ namespace DeviceCommon
                             }
                         }
                         // FangZe music types have no player choice frame.
-                        if (!MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                        if (!MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                         {
                             if (PageIndex == DeviceReadPageDefine.Eff || dev.isSaveChoosePlayer)
                             {
@@ -1171,8 +1171,8 @@ namespace DeviceCommon
                 // dimmer and FangZe music types.
                 if ((MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) || MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType)) ||
                     MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceTypeWithStandbyBrightness.Contains(DeviceType)
-                    || MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType)
-                    || MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    || MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType)
+                    || MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     if (PageIndex == DeviceReadPageDefine.Eff || isSaveStandbySetting)
                     {
@@ -1241,7 +1241,7 @@ namespace DeviceCommon
                 {
                     // Shortcut scene and shortcut page frames are also skipped for FangZhi and
                     // both FangZe lists.
-                    if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                     {
                         if (PageIndex == DeviceReadPageDefine.Eff || isSaveShortcutScene)
                         {
@@ -1320,7 +1320,7 @@ namespace DeviceCommon
                     }
 
                     OnProcess(7);
-                    if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                     {
                         // The UI style (0x12), language (0x13), page enable (0x14) and date/time
                         // (0x16) frames share the FangZhi and FangZe exclusions of the shortcut

@@ -96,8 +96,8 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                    !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     arrySend = new byte[] { 0, 0, 1, 18 };
                     if (!ReadInfo(null, arrySend, 0, 0, 18, false)) return false;
@@ -134,7 +134,7 @@ namespace DeviceCommon
                 if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) ||
                     MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceTypeWithStandbyBrightness.Contains(DeviceType) ||
                     MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) ||
-                    MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) || MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) || MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     arrySend = new byte[] { 0, 0, 1, 29 };
                     if (!ReadInfo(null, arrySend, 0, 0, 29, false)) return false;
@@ -321,7 +321,7 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     arrySend = new byte[] { 0, 0, 1, 20 };
 
@@ -361,7 +361,7 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
 
                     if (!ReadChannelEnable(PageIndex, 4, 1)) return false;
@@ -375,7 +375,7 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     arrySend = new byte[] { 0x01, 0x0C, 0x01 };
                     if (HDLUDP.AddBufToSndList(ref arrySend, 0x2F00, SubnetID, DeviceID, false, true, false, DeviceIP, this))
@@ -406,7 +406,7 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     if (!ReadChannelEnable(PageIndex, 2, 3)) return false;
                 }
@@ -416,7 +416,7 @@ namespace DeviceCommon
 
             if (PageIndex == 0 || PageIndex == DeviceReadPageDefine.PanelAC)
             {
-                if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     if (!ReadChannelEnable(PageIndex, 7, 0)) return false;
                 }
@@ -428,7 +428,7 @@ namespace DeviceCommon
 
             if (PageIndex == 0 || PageIndex == DeviceReadPageDefine.PanelFH)
             {
-                if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     if (!ReadChannelEnable(PageIndex, 8, 2)) return false;
                 }
@@ -441,7 +441,7 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType))
                 {
                     if (!ReadChannelEnable(PageIndex, 9, 1)) return false;
                 }
@@ -451,7 +451,7 @@ namespace DeviceCommon
 
             if (PageIndex == 0 || PageIndex == DeviceReadPageDefine.PanelFreshAir)
             {
-                if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     arrySend = new byte[] { 0x13, 0x00, 0x01 };
                     if (HDLUDP.AddBufToSndList(ref arrySend, 0x2F00, SubnetID, DeviceID, false, true, false, DeviceIP, this))
@@ -498,7 +498,7 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     for (byte i = 1; i <= myCommonLight.Count; i++)
                     {
@@ -511,8 +511,8 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                    !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) &&
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     for (byte i = 1; i <= myCommonCurtain.Count; i++)
                     {
@@ -525,7 +525,7 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     for (byte i = 1; i <= myButtonList.Count; i++)
                     {
@@ -537,7 +537,7 @@ namespace DeviceCommon
                     }
                 }
 
-                if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     for (byte i = 1; i <= myPanelACList.Count; i++)
                     {
@@ -547,7 +547,7 @@ namespace DeviceCommon
                     }
                 }
 
-                if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     for (byte i = 1; i <= myPanleFHList.Count; i++)
                     {
@@ -560,7 +560,7 @@ namespace DeviceCommon
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(DeviceType) &&
                    !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(DeviceType) &&
                     !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(DeviceType) &&
-                    !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType))
+                    !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType))
                 {
                     for (byte i = 1; i <= myPanelMusic.Count; i++)
                     {
@@ -571,7 +571,7 @@ namespace DeviceCommon
                     }
                 }
 
-                if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(DeviceType))
+                if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(DeviceType))
                 {
                     for (byte i = 1; i <= myPanelFreshAir.Count; i++)
                     {

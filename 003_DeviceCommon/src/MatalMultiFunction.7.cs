@@ -373,10 +373,8 @@ namespace DeviceCommon
         /// 新代系面板设备全部列表
         /// </summary>
         public static readonly int[] AllMatalMultiFunctionDeviceTypeList = {0x0872,0x0879,0x087A, 0x087F, 0x0886, 0x088E, 0x0890, 0x089A, 0x089B, 0x089C, 0x08A2, 0x08A3, 0x08AE, 0x08AF, 0x08B0, 0x08FE, 0x08BA, 0x08BB, 0x08BD, 0x08C6, 0x08C9, 0x08CA, 0x08D7, 0x08D8, 0x08D9, 0x08E8, 0x08E9, 0x08EF, 0x08F0, 0x08F2, 0x08F3, 0x08F4, 0x08F5, 0x08F6, 0x08F7, 0x090B, 0x091E, 0x091F, 0x0920, 0x0924, 0x0925, 0x092E, 0x0935, 0x0936 }; 
-        // 以下三组的设备类型号不在本程序中
+        // 以下一组的设备类型号不在本程序中
         public static readonly int[] MatalMultiFunctionDeviceBelriRo = { };
-        public static readonly int[] intFangZeDimmerDeviceType = { };
-        public static readonly int[] intFangZeMusicDeviceType = { };
         /// <summary>
         /// 防紫外线脱机面板
         /// </summary>
@@ -629,8 +627,6 @@ namespace DeviceCommon
         public static readonly int[] MatalMutiFunctionYanDeviceTypeList = { };
         public static readonly int[] WelvetroPanelWithTemperatureAccuaryDevcieTypeList = { };
         public static readonly int[] XTKnobControlWallMountedDeviceTypeList = { };
-        public static readonly int[] intFangZeDeviceType = { };
-        public static readonly int[] intFangZeMusicWithUIVersion = { };
     }
 
 }

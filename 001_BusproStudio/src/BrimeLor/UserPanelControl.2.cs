@@ -208,8 +208,8 @@ namespace Buspro_Studio
             if (DeviceCommon.HotelACPanelDeviceTypeList.mintHotelNewACDeviceType.Contains(PanelBasicTmp.DeviceType) ||
                 DeviceCommon.MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(PanelBasicTmp.DeviceType) ||
 
-                                DeviceCommon.MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType) ||
-                                DeviceCommon.MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType) ||
+                                DeviceCommon.MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType) ||
+                                DeviceCommon.MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType) ||
                 DeviceCommon.MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(PanelBasicTmp.DeviceType))
             {
                 clColor2.HeaderText = clColor.HeaderText;

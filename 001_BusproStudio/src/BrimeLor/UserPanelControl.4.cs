@@ -146,8 +146,8 @@ namespace Buspro_Studio
                         }
                     }
                     else if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(PanelBasicTmp.DeviceType) ||
-                        MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType) ||
-                        MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType) ||
+                        MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType) ||
+                        MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType) ||
                         MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(PanelBasicTmp.DeviceType)||
                         MatalMultiFunctionDeviceTypeList.MatalMutiFunctionXSDDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                     {
@@ -156,8 +156,8 @@ namespace Buspro_Studio
                         {
                             var temp = PanelBasicTmp.BackChannelLightColor[i];
                             string bindTemp = ControlCommonCscont.myLanguageList[126].CurrentDisplay;
-                            if (MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
-                                ||MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
+                            if (MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
+                                ||MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
                             {
                                 int intLoopID = i + 1;
                                 bindTemp = intLoopID.ToString();

@@ -60,7 +60,7 @@ namespace Buspro_Studio
             // never reached.
             pnlUI.Visible = PanelBasicTmp is MatalMultiFunction && (PanelBasicTmp as MatalMultiFunction).isHaveUIVersion;
 
-            if (MatalMultiFunctionDeviceTypeList.intFangZeMusicWithUIVersion.Contains(PanelBasicTmp.DeviceType))
+            if (MatalMultiFunctionDeviceTypeList.intDraleLorMusicWithUIVersion.Contains(PanelBasicTmp.DeviceType))
             {
                 lbUI.Text = ControlCommonCscont.myLanguageList[2433].CurrentDisplay;
             }
@@ -110,8 +110,8 @@ namespace Buspro_Studio
             } 
 
             if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(PanelBasicTmp.DeviceType)
-                || MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
-                ||MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
+                || MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
+                ||MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
             {
                 // These device types never show language or theme; ShowInfo skips the same three
                 // lists at 112 so P2 is not shown again later.
@@ -144,8 +144,8 @@ namespace Buspro_Studio
                 if (PanelBasicTmp is MatalMultiFunction)
                 {
                     if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(PanelBasicTmp.DeviceType)
-                    && !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
-                        &&!MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
+                    && !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
+                        &&!MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
                     {
                         P2.Visible = (PanelBasicTmp as MatalMultiFunction).isShowUIStyle;
                     }

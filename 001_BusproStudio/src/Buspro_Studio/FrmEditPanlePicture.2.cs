@@ -39,7 +39,7 @@ namespace Buspro_Studio
                             ||
                             (NormalPanelDeviceTypeList.WirelessSimpleFloorHeatingDeviceTypeList.Contains(item.DeviceType) ||
                              NormalPanelDeviceTypeList.minWirelessOLEDDeviceType.Contains(item.DeviceType))
-                            || MatalMultiFunctionDeviceTypeList.intFangZeDeviceType.Contains(item.DeviceType))
+                            || MatalMultiFunctionDeviceTypeList.intDraleLorDeviceType.Contains(item.DeviceType))
                         {
                             PublicFunction.AddDeviceToGird(item, dgvDevice.MainGrid, ProjectStructTmp);
                         }
@@ -503,7 +503,7 @@ namespace Buspro_Studio
                 }
 
                 byte[] arr = null;
-                if (MatalMultiFunctionDeviceTypeList.intFangZeDeviceType.Contains(PanelBasicTmp.DeviceType))
+                if (MatalMultiFunctionDeviceTypeList.intDraleLorDeviceType.Contains(PanelBasicTmp.DeviceType))
                 {
                     arr = CommonFunction.FangZePanelConvertoByte((Bitmap)(object)img);
                 }

@@ -134,7 +134,7 @@ namespace Buspro_Studio
                         data = DeviceCommon.CommonFunction.ImageToByte((Bitmap)img, 5);
                     else if (NormalPanelDeviceTypeList.minWirelessOLEDDeviceType.Contains(PanelBasicTmp.DeviceType) || NormalPanelDeviceTypeList.WirelessSimpleFloorHeatingDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                         data = DeviceCommon.CommonFunction.ImageToByte((Bitmap)img, 3);
-                    else if (MatalMultiFunctionDeviceTypeList.intFangZeDeviceType.Contains(PanelBasicTmp.DeviceType))
+                    else if (MatalMultiFunctionDeviceTypeList.intDraleLorDeviceType.Contains(PanelBasicTmp.DeviceType))
                         data = DeviceCommon.CommonFunction.FangZePanelConvertoByte((Bitmap)img);
                 }
 

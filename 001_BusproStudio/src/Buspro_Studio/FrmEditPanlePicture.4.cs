@@ -945,7 +945,7 @@ namespace Buspro_Studio
                             }
                         }
                     }
-                    else if (MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType))
+                    else if (MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType))
                     {
                         ImageList InFangZeDimmerImages = imageFangZeDimmer9616;
 
@@ -1059,7 +1059,7 @@ namespace Buspro_Studio
                             dgvIcon.Rows.Add(value);
                         }
                     }
-                    else if (MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
+                    else if (MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
                     {
                         long stAddress = 176160768;
 
@@ -1102,9 +1102,9 @@ namespace Buspro_Studio
                                                 icon};
                         dgvIcon.Rows.Add(value);
                     }
-                    else if (MatalMultiFunctionDeviceTypeList.intFangZeDeviceType.Contains(PanelBasicTmp.DeviceType) &&
-                        !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType) &&
-                        !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType))
+                    else if (MatalMultiFunctionDeviceTypeList.intDraleLorDeviceType.Contains(PanelBasicTmp.DeviceType) &&
+                        !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType) &&
+                        !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType))
                     {
                         #region FangZePanel
                         dgvIcon.Rows.Clear();

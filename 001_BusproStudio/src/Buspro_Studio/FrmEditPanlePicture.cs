@@ -222,17 +222,17 @@ namespace Buspro_Studio
                 }
 
                 cbChooseType.Items.Clear();
-                if (MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.PanelBasicTmp.DeviceType))
+                if (MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.PanelBasicTmp.DeviceType))
                 {
                     cbChooseType.Items.Add(ControlCommonCscont.myLanguageList[1846].CurrentDisplay);
                 }
-                else if (MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.PanelBasicTmp.DeviceType))
+                else if (MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.PanelBasicTmp.DeviceType))
                 {
                     cbChooseType.Items.Add(ControlCommonCscont.myLanguageList[1839].CurrentDisplay);
                 }
-                else if (MatalMultiFunctionDeviceTypeList.intFangZeDeviceType.Contains(this.PanelBasicTmp.DeviceType) &&
-                   !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(this.PanelBasicTmp.DeviceType) &&
-                   !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(this.PanelBasicTmp.DeviceType))
+                else if (MatalMultiFunctionDeviceTypeList.intDraleLorDeviceType.Contains(this.PanelBasicTmp.DeviceType) &&
+                   !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(this.PanelBasicTmp.DeviceType) &&
+                   !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(this.PanelBasicTmp.DeviceType))
                 {
                     for (int i = 1840; i <= 1842; i++)
                     {
@@ -256,7 +256,7 @@ namespace Buspro_Studio
                         }
                     }
                 }
-                else if (MatalMultiFunctionDeviceTypeList.intFangZeDeviceType.Contains(this.PanelBasicTmp.DeviceType))
+                else if (MatalMultiFunctionDeviceTypeList.intDraleLorDeviceType.Contains(this.PanelBasicTmp.DeviceType))
                 {
                     for (int i = 1840; i < 1849; i++)
                     {

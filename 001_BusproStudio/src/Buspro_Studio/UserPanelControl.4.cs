@@ -14,8 +14,8 @@ namespace Buspro_Studio
             myTs.Items.Clear();
             if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(PanelBasicTmp.DeviceType)
                 && !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(PanelBasicTmp.DeviceType)
-                && !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
-                && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType)
+                && !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
+                && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType)
                 && !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(PanelBasicTmp.DeviceType)
                 && ! SpeechControlPanelDeviceTypeList.HDLSpeechControlPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType)
                 && ! EnviroPanelDeviceTypeList.EnviroNewPanelWithNewModeDeviceTypeList.Contains(PanelBasicTmp.DeviceType)
@@ -45,12 +45,12 @@ namespace Buspro_Studio
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(PanelBasicTmp.DeviceType)
                     && !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(PanelBasicTmp.DeviceType)
                     && !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(PanelBasicTmp.DeviceType)
-                    && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType)
+                    && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType)
                     && !MatalMultiFunctionDeviceTypeList.MatalMutiFunctionXSDDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                 {
                     if ((PanelBasicTmp as MatalMultiFunction).bitScenePage) AddPageToolstripLable(ControlCommonCscont.myLanguageList[531].CurrentDisplay, ControlCommonCscont.PanelPageDefine.ScenePage, 70);
                     if ((PanelBasicTmp as MatalMultiFunction).bitLightPage) AddPageToolstripLable(ControlCommonCscont.myLanguageList[532].CurrentDisplay, ControlCommonCscont.PanelPageDefine.LightPage, 70);
-                    if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType))
+                    if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType))
                     {
                         if ((PanelBasicTmp as MatalMultiFunction).bitCurtainPage) AddPageToolstripLable(ControlCommonCscont.myLanguageList[533].CurrentDisplay, ControlCommonCscont.PanelPageDefine.CurtainPage, 70);
                     }
@@ -61,8 +61,8 @@ namespace Buspro_Studio
                     AddPageToolstripLable(ControlCommonCscont.myLanguageList[531].CurrentDisplay, ControlCommonCscont.PanelPageDefine.ScenePage, 70);
                 }
 
-                if (!MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
-                    && !MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
+                if (!MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
+                    && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType))
                 {
                     if ((PanelBasicTmp as MatalMultiFunction).bitACPage || MatalMultiFunctionDeviceTypeList.MatalMutiFunctionXSDDeviceTypeList.Contains(PanelBasicTmp.DeviceType)) AddPageToolstripLable(ControlCommonCscont.myLanguageList[534].CurrentDisplay, ControlCommonCscont.PanelPageDefine.ACPage, 70);
                     if ((PanelBasicTmp as MatalMultiFunction).bitFHPage || MatalMultiFunctionDeviceTypeList.MatalMutiFunctionXSDDeviceTypeList.Contains(PanelBasicTmp.DeviceType)) AddPageToolstripLable(ControlCommonCscont.myLanguageList[535].CurrentDisplay, ControlCommonCscont.PanelPageDefine.FHPage, 70);
@@ -83,7 +83,7 @@ namespace Buspro_Studio
                 if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(PanelBasicTmp.DeviceType)
                     && !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(PanelBasicTmp.DeviceType)
                     && !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(PanelBasicTmp.DeviceType)
-                    && !MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
+                    && !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)
                     && !MatalMultiFunctionDeviceTypeList.MatalMutiFunctionXSDDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                 {
                     if ((PanelBasicTmp as MatalMultiFunction).bitMusicPage) AddPageToolstripLable(ControlCommonCscont.myLanguageList[537].CurrentDisplay, ControlCommonCscont.PanelPageDefine.MusicPage, 70);

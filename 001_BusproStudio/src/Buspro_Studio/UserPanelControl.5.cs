@@ -134,7 +134,7 @@ namespace Buspro_Studio
 						image = picXTKnobControlWallMounted_Image;
 						e.Graphics.DrawImage(image, 30, 70, 280, 280);
 					}
-					else if (!DeviceCommon.MatalMultiFunctionDeviceTypeList.intFangZeDeviceType.Contains(PanelBasicTmp.DeviceType))
+					else if (!DeviceCommon.MatalMultiFunctionDeviceTypeList.intDraleLorDeviceType.Contains(PanelBasicTmp.DeviceType))
 					{
 						e.Graphics.DrawImage(image, 0, 36);
 					}

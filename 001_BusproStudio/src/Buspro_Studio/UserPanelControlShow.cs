@@ -743,7 +743,7 @@ namespace Buspro_Studio
                         UserMetalPanelSystemPassworInfoTmp.ShowInfo();
                     }
                 }
-                if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(PanelBasicTmp.DeviceType)||MatalMultiFunctionDeviceTypeList.intFangZeDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)||MatalMultiFunctionDeviceTypeList.intFangZeMusicDeviceType.Contains(PanelBasicTmp.DeviceType)||MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(PanelBasicTmp.DeviceType))
+                if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(PanelBasicTmp.DeviceType)||MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType)||MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType)||MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(PanelBasicTmp.DeviceType))
                 {
                     if (MatalMultiFunctionDeviceTypeList.MatalMutiFunctionWithButtonPanelEcoSetting.Contains(PanelBasicTmp.DeviceType))
                     {
@@ -766,7 +766,7 @@ namespace Buspro_Studio
                         }
                         UserPanelStandbyForeSatinTmp.ShowInfo();
                     }
-                    if (MatalMultiFunctionDeviceTypeList.intFangZeMusicWithUIVersion.Contains(PanelBasicTmp.DeviceType))
+                    if (MatalMultiFunctionDeviceTypeList.intDraleLorMusicWithUIVersion.Contains(PanelBasicTmp.DeviceType))
                     {
                         if (userMetalPanelOtherSettingTmp == null)
                         {
