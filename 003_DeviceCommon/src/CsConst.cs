@@ -66,12 +66,9 @@ namespace DeviceCommon
             RemoteTdame,
             RemoteUpdateIpConnect,
             RemoteSmartDeployConnect,
-            RemoteMqttConnect,
             CustomMqttConnect,
-            CustomMqttLogined,
             MQTT,
             MQTTCloud,
-            MqttLogined,
             PTGP2P,
             PTGP2POLD,
             SN_WEB,
@@ -85,6 +82,10 @@ namespace DeviceCommon
             GateWay,
             AccountLogined,
             NoLogin,
+            // The names the code sets and reads for the same connected state of an MQTT route.
+            RemoteMqttConnect = MQTT,
+            MqttLogined = MQTT,
+            CustomMqttLogined = CustomMqttConnect,
         }
 
         public static RemoteConnecType myRemoteConnecType = RemoteConnecType.None;

@@ -328,6 +328,7 @@ namespace DeviceCommon
             IPAddress target = TargetAddress(strIP);
             byte[] frame = BuildFrame(buf, Command, SubnetID, DeviceID, isBigPacket, LocalAddressFor(strIP));
             if (ssl != null && ssl.sslStream != null) return WriteToSSL(ssl, frame);
+            if (PublishToRemoteGateway(frame)) return true;
             return SendBytes(frame, target, isHotel ? HotelPort : CsConst.myDesPort);
         }
 

@@ -332,7 +332,7 @@ namespace DeviceCommon
 
             private void MqttClient_Connected(object sender, EventArgs e)
             {
-                CsConst.myRemoteConnecType = CsConst.myRemoteConnecType == CsConst.RemoteConnecType.CustomMqttConnect ? CsConst.RemoteConnecType.CustomMqttLogined : CsConst.RemoteConnecType.MQTT;
+                CsConst.myRemoteConnecType = HDLUDP.isCustomMqttRoute ? CsConst.RemoteConnecType.CustomMqttConnect : CsConst.RemoteConnecType.MQTT;
                 mqttClient.SubscribeAsync(new List<TopicFilter>() {
                     new TopicFilter(@"/base/" + CsConst.CurrentRemoteGateway.gatewayId.ToString() + @"/#", MqttQualityOfServiceLevel.AtMostOnce),
                     new TopicFilter(@"/user/" + CsConst.CurrentRemoteGateway.gatewayId.ToString() + @"/#", MqttQualityOfServiceLevel.AtMostOnce),
@@ -343,6 +343,7 @@ namespace DeviceCommon
 
             private void MqttClient_ApplicationMessageReceived(object sender, MqttApplicationMessageReceivedEventArgs e)
             {
+                HDLUDP.ReceiveFromRemoteGateway(e.ApplicationMessage);
             }
         }
 

@@ -20,8 +20,11 @@
  *
  * Usage:
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
- *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE] --device SUBNET:DEVICE:TYPE:REMARK ...
+ *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE]
+ *             [--mqtt HOST:PORT:GATEWAYID] --device SUBNET:DEVICE:TYPE:REMARK ...
  * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
+ * With --mqtt HOST:PORT:GATEWAYID it also takes the frames of an MQTT route through a broker on
+ * this machine (see MqttRoute.cs).
  * Numbers are decimal, or hex with 0x; the remark is at most 20 characters. Stop it with Ctrl+C
  * or by closing its standard input.
  */
@@ -65,6 +68,7 @@ namespace BusDevice
             List<int> ports = new List<int>();
             string gatewayMac = null;
             List<string> pressed = new List<string>();
+            string mqtt = null;
             int gatewayPort = 8585;
             for (int i = 0; i < args.Length; i++)
             {
@@ -86,6 +90,7 @@ namespace BusDevice
                         i++;
                         break;
                     case "--pressed": pressed.Add(value); i++; break;
+                    case "--mqtt": mqtt = value; i++; break;
                     case "--device":
                         string[] parts = value.Split(new[] { ':' }, 4);
                         Device d = new Device();
@@ -127,6 +132,16 @@ namespace BusDevice
             }
             if (gatewayMac != null)
                 GatewayTopics.Start(ip, gatewayPort, gatewayMac);
+            if (mqtt != null)
+            {
+                string[] m = mqtt.Split(':');
+                if (!IPAddress.IsLoopback(IPAddress.Parse(m[0])))
+                {
+                    Console.Error.WriteLine("the stand-in takes a broker on a loopback address only");
+                    return 2;
+                }
+                MqttRoute.Start(m[0], ParseNumber(m[1]), m[2]);
+            }
             try
             {
                 Console.WriteLine("BusDevice: " + Devices.Count + " device(s) on " + ip + " port(s) " + string.Join(",", ports));
@@ -165,17 +180,24 @@ namespace BusDevice
                 catch (SocketException) { continue; }
                 byte[] frame = new byte[count];
                 Array.Copy(data, frame, count);
-                byte[] payload;
-                if (!ReadFrame(frame, out payload)) continue;
-                lock (Devices)
+                foreach (byte[] reply in Replies(frame, ((IPEndPoint)socket.LocalEndPoint).Address))
                 {
-                    foreach (byte[] reply in Answer(frame, payload, ((IPEndPoint)socket.LocalEndPoint).Address))
-                    {
-                        try { socket.SendTo(reply, from); }
-                        catch (SocketException) { }
-                    }
+                    try { socket.SendTo(reply, from); }
+                    catch (SocketException) { }
                 }
             }
+        }
+
+        /// <summary>
+        /// The reply frames to a received frame (none when it is not a valid frame).
+        /// </summary>
+        internal static List<byte[]> Replies(byte[] frame, IPAddress ip)
+        {
+            byte[] payload;
+            List<byte[]> replies = new List<byte[]>();
+            if (!ReadFrame(frame, out payload)) return replies;
+            lock (Devices) replies.AddRange(Answer(frame, payload, ip));
+            return replies;
         }
 
         /// <summary>

@@ -230,6 +230,7 @@ namespace CloudServer
                 case "/home-wisdom/program/gateway/bindGateway":
                     long gatewayId = store.Add("gateways", request, "gatewayId", "id");
                     return One(store.Find("gateways", new JObject { ["gatewayId"] = gatewayId }, "gatewayId"), gatewayId);
+                case "/home-wisdom/program/center/getMqttRemoteInfo": return MqttRemoteInfo.Answer(request, account, baseUrl);
                 case "/home-wisdom/program/gateway/getGatewayList":
                     return Ok(new JArray(store.Find("gateways", request, "homeId")));
                 case "/home-wisdom/program/gateway/untieGateway":

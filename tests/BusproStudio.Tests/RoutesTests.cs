@@ -4,7 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Buspro_Studio;
+using CommonUserControl;
 using DeviceCommon;
 using Xunit;
 
@@ -76,6 +78,116 @@ namespace BusproStudio.Tests
             Thread.Sleep(500);
             string[] found = UDPReceive.SearchQueue.ToArray().Select(r => r.BytesData[17] + "-" + r.BytesData[18]).OrderBy(a => a).ToArray();
             Assert.Equal(new[] { "1-31", "2-40" }, found);
+        }
+    }
+
+    /// <summary>
+    /// The MQTT routes of Config. IP: the bus frames go through the broker on 127.0.0.1:1883
+    /// (Debian's mosquitto) to the bus stand-in playing the remote gateway; its UDP port is not
+    /// the program's bus port, so only the route reaches it.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class MqttRouteTests : IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+        private readonly string destIP = CsConst.myDestIP;
+        private readonly int destPort = CsConst.myDesPort;
+        private Process standIn;
+
+        public MqttRouteTests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = 16339; // nothing listens here
+            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
+        }
+
+        private void StartGateway(long gatewayId)
+        {
+            standIn = ButtonAddressingTests.StartBusDevice("--port 16338 --mqtt 127.0.0.1:1883:" + gatewayId + " --device \"1:50:0x01AC:Remote relay\"");
+        }
+
+        public void Dispose()
+        {
+            HDLUDP.CloaseMqtt();
+            CsConst.CurrentRemoteGateway = null;
+            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
+            CsConst.myDestIP = destIP;
+            CsConst.myDesPort = destPort;
+            if (standIn != null)
+            {
+                standIn.StandardInput.Close();
+                if (!standIn.WaitForExit(2000)) standIn.Kill();
+            }
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private static string[] SearchedAddresses()
+        {
+            UDPReceive.SearchQueue.Clear();
+            HDLUDP.AddBufToSndList(0x000E, 0xFF, 0xFF);
+            Thread.Sleep(800);
+            return UDPReceive.SearchQueue.ToArray().Select(r => r.BytesData[17] + "-" + r.BytesData[18] + " " + r.IPAddress).ToArray();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void TheCustomMqttServerRouteShowsItsSettingsAndCarriesTheBusFrames()
+        {
+            StartGateway(0);
+            using (Form host = new Form { Width = 900, Height = 700 })
+            {
+                FrmPreferences page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
+                host.Controls.Add(page);
+                host.Show();
+                page.SetCurrentStatus();
+                Field<ComboBox>(page, "cbType").SelectedIndex = 5;
+                UserGateWayCustomMqttInfo settings = Field<UserGateWayCustomMqttInfo>(page, "UserGateWayCustomMqttInfoTmp");
+                Assert.True(settings.Visible);
+
+                Field<TextBox>(settings, "txtServer").Text = "127.0.0.1";
+                Field<TextBox>(settings, "txtPort").Text = "1883";
+                Field<TextBox>(settings, "txtClientID").Text = "studio-route-test";
+                typeof(FrmPreferences).GetMethod("btnConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
+
+                Assert.Equal(CsConst.RemoteConnecType.CustomMqttLogined, CsConst.myRemoteConnecType);
+                Assert.True(Field<Control>(page, "btnDisConnect").Visible);
+                Assert.False(settings.Visible);
+                Thread.Sleep(300); // the client's subscription
+                Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
+            }
+        }
+
+        [Fact]
+        public void TheCloudRouteTakesTheBrokerTheCloudNamesAndCarriesTheBusFrames()
+        {
+            new CloudServerFixture();
+            AccountInfo account = new AccountInfo { Account = CloudServerFixture.Account, Password = CloudServerFixture.Password };
+            CommonHelper.myAccountInfo = new System.Collections.Generic.List<AccountInfo> { account };
+            AccountInfo.GetSignObject(account.Account, account.Password);
+            StartGateway(4711);
+            // the gateway row chosen in the page's list of the account's gateways
+            CsConst.CurrentRemoteGateway = new UploadProjectInfoToClound.GetGatewayListRespone { gatewayId = 4711, homeId = 815, gatewayStatus = "true" };
+
+            Assert.Equal(0, UploadProjectInfoToClound.GetMQTTConnectInfo(account));
+            Assert.Equal("tcp://127.0.0.1:1883", CsConst.CurrentRemoteGateway.url);
+            HDLUDP.SignMqttServer();
+            for (int i = 0; i < 40 && CsConst.myRemoteConnecType != CsConst.RemoteConnecType.MqttLogined; i++) Thread.Sleep(100);
+            Thread.Sleep(300);
+
+            Assert.Equal(CsConst.RemoteConnecType.MQTT, CsConst.myRemoteConnecType);
+            Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
         }
     }
 }

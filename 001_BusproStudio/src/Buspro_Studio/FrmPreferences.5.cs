@@ -4,7 +4,8 @@
  * the local bus, P2P, the server list, a fixed server, the cloud's gateways, an MQTT server, SSL
  * and hotel SSL; the connection itself is in btnConnect_Click and the workers beside it. The
  * local route sends to the bus address of the settings (Bus/DestIP, port 6000) from the chosen
- * local IP.
+ * local IP. The MQTT server route shows the custom MQTT settings (UserGateWayCustomMqttInfo) of
+ * the route's own record; connecting makes them the remote gateway the MQTT client connects to.
  */
 using System;
 using System.Windows.Forms;
@@ -23,6 +24,7 @@ namespace Buspro_Studio
         private CompanyProject CompanyProjectTmp;
         private UserMainControl UserMainControlTmp;
         private UserGateWayCustomMqttInfo UserGateWayCustomMqttInfoTmp;
+        private readonly NetworkDeviceBasic CustomMqttRoute = new NetworkDeviceBasic();
 
         private bool isStopSearch = true;
         private bool isRemoeted = false;
@@ -35,8 +37,10 @@ namespace Buspro_Studio
             InitializeComponent();
             this.CompanyProjectTmp = CompanyProjectTmp;
             this.UserMainControlTmp = UserMainControlTmp;
-            UserGateWayCustomMqttInfoTmp = new UserGateWayCustomMqttInfo(null);
+            UserGateWayCustomMqttInfoTmp = new UserGateWayCustomMqttInfo(CustomMqttRoute);
             UserGateWayCustomMqttInfoTmp.Visible = false;
+            tabConfig.Controls.Add(UserGateWayCustomMqttInfoTmp);
+            tabConfig.Controls.SetChildIndex(UserGateWayCustomMqttInfoTmp, tabConfig.Controls.GetChildIndex(pnlButtons));
         }
 
         private void FrmPreferences_Load(object sender, EventArgs e)
@@ -120,7 +124,23 @@ namespace Buspro_Studio
             btnPassword.Visible = pnlPassword.Visible;
             btnConnect.Visible = true;
             pnlLog.Visible = true;
+            UserGateWayCustomMqttInfoTmp.Visible = type == 5;
+            if (type == 5) UserGateWayCustomMqttInfoTmp.ShowInfo();
             SetP4Width();
+        }
+
+        /// <summary>
+        /// 自定义 MQTT 服务器：页面上的设置作为远程网关
+        /// </summary>
+        private void SetCustomMqttRoute()
+        {
+            CsConst.CurrentRemoteGateway = new UploadProjectInfoToClound.GetGatewayListRespone
+            {
+                url = "tcp://" + CustomMqttRoute.CustomMQTTServerAddress + ":" + CustomMqttRoute.CustomMQTTPort,
+                clientId = CustomMqttRoute.CustomMQTTServerClientID,
+                userName = CustomMqttRoute.CustomMQTTServerUserName,
+                passWord = CustomMqttRoute.CustomMQTTServerPassword,
+            };
         }
 
         /// <summary>

@@ -72,6 +72,7 @@ namespace Buspro_Studio
 
                 myView.Invoke(new AddNodeLogDelegate(AddNodeLog), new object[] { ControlCommonCscont.myLanguageList[885].CurrentDisplay });
 
+                SetCustomMqttRoute();
                 HDLUDP.SignCustomMqttServer();
 
                 DateTime t1 = DateTime.Now;
