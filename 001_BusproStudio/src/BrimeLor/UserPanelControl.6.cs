@@ -1238,7 +1238,6 @@ namespace Buspro_Studio
             this.myTs.TabIndex = 0;
             this.myTs.Tag = "0:0:0:0:0";
             this.myTs.Text = "toolStrip1";
-            this.myTs.Visible = false;
             this.myTs.Paint += new System.Windows.Forms.PaintEventHandler(this.toolStrip1_Paint);
             // 
             // pnlOverview2
