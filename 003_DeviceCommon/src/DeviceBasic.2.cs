@@ -88,6 +88,8 @@ namespace DeviceCommon
                 device = CreateDevice("FourChannelIRSender");
             else if (IRACCDeviceTypeList.HDLIRACCDeviceTypeLists.Contains(deviceType))
                 device = CreateDevice("IRACC");
+            else if (HVACDeviceTypeList.HDLHVACModuleDeviceTypeLists.Contains(deviceType))
+                device = CreateDevice("HVAC");
             if (device != null)
                 device.DeviceType = deviceType;
             return device;

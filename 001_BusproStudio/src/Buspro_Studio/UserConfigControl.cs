@@ -1,7 +1,7 @@
 /*
  * Hosts one device's configuration page in the main window's config panel. The constructor picks
- * the page for the device's family (the model class the device was created as; relay, DMX and fan
- * modules, of which no page stands, get their channel grid) and docks it under
+ * the page for the device's family (the model class the device was created as; relay, DMX, fan
+ * and HVAC modules, of which no page stands, get their channel grid) and docks it under
  * a bar with the Read and Write buttons and a progress label, once the page has loaded (pages size
  * the children their Load makes). Read and Write ask the page which
  * device page its selected tab stands for (GetDownloadOrUploadPageIndex), run the model's
@@ -126,6 +126,8 @@ namespace Buspro_Studio
                 return new DMXDataGirdView((DMX)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp);
             if (DeviceBasicTmp is FanControlModule)
                 return new FanChannelDataGridView((FanControlModule)DeviceBasicTmp, ProjectStructTmp);
+            if (DeviceBasicTmp is HVAC)
+                return new HVACDataGridView(DeviceBasicTmp, ProjectStructTmp);
             if (DeviceBasicTmp is CurtainBasic)
                 return new UserCurtainControl((CurtainBasic)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp);
             if (DeviceBasicTmp is RemoteControlPanel)
@@ -219,6 +221,8 @@ namespace Buspro_Studio
                 (ConfigPage as DMXDataGirdView).ShowChannelInfo();
             else if (ConfigPage is FanChannelDataGridView)
                 (ConfigPage as FanChannelDataGridView).ShowChannelInfo();
+            else if (ConfigPage is HVACDataGridView)
+                (ConfigPage as HVACDataGridView).ShowChannelInfo((DeviceBasicTmp as HVAC).myHVACFunction.ToList());
             else if (ConfigPage is UserCurtainControl)
                 (ConfigPage as UserCurtainControl).ShowInfo();
             else if (ConfigPage is UserRemoteControlPanelControl)

@@ -1,0 +1,161 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// Pages of the HVAC, BACnet, sensor and logic families as the main window opens them
+    /// (UserConfigControl): Read fills the page from the bus stand-in, a value changed on the page
+    /// is written with Write (the stand-in keeps the frame), and the logic page's test sends its
+    /// frame to the stand-in.
+    /// </summary>
+    [Collection("Bus")]
+    public class FamilyPages2Tests : IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+        private readonly Form host = new Form { Width = 1200, Height = 900 };
+
+        public FamilyPages2Tests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private static T AtStandIn<T>(int deviceType = 0) where T : DeviceBasic, new()
+        {
+            return new T { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.RelayID, DeviceIP = "127.0.0.1", DeviceType = deviceType };
+        }
+
+        private UserConfigControl OpenPage(DeviceBasic device)
+        {
+            ProjectStruct project = new ProjectStruct();
+            project.myDeviceList.Add(device);
+            UserConfigControl config = new UserConfigControl(device, new CompanyProject(), project, null, null, false) { Dock = DockStyle.Fill };
+            host.Controls.Add(config);
+            host.Show();
+            config.btnRead.PerformClick();
+            Assert.False(device.DownloadFail);
+            return config;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        /// <summary>
+        /// The device page the config control reads and writes for the page's selected tab
+        /// </summary>
+        private static DeviceBasic.DeviceReadPageDefine PageOf(UserConfigControl config)
+        {
+            return (DeviceBasic.DeviceReadPageDefine)typeof(UserConfigControl).GetMethod("GetPageIndex", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, null);
+        }
+
+        [Fact]
+        public void HVACModuleOpensOnItsChannelGridAndWritesTheNameEditedThere()
+        {
+            HVAC hvac = AtStandIn<HVAC>(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType106[0]);
+            UserConfigControl config = OpenPage(hvac);
+            HVACDataGridView grid = config.Controls.OfType<HVACDataGridView>().Single();
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal("Stair relay", grid[grid.clName.Index, 0].Value);
+
+            grid[grid.clName.Index, 0].Value = "Office AC";
+            Assert.True(hvac.isSaveRemark);
+            config.btnUpload.PerformClick();
+
+            Assert.False(hvac.UploaFail);
+            Assert.False(hvac.isSaveRemark);
+            Assert.IsType<HVAC>(DeviceBasic.SetDeviceCatalog(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType106[0]));
+        }
+
+        /// <summary>
+        /// What the stand-in keeps of the last frame written with <paramref name="writeCommand"/>:
+        /// it answers the paired read (write - 2) whose payload starts as given with that frame.
+        /// </summary>
+        private static byte[] Written(DeviceBasic device, int writeCommand, byte[] start, int count)
+        {
+            byte[] buf = start;
+            Assert.True(HDLUDP.AddBufToSndList(ref buf, writeCommand - 2, device.SubnetID, device.DeviceID, false, true, false, device.DeviceIP, device));
+            return buf.Skip(HDLUDP.PayloadOffset).Take(count).ToArray();
+        }
+
+        [Fact]
+        public void BacNetPortChangedOnThePageIsWrittenToTheDevice()
+        {
+            BacNet bacnet = AtStandIn<BacNet>(BacNetDeviceTypeList.RENVETOBacNetDeviceTypeList[0]);
+            UserConfigControl config = OpenPage(bacnet);
+            Find<CheckBox>(config, "chbBacNetPortEnable").Checked = true;
+            Find<TextBox>(config, "txtBacNetPort").Text = "47808";
+            Assert.True(bacnet.isSaveBacNetPort);
+            config.btnUpload.PerformClick();
+
+            Assert.False(bacnet.UploaFail);
+            Assert.False(bacnet.isSaveBacNetPort);
+            // enable flag, four zero bytes, the port high byte first (0x180F)
+            Assert.Equal(new byte[] { 1, 0, 0, 0, 0, 0xBA, 0xC0 }, Written(bacnet, 0x180F, new byte[0], 7));
+        }
+
+        [Fact]
+        public void SensorWorkingIndicatorSwitchedOnThePageIsWrittenToTheDevice()
+        {
+            MiniSensor sensor = AtStandIn<MiniSensor>(Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList[0]);
+            UserConfigControl config = OpenPage(sensor);
+            Find<CheckBox>(config, "chbWorking").Checked = true;
+            Assert.True(sensor.isSensorIndicator);
+            config.btnUpload.PerformClick();
+
+            Assert.False(sensor.UploaFail);
+            Assert.False(sensor.isSensorIndicator);
+            // indicator frame 0xDB3C: 2, then the working indicator
+            Assert.Equal(new byte[] { 2, 1 }, Written(sensor, 0xDB3C, new byte[] { 2 }, 2));
+        }
+
+        [Fact]
+        public void LogicPageTestSendsTheSelectedBlockNumber()
+        {
+            Logic logic = AtStandIn<Logic>();
+            logic.DeviceAddType = CommonEnum.DeviceAddType.Dev_Physical;
+            UserConfigControl config = OpenPage(logic);
+            UserLogicSettingControl page = config.Controls.OfType<UserLogicSettingControl>().Single();
+            DataGridView blocks = FindAll<DataGridView>(page).Single(g => g.GetType().Name == "LogicChooseDataGridView");
+            Assert.True(blocks.RowCount > 2);
+            blocks.CurrentCell = blocks[blocks.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 2];
+
+            // Start Test runs the page's timer; each tick sends the block number (0xDA3C)
+            MethodInfo click = typeof(UserLogicSettingControl).GetMethod("tsmTest_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            click.Invoke(page, new object[] { null, EventArgs.Empty });
+            typeof(UserLogicSettingControl).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+            click.Invoke(page, new object[] { null, EventArgs.Empty });
+
+            Assert.Equal(new byte[] { 0, 3 }, Written(logic, 0xDA3C, new byte[] { 0 }, 2));
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T inner in FindAll<T>(c)) yield return inner;
+            }
+        }
+    }
+}
