@@ -201,7 +201,7 @@ namespace DeviceCommon
         public ObservableCollection<int> SpecialRelayDelay = new ObservableCollection<int>();
         public ObservableCollection<byte> SpecialSlaveEnableChoose = new ObservableCollection<byte>();
         public ObservableCollection<byte> FanVoltageList = new ObservableCollection<byte>();
-        public ObservableCollection<byte> RelayTestStatus = new ObservableCollection<byte>();
+        public ObservableCollection<byte> RelayTestStatus = new ObservableCollection<byte>(new byte[3]);
         public ObservableCollection<byte> FanSpeedChoose = new ObservableCollection<byte>();
         public ObservableCollection<byte> ModeChoose = new ObservableCollection<byte>();
         public ObservableCollection<byte> TeamperatureRange = new ObservableCollection<byte>();

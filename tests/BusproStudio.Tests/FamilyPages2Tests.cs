@@ -72,7 +72,7 @@ namespace BusproStudio.Tests
         [Fact]
         public void HVACModuleOpensOnItsChannelGridAndWritesTheNameEditedThere()
         {
-            HVAC hvac = AtStandIn<HVAC>(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType106[0]);
+            HVAC hvac = AtStandIn<HVAC>(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType730[0]);
             UserConfigControl config = OpenPage(hvac);
             HVACDataGridView grid = config.Controls.OfType<HVACDataGridView>().Single();
             Assert.Equal(1, grid.RowCount);
@@ -84,7 +84,7 @@ namespace BusproStudio.Tests
 
             Assert.False(hvac.UploaFail);
             Assert.False(hvac.isSaveRemark);
-            Assert.IsType<HVAC>(DeviceBasic.SetDeviceCatalog(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType106[0]));
+            Assert.IsType<HVAC>(DeviceBasic.SetDeviceCatalog(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType730[0]));
         }
 
         /// <summary>
