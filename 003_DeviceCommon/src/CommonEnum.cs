@@ -480,15 +480,21 @@ namespace DeviceCommon
             OffLineAdd = 2,
             VirtualAdd = 3,
             // 其余添加方式（各页面用到的名称）
-            ADDMANUALLY, ADVANCED, Add, Add_NotSingleChannel, Already, Auto, AutoAdd, BASIC,
-            Buspro, ByBatchOperation, Configuration, CreateNewDevice, DB, Dev_Physical,
-            DevicePresentButton, Discovery, DoDrag, DualAddress, GateWay, HAP, Import,
-            InputMethod, LinkAdd, Manual, Manually, MouseClick, NewAdd, OneKeyAddDevice,
-            OnlineAdd, Physical, Projection, RS232, ReadAdd, ReadByExcel, ReadFromNet, Real,
-            RealDevice, Simulation, SingleAddress, Static, Test, UserDefined,
-            UsingDevice, Vitual, add, button, single, MANUAL, Delete,
+            ADDMANUALLY, Add, Add_NotSingleChannel, Already, Auto,
+            ByBatchOperation, Configuration, CreateNewDevice,
+            DevicePresentButton, DoDrag, GateWay, Import,
+            LinkAdd, Manual, MouseClick,
+            Static, UserDefined,
+            Vitual, Delete,
             //与 OnlineSearch 同义：在总线上搜到的实际设备（搜索、在线替换、搜索加入、升级页与设备右键菜单各用一个名称）
             IP = OnlineSearch, Online = OnlineSearch, SearchAdd = OnlineSearch, Search = OnlineSearch, Connected = OnlineSearch, Device = OnlineSearch,
+            //与 OnlineSearch 同义：各页面只对总线上的设备做的事（页面首次显示时读设备、测试格发到总线并显示测试图标、把删除或设置立即写入设备、读设备上的备注）各用一个名称
+            RealDevice = OnlineSearch, UsingDevice = OnlineSearch, MANUAL = OnlineSearch, ReadAdd = OnlineSearch,
+            Physical = OnlineSearch, Simulation = OnlineSearch, Real = OnlineSearch, add = OnlineSearch, InputMethod = OnlineSearch,
+            single = OnlineSearch, button = OnlineSearch, Discovery = OnlineSearch, Projection = OnlineSearch, NewAdd = OnlineSearch, OnlineAdd = OnlineSearch,
+            SingleAddress = OnlineSearch, DualAddress = OnlineSearch, Test = OnlineSearch, OneKeyAddDevice = OnlineSearch, DB = OnlineSearch,
+            ADVANCED = OnlineSearch, BASIC = OnlineSearch, Manually = OnlineSearch, Dev_Physical = OnlineSearch, ReadFromNet = OnlineSearch,
+            HAP = OnlineSearch, Buspro = OnlineSearch, RS232 = OnlineSearch, AutoAdd = OnlineSearch, ReadByExcel = OnlineSearch,
             刷新 = HAP, //与 HAP 同义（窗帘页面两半分别用两个名称）
             // 工程与设备列表用到的名称（无编号，取本枚举接下来的空号）
             输入添加 = Delete + 1, 搜索自动离线搜索, 添加设备, 添加设备设备通道,
