@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -8,14 +10,17 @@ using DeviceCommon;
 namespace BusproStudio.Tests
 {
     /// <summary>
-    /// Runs the cloud server stand-in on a free port of 127.0.0.1 with one account and a software
-    /// catalogue, and points the program's cloud settings at it.
+    /// Runs the cloud server stand-in on a free port of 127.0.0.1 with one account, a software
+    /// catalogue and a firmware catalogue (one firmware of model 3500 with one version, whose file
+    /// is Firmware), and points the program's cloud settings at it.
     /// </summary>
     public class CloudServerFixture
     {
         public const string Account = "13800000001";
         public const string Password = "pw-13800000001";
         public readonly string Url;
+        public const string FirmwareFile = "host-2.0.bin";
+        public static readonly byte[] Firmware = Enumerable.Range(0, 300).Select(i => (byte)(i * 3 + 1)).ToArray();
 
         public CloudServerFixture()
         {
@@ -30,7 +35,13 @@ namespace BusproStudio.Tests
             string software = Path.Combine(folder, "apps.json");
             File.WriteAllText(software, "{\"apps\":[{\"appId\":1,\"appCode\":\"studio\",\"appName\":\"RENVETO Studio\"}]," +
                 "\"versions\":[{\"appCode\":\"studio\",\"version\":\"9.2.0\",\"isEnforce\":false},{\"appCode\":\"studio\",\"version\":\"9.10.0\",\"isEnforce\":true}]}");
-            string[] args = { "--account", Account, "--password", Password, "--port", port.ToString(), "--data", Path.Combine(folder, "data"), "--software", software };
+            File.WriteAllBytes(Path.Combine(folder, FirmwareFile), Firmware);
+            string md5;
+            using (MD5 hash = MD5.Create()) md5 = string.Concat(hash.ComputeHash(Firmware).Select(b => b.ToString("x2")));
+            string firmware = Path.Combine(folder, "firmware.json");
+            File.WriteAllText(firmware, "{\"firmware\":[{\"firmwareId\":7,\"firmwareNameEn\":\"Room host\",\"hardwareModel\":\"3500\",\"protocolType\":\"BUSPRO\"}]," +
+                "\"versions\":[{\"firmwareId\":7,\"firmwareVersion\":\"2.0\",\"firmwareVersionDesc\":\"fixes\",\"md5\":\"" + md5 + "\",\"fileName\":\"" + FirmwareFile + "\"}]}");
+            string[] args = { "--account", Account, "--password", Password, "--port", port.ToString(), "--data", Path.Combine(folder, "data"), "--software", software, "--firmware", firmware };
             Thread server = new Thread(() => CloudServer.Program.Main(args));
             server.IsBackground = true;
             server.Start();
