@@ -120,7 +120,7 @@ namespace Buspro_Studio
 
         private void InitializeComponent()
         {
-            this.MainGrid = new DataGridView();
+            this.MainGrid = new BaseDataGirdViewControl { isUnMultiSys = true };   // rows are filled before they are added (Mono), so SelectionChanged reads the new row
             this.clCheck = new DataGridViewCheckBoxColumn();
             this.clCheck.Name = "clCheck";
             this.clCheck.HeaderText = "";
