@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The wall-panel, remote-control-panel and IR-emitter pages as the main window opens them
+    /// (UserConfigControl in a shown window), read from and written to the bus stand-in with the
+    /// page's Read and Write buttons.
+    /// </summary>
+    [Collection("Bus")]
+    public class DevicePages2Tests : IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+        private readonly Form host = new Form { Width = 1200, Height = 900 };
+
+        public DevicePages2Tests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private static T AtStandIn<T>(int deviceType) where T : DeviceBasic, new()
+        {
+            return new T { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.RelayID, DeviceIP = "127.0.0.1", DeviceType = deviceType };
+        }
+
+        private UserConfigControl OpenPage(DeviceBasic device)
+        {
+            host.Controls.Clear();
+            ProjectStruct project = new ProjectStruct();
+            project.myDeviceList.Add(device);
+            UserConfigControl config = new UserConfigControl(device, new CompanyProject(), project, null, null, false) { Dock = DockStyle.Fill };
+            host.Controls.Add(config);
+            host.Show();
+            return config;
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static UserPanelControl ButtonTab(UserConfigControl config)
+        {
+            UserPanelControl page = config.Controls.OfType<UserPanelControl>().Single();
+            TabControl tabs = (TabControl)Field(page, "tabConfig");
+            tabs.SelectedTab = (TabPage)Field(page, "tabButton");
+            return page;
+        }
+
+        private static ControlCommonCscont.PanelPageDefine[] PageStrip(UserPanelControl page)
+        {
+            return ((ToolStrip)Field(page, "myTs")).Items.OfType<CustomLabelToolStripMenuItem>().Select(p => p.PanelPageDefine).ToArray();
+        }
+
+        [Fact]
+        public void MetalPanelPagesTickedOnItsOverviewAreWrittenAndAFreshPageReadsThemAndOpensTheACPage()
+        {
+            UserConfigControl config = OpenPage(AtStandIn<MatalMultiFunction>(0x0872));
+            UserPanelControl page = ButtonTab(config);
+            config.btnRead.PerformClick();
+            MetalPanelOverview overview = Find<MetalPanelOverview>(page);
+            Assert.NotNull(overview);
+            ((CheckBox)Field(overview, "chbAC")).Checked = true;
+            ((CheckBox)Field(overview, "chbFH")).Checked = false;
+            config.btnUpload.PerformClick();
+
+            MatalMultiFunction read = AtStandIn<MatalMultiFunction>(0x0872);
+            UserPanelControl fresh = ButtonTab(OpenPage(read));
+            ((UserConfigControl)fresh.Parent).btnRead.PerformClick();
+            Assert.True(read.bitACPage);
+            Assert.False(read.bitFHPage);
+            Assert.Contains(ControlCommonCscont.PanelPageDefine.ACPage, PageStrip(fresh));
+            Assert.DoesNotContain(ControlCommonCscont.PanelPageDefine.FHPage, PageStrip(fresh));
+
+            // The AC title opens the metal panel's AC page.
+            ((ToolStrip)Field(fresh, "myTs")).Items.OfType<CustomLabelToolStripMenuItem>()
+                .Single(p => p.PanelPageDefine == ControlCommonCscont.PanelPageDefine.ACPage).PerformClick();
+            Assert.True(Find<MetalPanelACControl>(fresh).Visible);
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) return (T)c;
+                T inner = Find<T>(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+    }
+}
