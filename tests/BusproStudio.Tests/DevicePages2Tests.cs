@@ -98,6 +98,45 @@ namespace BusproStudio.Tests
             Assert.True(Find<MetalPanelACControl>(fresh).Visible);
         }
 
+        [Fact]
+        public void IRLibraryKeyPressedOnTheEmitterPageSendsTheChosenCodeSetToTheEmitter()
+        {
+            // One TV brand with one code set and a power key in the library tables (the first
+            // commit ships them empty).
+            DataModule.OpenLocalDataConn();
+            DataModule.ExecuteSQLDatabase("insert into defIRDeviceLibrary (ID, DIndex, NoteInChn, NoteInEng) values (1, 7, 'Brand', 'Brand')");
+            DataModule.ExecuteSQLDatabase("insert into defIRDeviceLibraryKey (DeviceID, KeyID, \"Index\", NoteInChn, NoteInEng) values (1, 3, 1, 'Power', 'Power')");
+            DataModule.ExecuteSQLDatabase("insert into defIRDeviceLibraryCode (ID, DIndex, CodeIndex, Remark, Codes) values (1, 7, 1, 'Set 1', '{0A,0B,0C}')");
+            typeof(IRDeviceLibrayTreeView).GetField("CodeTable", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            CsConst.myIRDeviceLibraryTable.Clear();
+            CsConst.myIRDeviceLirbraryKeyDefine.Clear();
+
+            FourChannelIRSender emitter = AtStandIn<FourChannelIRSender>(1303);
+            UserConfigControl config = OpenPage(emitter);
+            IRDeviceLibrary page = config.Controls.OfType<IRDeviceLibrary>().Single();
+            config.btnRead.PerformClick();
+            Assert.False(emitter.DownloadFail);
+
+            TreeView tree = (TreeView)Field(page, "myView");
+            TreeNode brand = tree.Nodes.Cast<TreeNode>().Single(n => ((IRDeviceLibrary.IRDeviceLibraryreeNode)n).ID == 1).Nodes[0];
+            tree.SelectedNode = brand;
+            tree.SelectedNode = brand.Nodes[0];
+            CustomButton power = (CustomButton)Field(page, "btnKey1");
+            Assert.Equal("Power", power.Text);
+            bool sent = false;
+            power.TaskFinishEvent += (s, e) => sent = true;
+            power.PerformClick();
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!sent && sw.ElapsedMilliseconds < 10000) Application.DoEvents();
+            Assert.True(sent);
+
+            // The codes go to the emitter with 0x137A { 0x1D, part 1, codes }: the stand-in keeps
+            // the frame and answers its paired read with it.
+            byte[] buf = new byte[] { 0x1D, 0x01 };
+            Assert.True(HDLUDP.AddBufToSndList(ref buf, 0x137A - 2, emitter.SubnetID, emitter.DeviceID, false, true, false, emitter.DeviceIP, emitter));
+            Assert.Equal(new byte[] { 0x1D, 0x01, 0x0A, 0x0B, 0x0C }, buf.Skip(HDLUDP.PayloadOffset).Take(5));
+        }
+
         private static T Find<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
