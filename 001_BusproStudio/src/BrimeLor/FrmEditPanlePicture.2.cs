@@ -207,6 +207,10 @@ namespace Buspro_Studio
 
         protected override void Dispose(bool disposing)
         {
+            // Mono clears the device grid's rows as it disposes it, after the image lists are gone:
+            // the selection handler would then show the icons from disposed lists and throw
+            if (disposing && dgvDevice != null)
+                dgvDevice.MainGrid.SelectionChanged -= dgvDevice_SelectionChanged;
             if (disposing && components != null)
             {
                 components.Dispose();

@@ -1,0 +1,107 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The panel image editor as Tool › Panel image opens it: it lists the project's searched
+    /// metal panel, shows the panel's icons on selecting it, takes a picture dropped on an icon
+    /// (one bit a pixel, dark pixels lit, rows first, high bit first) and sends it to the panel
+    /// from the device list's status cell.
+    /// </summary>
+    [Collection("Bus")]
+    public class ToolsEditorTests : IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+
+        public ToolsEditorTests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+        }
+
+        public void Dispose()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        [Fact]
+        public void EditorListsTheSearchedPanelAndSendsTheDroppedIcon()
+        {
+            ProjectStruct project = new ProjectStruct { ProjectGuid = Guid.NewGuid() };
+            DeviceBasic panel = DeviceBasic.SetDeviceCatalog(0x089B);
+            panel.SubnetID = BusDeviceFixture.Subnet;
+            panel.DeviceID = BusDeviceFixture.DimmerID;
+            panel.DeviceIP = "127.0.0.1";
+            panel.DeviceAddType = CommonEnum.DeviceAddType.SearchAdd;
+            project.myDeviceList.Add(panel);
+            // a 40*16 picture dark in its first column only
+            Bitmap img = new Bitmap(40, 16);
+            for (int x = 0; x < 40; x++)
+                for (int y = 0; y < 16; y++)
+                    img.SetPixel(x, y, x == 0 ? Color.Black : Color.White);
+
+            using (FrmEditPanlePicture frm = new FrmEditPanlePicture { ShowInTaskbar = false })
+            {
+                frm.ProjectStructTmp = project;
+                frm.Show();
+                frm.LoadDeviceList(null);
+                UserDeviceList list = (UserDeviceList)Field(frm, "dgvDevice");
+                Assert.Equal(1, list.MainGrid.RowCount);
+                Assert.Same(panel, list.MainGrid[list.clDeviceOject.Index, 0].Value);
+
+                list.MainGrid.CurrentCell = list.MainGrid[list.clSubID.Index, 0];
+                DataGridView icons = (DataGridView)Field(frm, "dgvIcon");
+                Assert.Equal("40*16", icons[2, 0].Value);
+                Rectangle cell = icons.GetCellDisplayRectangle(3, 0, false);
+                Point at = icons.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                Call(frm, "dgvIcon_DragDrop", icons, new DragEventArgs(new DataObject(typeof(Bitmap).FullName, img), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+
+                IconInfo icon = ((PanelBasic)panel).myIconInfo.Single(p => p.isSaveIcon);
+                byte[] row = { 0x80, 0, 0, 0, 0 };
+                Assert.Equal(Enumerable.Repeat(row, 16).SelectMany(r => r).ToArray(), icon.ImageData.ToArray());
+
+                ManualResetEvent done = new ManualResetEvent(false);
+                Call(list.MainGrid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(list.clUpgradeStatus.Index, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                Stopwatch sw = Stopwatch.StartNew();
+                while (icon.isSaveIcon && sw.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.False(icon.isSaveIcon);
+
+                // the panel stand-in holds the picture at the icon's address
+                for (int offset = 0; offset < icon.ImageData.Count; offset += PanelBasic.IconBlockSize)
+                {
+                    long address = icon.LoopID + offset;
+                    byte[] buf = { (byte)(address >> 24), (byte)(address >> 16), (byte)(address >> 8), (byte)address };
+                    Assert.True(HDLUDP.AddBufToSndList(ref buf, PanelBasic.ReadIconCommand, panel.SubnetID, panel.DeviceID, false, true, false, "127.0.0.1", null));
+                    int length = Math.Min(PanelBasic.IconBlockSize, icon.ImageData.Count - offset);
+                    Assert.Equal(icon.ImageData.Skip(offset).Take(length), buf.Skip(29).Take(length));
+                }
+            }
+        }
+    }
+}
