@@ -149,6 +149,25 @@ namespace BusproStudio.Tests
             Assert.Equal(new byte[] { 0, 3 }, Written(logic, 0xDA3C, new byte[] { 0 }, 2));
         }
 
+        [Fact]
+        public void FloorHeatingTestSendsTheTemperatureSetOnThePageToTheChannel()
+        {
+            FHModule module = AtStandIn<FHModule>(FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType[0]);
+            module.myFHChannel.Add(new FHModuleChannel(module.DeviceGuid, Guid.Empty) { LoopID = 1 });
+            UserConfigControl config = OpenPage(module);
+            UserFH page = config.Controls.OfType<UserFH>().Single();
+            DataGridView grid = FindAll<DataGridView>(page).Single(g => g.GetType().Name == "FHDataGridView");
+            Assert.Equal(1, grid.RowCount);
+            grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0];
+
+            Find<IPAddressControlLib.NumberUpDown>(page, "numNormal").Value = 24;
+            typeof(UserFH).GetMethod("lbTest_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+
+            FHModuleChannel read = new FHModuleChannel(module.DeviceGuid, Guid.Empty) { LoopID = 1 };
+            AtStandIn<FHModule>(module.DeviceType).ReadFHChannelTestInfo(1, read);
+            Assert.Equal(24, read.NormalTemperature);
+        }
+
         private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
