@@ -166,6 +166,11 @@ namespace BusproStudio.Tests
                 Assert.False(settings.Visible);
                 Thread.Sleep(300); // the client's subscription
                 Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
+
+                typeof(FrmPreferences).GetMethod("btnDisConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                Thread.Sleep(300);
+                Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
+                Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
             }
         }
 

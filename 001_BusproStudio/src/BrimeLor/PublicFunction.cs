@@ -2261,11 +2261,15 @@ namespace Buspro_Studio
         public static void DisConnectToServer()
         {
             if (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.RemoteAccessByCloundX ||
-              CsConst.myRemoteConnecType == CsConst.RemoteConnecType.RemoteAccessByCloundX_China)
+              CsConst.myRemoteConnecType == CsConst.RemoteConnecType.RemoteAccessByCloundX_China ||
+              CsConst.myRemoteConnecType == CsConst.RemoteConnecType.MQTT ||
+              CsConst.myRemoteConnecType == CsConst.RemoteConnecType.CustomMqttConnect)
             {
                 CsConst.isManulDisConnectMQTT = true;
                 HDLUDP.CloaseMqtt();
             }
+            // the server's switch is released only where a server route made one
+            if (!CsConst.isRemoteTransByServer) return;
 
             int tmpCmd = 0x301F;
             byte[] tmpbuffer = new byte[7];
