@@ -117,6 +117,8 @@ namespace BusproStudio.Tests
                     Assert.Equal("fixes", ((TextBox)Field(dialog, "txtContent")).Text);
                     Assert.True(CsConst.isForceUpdateSoftware);
                     Assert.False(((Control)Field(dialog, "btnCancel")).Visible);   // an enforced version cannot be put off
+                    Control update = (Control)Field(dialog, "btnUpdate");
+                    Assert.True(update.Parent.ClientRectangle.Contains(update.Bounds));   // the button lies on the dialog
 
                     List<string> hints = AnsweringHints(() => Click(dialog, "btnUpdate"));
                     Assert.Equal("package 9.10.0", File.ReadAllText(package));

@@ -84,6 +84,9 @@ namespace Buspro_Studio
             // 
             // FrmCheckSoftwareVersion
             // 
+            this.pnlTitle.Size = new System.Drawing.Size(460, 32);
+            this.pnlContent.Location = new System.Drawing.Point(0, 32);
+            this.pnlContent.Size = new System.Drawing.Size(460, 268);
             this.pnlContent.BackColor = System.Drawing.Color.White;
             this.pnlContent.Controls.Add(this.lbCurrent);
             this.pnlContent.Controls.Add(this.lbCurrentValue);
