@@ -150,5 +150,49 @@ namespace BusproStudio.Tests
                 Assert.Null(Field(page, "UserBulidingStructListTmp"));
             });
         }
+        private class LogListener : System.Diagnostics.TraceListener
+        {
+            public readonly System.Text.StringBuilder Text = new System.Text.StringBuilder();
+            public override void Write(string message) { lock (Text) Text.Append(message); }
+            public override void WriteLine(string message) { lock (Text) Text.AppendLine(message); }
+        }
+
+        [Fact]
+        public void SelectingTheHouseListsItsChannelsInTheFunctionGridWithoutAFault()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = NewProject();
+            ProjectStruct house = company.ProjectStructList[0];
+            Dimmer dimmer = new Dimmer() { SubnetID = 1, DeviceID = 20, Remark = "Dimmer" };
+            dimmer.myLightDimmerList.Add(new LightDimmer(dimmer.DeviceGuid, house.ProjectGuid) { LoopID = 1, Name = "Hall" });
+            house.myDeviceList.Add(dimmer);
+            LogListener log = new LogListener();
+            System.Diagnostics.Trace.Listeners.Add(log);
+            try
+            {
+                OnWindowThread(() =>
+                {
+                    FrmMain main = new FrmMain();
+                    company.isLoadedFileFromLocal = true;
+                    main.LoadProjectLabel(company, true, true);
+                    UserMainControl page = main.CurrentShowUserMainControl;
+                    Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) };
+                    window.Controls.Add(page);
+                    window.Show();
+                    page.CurrentSelectedProject = house;
+                    page.SelectedType = PublicEnum.DeviceBoxAndZone.Zone;
+
+                    lock (log.Text) log.Text.Clear();
+                    // the house's name clicked in the tree: the function grid fills in the background
+                    Call(page, "ProjectSelected");
+                    FunctionDataGridView grid = page.DeviceListGrid.FunctionMainGrid;
+                    for (int i = 0; i < 100 && grid.RowCount == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Assert.Equal("Hall", grid[grid.clFunctionChannelRemark.Index, 0].Value);
+                    Assert.Same(dimmer, grid[grid.clFunctionDeviceObjec.Index, 0].Value);
+                });
+            }
+            finally { System.Diagnostics.Trace.Listeners.Remove(log); }
+            Assert.DoesNotContain("Exception", log.Text.ToString());
+        }
     }
 }

@@ -397,7 +397,7 @@ namespace Buspro_Studio
             List<FunctionTargetInfo> allList = new List<FunctionTargetInfo>();
             foreach (DeviceBasic device in FunctionDeviceList)
             {
-                List<FunctionTargetInfo> list = CommonFunctionControl.CheckFunctionInDevice(null, CompanyProjectTmp, CurrentSelectProject, device, CommonFunctionControl.AddTargetType.MainFunction);
+                List<FunctionTargetInfo> list = CommonFunctionControl.CheckFunctionInDevice(new System.ComponentModel.BackgroundWorker(), CompanyProjectTmp, CurrentSelectProject, device, CommonFunctionControl.AddTargetType.MainFunction);
                 if (list != null)
                     allList.AddRange(list.Where(p => p.FunctionBasicTmp != null));
             }
@@ -474,13 +474,14 @@ namespace Buspro_Studio
             DeviceBasic filterDevice = ProjectDeviceFilterTmp.DeviceBasicTmp;
             bool filterEmptyRemark = ProjectDeviceFilterTmp.FilterEmptyRemark;
             Guid roomGuid = myRoomGuid;
+            Guid houseGuid = CurrentSelectProject == null ? Guid.Empty : CurrentSelectProject.ProjectGuid;//选中住宅时列出其全部功能
             string strSearch = txtFunctionSearch.Text;
             Task.Run(() =>
             {
                 List<FunctionTargetInfo> showList = list.Where(p =>
                     (strCategory == null || p.DeviceBasicTmp.DeviceCategory == strCategory)
                     && (filterDevice == null || p.DeviceBasicTmp.Equals(filterDevice))
-                    && (roomGuid == Guid.Empty || p.FunctionBasicTmp.RoomGuid == roomGuid)
+                    && (roomGuid == Guid.Empty || roomGuid == houseGuid || p.FunctionBasicTmp.RoomGuid == roomGuid)
                     && (!filterEmptyRemark || string.IsNullOrEmpty(p.FunctionBasicTmp.Name))
                     && (string.IsNullOrEmpty(strSearch) || (p.FunctionBasicTmp.Name ?? "").Contains(strSearch) || (p.DeviceBasicTmp.Remark ?? "").Contains(strSearch))).ToList();
                 if (IsHandleCreated && !IsDisposed)
@@ -491,6 +492,7 @@ namespace Buspro_Studio
         private void ShowFunctionList(List<FunctionTargetInfo> list)
         {
             FunctionMainGrid.Rows.Clear();
+            FunctionMainGrid.isAddDevice = true;
             foreach (FunctionTargetInfo info in list)
             {
                 int row = FunctionMainGrid.Rows.Add();
@@ -505,6 +507,7 @@ namespace Buspro_Studio
                 FunctionMainGrid[FunctionMainGrid.clFunctionDeviceObjec.Index, row].Value = info.DeviceBasicTmp;
                 FunctionMainGrid[FunctionMainGrid.clProjectObj.Index, row].Value = CurrentSelectProject;
             }
+            FunctionMainGrid.isAddDevice = false;
         }
 
         /// <summary>
