@@ -336,17 +336,17 @@ namespace DeviceCommon
                 return false;
             if (all || mySummers.isSaveInfo)
             {
-                byte[] buf = new byte[16];
-                buf[0] = mySummers.StartEnable;
-                buf[3] = mySummers.StartMonth;
-                buf[5] = mySummers.StartTime;
-                buf[6] = mySummers.StartWeek;
-                buf[7] = mySummers.StartDay;
-                buf[8] = mySummers.EndEnable;
-                buf[11] = mySummers.EndMonth;
-                buf[13] = mySummers.EndTime;
-                buf[14] = mySummers.EndWeek;
-                buf[15] = mySummers.EndDay;
+                byte[] buf = new byte[17];
+                buf[1] = mySummers.StartEnable;
+                buf[4] = mySummers.StartMonth;
+                buf[6] = mySummers.StartTime;
+                buf[7] = mySummers.StartWeek;
+                buf[8] = mySummers.StartDay;
+                buf[9] = mySummers.EndEnable;
+                buf[12] = mySummers.EndMonth;
+                buf[14] = mySummers.EndTime;
+                buf[15] = mySummers.EndWeek;
+                buf[16] = mySummers.EndDay;
                 if (!HDLUDP.AddBufToSndList(ref buf, WriteSummersCommand, SubnetID, DeviceID, false, true,
                     CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                     return false;

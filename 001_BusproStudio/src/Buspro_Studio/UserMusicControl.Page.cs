@@ -69,7 +69,9 @@ namespace Buspro_Studio
         private void chbDHCP_CheckedChanged(object sender, EventArgs e)
         {
             if (isLoad) return;
-            if (MusicTmp != null) MusicTmp.DHCP = chbDHCP.Checked;
+            if (MusicTmp == null) return;
+            MusicTmp.DHCP = chbDHCP.Checked;
+            MusicTmp.isSaveNetworkInfo = true;
         }
 
         /// <summary>
