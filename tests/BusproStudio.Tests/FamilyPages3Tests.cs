@@ -11,9 +11,9 @@ using Xunit;
 namespace BusproStudio.Tests
 {
     /// <summary>
-    /// Pages of the security, KNX converter and music families as the main window opens them
-    /// (UserConfigControl): a value changed on the page is written with Write, and a fresh page
-    /// read from the bus stand-in shows it.
+    /// Pages of the security, KNX converter, music and hotel host families as the main window
+    /// opens them (UserConfigControl): a value changed on the page (for the hotel host, on the
+    /// model) is written with Write, and a fresh page read from the bus stand-in shows it.
     /// </summary>
     [Collection("Bus")]
     public class FamilyPages3Tests : IDisposable
@@ -108,6 +108,47 @@ namespace BusproStudio.Tests
             UserConfigControl fresh = OpenAndRead(read);
             Assert.True(read.DHCP);
             Assert.True(Find<CheckBox>(fresh, "chbDHCP").Checked);
+        }
+
+        private static void SelectTab(UserConfigControl config, string tab)
+        {
+            Control page = config.Controls.OfType<UserHotelHostControl>().Single();
+            object tabs = typeof(UserHotelHostControl).GetField("tabConfig").GetValue(page);
+            tabs.GetType().GetProperty("SelectedTab").SetValue(tabs, typeof(UserHotelHostControl).GetField(tab, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page));
+        }
+
+        [Fact]
+        public void HotelHostChannelNameWrittenReadsBackOnTheChannelTabOfAFreshPage()
+        {
+            int type = HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists[1];
+            HotelHost written = AtStandIn<HotelHost>(type);
+            written.MaxChannelCount = 2;
+            Assert.True(written.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopHotel, false));
+            written.myLightDimmerList.Single(c => c.LoopID == 2).Name = "Bathroom";
+            written.myLightDimmerList.Single(c => c.LoopID == 2).isSaveName = true;
+            Assert.True(written.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.LoopHotel));
+
+            // The channel tab asks for its own page number; Read fills the channels under it.
+            HotelHost read = AtStandIn<HotelHost>(type);
+            read.MaxChannelCount = 2;
+            host.Controls.Clear();
+            UserConfigControl config = new UserConfigControl(read, new CompanyProject(), new ProjectStruct(), null, null, false) { Dock = DockStyle.Fill };
+            host.Controls.Add(config);
+            host.Show();
+            SelectTab(config, "tabChn");
+            config.btnRead.PerformClick();
+
+            Assert.False(read.DownloadFail);
+            Assert.Equal("Bathroom", read.myLightDimmerList.Single(c => c.LoopID == 2).Name);
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T inner in FindAll<T>(c)) yield return inner;
+            }
         }
     }
 }
