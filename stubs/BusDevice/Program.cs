@@ -21,7 +21,9 @@
  * Usage:
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
  *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE]
- *             [--mqtt HOST:PORT:GATEWAYID] --device SUBNET:DEVICE:TYPE:REMARK ...
+ *             [--mqtt HOST:PORT:GATEWAYID] [--ir-slot SUBNET:DEVICE:SLOT:NAME]...
+ *             --device SUBNET:DEVICE:TYPE:REMARK ...
+ * With --ir-slot the device holds a learned IR code in that slot (see IRSlots.cs).
  * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
  * With --mqtt HOST:PORT:GATEWAYID it also takes the frames of an MQTT route through a broker on
  * this machine (see MqttRoute.cs).
@@ -54,6 +56,7 @@ namespace BusDevice
             public string Remark;
             public byte[] MAC;
             public bool Pressed;
+            public SortedDictionary<byte, byte[]> IRSlots;
         }
 
         static readonly List<Device> Devices = new List<Device>();
@@ -68,6 +71,7 @@ namespace BusDevice
             List<int> ports = new List<int>();
             string gatewayMac = null;
             List<string> pressed = new List<string>();
+            List<string> irSlots = new List<string>();
             string mqtt = null;
             int gatewayPort = 8585;
             for (int i = 0; i < args.Length; i++)
@@ -90,6 +94,7 @@ namespace BusDevice
                         i++;
                         break;
                     case "--pressed": pressed.Add(value); i++; break;
+                    case "--ir-slot": irSlots.Add(value); i++; break;
                     case "--mqtt": mqtt = value; i++; break;
                     case "--device":
                         string[] parts = value.Split(new[] { ':' }, 4);
@@ -118,6 +123,16 @@ namespace BusDevice
                 string[] parts = address.Split(':');
                 foreach (Device d in Devices)
                     if (d.SubnetID == ParseNumber(parts[0]) && d.DeviceID == ParseNumber(parts[1])) d.Pressed = true;
+            }
+            foreach (string slot in irSlots)
+            {
+                string[] parts = slot.Split(new[] { ':' }, 4);
+                foreach (Device d in Devices)
+                {
+                    if (d.SubnetID != ParseNumber(parts[0]) || d.DeviceID != ParseNumber(parts[1])) continue;
+                    if (d.IRSlots == null) d.IRSlots = new SortedDictionary<byte, byte[]>();
+                    d.IRSlots[(byte)(ParseNumber(parts[2]) - 1)] = BusDevice.IRSlots.Name(parts.Length > 3 ? parts[3] : "");
+                }
             }
 
             List<Socket> sockets = new List<Socket>();
@@ -317,6 +332,12 @@ namespace BusDevice
                         continue;
                 }
                 if (all) continue;
+                byte[] irReply = d.IRSlots == null ? null : BusDevice.IRSlots.Answer(d.IRSlots, opcode, payload);
+                if (irReply != null)
+                {
+                    yield return Frame(d, (opcode + 1) & 0xFFFF, fromSubnet, fromDevice, irReply, big, ip);
+                    continue;
+                }
                 yield return Frame(d, (opcode + 1) & 0xFFFF, fromSubnet, fromDevice, ReplyPayload(d, opcode, payload), big, ip);
             }
         }
