@@ -16,26 +16,14 @@ namespace BusproStudio.Tests
     /// page's Read and Write buttons.
     /// </summary>
     [Collection("Bus")]
-    public class DevicePages2Tests : IDisposable
+    public class DevicePages2Tests : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
         private readonly Form host = new Form { Width = 1200, Height = 900 };
 
-        public DevicePages2Tests()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             host.Dispose();
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         private static T AtStandIn<T>(int deviceType) where T : DeviceBasic, new()

@@ -16,25 +16,12 @@ namespace BusproStudio.Tests
     /// family read from a project file is created as its own class.
     /// </summary>
     [Collection("Bus")]
-    public class DevicePagesTests : IDisposable
+    public class DevicePagesTests : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-
-        public DevicePagesTests()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             host.Dispose();
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         private static T AtStandIn<T>(byte deviceID, int channels) where T : DeviceBasic, new()

@@ -17,26 +17,14 @@ namespace BusproStudio.Tests
     /// frame to the stand-in.
     /// </summary>
     [Collection("Bus")]
-    public class FamilyPages2Tests : IDisposable
+    public class FamilyPages2Tests : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
         private readonly Form host = new Form { Width = 1200, Height = 900 };
 
-        public FamilyPages2Tests()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             host.Dispose();
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         private static T AtStandIn<T>(int deviceType = 0) where T : DeviceBasic, new()

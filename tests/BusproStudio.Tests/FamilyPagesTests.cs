@@ -17,26 +17,8 @@ namespace BusproStudio.Tests
     /// handlers read each new row's values as it is added.
     /// </summary>
     [Collection("LocalDatabase")]
-    public class FamilyPagesTests : IClassFixture<BusDeviceFixture>, IDisposable
+    public class FamilyPagesTests : LocalDatabaseTest, IClassFixture<BusDeviceFixture>
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-
-        public FamilyPagesTests()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-        }
-
-        public void Dispose()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
-        }
-
         private static UserConfigControl Open(Form form, DeviceBasic device)
         {
             device.SubnetID = BusDeviceFixture.Subnet;

@@ -16,26 +16,8 @@ namespace BusproStudio.Tests
     /// groups without the deleted ones.
     /// </summary>
     [Collection("LocalDatabase")]
-    public class GatewayPagesProgramTests : IDisposable
+    public class GatewayPagesProgramTests : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-
-        public GatewayPagesProgramTests()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-        }
-
-        public void Dispose()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
-        }
-
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -12,26 +12,8 @@ namespace BusproStudio.Tests
     /// language list (the grids put its texts in their rows).
     /// </summary>
     [Collection("LocalDatabase")]
-    public class ProgramControlsTests : IDisposable
+    public class ProgramControlsTests : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-
-        public ProgramControlsTests()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-        }
-
-        public void Dispose()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
-        }
-
         [Fact]
         public void AntiTamperLowerVoltageAboveTheUpperIsClampedInTheGridAndTheModel()
         {

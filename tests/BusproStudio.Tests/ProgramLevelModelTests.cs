@@ -13,26 +13,8 @@ namespace BusproStudio.Tests
     /// default name is a text of the local database, so the class runs with the database tests).
     /// </summary>
     [Collection("LocalDatabase")]
-    public class ProgramLevelModelTests : IDisposable
+    public class ProgramLevelModelTests : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-
-        public ProgramLevelModelTests()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-        }
-
-        public void Dispose()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
-        }
-
         [Fact]
         public void AHouseCopyLosesDevicesWithoutTouchingTheHouse()
         {

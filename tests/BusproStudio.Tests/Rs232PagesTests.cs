@@ -13,26 +13,8 @@ namespace BusproStudio.Tests
     /// (scene numbers follow the last, a function a scene uses is not deleted).
     /// </summary>
     [Collection("LocalDatabase")]
-    public class Rs232PagesTests : IDisposable
+    public class Rs232PagesTests : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-
-        public Rs232PagesTests()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-        }
-
-        public void Dispose()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
-        }
-
         [Fact]
         public void SensorGridWritesTheTypeAndEnableBytesTheModuleReads()
         {

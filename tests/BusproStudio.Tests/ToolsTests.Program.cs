@@ -149,25 +149,11 @@ namespace BusproStudio.Tests
     /// handler reads the row's values then), and the channel it drives is listed below.
     /// </summary>
     [Collection("LocalDatabase")]
-    public class ToolsProgramScenarioEditTests : IDisposable
+    public class ToolsProgramScenarioEditTests : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-
         public ToolsProgramScenarioEditTests()
         {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
             TargetControlType.LoadTargetControlType();
-        }
-
-        public void Dispose()
-        {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
         }
 
         [Fact]

@@ -19,28 +19,20 @@ namespace BusproStudio.Tests
     /// whole file (the length of the start frame and every block, read back by its number).
     /// </summary>
     [Collection("Bus")]
-    public class UpgradeTests : IClassFixture<CloudServerFixture>, IDisposable
+    public class UpgradeTests : LocalDatabaseTest, IClassFixture<CloudServerFixture>
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
         private readonly Form host = new Form { Width = 1100, Height = 500 };
 
         public UpgradeTests(CloudServerFixture cloud)
         {
             CloudServerFixture.PointAt(cloud.Url);
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             host.Dispose();
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         private static T Searched<T>(byte deviceID) where T : DeviceBasic, new()
