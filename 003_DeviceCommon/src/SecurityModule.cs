@@ -92,25 +92,8 @@ namespace DeviceCommon
             {
                 if (!mySystemTime.SaveSystemTime(PageIndex, this, false))
                     return false;
-                if (all || mySummers.isSaveInfo)
-                {
-                    byte[] buf = new byte[17];
-                    buf[1] = mySummers.StartEnable;
-                    buf[4] = mySummers.StartMonth;
-                    buf[6] = mySummers.StartTime;
-                    buf[7] = mySummers.StartWeek;
-                    buf[8] = mySummers.StartDay;
-                    buf[9] = mySummers.EndEnable;
-                    buf[12] = mySummers.EndMonth;
-                    buf[14] = mySummers.EndTime;
-                    buf[15] = mySummers.EndWeek;
-                    buf[16] = mySummers.EndDay;
-                    if (!HDLUDP.AddBufToSndList(ref buf, FHModule.WriteSummersCommand, SubnetID, DeviceID, false, true,
-                        CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
-                        return false;
-                    mySummers.isSaveInfo = false;
-                    CommonFunction.TimeBetwnNext(20, this);
-                }
+                if ((all || mySummers.isSaveInfo) && !mySummers.SaveSummers(SubnetID, DeviceID, DeviceType, DeviceIP, this))
+                    return false;
             }
             isDeviceInfoChanged = false;
             OnProcess(100);

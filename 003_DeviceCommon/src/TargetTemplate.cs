@@ -1031,6 +1031,31 @@ namespace DeviceCommon
             return true;
         }
 
+        /// <summary>
+        /// Writes the ten fields at the offsets ReadSummers takes them from (the reply's first field
+        /// is payload byte 1) and clears isSaveInfo; false when the device does not answer.
+        /// </summary>
+        public bool SaveSummers(byte SubnetID, byte DeviceID, int DeviceType, string DeviceIP, DeviceBasic device)
+        {
+            byte[] buf = new byte[17];
+            buf[1] = StartEnable;
+            buf[4] = StartMonth;
+            buf[6] = StartTime;
+            buf[7] = StartWeek;
+            buf[8] = StartDay;
+            buf[9] = EndEnable;
+            buf[12] = EndMonth;
+            buf[14] = EndTime;
+            buf[15] = EndWeek;
+            buf[16] = EndDay;
+            if (!HDLUDP.AddBufToSndList(ref buf, FHModule.WriteSummersCommand, SubnetID, DeviceID, false, true,
+                CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, device))
+                return false;
+            isSaveInfo = false;
+            CommonFunction.TimeBetwnNext(20, device);
+            return true;
+        }
+
     }
 
 }
