@@ -194,5 +194,28 @@ namespace BusproStudio.Tests
             finally { System.Diagnostics.Trace.Listeners.Remove(log); }
             Assert.DoesNotContain("Exception", log.Text.ToString());
         }
+        [Fact]
+        public void AFileOpenedClosedAndOpenedAgainHoldsItsDevicesOnce()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = NewProject();
+            company.projectType = "RealEstate";
+            company.ProjectStructList[0].myDeviceList.Add(new Dimmer() { SubnetID = 1, DeviceID = 20, Remark = "Dimmer" });
+            string path = Path.Combine(strFolder, "twice.studioproj");
+            CommonFunction.SaveAsCompanyProject(company, path);
+            CsConst.myCompanyProject = new List<CompanyProject>();
+            OnWindowThread(() =>
+            {
+                FrmMain main = new FrmMain();
+                IntPtr handle = main.Handle;
+                Call(main, "Frm_TaskEventWithObject1", path, null);
+                UserZoneItem tab = ((Panel)Field(main, "pnlProjectList")).Controls.OfType<UserZoneItem>().Single();
+                main.temp_UserControlRemove(tab, EventArgs.Empty);
+
+                // File › Open of the same file again: the house shows the file's one device
+                Call(main, "Frm_TaskEventWithObject1", path, null);
+                Assert.Single(main.CurrentShowUserMainControl.CurrentSelectedProject.myDeviceList);
+            });
+        }
     }
 }

@@ -571,6 +571,7 @@ namespace Buspro_Studio
                 if (temp != null)   //编码处理
                 {
                     temp.isLoadedFileFromLocal = true;
+                    foreach (ProjectStruct house in temp.ProjectStructList) house.isLoadedFileFromLocal = true;  //住宅的设备已从文件读入
 
                     if (CsConst.myCompanyProject.Where(P => P.CompanyProjectGuid == temp.CompanyProjectGuid
                                                          || (P.communityId != 0 && P.communityId == temp.communityId)).Count() > 0)  //添加打开单个文件，
