@@ -92,6 +92,8 @@ namespace DeviceCommon
                 device = CreateDevice("IRACC");
             else if (HVACDeviceTypeList.HDLHVACModuleDeviceTypeLists.Contains(deviceType))
                 device = CreateDevice("HVAC");
+            else if (AudioDeviceTypeList.AudioBoxDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("Music");
             if (device != null)
                 device.DeviceType = deviceType;
             return device;
