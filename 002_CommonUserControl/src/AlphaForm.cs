@@ -3,7 +3,9 @@
  * that shows the dialog's BlendedBackground (its frame and shadow). The dialog paints its
  * TransparencyKey colour where the frame should show through. When the dialog loads, the
  * companion is placed where the dialog opens (centred on its owner, or on the screen) and shown,
- * and from then on it follows the dialog: it moves, hides and closes with it. A subclass's
+ * and once the dialog is shown it is raised over the companion (a dialog shown modeless is not
+ * raised by its showing, and the companion shown during its Load would lie on top of it),
+ * and from then on the companion follows the dialog: it moves, hides and closes with it. A subclass's
  * m_layeredWnd Load handler moves the dialog onto the companion.
  */
 using System;
@@ -53,6 +55,11 @@ namespace SplashForm
             base.OnLoad(e);
             if (this.Owner != null) m_layeredWnd.Owner = this.Owner;
             m_layeredWnd.Show();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
             this.BringToFront();
         }
 

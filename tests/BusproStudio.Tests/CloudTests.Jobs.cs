@@ -284,5 +284,45 @@ namespace BusproStudio.Tests
                 Assert.Single(((ListBox)Field(editor, "lstBuilding")).Items);
             }
         }
+
+        [Fact]
+        public void TheAboutBoxLiesOverItsBackgroundOnTheScreen()
+        {
+            // opened as Help › About opens it: modeless, with no owner
+            using (FrmAbout about = new FrmAbout())
+            {
+                about.Show();
+                Stopwatch sw = Stopwatch.StartNew();
+                while (sw.ElapsedMilliseconds < 1000) { Application.DoEvents(); Thread.Sleep(20); }
+                using (System.Drawing.Bitmap screen = new System.Drawing.Bitmap(1, 1))
+                {
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(screen))
+                        g.CopyFromScreen(about.Left + 5, about.Top + 5, 0, 0, new System.Drawing.Size(1, 1));
+                    Assert.Equal(about.BackColor.ToArgb(), screen.GetPixel(0, 0).ToArgb());
+                }
+                about.Close();
+            }
+        }
+
+        [Fact]
+        public void TheVideoAndDriverTemplatePagesOfTheMainPageShowOneAtATime()
+        {
+            using (Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) })
+            {
+                UserMainControl page = new UserMainControl() { Dock = DockStyle.Fill };
+                window.Controls.Add(page);
+                window.Show();
+                // as Help › Videos and Tool › AC Driver Template call it
+                page.ShowHelperVideoTmp();
+                Control videos = (Control)Field(page, "UserHelperVideoContainerTmp");
+                page.ShowModbusCommonDriverTemplate();
+                Control templates = (Control)Field(page, "ModbusCommonDriverTemplateTmp");
+                Assert.True(templates.Visible);
+                Assert.False(videos.Visible);
+                page.ShowHelperVideoTmp();
+                Assert.True(videos.Visible);
+                Assert.False(templates.Visible);
+            }
+        }
     }
 }

@@ -313,8 +313,8 @@ namespace Buspro_Studio
             pnlFloorTmp.Visible = false;
 
             isShowModbusCommonDriverTemplate = true;
-            if (CurrentSelectedConfig == null || CurrentSelectedConfig.ConfigAndFunctionTmp != ConfigAndFunction.RS485ACDriver)
-                CurrentSelectedConfig = AdditionOrder.Where(p => p.ConfigAndFunctionTmp == ConfigAndFunction.RS485ACDriver).FirstOrDefault();
+            if (CurrentSelectedConfig == null || CurrentSelectedConfig.ConfigAndFunctionTmp != ConfigAndFunction.ModbusCommonDriverTemplate)
+                CurrentSelectedConfig = AdditionOrder.Where(p => p.ConfigAndFunctionTmp == ConfigAndFunction.ModbusCommonDriverTemplate).FirstOrDefault();
 
             if (ModbusCommonDriverTemplateTmp == null || ModbusCommonDriverTemplateTmp.IsDisposed)
             {
@@ -335,9 +335,9 @@ namespace Buspro_Studio
 
         private void ModbusCommonDriverTemplateTmp_CloseEvent(object sender, EventArgs e)
         {
-            if (AdditionOrder.Where(p => p.ConfigAndFunctionTmp == ConfigAndFunction.RS485ACDriver).Count() > 0)
+            if (AdditionOrder.Where(p => p.ConfigAndFunctionTmp == ConfigAndFunction.ModbusCommonDriverTemplate).Count() > 0)
             {
-                AdditionalFunction FirstTmp = AdditionOrder.Where(p => p.ConfigAndFunctionTmp == ConfigAndFunction.RS485ACDriver).FirstOrDefault();
+                AdditionalFunction FirstTmp = AdditionOrder.Where(p => p.ConfigAndFunctionTmp == ConfigAndFunction.ModbusCommonDriverTemplate).FirstOrDefault();
                 AdditionOrder.Remove(FirstTmp);
             }
             pnlConfig3.Controls.Remove(ModbusCommonDriverTemplateTmp);

@@ -412,7 +412,7 @@ namespace Buspro_Studio
                     }
 
                     //Modbus参考模板
-                    else if (AdditionOrder[i].ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.ModbusCommonDriveTemplate && isShowModbusCommonDriverTemplate)
+                    else if (AdditionOrder[i].ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.ModbusCommonDriverTemplate && isShowModbusCommonDriverTemplate)
                     {
                         int tmpStringLength9 = (int)ControlCommonFunction.MeasureString(strModbusCommonDriverTemplate, pnlConfig1.Font).Width;
                         //在X轴上没有超出范围

@@ -134,8 +134,8 @@ namespace Buspro_Studio {
             set {
                 _isShowHelperVideoTmp = value;
                 if (_isShowHelperVideoTmp) {
-                    if (AdditionOrder.Where((p) => p.ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.HelpVideo).Count() == 0) {
-                        AdditionOrder.Insert(0, new AdditionalFunction(BusproConfigAndFunction.ConfigAndFunction.HelpVideo));
+                    if (AdditionOrder.Where((p) => p.ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.HelperVideo).Count() == 0) {
+                        AdditionOrder.Insert(0, new AdditionalFunction(BusproConfigAndFunction.ConfigAndFunction.HelperVideo));
                     }
                 }
             }

@@ -422,11 +422,11 @@ namespace Buspro_Studio
                     {
                         ShowMacManageTmp();
                     }
-                    else if (_CurrentSelectedConfig.ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.HelpVideo)
+                    else if (_CurrentSelectedConfig.ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.HelperVideo)
                     {
                         ShowHelperVideoTmp();
                     }
-                    else if (_CurrentSelectedConfig.ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.ModbusDetailsTemplate)
+                    else if (_CurrentSelectedConfig.ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.ModbusCommonDriverTemplate)
                     {
                         ShowModbusCommonDriverTemplate();
                     }
