@@ -324,5 +324,19 @@ namespace BusproStudio.Tests
                 Assert.False(templates.Visible);
             }
         }
+
+        [Fact]
+        public void TheGvpEditorOpensWithinTheScreenOverTheSmallerMainWindow()
+        {
+            using (Form main = new Form() { ShowInTaskbar = false, ClientSize = new System.Drawing.Size(1200, 630), StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(0, 0) })
+            using (FrmGVP editor = new FrmGVP(new GVP() { DeviceGuid = Guid.NewGuid() }, new CompanyProject(), null, null))
+            {
+                main.Show();
+                System.Drawing.Rectangle bounds = System.Drawing.Rectangle.Empty;
+                editor.Shown += (s, e) => { bounds = editor.Bounds; editor.Close(); };
+                editor.ShowDialog(main);   // as the GVP sign-in's SignInEvent opens it
+                Assert.True(Screen.FromControl(main).WorkingArea.Contains(bounds), bounds.ToString());
+            }
+        }
     }
 }

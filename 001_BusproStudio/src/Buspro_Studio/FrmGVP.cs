@@ -189,7 +189,7 @@ namespace Buspro_Studio
             this.Controls.Add(this.pnlList);
             this.Controls.Add(this.pnlBuilding);
             this.Name = "FrmGVP";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "GVP";
             this.FormClosed += new FormClosedEventHandler(this.FrmGVP_FormClosed);
             this.pnlBuilding.ResumeLayout(false);
