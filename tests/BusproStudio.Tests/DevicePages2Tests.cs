@@ -107,8 +107,12 @@ namespace BusproStudio.Tests
 
             TreeView tree = (TreeView)Field(page, "myView");
             TreeNode brand = tree.Nodes.Cast<TreeNode>().Single(n => ((IRDeviceLibrary.IRDeviceLibraryreeNode)n).ID == 1).Nodes[0];
+            // selecting scrolls the tree, and Mono's scroll of an X window waits for an expose that
+            // does not always come: no drawing while the nodes are selected
+            tree.BeginUpdate();
             tree.SelectedNode = brand;
             tree.SelectedNode = brand.Nodes[0];
+            tree.EndUpdate();
             CustomButton power = (CustomButton)Field(page, "btnKey1");
             Assert.Equal("Power", power.Text);
             bool sent = false;
