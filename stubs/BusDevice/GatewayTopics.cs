@@ -13,7 +13,8 @@
  *   - a read answers with the stored objects: an empty list before any write, and for the
  *     "gateway" family a record holding the MAC the stand-in was started with.
  * Each gateway of the topics ("/user/<mac>") has its own store. So a write then a read
- * round-trips. It computes nothing gateway-specific beyond that.
+ * round-trips. It computes nothing gateway-specific beyond that. Start returns the listener;
+ * stopping it frees the port for the next Start (the store stays).
  */
 using System;
 using System.Collections.Generic;
@@ -34,7 +35,7 @@ namespace BusDevice
         static readonly string[] Verbs = { "cover/add", "list/get", "get", "list", "add", "edit", "delete" };
         static string Mac = "";
 
-        public static void Start(IPAddress ip, int port, string mac)
+        public static TcpListener Start(IPAddress ip, int port, string mac)
         {
             Mac = mac;
             TcpListener listener = new TcpListener(ip, port);
@@ -53,6 +54,7 @@ namespace BusDevice
             });
             t.IsBackground = true;
             t.Start();
+            return listener;
         }
 
         static void Serve(TcpClient client)

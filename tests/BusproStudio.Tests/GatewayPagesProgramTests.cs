@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using CommonUserControl;
@@ -13,7 +15,8 @@ namespace BusproStudio.Tests
     /// <summary>
     /// The gateway pages of the program on the shipped language list: the function page lists a
     /// gateway's functions and narrows them by the search text, the group page lists the gateway's
-    /// groups without the deleted ones.
+    /// groups without the deleted ones; a name written from the basic page of a link gateway (the
+    /// bus stand-in's gateway topics play it) is read back on a fresh page.
     /// </summary>
     [Collection("LocalDatabase")]
     public class GatewayPagesProgramTests : LocalDatabaseTest
@@ -55,6 +58,48 @@ namespace BusproStudio.Tests
             DataGridView grid = Field<DataGridView>(page, "dgvGroup");
             Assert.Equal(1, grid.RowCount);
             Assert.Equal("All lights", grid[grid.Columns["clName"].Index, 0].Value);
+        }
+
+        [Fact]
+        public void NameWrittenFromTheBasicPageIsReadBackOnAFreshPage()
+        {
+            const string mac = "0A0B0C0D0E1F";
+            TcpListener listener = BusDevice.GatewayTopics.Start(IPAddress.Loopback, HDLUDP.GatewayPort, mac);
+            try
+            {
+                Assert.Equal("", OpenBasicPage(mac, "Hall gateway"));
+                Assert.Equal("Hall gateway", OpenBasicPage(mac, null));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Opens the gateway's page as the main window does and reads it; with a name, types it on
+        /// the basic page and writes. Returns the name the page showed after the read.
+        /// </summary>
+        private static string OpenBasicPage(string mac, string name)
+        {
+            GateWayCommon gateway = new GateWayCommon { DeviceIP = "127.0.0.1" };
+            gateway.objects.device_mac = mac;
+            using (Form form = new Form { Width = 1200, Height = 900 })
+            {
+                Buspro_Studio.UserConfigControl config = new Buspro_Studio.UserConfigControl(gateway, null, new ProjectStruct(), null, null, false) { Dock = DockStyle.Fill };
+                form.Controls.Add(config);
+                form.Show();
+                config.btnRead.PerformClick();
+                TextBox txtName = Field<TextBox>(config.Controls.OfType<Buspro_Studio.UserLinkGatewayMainControl>().Single().UserBasicSettingControlTmp, "txtName");
+                string shown = txtName.Text;
+                if (name != null)
+                {
+                    txtName.Text = name;
+                    config.btnUpload.PerformClick();
+                    Assert.False(gateway.UploaFail);
+                }
+                return shown;
+            }
         }
     }
 }

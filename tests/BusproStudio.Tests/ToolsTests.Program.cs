@@ -113,7 +113,7 @@ namespace BusproStudio.Tests
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            BusDevice.GatewayTopics.Start(IPAddress.Loopback, port, "A1B2C3D4E5F7");
+            TcpListener listener = BusDevice.GatewayTopics.Start(IPAddress.Loopback, port, "A1B2C3D4E5F7");
 
             GateWayCommon gateway = new GateWayCommon { DeviceIP = "127.0.0.1" };
             gateway.objects.device_mac = "A1B2C3D4E5F7";
@@ -140,6 +140,7 @@ namespace BusproStudio.Tests
                 Assert.Equal("Evening", grid[2, 0].Value);
             }
             socket.Close();
+            listener.Stop();
         }
     }
 
