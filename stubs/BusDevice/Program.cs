@@ -22,11 +22,14 @@
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
  *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE]
  *             [--mqtt HOST:PORT:GATEWAYID] [--ir-slot SUBNET:DEVICE:SLOT:NAME]...
+ *             [--relay GROUP --project NAME:EDITOR:IP:PORT:PASSWORD...]
  *             --device SUBNET:DEVICE:TYPE:REMARK ...
  * With --ir-slot the device holds a learned IR code in that slot (see IRSlots.cs).
  * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
  * With --mqtt HOST:PORT:GATEWAYID it also takes the frames of an MQTT route through a broker on
  * this machine (see MqttRoute.cs).
+ * With --relay GROUP it also plays the relay server of the server routes on 127.0.0.1:9999,
+ * listing the projects given with --project as the group GROUP (see Relay.cs).
  * Numbers are decimal, or hex with 0x; the remark is at most 20 characters. Stop it with Ctrl+C
  * or by closing its standard input.
  */
@@ -48,7 +51,7 @@ namespace BusDevice
         /// </summary>
         static readonly byte[] FrameMark = Encoding.ASCII.GetBytes("BUSPRO-FRAME");
 
-        class Device
+        internal class Device
         {
             public byte SubnetID;
             public byte DeviceID;
@@ -73,6 +76,7 @@ namespace BusDevice
             List<string> pressed = new List<string>();
             List<string> irSlots = new List<string>();
             string mqtt = null;
+            string relayGroup = null;
             int gatewayPort = 8585;
             for (int i = 0; i < args.Length; i++)
             {
@@ -96,6 +100,8 @@ namespace BusDevice
                     case "--pressed": pressed.Add(value); i++; break;
                     case "--ir-slot": irSlots.Add(value); i++; break;
                     case "--mqtt": mqtt = value; i++; break;
+                    case "--relay": relayGroup = value; i++; break;
+                    case "--project": Relay.AddProject(value); i++; break;
                     case "--device":
                         string[] parts = value.Split(new[] { ':' }, 4);
                         Device d = new Device();
@@ -147,6 +153,8 @@ namespace BusDevice
             }
             if (gatewayMac != null)
                 GatewayTopics.Start(ip, gatewayPort, gatewayMac);
+            if (relayGroup != null)
+                Relay.Start(ip, relayGroup);
             if (mqtt != null)
             {
                 string[] m = mqtt.Split(':');
@@ -218,7 +226,7 @@ namespace BusDevice
         /// <summary>
         /// Checks mark, length and CRC, and takes the payload out.
         /// </summary>
-        static bool ReadFrame(byte[] frame, out byte[] payload)
+        internal static bool ReadFrame(byte[] frame, out byte[] payload)
         {
             payload = null;
             if (frame.Length < 27) return false;
@@ -256,7 +264,7 @@ namespace BusDevice
             return crc;
         }
 
-        static byte[] Frame(Device from, int opcode, byte toSubnet, byte toDevice, byte[] payload, bool big, IPAddress ip)
+        internal static byte[] Frame(Device from, int opcode, byte toSubnet, byte toDevice, byte[] payload, bool big, IPAddress ip)
         {
             big = big || payload.Length > 0xFE - 11;
             int start = big ? 27 : 25;
