@@ -195,4 +195,116 @@ namespace BusproStudio.Tests
             Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
         }
     }
+
+    /// <summary>
+    /// The server routes of Config. IP (server list and fixed server) against the bus stand-in
+    /// playing the relay server on 127.0.0.1:9999 with the projects of the group "Office"; the
+    /// project "Villa" is the stand-in's own bus port, which is not the program's bus port, so
+    /// only the route reaches its device.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class RelayRouteTests : IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+        private readonly IniFile DefaultIni = ControlCommonCscont.DefaultIni;
+        private readonly string destIP = CsConst.myDestIP;
+        private readonly int destPort = CsConst.myDesPort;
+        private readonly Process standIn;
+        private readonly Form host = new Form { Width = 900, Height = 700 };
+        private readonly FrmPreferences page;
+
+        public RelayRouteTests()
+        {
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            Directory.CreateDirectory(strFolder);
+            ControlCommonCscont.DefaultIni = new IniFile(Path.Combine(strFolder, "Default.ini"));
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = 16339; // nothing listens here
+            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
+            standIn = ButtonAddressingTests.StartBusDevice("--port 16342 --relay Office --project \"Villa:Anna:127.0.0.1:16342:secret\""
+                + " --project \"Shop:Ben:127.0.0.1:16343:other\" --device \"1:60:0x01AC:Relayed relay\"");
+            page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
+            host.Controls.Add(page);
+            host.Show();
+            page.SetCurrentStatus();
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            CsConst.isRemoteTransByServer = false;
+            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
+            CsConst.myDestIP = destIP;
+            CsConst.myDesPort = destPort;
+            standIn.StandardInput.Close();
+            if (!standIn.WaitForExit(2000)) standIn.Kill();
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            ControlCommonCscont.DefaultIni = DefaultIni;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(FrmPreferences).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+        }
+
+        private void Click(string handler, string button)
+        {
+            typeof(FrmPreferences).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+            Control done = Field<Control>(button);
+            for (int i = 0; i < 300 && !done.Enabled; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Lists the group on the server of the chosen type and connects to its first project.
+        /// </summary>
+        private string[] ListAndConnect(int type, string password)
+        {
+            Field<ComboBox>("cbType").SelectedIndex = type;
+            Field<ComboBox>("cbServer").Text = "127.0.0.1";
+            Field<TextBox>("txtServerIP").Text = "127.0.0.1";
+            Field<TextBox>("txtGroup").Text = "Office";
+            Click("btnSearch_Click", "btnSearch");
+            DataGridView grid = Field<DataGridView>("MainGrid");
+            string[] rows = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", Enumerable.Range(1, 4).Select(c => r.Cells[c].Value))).ToArray();
+            grid.CurrentCell = grid[1, 0];
+            Field<TextBox>("txtPassword").Text = password;
+            Click("btnConnect_Click", "btnConnect");
+            return rows;
+        }
+
+        [Fact]
+        public void TheFixedServerListsTheGroupConnectsAndCarriesTheBusFrames()
+        {
+            Assert.Equal(new[] { "Villa Anna 127.0.0.1 16342", "Shop Ben 127.0.0.1 16343" }, ListAndConnect(3, "secret"));
+
+            Assert.Equal(CsConst.RemoteConnecType.PTSCOPENET_Media, CsConst.myRemoteConnecType);
+            Assert.Equal("127.0.0.1:9999", CsConst.myDestIP + ":" + CsConst.myDesPort);
+            UDPReceive.SearchQueue.Clear();
+            HDLUDP.AddBufToSndList(0x000E, 0xFF, 0xFF);
+            Thread.Sleep(800);
+            Assert.Equal(new[] { "1-60 127.0.0.1" }, UDPReceive.SearchQueue.ToArray().Select(r => r.BytesData[17] + "-" + r.BytesData[18] + " " + r.IPAddress).ToArray());
+        }
+
+        [Fact]
+        public void TheServerListRefusesAWrongPassword()
+        {
+            Assert.Equal(2, ListAndConnect(2, "guess").Length);
+
+            Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
+            Assert.False(CsConst.isRemoteTransByServer);
+            Assert.Equal("127.0.0.1:16339", CsConst.myDestIP + ":" + CsConst.myDesPort);
+            Assert.Equal(ControlCommonCscont.myLanguageList[891].CurrentDisplay, Field<TreeView>("myView").Nodes.Cast<TreeNode>().Last().Text);
+        }
+    }
 }

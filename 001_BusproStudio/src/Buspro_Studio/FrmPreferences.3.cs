@@ -189,7 +189,10 @@ namespace Buspro_Studio
 
         private void AddSearchProject(object[] obj)
         {
-            MainGrid.Rows.Add(obj); 
+            // the row gets its values before it is added: a grid may make it current at once
+            DataGridViewRow row = new DataGridViewRow();
+            row.CreateCells(MainGrid, obj);
+            MainGrid.Rows.Add(row);
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
