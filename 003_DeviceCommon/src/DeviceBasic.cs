@@ -134,8 +134,8 @@ namespace DeviceCommon
             EnergyHistoryInfoPage,
             TypeBacNetBasic,
             TypeBacNetControlTarget,
-            BacNetBasicInfo,
-            BacNetConfigList,
+            BacNetBasicInfo = TypeBacNetBasic, // BacNet reads by these names the pages its page asks for
+            BacNetConfigList = TypeBacNetControlTarget,
             无效,
             转换器,
             第一页, //工程导入时设备的页面号（无编号，取本枚举接下来的空号）

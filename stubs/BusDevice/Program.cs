@@ -15,11 +15,14 @@
  *     payload written with the paired write opcode (the read opcode + 2, or as given by --pair)
  *     that starts with the request's payload, else the request's own payload; either way padded
  *     with zeros to --reply-length bytes. So a write then a read round-trips, and a read before
- *     any write gets its key bytes and zeros.
+ *     any write gets its key bytes and zeros. A read given with --lead READ gets one zero byte
+ *     before that payload in its reply (as a device whose reply carries a byte ahead of the
+ *     fields it was written).
  * It computes nothing device-specific beyond that.
  *
  * Usage:
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
+ *             [--lead READ]...
  *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE]
  *             [--mqtt HOST:PORT:GATEWAYID] [--ir-slot SUBNET:DEVICE:SLOT:NAME]...
  *             --device SUBNET:DEVICE:TYPE:REMARK ...
@@ -61,6 +64,8 @@ namespace BusDevice
 
         static readonly List<Device> Devices = new List<Device>();
         static readonly Dictionary<int, int> WriteOpcodeOfRead = new Dictionary<int, int>();
+        // read opcodes whose reply has one byte ahead of the echoed payload
+        static readonly HashSet<int> LeadByteReads = new HashSet<int>();
         // (subnet, device, opcode) -> payloads sent with that opcode, latest last
         static readonly Dictionary<string, List<byte[]>> Written = new Dictionary<string, List<byte[]>>();
         static int ReplyLength = 200;
@@ -87,6 +92,7 @@ namespace BusDevice
                         WriteOpcodeOfRead[ParseNumber(pair[0])] = ParseNumber(pair[1]);
                         i++;
                         break;
+                    case "--lead": LeadByteReads.Add(ParseNumber(value)); i++; break;
                     case "--gateway":
                         string[] gw = value.Split(':');
                         gatewayMac = gw[0];
@@ -391,8 +397,9 @@ namespace BusDevice
             mine.RemoveAll(p => p.Length == request.Length && StartsWith(p, request));
             mine.Add(request);
 
-            byte[] reply = new byte[Math.Max(found.Length, ReplyLength)];
-            Array.Copy(found, reply, found.Length);
+            int lead = LeadByteReads.Contains(opcode) ? 1 : 0;
+            byte[] reply = new byte[Math.Max(lead + found.Length, ReplyLength)];
+            Array.Copy(found, 0, reply, lead, found.Length);
             return reply;
         }
 

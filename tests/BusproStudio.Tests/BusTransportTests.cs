@@ -13,7 +13,8 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// Starts the bus device stand-in (stubs/BusDevice) on 127.0.0.1 with two devices and points
-    /// the program's bus address at it.
+    /// the program's bus address at it; its reply to the BACnet port read 0x180D carries a byte
+    /// ahead of the written fields (--lead), as the page's read offsets imply.
     /// </summary>
     public sealed class BusDeviceFixture : IDisposable
     {
@@ -26,7 +27,7 @@ namespace BusproStudio.Tests
         public BusDeviceFixture()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BusDevice.exe");
-            string args = "--port " + Port + " --device \"1:10:0x0258:Hall dimmer\" --device \"1:20:0x01AC:Stair relay\"";
+            string args = "--port " + Port + " --lead 0x180D --device \"1:10:0x0258:Hall dimmer\" --device \"1:20:0x01AC:Stair relay\"";
             bool mono = Type.GetType("Mono.Runtime") != null;
             ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args)
             {

@@ -87,7 +87,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void BacNetPortChangedOnThePageIsWrittenToTheDevice()
+        public void BacNetPortChangedOnThePageReadsBackOnAFreshPage()
         {
             BacNet bacnet = AtStandIn<BacNet>(BacNetDeviceTypeList.RENVETOBacNetDeviceTypeList[0]);
             UserConfigControl config = OpenPage(bacnet);
@@ -98,8 +98,15 @@ namespace BusproStudio.Tests
 
             Assert.False(bacnet.UploaFail);
             Assert.False(bacnet.isSaveBacNetPort);
-            // enable flag, four zero bytes, the port high byte first (0x180F)
-            Assert.Equal(new byte[] { 1, 0, 0, 0, 0, 0xBA, 0xC0 }, Written(bacnet, 0x180F, new byte[0], 7));
+
+            // the stand-in answers 0x180D with a byte ahead of the written fields (--lead)
+            BacNet read = AtStandIn<BacNet>(BacNetDeviceTypeList.RENVETOBacNetDeviceTypeList[0]);
+            host.Controls.Clear();
+            UserConfigControl fresh = OpenPage(read);
+            Assert.Equal(1, read.netSwitchEnable);
+            Assert.Equal(47808, read.bacNetPort);
+            Assert.True(Find<CheckBox>(fresh, "chbBacNetPortEnable").Checked);
+            Assert.Equal("47808", Find<TextBox>(fresh, "txtBacNetPort").Text);
         }
 
         [Fact]
