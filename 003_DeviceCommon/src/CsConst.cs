@@ -60,8 +60,6 @@ namespace DeviceCommon
             Remote,
             Cloud,
             RemoteP2p,
-            SslConnect,
-            SSLProjectConnect,
             RemoteSmartTdameConnect,
             RemoteTdame,
             RemoteUpdateIpConnect,
@@ -86,6 +84,9 @@ namespace DeviceCommon
             RemoteMqttConnect = MQTT,
             MqttLogined = MQTT,
             CustomMqttLogined = CustomMqttConnect,
+            // The names the code reads for the connected state of the SSL route, which it sets as PTGP2P.
+            SslConnect = PTGP2P,
+            SSLProjectConnect = PTGP2P,
         }
 
         public static RemoteConnecType myRemoteConnecType = RemoteConnecType.None;

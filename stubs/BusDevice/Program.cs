@@ -22,11 +22,13 @@
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
  *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE]
  *             [--mqtt HOST:PORT:GATEWAYID] [--ir-slot SUBNET:DEVICE:SLOT:NAME]...
+ *             [--tls CERT.pfx[:PORT] --login PROJECT:DESIGNER:PASSWORD]
  *             --device SUBNET:DEVICE:TYPE:REMARK ...
  * With --ir-slot the device holds a learned IR code in that slot (see IRSlots.cs).
  * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
  * With --mqtt HOST:PORT:GATEWAYID it also takes the frames of an MQTT route through a broker on
  * this machine (see MqttRoute.cs).
+ * With --tls it also plays the TLS gateway of the SSL route, with that login (see TlsGateway.cs).
  * Numbers are decimal, or hex with 0x; the remark is at most 20 characters. Stop it with Ctrl+C
  * or by closing its standard input.
  */
@@ -74,6 +76,7 @@ namespace BusDevice
             List<string> irSlots = new List<string>();
             string mqtt = null;
             int gatewayPort = 8585;
+            string tls = null, login = null;
             for (int i = 0; i < args.Length; i++)
             {
                 string value = i + 1 < args.Length ? args[i + 1] : "";
@@ -96,6 +99,8 @@ namespace BusDevice
                     case "--pressed": pressed.Add(value); i++; break;
                     case "--ir-slot": irSlots.Add(value); i++; break;
                     case "--mqtt": mqtt = value; i++; break;
+                    case "--tls": tls = value; i++; break;
+                    case "--login": login = value; i++; break;
                     case "--device":
                         string[] parts = value.Split(new[] { ':' }, 4);
                         Device d = new Device();
@@ -156,6 +161,12 @@ namespace BusDevice
                     return 2;
                 }
                 MqttRoute.Start(m[0], ParseNumber(m[1]), m[2]);
+            }
+            if (tls != null)
+            {
+                int colon = tls.LastIndexOf(':');
+                bool hasPort = colon > 1 && int.TryParse(tls.Substring(colon + 1), out _);
+                TlsGateway.Start(ip, hasPort ? ParseNumber(tls.Substring(colon + 1)) : 8585, hasPort ? tls.Substring(0, colon) : tls, login);
             }
             try
             {
@@ -282,6 +293,14 @@ namespace BusDevice
             frame[frame.Length - 2] = (byte)(crc >> 8);
             frame[frame.Length - 1] = (byte)crc;
             return frame;
+        }
+
+        /// <summary>
+        /// A frame from the first device given (the TLS gateway's own answers).
+        /// </summary>
+        internal static byte[] FirstDeviceFrame(int opcode, byte toSubnet, byte toDevice, byte[] payload, IPAddress ip)
+        {
+            lock (Devices) return Frame(Devices[0], opcode, toSubnet, toDevice, payload, false, ip);
         }
 
         static byte[] RemarkBytes(Device d)

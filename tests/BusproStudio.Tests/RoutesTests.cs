@@ -128,7 +128,7 @@ namespace BusproStudio.Tests
             try { Directory.Delete(strFolder, true); } catch (IOException) { }
         }
 
-        private static string[] SearchedAddresses()
+        internal static string[] SearchedAddresses()
         {
             UDPReceive.SearchQueue.Clear();
             HDLUDP.AddBufToSndList(0x000E, 0xFF, 0xFF);
@@ -193,6 +193,102 @@ namespace BusproStudio.Tests
 
             Assert.Equal(CsConst.RemoteConnecType.MQTT, CsConst.myRemoteConnecType);
             Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
+        }
+    }
+
+    /// <summary>
+    /// The SSL route of Config. IP: the program opens TLS to the gateway address on the page
+    /// (port 8585), logs in with the page's project, designer and password, and then sends its
+    /// bus frames through the TLS connection to the bus stand-in playing that gateway (its UDP
+    /// port is not the program's bus port, so only the route reaches it).
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class SslRouteTests : IDisposable
+    {
+        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+        private readonly string destIP = CsConst.myDestIP;
+        private readonly int destPort = CsConst.myDesPort;
+        private readonly Process standIn;
+
+        public SslRouteTests()
+        {
+            Directory.CreateDirectory(strFolder);
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
+            ControlCommonCscont.LanguageID = 0;
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CsConst.myDestIP = "127.0.0.1";
+            CsConst.myDesPort = 16339; // nothing listens here
+            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
+            // the gateway's certificate, made here: a self-signed one for 127.0.0.1
+            string pfx = Path.Combine(strFolder, "gateway.pfx");
+            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=127.0.0.1 -keyout \"" + pfx + ".key\" -out \"" + pfx + ".pem\"");
+            Run("openssl", "pkcs12 -export -in \"" + pfx + ".pem\" -inkey \"" + pfx + ".key\" -out \"" + pfx + "\" -passout pass: -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
+            standIn = ButtonAddressingTests.StartBusDevice("--port 16337 --tls \"" + pfx + "\" --login Villa:Ann:secret8 --device \"1:60:0x01AC:Behind TLS\"");
+        }
+
+        private static void Run(string file, string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardError = true }))
+            {
+                p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+        }
+
+        public void Dispose()
+        {
+            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
+            CsConst.myDestIP = destIP;
+            CsConst.myDesPort = destPort;
+            standIn.StandardInput.Close();
+            if (!standIn.WaitForExit(2000)) standIn.Kill();
+            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
+            DataModule.myLocalDataConn = null;
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void TheSslRouteLogsInToTheGatewayAndCarriesTheBusFrames()
+        {
+            using (Form host = new Form { Width = 900, Height = 700 })
+            {
+                FrmPreferences page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
+                host.Controls.Add(page);
+                host.Show();
+                page.SetCurrentStatus();
+                Field<ComboBox>(page, "cbType").SelectedIndex = 6;
+                Field<TextBox>(page, "txtP2PIP").Text = "127.0.0.1";
+                Field<TextBox>(page, "txtProjectNameValue").Text = "Villa";
+                Field<TextBox>(page, "txtDesignerValue").Text = "Ann";
+                Field<TextBox>(page, "txtPassword").Text = "secret8";
+                typeof(FrmPreferences).GetMethod("btnConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                TreeView log = Field<TreeView>(page, "myView");
+                string loggedIn = ControlCommonCscont.myLanguageList[890].CurrentDisplay;
+                for (int i = 0; i < 300 && !log.Nodes.Cast<TreeNode>().Any(n => n.Text == loggedIn); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Application.DoEvents();
+
+                Assert.Contains(loggedIn, log.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.True(CsConst.CurrentSSLConnectObjs.client.Connected);
+                Assert.True(Field<Control>(page, "btnDisConnect").Visible);
+                Assert.Equal(new[] { "1-60 127.0.0.1" }, MqttRouteTests.SearchedAddresses());
+
+                typeof(FrmPreferences).GetMethod("btnDisConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
+                Assert.Null(CsConst.CurrentSSLConnectObjs.client);
+                Assert.Empty(MqttRouteTests.SearchedAddresses());
+            }
         }
     }
 }
