@@ -34,7 +34,7 @@ namespace BusDevice
         static readonly string[] Verbs = { "cover/add", "list/get", "get", "list", "add", "edit", "delete" };
         static string Mac = "";
 
-        public static void Start(IPAddress ip, int port, string mac)
+        public static TcpListener Start(IPAddress ip, int port, string mac)
         {
             Mac = mac;
             TcpListener listener = new TcpListener(ip, port);
@@ -53,6 +53,7 @@ namespace BusDevice
             });
             t.IsBackground = true;
             t.Start();
+            return listener;
         }
 
         static void Serve(TcpClient client)

@@ -178,7 +178,7 @@ namespace BusproStudio.Tests
         public void GatewayStandInKeepsWrittenFunctionsAndScenesForTheNextRead()
         {
             const string mac = "0A0B0C0D0E0F";
-            BusDevice.GatewayTopics.Start(IPAddress.Loopback, HDLUDP.GatewayPort, mac);
+            TcpListener topics = BusDevice.GatewayTopics.Start(IPAddress.Loopback, HDLUDP.GatewayPort, mac);
 
             GateWayCommon writer = new GateWayCommon();
             writer.IPAddressForConnectTmp = "127.0.0.1";
@@ -197,6 +197,7 @@ namespace BusproStudio.Tests
             Assert.Equal("Hall", reader.SidLists.objects.Single(p => p.sid == "S1").name);
             Assert.Equal("Evening", reader.SceneLists.objects.Single(p => p.sid == "SC1").name);
             reader.closeClient();
+            topics.Stop(); // the port is the SSL route's too
         }
     }
 }
