@@ -22,13 +22,14 @@
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
  *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE]
  *             [--mqtt HOST:PORT:GATEWAYID] [--ir-slot SUBNET:DEVICE:SLOT:NAME]...
- *             [--tls CERT.pfx[:PORT] --login PROJECT:DESIGNER:PASSWORD]
+ *             [--tls CERT.pfx[:PORT]] [--login PROJECT:DESIGNER:PASSWORD]
  *             --device SUBNET:DEVICE:TYPE:REMARK ...
  * With --ir-slot the device holds a learned IR code in that slot (see IRSlots.cs).
  * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
  * With --mqtt HOST:PORT:GATEWAYID it also takes the frames of an MQTT route through a broker on
  * this machine (see MqttRoute.cs).
- * With --tls it also plays the TLS gateway of the SSL route, with that login (see TlsGateway.cs).
+ * With --tls it also plays the TLS gateway of the SSL route, with that login (see TlsGateway.cs);
+ * --login alone answers the hotel SSL route's login over UDP.
  * Numbers are decimal, or hex with 0x; the remark is at most 20 characters. Stop it with Ctrl+C
  * or by closing its standard input.
  */
@@ -76,7 +77,7 @@ namespace BusDevice
             List<string> irSlots = new List<string>();
             string mqtt = null;
             int gatewayPort = 8585;
-            string tls = null, login = null;
+            string tls = null;
             for (int i = 0; i < args.Length; i++)
             {
                 string value = i + 1 < args.Length ? args[i + 1] : "";
@@ -100,7 +101,7 @@ namespace BusDevice
                     case "--ir-slot": irSlots.Add(value); i++; break;
                     case "--mqtt": mqtt = value; i++; break;
                     case "--tls": tls = value; i++; break;
-                    case "--login": login = value; i++; break;
+                    case "--login": TlsGateway.Login = value.Split(new[] { ':' }, 3); i++; break;
                     case "--device":
                         string[] parts = value.Split(new[] { ':' }, 4);
                         Device d = new Device();
@@ -166,7 +167,7 @@ namespace BusDevice
             {
                 int colon = tls.LastIndexOf(':');
                 bool hasPort = colon > 1 && int.TryParse(tls.Substring(colon + 1), out _);
-                TlsGateway.Start(ip, hasPort ? ParseNumber(tls.Substring(colon + 1)) : 8585, hasPort ? tls.Substring(0, colon) : tls, login);
+                TlsGateway.Start(ip, hasPort ? ParseNumber(tls.Substring(colon + 1)) : 8585, hasPort ? tls.Substring(0, colon) : tls);
             }
             try
             {
@@ -222,6 +223,11 @@ namespace BusDevice
             byte[] payload;
             List<byte[]> replies = new List<byte[]>();
             if (!ReadFrame(frame, out payload)) return replies;
+            if (TlsGateway.Login != null && TlsGateway.IsLogin(frame))
+            {
+                replies.Add(TlsGateway.LoginReply(frame, out _));
+                return replies;
+            }
             lock (Devices) replies.AddRange(Answer(frame, payload, ip));
             return replies;
         }

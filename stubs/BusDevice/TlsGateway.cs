@@ -9,6 +9,8 @@
  *     designer and password are those given with --login PROJECT:DESIGNER:PASSWORD, else [0xF5];
  *   - after a login, every other frame is answered by the stand-in's devices as if it had come
  *     over UDP, and their reply frames are written back on the stream; before one, it is dropped.
+ * With --login the same login is also answered over UDP (the hotel SSL route's 0x3027 to the
+ * gateway's address and port).
  */
 using System;
 using System.Collections.Generic;
@@ -24,10 +26,14 @@ namespace BusDevice
 {
     public static class TlsGateway
     {
-        public static void Start(IPAddress ip, int port, string certificateFile, string login)
+        /// <summary>
+        /// Project, designer and password of --login; null without it.
+        /// </summary>
+        internal static string[] Login;
+
+        public static void Start(IPAddress ip, int port, string certificateFile)
         {
             X509Certificate2 certificate = new X509Certificate2(certificateFile, "");
-            string[] parts = (login ?? "").Split(new[] { ':' }, 3);
             TcpListener listener = new TcpListener(ip, port);
             listener.Start();
             Thread t = new Thread(() =>
@@ -37,7 +43,7 @@ namespace BusDevice
                     TcpClient client;
                     try { client = listener.AcceptTcpClient(); }
                     catch (SocketException) { return; }
-                    Thread c = new Thread(() => Serve(client, certificate, parts));
+                    Thread c = new Thread(() => Serve(client, certificate));
                     c.IsBackground = true;
                     c.Start();
                 }
@@ -46,7 +52,7 @@ namespace BusDevice
             t.Start();
         }
 
-        static void Serve(TcpClient client, X509Certificate2 certificate, string[] login)
+        static void Serve(TcpClient client, X509Certificate2 certificate)
         {
             try
             {
@@ -64,14 +70,9 @@ namespace BusDevice
                         byte[] frame;
                         while ((frame = NextFrame(pending)) != null)
                         {
-                            int opcode = frame[21] * 256 + frame[22];
                             List<byte[]> replies;
-                            if ((opcode == 0x300F || opcode == 0x3027) && frame[23] == 0xFF && frame[24] == 0xFF)
-                            {
-                                loggedIn = frame.Length >= 25 + 44 + 2 && Matches(frame, login);
-                                replies = new List<byte[]> { Program.FirstDeviceFrame((opcode + 1) & 0xFFFF, frame[17], frame[18],
-                                                                                     new[] { loggedIn ? (byte)0xF8 : (byte)0xF5 }, IPAddress.Loopback) };
-                            }
+                            if (IsLogin(frame))
+                                replies = new List<byte[]> { LoginReply(frame, out loggedIn) };
                             else if (loggedIn)
                                 replies = Program.Replies(frame, IPAddress.Loopback);
                             else
@@ -91,6 +92,22 @@ namespace BusDevice
             }
         }
 
+        internal static bool IsLogin(byte[] frame)
+        {
+            int opcode = frame[21] * 256 + frame[22];
+            return (opcode == 0x300F || opcode == 0x3027) && frame[23] == 0xFF && frame[24] == 0xFF;
+        }
+
+        /// <summary>
+        /// The login's reply from the first device: [0xF8] when it matches --login, else [0xF5].
+        /// </summary>
+        internal static byte[] LoginReply(byte[] frame, out bool accepted)
+        {
+            accepted = frame.Length >= 25 + 44 + 2 && Matches(frame, Login);
+            return Program.FirstDeviceFrame((frame[21] * 256 + frame[22] + 1) & 0xFFFF, frame[17], frame[18],
+                                            new[] { accepted ? (byte)0xF8 : (byte)0xF5 }, IPAddress.Loopback);
+        }
+
         /// <summary>
         /// Takes the first whole frame (as long as its byte 16, or its big-frame length, says) out
         /// of the bytes read so far; null while it is not whole.
@@ -107,7 +124,7 @@ namespace BusDevice
 
         static bool Matches(byte[] frame, string[] login)
         {
-            if (login.Length < 3) return false;
+            if (login == null || login.Length < 3) return false;
             byte[] key = new byte[8];
             Array.Copy(frame, 25 + 36, key, 0, 8);
             byte[] password = new byte[8];
