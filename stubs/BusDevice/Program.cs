@@ -26,6 +26,7 @@
  *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE]
  *             [--mqtt HOST:PORT:GATEWAYID] [--ir-slot SUBNET:DEVICE:SLOT:NAME]...
  *             [--relay GROUP --project NAME:EDITOR:IP:PORT:PASSWORD...]
+ *             [--tls CERT.pfx[:PORT]] [--login PROJECT:DESIGNER:PASSWORD]
  *             --device SUBNET:DEVICE:TYPE:REMARK ...
  * With --ir-slot the device holds a learned IR code in that slot (see IRSlots.cs).
  * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
@@ -33,6 +34,8 @@
  * this machine (see MqttRoute.cs).
  * With --relay GROUP it also plays the relay server of the server routes on 127.0.0.1:9999,
  * listing the projects given with --project as the group GROUP (see Relay.cs).
+ * With --tls it also plays the TLS gateway of the SSL route, with that login (see TlsGateway.cs);
+ * --login alone answers the hotel SSL route's login over UDP.
  * Numbers are decimal, or hex with 0x; the remark is at most 20 characters. Stop it with Ctrl+C
  * or by closing its standard input.
  */
@@ -83,6 +86,7 @@ namespace BusDevice
             string mqtt = null;
             string relayGroup = null;
             int gatewayPort = 8585;
+            string tls = null;
             for (int i = 0; i < args.Length; i++)
             {
                 string value = i + 1 < args.Length ? args[i + 1] : "";
@@ -108,6 +112,8 @@ namespace BusDevice
                     case "--mqtt": mqtt = value; i++; break;
                     case "--relay": relayGroup = value; i++; break;
                     case "--project": Relay.AddProject(value); i++; break;
+                    case "--tls": tls = value; i++; break;
+                    case "--login": TlsGateway.Login = value.Split(new[] { ':' }, 3); i++; break;
                     case "--device":
                         string[] parts = value.Split(new[] { ':' }, 4);
                         Device d = new Device();
@@ -171,6 +177,12 @@ namespace BusDevice
                 }
                 MqttRoute.Start(m[0], ParseNumber(m[1]), m[2]);
             }
+            if (tls != null)
+            {
+                int colon = tls.LastIndexOf(':');
+                bool hasPort = colon > 1 && int.TryParse(tls.Substring(colon + 1), out _);
+                TlsGateway.Start(ip, hasPort ? ParseNumber(tls.Substring(colon + 1)) : 8585, hasPort ? tls.Substring(0, colon) : tls);
+            }
             try
             {
                 Console.WriteLine("BusDevice: " + Devices.Count + " device(s) on " + ip + " port(s) " + string.Join(",", ports));
@@ -225,6 +237,11 @@ namespace BusDevice
             byte[] payload;
             List<byte[]> replies = new List<byte[]>();
             if (!ReadFrame(frame, out payload)) return replies;
+            if (TlsGateway.Login != null && TlsGateway.IsLogin(frame))
+            {
+                replies.Add(TlsGateway.LoginReply(frame, out _));
+                return replies;
+            }
             lock (Devices) replies.AddRange(Answer(frame, payload, ip));
             return replies;
         }
@@ -296,6 +313,14 @@ namespace BusDevice
             frame[frame.Length - 2] = (byte)(crc >> 8);
             frame[frame.Length - 1] = (byte)crc;
             return frame;
+        }
+
+        /// <summary>
+        /// A frame from the first device given (the TLS gateway's own answers).
+        /// </summary>
+        internal static byte[] FirstDeviceFrame(int opcode, byte toSubnet, byte toDevice, byte[] payload, IPAddress ip)
+        {
+            lock (Devices) return Frame(Devices[0], opcode, toSubnet, toDevice, payload, false, ip);
         }
 
         static byte[] RemarkBytes(Device d)
