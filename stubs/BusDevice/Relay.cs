@@ -196,40 +196,7 @@ namespace BusDevice
         {
             byte[] key = new byte[8];
             Array.Copy(request, 36, key, 0, 8);
-            byte[] code = Bytes(password, 8);
-            byte verify = 0;
-            for (int i = 0; i < 8; i++)
-                verify = (byte)(i % 2 == 0 ? verify - key[i] : verify + key[i]);
-            int variant = verify % 15;
-            for (int i = 0, left = 8; left > 0; i++, left--)
-            {
-                byte b = (byte)(256 - (byte)(code[i] + verify % left));
-                byte high = (byte)(b & 0xF0), low = (byte)(b & 0x0F);
-                code[i] = Mix(variant, high, low, left);
-            }
-            return code;
-        }
-
-        static byte Mix(int variant, byte high, byte low, int left)
-        {
-            switch (variant)
-            {
-                case 1: return (byte)(high + left * 2 | low + left % 4);
-                case 2: return (byte)(high + left % 5 | low + 1);
-                case 3: return (byte)(high >> 2 | low << 2);
-                case 4: return (byte)(high - 5 | low + 4);
-                case 5: return (byte)(high % 7 | low + 4);
-                case 6: return (byte)(high + left | low);
-                case 7: return (byte)(high - left | low + left % 2);
-                case 8: return (byte)(255 - high | low + left % 6);
-                case 9: return (byte)(high + left % 3 | low + left);
-                case 10: return (byte)(high | low + 1);
-                case 11: return (byte)(high | low);
-                case 12: return (byte)(high - left | low + 4);
-                case 13: return (byte)(high | low + left);
-                case 14: return (byte)(high - 2 | low - 4);
-                default: return (byte)(high >> 4 | low << 4);
-            }
+            return TlsGateway.Scramble(key, Bytes(password, 8));
         }
     }
 }

@@ -152,7 +152,7 @@ namespace BusDevice
         /// <summary>
         /// The login's password scrambling with the session key, as the program does it.
         /// </summary>
-        static byte[] Scramble(byte[] key, byte[] password)
+        internal static byte[] Scramble(byte[] key, byte[] password)
         {
             byte verify = 0;
             for (int i = 0; i < key.Length; i++)
