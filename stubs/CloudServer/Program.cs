@@ -3,7 +3,7 @@
  * CommonHttpHlper and UploadProjectInfoToClound. It listens on 127.0.0.1 only.
  *
  *   CloudServer --account NAME --password PASS [--port 8090] [--data FOLDER]
- *               [--software apps.json] [--firmware firmware.json]
+ *               [--software apps.json] [--firmware firmware.json] [--online MAC,...]
  *
  * Sign-in is a plain stand-in: it accepts only the account and password it was started with and
  * hands out a token that every later request must carry. The region lookup names this server.
@@ -13,7 +13,8 @@
  * The software catalogue ({"apps":[...],"versions":[...]}) and the firmware catalogue
  * ({"firmware":[...],"versions":[...]}) are read from the files it is started with; an entry's
  * fileName is served from its catalogue's folder (under /software/ or /firmware/). A path no job
- * reaches answers with code 404.
+ * reaches answers with code 404. A bound gateway is listed online (gatewayStatus "true") when its
+ * MAC is one of those given with --online, offline otherwise.
  */
 using System;
 using System.Collections.Generic;
@@ -33,6 +34,7 @@ namespace CloudServer
         JObject firmware = new JObject();
         CloudStore store;
         readonly HashSet<string> tokens = new HashSet<string>();
+        readonly HashSet<string> online = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         public static void Main(string[] args)
         {
@@ -51,6 +53,7 @@ namespace CloudServer
                     case "--password": password = args[i + 1]; break;
                     case "--port": port = int.Parse(args[i + 1]); break;
                     case "--data": dataFolder = args[i + 1]; break;
+                    case "--online": online.UnionWith(args[i + 1].Split(',')); break;
                     case "--software":
                         software = JObject.Parse(File.ReadAllText(args[i + 1]));
                         softwareFolder = Path.GetDirectoryName(Path.GetFullPath(args[i + 1]));
@@ -230,8 +233,8 @@ namespace CloudServer
                 case "/home-wisdom/program/home/list":
                     return Ok(new JArray(store.Find("houses", request)));
                 case "/home-wisdom/program/home/getOwnerHomes":
-                    // homes handed over to their owners; the stand-in has no owner accounts
-                    return Ok(new JArray());
+                    // the homes the account holds: the stand-in has one account, so every home
+                    return Ok(new JArray(store.Find("houses", request)));
                 case "/basis-footstone/mgmt/community/houseExtend/batchDelete":
                     store.Remove("houses", "houseId", request["houseIds"] as JArray ?? new JArray());
                     return Ok(null);
@@ -242,7 +245,9 @@ namespace CloudServer
                     return One(store.Find("gateways", new JObject { ["gatewayId"] = gatewayId }, "gatewayId"), gatewayId);
                 case "/home-wisdom/program/center/getMqttRemoteInfo": return MqttRemoteInfo.Answer(request, account, baseUrl);
                 case "/home-wisdom/program/gateway/getGatewayList":
-                    return Ok(new JArray(store.Find("gateways", request, "homeId")));
+                    List<JObject> gateways = store.Find("gateways", request, "homeId");
+                    gateways.ForEach(g => g["gatewayStatus"] = online.Contains((string)g["mac"] ?? "") ? "true" : "false");
+                    return Ok(new JArray(gateways));
                 case "/home-wisdom/program/gateway/untieGateway":
                     store.Remove("gateways", "gatewayId", new[] { request["gatewayId"] ?? JValue.CreateNull() });
                     return Ok(null);

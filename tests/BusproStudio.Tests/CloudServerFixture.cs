@@ -12,13 +12,15 @@ namespace BusproStudio.Tests
     /// <summary>
     /// Runs the cloud server stand-in on a free port of 127.0.0.1 with one account, a software
     /// catalogue (whose newest version's package it serves) and a firmware catalogue (one firmware
-    /// of model 3500 with one version, whose file is Firmware), and points the program's cloud settings at it.
+    /// of model 3500 with one version, whose file is Firmware), a gateway MAC it lists online once
+    /// bound, and points the program's cloud settings at it.
     /// </summary>
     public class CloudServerFixture
     {
         public const string Account = "13800000001";
         public const string Password = "pw-13800000001";
         public readonly string Url;
+        public const string OnlineGatewayMac = "0A1B2C3D4E5F";
         public const string FirmwareFile = "host-2.0.bin";
         public static readonly byte[] Firmware = Enumerable.Range(0, 300).Select(i => (byte)(i * 3 + 1)).ToArray();
 
@@ -42,7 +44,7 @@ namespace BusproStudio.Tests
             string firmware = Path.Combine(folder, "firmware.json");
             File.WriteAllText(firmware, "{\"firmware\":[{\"firmwareId\":7,\"firmwareNameEn\":\"Room host\",\"hardwareModel\":\"3500\",\"protocolType\":\"BUSPRO\"}]," +
                 "\"versions\":[{\"firmwareId\":7,\"firmwareVersion\":\"2.0\",\"firmwareVersionDesc\":\"fixes\",\"md5\":\"" + md5 + "\",\"fileName\":\"" + FirmwareFile + "\"}]}");
-            string[] args = { "--account", Account, "--password", Password, "--port", port.ToString(), "--data", Path.Combine(folder, "data"), "--software", software, "--firmware", firmware };
+            string[] args = { "--account", Account, "--password", Password, "--port", port.ToString(), "--data", Path.Combine(folder, "data"), "--software", software, "--firmware", firmware, "--online", OnlineGatewayMac };
             Thread server = new Thread(() => CloudServer.Program.Main(args));
             server.IsBackground = true;
             server.Start();

@@ -175,24 +175,46 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void TheCloudRouteTakesTheBrokerTheCloudNamesAndCarriesTheBusFrames()
+        public void TheCloudRouteListsTheBoundOnlineGatewayAndCarriesTheBusFramesThroughTheBrokerTheCloudNames()
         {
             new CloudServerFixture();
             AccountInfo account = new AccountInfo { Account = CloudServerFixture.Account, Password = CloudServerFixture.Password };
             CommonHelper.myAccountInfo = new System.Collections.Generic.List<AccountInfo> { account };
             AccountInfo.GetSignObject(account.Account, account.Password);
-            StartGateway(4711);
-            // the gateway row chosen in the page's list of the account's gateways
-            CsConst.CurrentRemoteGateway = new UploadProjectInfoToClound.GetGatewayListRespone { gatewayId = 4711, homeId = 815, gatewayStatus = "true" };
+            account.isSignIned = true;
+            // a home of the account with the gateway bound to it, whose MAC the cloud has online
+            Assert.Equal(0, UploadProjectInfoToClound.AddNewCompanyProject(new CompanyProject { communityName = "Villa", projectType = "Home", protocolType = "BUSPRO" }, account).code);
+            AccountInfo.DownloadProjectListFromClound(account, false);
+            NetworkDeviceBasic bound = new NetworkDeviceBasic();
+            UploadProjectInfoToClound.BindGatewayToProject(new ProjectStruct { homeId = account.MyCloundProjectList.Single().homeId }, null, bound, CloudServerFixture.OnlineGatewayMac, "Gateway", "", "Villa", account.Account, account);
+            StartGateway(bound.gatewayIdTmp);
 
-            Assert.Equal(0, UploadProjectInfoToClound.GetMQTTConnectInfo(account));
-            Assert.Equal("tcp://127.0.0.1:1883", CsConst.CurrentRemoteGateway.url);
-            HDLUDP.SignMqttServer();
-            for (int i = 0; i < 40 && CsConst.myRemoteConnecType != CsConst.RemoteConnecType.MqttLogined; i++) Thread.Sleep(100);
-            Thread.Sleep(300);
+            using (Form host = new Form { Width = 900, Height = 700 })
+            {
+                FrmPreferences page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
+                host.Controls.Add(page);
+                host.Show();
+                page.SetCurrentStatus();
+                Field<ComboBox>(page, "cbType").SelectedIndex = 4;
+                typeof(FrmPreferences).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                Control search = Field<Control>(page, "btnSearch");
+                for (int i = 0; i < 100 && !search.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                DataGridView grid = Field<DataGridView>(page, "MainGrid");
+                Assert.Equal(new[] { "Villa " + CloudServerFixture.OnlineGatewayMac + " " + ControlCommonCscont.myLanguageList[338].CurrentDisplay },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[6].Value + " " + r.Cells[8].Value).ToArray());
 
-            Assert.Equal(CsConst.RemoteConnecType.MQTT, CsConst.myRemoteConnecType);
-            Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
+                typeof(FrmPreferences).GetMethod("btnConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                Assert.Equal(CsConst.RemoteConnecType.MqttLogined, CsConst.myRemoteConnecType);
+                Assert.Equal("tcp://127.0.0.1:1883", CsConst.CurrentRemoteGateway.url);
+                Assert.True(Field<Control>(page, "btnDisConnect").Visible);
+                Thread.Sleep(300); // the client's subscription
+                Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
+
+                typeof(FrmPreferences).GetMethod("btnDisConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                Thread.Sleep(300);
+                Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
+                Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
+            }
         }
     }
 }
