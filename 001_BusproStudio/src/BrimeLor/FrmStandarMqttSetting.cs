@@ -177,11 +177,11 @@ namespace Buspro_Studio
 
             if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTClientIdUserNamePasswordInfo(DeviceBasic.DeviceReadPageDefine.All)) //1308对客户开放的ClientID和UserName，Password     
                 return;
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTSubscribeInfo(DeviceBasic.DeviceReadPageDefine.All)) //设置自定义MQTT订阅Topic
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTSubscribeInfo(DeviceBasic.DeviceReadPageDefine.All, true)) //设置自定义MQTT订阅Topic
                 return;
             if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTSecretKey(DeviceBasic.DeviceReadPageDefine.All))
                 return;
-            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTPublishInfo(DeviceBasic.DeviceReadPageDefine.All)) //设置自定义MQTT推送Topic
+            if (!GateWayCommonTmp.NetworkDeviceBasicTmp.SaveCustomMQTTPublishInfo(DeviceBasic.DeviceReadPageDefine.All, true)) //设置自定义MQTT推送Topic
                 return;
             isShowTimeOut = false;
         }
