@@ -179,10 +179,10 @@ namespace DeviceCommon
                 case 0x1617: CMD_1617Queue.Add(session); break;
                 case 0x9984: CMD_9984Queue.Add(session); break;
                 case 0x35B2: CMD_35B2Quene.Add(session); break;
-                case 0xD902: CMD_D902Quene.Add(session); break;
-                case 0xD908: CMD_D908Quene.Add(session); break;
-                case 0xD90A: CMD_D90AQuene.Add(session); break;
-                case 0xD91A: CMD_D91AQuene.Add(session); break;
+                case 0xD903: CMD_D902Quene.Add(session); break;
+                case 0xD909: CMD_D908Quene.Add(session); break;
+                case 0xD90B: CMD_D90AQuene.Add(session); break;
+                case 0xD91B: CMD_D91AQuene.Add(session); break;
                 case 0xDA3D: CMD_DA3DQueue.Add(session); break;
                 case 0xE019: CMD_E019Queue.Add(session); break;
                 case 0xE441: CMD_E441Quene.Add(session); break;
