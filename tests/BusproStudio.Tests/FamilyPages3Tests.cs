@@ -13,7 +13,9 @@ namespace BusproStudio.Tests
     /// <summary>
     /// Pages of the security, KNX converter, music and hotel host families as the main window
     /// opens them (UserConfigControl): a value changed on the page (for the hotel host, on the
-    /// model) is written with Write, and a fresh page read from the bus stand-in shows it.
+    /// model) is written with Write, and a fresh page read from the bus stand-in shows it; a link
+    /// gateway's MQTT dialog saves and reads back its topics, and the energy page shows the live
+    /// readings the module answers.
     /// </summary>
     [Collection("Bus")]
     public class FamilyPages3Tests : LocalDatabaseTest
@@ -128,6 +130,79 @@ namespace BusproStudio.Tests
 
             Assert.False(read.DownloadFail);
             Assert.Equal("Bathroom", read.myLightDimmerList.Single(c => c.LoopID == 2).Name);
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Opens a link gateway's MQTT dialog from its driver tab as the page does; once its own
+        /// read on Shown is done, returns the publish topic it shows and, with a topic, types it
+        /// and saves.
+        /// </summary>
+        private string MqttDialogPublishTopic(string topic)
+        {
+            host.Controls.Clear();
+            GateWayCommon gateway = AtStandIn<GateWayCommon>(0);
+            UserConfigControl config = new UserConfigControl(gateway, null, new ProjectStruct(), null, null, false) { Dock = DockStyle.Fill };
+            host.Controls.Add(config);
+            host.Show();
+            UserLinkGatewayMainControl page = config.Controls.OfType<UserLinkGatewayMainControl>().Single();
+            string shown = null;
+            bool timeout = true;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    FrmStandarMqttSetting dialog = Application.OpenForms.OfType<FrmStandarMqttSetting>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null || Application.OpenForms.OfType<FrmLoading>().Any(f => f.Visible)) return;
+                    timer.Stop();
+                    Control txtPublishing = (Control)Field(((UserGatewayBasicInfo)Field(dialog, "UserGatewayBasicInfoTmp")).UserGateWayCustomMqttInfoTmp, "txtPublishing");
+                    shown = txtPublishing.Text;
+                    if (topic != null)
+                    {
+                        txtPublishing.Text = topic;
+                        ((Button)Field(dialog, "btnSure")).PerformClick();
+                    }
+                    timeout = (bool)Field(dialog, "isShowTimeOut");
+                    dialog.Close();
+                };
+                timer.Start();
+                typeof(UserLinkGatewayMainControl).GetMethod("UserDriverControlTmp_BusproStandarMqttEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+            }
+            Assert.False(timeout);
+            return shown;
+        }
+
+        [Fact]
+        public void GatewayMqttPublishTopicSavedInTheMqttDialogReadsBackOnAFreshDialog()
+        {
+            MqttDialogPublishTopic("hall/status");
+            Assert.Equal("hall/status", MqttDialogPublishTopic(null));
+        }
+
+        [Fact]
+        public void EnergyPageReadsAndRefreshShowsTheVoltagesTheModuleAnswers()
+        {
+            EnergyModule module = AtStandIn<EnergyModule>(0);
+            // the stand-in answers the voltage request (0xD902) with what was written with 0xD904
+            byte[] voltages = { 0, 2, 2, 0, 0, 2, 3, 1 };
+            Assert.True(HDLUDP.AddBufToSndList(ref voltages, 0xD904, module.SubnetID, module.DeviceID, false, true, false, module.DeviceIP, module));
+            UserConfigControl config = OpenAndRead(module);
+            UserEnergyControl page = config.Controls.OfType<UserEnergyControl>().Single();
+            Assert.Equal("0", Find<TextBox>(page, "txtInterval").Text);
+
+            typeof(UserEnergyControl).GetMethod("btnRefresh1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+            Control lblVb = Find<Control>(page, "lblVb");
+            for (int i = 0; i < 40 && lblVb.Text != "2.31"; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Application.DoEvents();
+            }
+            Assert.Equal("2.20", Find<Control>(page, "lblVa").Text);
+            Assert.Equal("2.31", lblVb.Text);
         }
 
         private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control
