@@ -152,12 +152,14 @@ namespace BusproStudio.Tests
             UserLinkGatewayMainControl page = config.Controls.OfType<UserLinkGatewayMainControl>().Single();
             string shown = null;
             bool timeout = true;
+            int ticks = 0;
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    // the dialog's own read clears isShowTimeOut when it is done (or give up after 10 s)
                     FrmStandarMqttSetting dialog = Application.OpenForms.OfType<FrmStandarMqttSetting>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null || Application.OpenForms.OfType<FrmLoading>().Any(f => f.Visible)) return;
+                    if (dialog == null || ((bool)Field(dialog, "isShowTimeOut") && ++ticks < 100)) return;
                     timer.Stop();
                     Control txtPublishing = (Control)Field(((UserGatewayBasicInfo)Field(dialog, "UserGatewayBasicInfoTmp")).UserGateWayCustomMqttInfoTmp, "txtPublishing");
                     shown = txtPublishing.Text;
