@@ -42,6 +42,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
@@ -137,17 +138,13 @@ namespace BusDevice
             }
             if (ports.Count == 0) ports.Add(6000);
             foreach (string address in pressed)
-            {
-                string[] parts = address.Split(':');
-                foreach (Device d in Devices)
-                    if (d.SubnetID == ParseNumber(parts[0]) && d.DeviceID == ParseNumber(parts[1])) d.Pressed = true;
-            }
+                foreach (Device d in DevicesAt(address.Split(':')))
+                    d.Pressed = true;
             foreach (string slot in irSlots)
             {
                 string[] parts = slot.Split(new[] { ':' }, 4);
-                foreach (Device d in Devices)
+                foreach (Device d in DevicesAt(parts))
                 {
-                    if (d.SubnetID != ParseNumber(parts[0]) || d.DeviceID != ParseNumber(parts[1])) continue;
                     if (d.IRSlots == null) d.IRSlots = new SortedDictionary<byte, byte[]>();
                     d.IRSlots[(byte)(ParseNumber(parts[2]) - 1)] = BusDevice.IRSlots.Name(parts.Length > 3 ? parts[3] : "");
                 }
@@ -196,6 +193,14 @@ namespace BusDevice
             while (Console.In.ReadLine() != null) { }
             foreach (Socket s in sockets) s.Close();
             return 0;
+        }
+
+        /// <summary>
+        /// The devices at the SUBNET:DEVICE that the first two parts give.
+        /// </summary>
+        static IEnumerable<Device> DevicesAt(string[] parts)
+        {
+            return Devices.Where(d => d.SubnetID == ParseNumber(parts[0]) && d.DeviceID == ParseNumber(parts[1]));
         }
 
         static int ParseNumber(string s)
