@@ -82,7 +82,7 @@ namespace Buspro_Studio
                 {
                     this.btnButtonMutex.Visible = true;
                 }
-                AddPageToolstripLable(ControlCommonCscont.myLanguageList[1660].CurrentDisplay, ControlCommonCscont.PanelPageDefine.PageOne, 12);
+                AddPageToolstripLable(ControlCommonCscont.myLanguageList[1660].CurrentDisplay, ControlCommonCscont.PanelPageDefine.Advanced2ElementBind, 12);
             }
             else
             {
@@ -313,9 +313,9 @@ namespace Buspro_Studio
             {
                 UserLogicSettingControlTmp = new UserLogicSettingControl(HotelHostTmp.myLogic, CompanyProjectTmp, ProjectStructTmp, UserConfigControlTmp, UserMainControlTmp);
                 UserLogicSettingControlTmp.Dock = DockStyle.Fill;
+                UserLogicSettingControlTmp.Visible = false;
                 tabAdv.Controls.Add(UserLogicSettingControlTmp);
                 UserLogicSettingControlTmp.SendToBack();
-                UserLogicSettingControlTmp.Visible = false;
                 UserLogicSettingControlTmp.SetReadOneSaveVisibleFalse();
 
                 IRDeviceLibraryTmp = new IRDeviceLibrary(HotelHostTmp.myIRSender, ProjectStructTmp);

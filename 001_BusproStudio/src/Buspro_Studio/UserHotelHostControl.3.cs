@@ -97,7 +97,7 @@ namespace Buspro_Studio
         private void SetThisHeightWhenShowHotelHostHotelOwnerLogicTmp()
         {
             int Height = NormalHeight;
-            if (HotelHostHotelOwnerLogicTmp != null && tabConfig.SelectedTab == tabAdv && myPanelPageDefine == ControlCommonCscont.PanelPageDefine.rbHotelHostHotelOwnerLogic && HotelHostHotelOwnerLogicTmp.Visible)
+            if (HotelHostHotelOwnerLogicTmp != null && tabConfig.SelectedTab == tabAdv && myPanelPageDefine == ControlCommonCscont.PanelPageDefine.PageHotelOwnerLogic && HotelHostHotelOwnerLogicTmp.Visible)
             {
                 if (HotelHostHotelOwnerLogicTmp.Top + HotelHostHotelOwnerLogicTmp.Height + tabConfig.TitleHeight > NormalHeight)
                     Height = HotelHostHotelOwnerLogicTmp.Top + HotelHostHotelOwnerLogicTmp.Height + tabConfig.TitleHeight;
