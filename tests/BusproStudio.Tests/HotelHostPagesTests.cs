@@ -1,17 +1,97 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Buspro_Studio;
+using CommonUserControl;
 using DeviceCommon;
 using Xunit;
 
 namespace BusproStudio.Tests
 {
     /// <summary>
-    /// The hotel host's pages: a change made on a page lands in the host model with its save flag.
+    /// The hotel host's pages: a change made on a page lands in the host model with its save flag;
+    /// the gen-two host's page as the main window opens it (UserConfigControl in a shown window),
+    /// read from the bus stand-in, and its page strips open their sub-pages.
     /// </summary>
-    public class HotelHostPagesTests
+    [Collection("Bus")]
+    public class HotelHostPagesTests : LocalDatabaseTest
     {
+        private readonly Form window = new Form { Width = 1200, Height = 900 };
+
+        public override void Dispose()
+        {
+            window.Dispose();
+            base.Dispose();
+        }
+
+        private static HotelHost GenTwoHostAtStandIn()
+        {
+            return new HotelHost { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.RelayID, DeviceIP = "127.0.0.1", DeviceType = 3600 };
+        }
+
+        private UserHotelHostControl OpenPage(HotelHost host, out UserConfigControl config)
+        {
+            ProjectStruct project = new ProjectStruct();
+            project.myDeviceList.Add(host);
+            config = new UserConfigControl(host, new CompanyProject { projectType = "Hotel" }, project, null, null, false) { Dock = DockStyle.Fill };
+            window.Controls.Add(config);
+            window.Show();
+            return config.Controls.OfType<UserHotelHostControl>().Single();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            const BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            FieldInfo field = owner.GetType().GetField(name, all);
+            return (T)(field != null ? field.GetValue(owner) : owner.GetType().GetProperty(name, all).GetValue(owner));
+        }
+
+        [Fact]
+        public void GenTwoHostPageOpensAndItsChannelTabReadsTheChannelNamesFromTheHost()
+        {
+            HotelHost written = GenTwoHostAtStandIn();
+            LightRelay light = new LightRelay(written.DeviceGuid, Guid.Empty) { LoopID = 1, Name = "Bath light" };
+            Assert.True(written.SaveChannelReamrk(light));
+
+            HotelHost host = GenTwoHostAtStandIn();
+            host.myLightDimmerList.Add(new LightRelay(host.DeviceGuid, Guid.Empty) { LoopID = 1 });
+            UserConfigControl config;
+            UserHotelHostControl page = OpenPage(host, out config);
+            Field<TabControl>(page, "tabConfig").SelectedTab = Field<TabPage>(page, "tabChn");
+            config.btnRead.PerformClick();
+
+            Assert.False(host.DownloadFail);
+            Assert.Equal("Bath light", host.myLightDimmerList.Single().Name);
+        }
+
+        [Fact]
+        public void GenTwoHostPageStripEntriesOpenTheirSubPages()
+        {
+            UserConfigControl config;
+            UserHotelHostControl page = OpenPage(GenTwoHostAtStandIn(), out config);
+            TabControl tabs = Field<TabControl>(page, "tabConfig");
+            // strip -> the sub-pages its entries open, in strip order
+            var strips = new[]
+            {
+                new { Tab = "tabChn", Strip = "toolStrip1", Pages = new[] { "HotelHostGenerationTwoElmentBindTmp" } },
+                new { Tab = "tabScenes", Strip = "tsSence", Pages = new[] { "HotelHostSceneControlTmp", "HotelHostSpecialRoomStatusControlTmp" } },
+                new { Tab = "tabAdv", Strip = "tsAdv", Pages = new[] { "UserLogicSettingControlTmp", "LearnerIRControlTmp", "IRDeviceLibraryTmp",
+                    "HotelHostHotelOwnerLogicTmp", "HotelHostAdvanceOtherSettingControlTmp" } },
+                new { Tab = "tabFunctions", Strip = "toolStrip2", Pages = new[] { "UserGateWayBusProFunctionControlTmp", "UserSceneControlTmp" } },
+            };
+            foreach (var strip in strips)
+            {
+                tabs.SelectedTab = Field<TabPage>(page, strip.Tab);
+                var items = Field<ToolStrip>(page, strip.Strip).Items.OfType<CustomLabelToolStripMenuItem>().ToList();
+                for (int i = 0; i < strip.Pages.Length; i++)
+                {
+                    items[i].PerformClick();
+                    Assert.True(Field<Control>(page, strip.Pages[i]).Visible, strip.Pages[i]);
+                }
+            }
+        }
+
         [Fact]
         public void RoomStatusSceneChosenOnThePageIsSavedWithTheHost()
         {
