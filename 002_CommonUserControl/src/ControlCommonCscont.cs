@@ -79,17 +79,14 @@ namespace CommonUserControl
             PageACSwitchInfo2,
             PageChannel,
             PageClimateLogicPage,
-            PageCurtain,
             PageCustomPanelOverView,
             PageData,
             PageDimmer,
             PageDoor,
             PageElectricalCurtainSwitch,
-            PageFH,
             PageFHALLChannelControlType,
             PageFHSwitchInfo,
             PageFHSwitchInfo2,
-            PageFan,
             PageFreshAirSwitch,
             PageFreshAirSwitch2,
             PageHVAC,
@@ -154,6 +151,9 @@ namespace CommonUserControl
             PageHotelHostOtherSetting = AdvanceOtherSetting,
             PageLinkManage = GateWayBusPro,
             PageLinkScene = GateWayScene,
+            PageCurtain = AdvancedCurtain,
+            PageFH = AdvancedFloorHeating,
+            PageFan = AdvancedFan,
         }
 
         #region 语言

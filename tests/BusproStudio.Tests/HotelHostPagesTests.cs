@@ -74,7 +74,8 @@ namespace BusproStudio.Tests
             // strip -> the sub-pages its entries open, in strip order
             var strips = new[]
             {
-                new { Tab = "tabChn", Strip = "toolStrip1", Pages = new[] { "HotelHostGenerationTwoElmentBindTmp" } },
+                new { Tab = "tabChn", Strip = "toolStrip1", Pages = new[] { "HotelHostGenerationTwoElmentBindTmp",
+                    "HotelHostCurtainDataGirdViewTmp", "HotelHostFHDataGirdViewTmp", "HotelHostFanDataGirdViewTmp" } },
                 new { Tab = "tabScenes", Strip = "tsSence", Pages = new[] { "HotelHostSceneControlTmp", "HotelHostSpecialRoomStatusControlTmp" } },
                 new { Tab = "tabAdv", Strip = "tsAdv", Pages = new[] { "UserLogicSettingControlTmp", "LearnerIRControlTmp", "IRDeviceLibraryTmp",
                     "HotelHostHotelOwnerLogicTmp", "HotelHostAdvanceOtherSettingControlTmp" } },
