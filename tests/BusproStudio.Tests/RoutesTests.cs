@@ -82,39 +82,41 @@ namespace BusproStudio.Tests
     }
 
     /// <summary>
-    /// The MQTT routes of Config. IP: the bus frames go through the broker on 127.0.0.1:1883
-    /// (Debian's mosquitto) to the bus stand-in playing the remote gateway; its UDP port is not
-    /// the program's bus port, so only the route reaches it.
+    /// A route of Config. IP: its own local database and INI, the program's bus address pointed at
+    /// a port where nothing listens (so only the route reaches the bus stand-in, standIn), and the
+    /// page (FrmPreferences) shown as the program shows it. Dispose puts the route and the bus
+    /// address back and stops the stand-in.
     /// </summary>
-    [Collection("LocalDatabase")]
-    public class MqttRouteTests : IDisposable
+    public abstract class ConfigIPRouteTest : LocalDatabaseTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
+        private readonly IniFile DefaultIni = ControlCommonCscont.DefaultIni;
         private readonly string destIP = CsConst.myDestIP;
         private readonly int destPort = CsConst.myDesPort;
-        private Process standIn;
+        private readonly Form host = new Form { Width = 900, Height = 700 };
+        protected FrmPreferences page;
+        protected Process standIn;
 
-        public MqttRouteTests()
+        protected ConfigIPRouteTest()
         {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
+            Directory.CreateDirectory(strFolder);
+            ControlCommonCscont.DefaultIni = new IniFile(Path.Combine(strFolder, "Default.ini"));
             CsConst.myDestIP = "127.0.0.1";
             CsConst.myDesPort = 16339; // nothing listens here
             CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
         }
 
-        private void StartGateway(long gatewayId)
+        protected void OpenPage()
         {
-            standIn = ButtonAddressingTests.StartBusDevice("--port 16338 --mqtt 127.0.0.1:1883:" + gatewayId + " --device \"1:50:0x01AC:Remote relay\"");
+            page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
+            host.Controls.Add(page);
+            host.Show();
+            page.SetCurrentStatus();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            HDLUDP.CloaseMqtt();
-            CsConst.CurrentRemoteGateway = null;
+            host.Dispose();
+            CsConst.isRemoteTransByServer = false;
             CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
             CsConst.myDestIP = destIP;
             CsConst.myDesPort = destPort;
@@ -123,55 +125,86 @@ namespace BusproStudio.Tests
                 standIn.StandardInput.Close();
                 if (!standIn.WaitForExit(2000)) standIn.Kill();
             }
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            ControlCommonCscont.DefaultIni = DefaultIni;
+            base.Dispose();
         }
 
-        internal static string[] SearchedAddresses()
+        protected static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        protected T Field<T>(string name)
+        {
+            return Field<T>(page, name);
+        }
+
+        /// <summary>
+        /// Clicks a button of the page through its handler, then lets the page work until done.
+        /// </summary>
+        protected void Click(string handler, Func<bool> done = null)
+        {
+            typeof(FrmPreferences).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+            for (int i = 0; i < 300 && done != null && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Application.DoEvents();
+        }
+
+        protected static string[] SearchedAddresses()
         {
             UDPReceive.SearchQueue.Clear();
             HDLUDP.AddBufToSndList(0x000E, 0xFF, 0xFF);
             Thread.Sleep(800);
             return UDPReceive.SearchQueue.ToArray().Select(r => r.BytesData[17] + "-" + r.BytesData[18] + " " + r.IPAddress).ToArray();
         }
+    }
 
-        private static T Field<T>(object owner, string name)
+    /// <summary>
+    /// The MQTT routes of Config. IP: the bus frames go through the broker on 127.0.0.1:1883
+    /// (Debian's mosquitto) to the bus stand-in playing the remote gateway.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class MqttRouteTests : ConfigIPRouteTest
+    {
+        private void StartGateway(long gatewayId)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            standIn = ButtonAddressingTests.StartBusDevice("--port 16338 --mqtt 127.0.0.1:1883:" + gatewayId + " --device \"1:50:0x01AC:Remote relay\"");
+        }
+
+        public override void Dispose()
+        {
+            HDLUDP.CloaseMqtt();
+            CsConst.CurrentRemoteGateway = null;
+            base.Dispose();
         }
 
         [Fact]
         public void TheCustomMqttServerRouteShowsItsSettingsAndCarriesTheBusFrames()
         {
             StartGateway(0);
-            using (Form host = new Form { Width = 900, Height = 700 })
-            {
-                FrmPreferences page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
-                host.Controls.Add(page);
-                host.Show();
-                page.SetCurrentStatus();
-                Field<ComboBox>(page, "cbType").SelectedIndex = 5;
-                UserGateWayCustomMqttInfo settings = Field<UserGateWayCustomMqttInfo>(page, "UserGateWayCustomMqttInfoTmp");
-                Assert.True(settings.Visible);
+            OpenPage();
+            Field<ComboBox>("cbType").SelectedIndex = 5;
+            UserGateWayCustomMqttInfo settings = Field<UserGateWayCustomMqttInfo>("UserGateWayCustomMqttInfoTmp");
+            Assert.True(settings.Visible);
 
-                Field<TextBox>(settings, "txtServer").Text = "127.0.0.1";
-                Field<TextBox>(settings, "txtPort").Text = "1883";
-                Field<TextBox>(settings, "txtClientID").Text = "studio-route-test";
-                typeof(FrmPreferences).GetMethod("btnConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-                Application.DoEvents();
+            Field<TextBox>(settings, "txtServer").Text = "127.0.0.1";
+            Field<TextBox>(settings, "txtPort").Text = "1883";
+            Field<TextBox>(settings, "txtClientID").Text = "studio-route-test";
+            Click("btnConnect_Click");
 
-                Assert.Equal(CsConst.RemoteConnecType.CustomMqttLogined, CsConst.myRemoteConnecType);
-                Assert.True(Field<Control>(page, "btnDisConnect").Visible);
-                Assert.False(settings.Visible);
-                Thread.Sleep(300); // the client's subscription
-                Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
+            Assert.Equal(CsConst.RemoteConnecType.CustomMqttLogined, CsConst.myRemoteConnecType);
+            Assert.True(Field<Control>("btnDisConnect").Visible);
+            Assert.False(settings.Visible);
+            Thread.Sleep(300); // the client's subscription
+            Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
 
-                typeof(FrmPreferences).GetMethod("btnDisConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-                Thread.Sleep(300);
-                Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
-                Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
-            }
+            Click("btnDisConnect_Click");
+            Thread.Sleep(300);
+            Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
+            Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
         }
 
         [Fact]
@@ -189,102 +222,40 @@ namespace BusproStudio.Tests
             UploadProjectInfoToClound.BindGatewayToProject(new ProjectStruct { homeId = account.MyCloundProjectList.Single().homeId }, null, bound, CloudServerFixture.OnlineGatewayMac, "Gateway", "", "Villa", account.Account, account);
             StartGateway(bound.gatewayIdTmp);
 
-            using (Form host = new Form { Width = 900, Height = 700 })
-            {
-                FrmPreferences page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
-                host.Controls.Add(page);
-                host.Show();
-                page.SetCurrentStatus();
-                Field<ComboBox>(page, "cbType").SelectedIndex = 4;
-                typeof(FrmPreferences).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-                Control search = Field<Control>(page, "btnSearch");
-                for (int i = 0; i < 100 && !search.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                DataGridView grid = Field<DataGridView>(page, "MainGrid");
-                Assert.Equal(new[] { "Villa " + CloudServerFixture.OnlineGatewayMac + " " + ControlCommonCscont.myLanguageList[338].CurrentDisplay },
-                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[6].Value + " " + r.Cells[8].Value).ToArray());
+            OpenPage();
+            Field<ComboBox>("cbType").SelectedIndex = 4;
+            Click("btnSearch_Click", () => Field<Control>("btnSearch").Enabled);
+            DataGridView grid = Field<DataGridView>("MainGrid");
+            Assert.Equal(new[] { "Villa " + CloudServerFixture.OnlineGatewayMac + " " + ControlCommonCscont.myLanguageList[338].CurrentDisplay },
+                grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[6].Value + " " + r.Cells[8].Value).ToArray());
 
-                typeof(FrmPreferences).GetMethod("btnConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-                Assert.Equal(CsConst.RemoteConnecType.MqttLogined, CsConst.myRemoteConnecType);
-                Assert.Equal("tcp://127.0.0.1:1883", CsConst.CurrentRemoteGateway.url);
-                Assert.True(Field<Control>(page, "btnDisConnect").Visible);
-                Thread.Sleep(300); // the client's subscription
-                Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
+            Click("btnConnect_Click");
+            Assert.Equal(CsConst.RemoteConnecType.MqttLogined, CsConst.myRemoteConnecType);
+            Assert.Equal("tcp://127.0.0.1:1883", CsConst.CurrentRemoteGateway.url);
+            Assert.True(Field<Control>("btnDisConnect").Visible);
+            Thread.Sleep(300); // the client's subscription
+            Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
 
-                typeof(FrmPreferences).GetMethod("btnDisConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-                Thread.Sleep(300);
-                Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
-                Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
-            }
+            Click("btnDisConnect_Click");
+            Thread.Sleep(300);
+            Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
+            Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
         }
     }
 
     /// <summary>
     /// The server routes of Config. IP (server list and fixed server) against the bus stand-in
     /// playing the relay server on 127.0.0.1:9999 with the projects of the group "Office"; the
-    /// project "Villa" is the stand-in's own bus port, which is not the program's bus port, so
-    /// only the route reaches its device.
+    /// project "Villa" is the stand-in's own bus port.
     /// </summary>
     [Collection("LocalDatabase")]
-    public class RelayRouteTests : IDisposable
+    public class RelayRouteTests : ConfigIPRouteTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-        private readonly IniFile DefaultIni = ControlCommonCscont.DefaultIni;
-        private readonly string destIP = CsConst.myDestIP;
-        private readonly int destPort = CsConst.myDesPort;
-        private readonly Process standIn;
-        private readonly Form host = new Form { Width = 900, Height = 700 };
-        private readonly FrmPreferences page;
-
         public RelayRouteTests()
         {
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            Directory.CreateDirectory(strFolder);
-            ControlCommonCscont.DefaultIni = new IniFile(Path.Combine(strFolder, "Default.ini"));
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = 16339; // nothing listens here
-            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
             standIn = ButtonAddressingTests.StartBusDevice("--port 16342 --relay Office --project \"Villa:Anna:127.0.0.1:16342:secret\""
                 + " --project \"Shop:Ben:127.0.0.1:16343:other\" --device \"1:60:0x01AC:Relayed relay\"");
-            page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
-            host.Controls.Add(page);
-            host.Show();
-            page.SetCurrentStatus();
-        }
-
-        public void Dispose()
-        {
-            host.Dispose();
-            CsConst.isRemoteTransByServer = false;
-            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
-            CsConst.myDestIP = destIP;
-            CsConst.myDesPort = destPort;
-            standIn.StandardInput.Close();
-            if (!standIn.WaitForExit(2000)) standIn.Kill();
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            ControlCommonCscont.DefaultIni = DefaultIni;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
-        }
-
-        private T Field<T>(string name)
-        {
-            return (T)typeof(FrmPreferences).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-        }
-
-        private void Click(string handler, string button)
-        {
-            typeof(FrmPreferences).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-            Control done = Field<Control>(button);
-            for (int i = 0; i < 300 && !done.Enabled; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Application.DoEvents();
+            OpenPage();
         }
 
         /// <summary>
@@ -296,12 +267,12 @@ namespace BusproStudio.Tests
             Field<ComboBox>("cbServer").Text = "127.0.0.1";
             Field<TextBox>("txtServerIP").Text = "127.0.0.1";
             Field<TextBox>("txtGroup").Text = "Office";
-            Click("btnSearch_Click", "btnSearch");
+            Click("btnSearch_Click", () => Field<Control>("btnSearch").Enabled);
             DataGridView grid = Field<DataGridView>("MainGrid");
             string[] rows = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", Enumerable.Range(1, 4).Select(c => r.Cells[c].Value))).ToArray();
             grid.CurrentCell = grid[1, 0];
             Field<TextBox>("txtPassword").Text = password;
-            Click("btnConnect_Click", "btnConnect");
+            Click("btnConnect_Click", () => Field<Control>("btnConnect").Enabled);
             return rows;
         }
 
@@ -312,10 +283,7 @@ namespace BusproStudio.Tests
 
             Assert.Equal(CsConst.RemoteConnecType.PTSCOPENET_Media, CsConst.myRemoteConnecType);
             Assert.Equal("127.0.0.1:9999", CsConst.myDestIP + ":" + CsConst.myDesPort);
-            UDPReceive.SearchQueue.Clear();
-            HDLUDP.AddBufToSndList(0x000E, 0xFF, 0xFF);
-            Thread.Sleep(800);
-            Assert.Equal(new[] { "1-60 127.0.0.1" }, UDPReceive.SearchQueue.ToArray().Select(r => r.BytesData[17] + "-" + r.BytesData[18] + " " + r.IPAddress).ToArray());
+            Assert.Equal(new[] { "1-60 127.0.0.1" }, SearchedAddresses());
         }
 
         [Fact]
@@ -333,28 +301,13 @@ namespace BusproStudio.Tests
     /// <summary>
     /// The SSL route of Config. IP: the program opens TLS to the gateway address on the page
     /// (port 8585), logs in with the page's project, designer and password, and then sends its
-    /// bus frames through the TLS connection to the bus stand-in playing that gateway (its UDP
-    /// port is not the program's bus port, so only the route reaches it).
+    /// bus frames through the TLS connection to the bus stand-in playing that gateway.
     /// </summary>
     [Collection("LocalDatabase")]
-    public class SslRouteTests : IDisposable
+    public class SslRouteTests : ConfigIPRouteTest
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "BusproStudioTests", Guid.NewGuid().ToString());
-        private readonly string destIP = CsConst.myDestIP;
-        private readonly int destPort = CsConst.myDesPort;
-        private readonly Process standIn;
-
         public SslRouteTests()
         {
-            Directory.CreateDirectory(strFolder);
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            DataModule.strDataBasePath = Path.Combine(strFolder, "BusproStudio.db");
-            ControlCommonCscont.LanguageID = 0;
-            LoadControlsText.LoadLanguageListFormDatabase();
-            CsConst.myDestIP = "127.0.0.1";
-            CsConst.myDesPort = 16339; // nothing listens here
-            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
             // the gateway's certificate, made here: a self-signed one for 127.0.0.1
             string pfx = Path.Combine(strFolder, "gateway.pfx");
             Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=127.0.0.1 -keyout \"" + pfx + ".key\" -out \"" + pfx + ".pem\"");
@@ -372,57 +325,28 @@ namespace BusproStudio.Tests
             }
         }
 
-        public void Dispose()
-        {
-            CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
-            CsConst.myDestIP = destIP;
-            CsConst.myDesPort = destPort;
-            standIn.StandardInput.Close();
-            if (!standIn.WaitForExit(2000)) standIn.Kill();
-            if (DataModule.myLocalDataConn != null) DataModule.myLocalDataConn.Close();
-            DataModule.myLocalDataConn = null;
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         [Fact]
         public void TheSslRouteLogsInToTheGatewayAndCarriesTheBusFrames()
         {
-            using (Form host = new Form { Width = 900, Height = 700 })
-            {
-                FrmPreferences page = new FrmPreferences(new CompanyProject(), null) { Dock = DockStyle.Top };
-                host.Controls.Add(page);
-                host.Show();
-                page.SetCurrentStatus();
-                Field<ComboBox>(page, "cbType").SelectedIndex = 6;
-                Field<TextBox>(page, "txtP2PIP").Text = "127.0.0.1";
-                Field<TextBox>(page, "txtProjectNameValue").Text = "Villa";
-                Field<TextBox>(page, "txtDesignerValue").Text = "Ann";
-                Field<TextBox>(page, "txtPassword").Text = "secret8";
-                typeof(FrmPreferences).GetMethod("btnConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-                TreeView log = Field<TreeView>(page, "myView");
-                string loggedIn = ControlCommonCscont.myLanguageList[890].CurrentDisplay;
-                for (int i = 0; i < 300 && !log.Nodes.Cast<TreeNode>().Any(n => n.Text == loggedIn); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
-                Application.DoEvents();
+            OpenPage();
+            Field<ComboBox>("cbType").SelectedIndex = 6;
+            Field<TextBox>("txtP2PIP").Text = "127.0.0.1";
+            Field<TextBox>("txtProjectNameValue").Text = "Villa";
+            Field<TextBox>("txtDesignerValue").Text = "Ann";
+            Field<TextBox>("txtPassword").Text = "secret8";
+            TreeView log = Field<TreeView>("myView");
+            string loggedIn = ControlCommonCscont.myLanguageList[890].CurrentDisplay;
+            Click("btnConnect_Click", () => log.Nodes.Cast<TreeNode>().Any(n => n.Text == loggedIn));
 
-                Assert.Contains(loggedIn, log.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.True(CsConst.CurrentSSLConnectObjs.client.Connected);
-                Assert.True(Field<Control>(page, "btnDisConnect").Visible);
-                Assert.Equal(new[] { "1-60 127.0.0.1" }, MqttRouteTests.SearchedAddresses());
+            Assert.Contains(loggedIn, log.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.True(CsConst.CurrentSSLConnectObjs.client.Connected);
+            Assert.True(Field<Control>("btnDisConnect").Visible);
+            Assert.Equal(new[] { "1-60 127.0.0.1" }, SearchedAddresses());
 
-                typeof(FrmPreferences).GetMethod("btnDisConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-                Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
-                Assert.Null(CsConst.CurrentSSLConnectObjs.client);
-                Assert.Empty(MqttRouteTests.SearchedAddresses());
-            }
+            Click("btnDisConnect_Click");
+            Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
+            Assert.Null(CsConst.CurrentSSLConnectObjs.client);
+            Assert.Empty(SearchedAddresses());
         }
     }
 }
