@@ -38,6 +38,15 @@ namespace BusDevice
         public static TcpListener Start(IPAddress ip, int port, string mac)
         {
             Mac = mac;
+            return Listen(ip, port, Serve);
+        }
+
+        /// <summary>
+        /// Listens on ip:port and serves each connection on a thread of its own until the
+        /// listener is stopped.
+        /// </summary>
+        internal static TcpListener Listen(IPAddress ip, int port, Action<TcpClient> serve)
+        {
             TcpListener listener = new TcpListener(ip, port);
             listener.Start();
             Thread t = new Thread(() =>
@@ -47,7 +56,7 @@ namespace BusDevice
                     TcpClient client;
                     try { client = listener.AcceptTcpClient(); }
                     catch (SocketException) { return; }
-                    Thread c = new Thread(() => Serve(client));
+                    Thread c = new Thread(() => serve(client));
                     c.IsBackground = true;
                     c.Start();
                 }

@@ -34,22 +34,7 @@ namespace BusDevice
         public static void Start(IPAddress ip, int port, string certificateFile)
         {
             X509Certificate2 certificate = new X509Certificate2(certificateFile, "");
-            TcpListener listener = new TcpListener(ip, port);
-            listener.Start();
-            Thread t = new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient client;
-                    try { client = listener.AcceptTcpClient(); }
-                    catch (SocketException) { return; }
-                    Thread c = new Thread(() => Serve(client, certificate));
-                    c.IsBackground = true;
-                    c.Start();
-                }
-            });
-            t.IsBackground = true;
-            t.Start();
+            GatewayTopics.Listen(ip, port, client => Serve(client, certificate));
         }
 
         static void Serve(TcpClient client, X509Certificate2 certificate)
