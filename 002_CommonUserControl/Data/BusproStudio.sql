@@ -11,8 +11,7 @@ CREATE TABLE DryMode (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE defRS232ToBUSModeMusic (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT);
 CREATE TABLE defLogicAutoCity (ID INTEGER PRIMARY KEY AUTOINCREMENT, City TEXT, Country TEXT, Latitude TEXT, Longitude TEXT, Timezone TEXT, ChnCity TEXT, ChnCountry TEXT);
 CREATE TABLE tmpAirControlTypeForPanelControl (ID INTEGER PRIMARY KEY, NoteInChn TEXT, NoteInEng TEXT, IndexValue INTEGER);
--- The device-type catalogue for adding devices offline (OffLineDeviceType); the program's sources
--- hold no catalogue entries, so it ships empty.
+-- The device-type catalogue for adding devices offline (OffLineDeviceType); its rows are below.
 CREATE TABLE defOffLineDeviceType (DeviceType INTEGER PRIMARY KEY, FunctionType INTEGER, OrderIndex INTEGER);
 -- The open projects: one row per company project, house, device and target template. The JSON
 -- columns hold the object's JSON, plain or compressed (CommonFunction.Compress); the fourth column
@@ -27,6 +26,75 @@ CREATE TABLE templateTable (templateGuid TEXT, projectGuid TEXT, houseGuid TEXT,
 CREATE TABLE defIRDeviceLibrary (ID INTEGER, DIndex INTEGER, NoteInChn TEXT, NoteInEng TEXT, PRIMARY KEY (ID, DIndex));
 CREATE TABLE defIRDeviceLibraryKey (DeviceID INTEGER, KeyID INTEGER, "Index" INTEGER, NoteInChn TEXT, NoteInEng TEXT, PRIMARY KEY (DeviceID, KeyID));
 CREATE TABLE defIRDeviceLibraryCode (ID INTEGER, DIndex INTEGER, CodeIndex INTEGER, Remark TEXT, Codes TEXT, PRIMARY KEY (ID, DIndex, CodeIndex));
+
+-- The offline device catalogue: the types of the device-type lists that DeviceBasic.SetDeviceCatalog
+-- makes a device of, one INSERT per family (its class named above it). FunctionType is the place of
+-- the family's test in SetDeviceCatalog (1 for the first), OrderIndex the type's place in the
+-- family's lists; families whose lists are empty have no rows.
+-- HotelHost
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(34, 1, 1), (3500, 1, 2), (3507, 1, 3), (3510, 1, 4), (3511, 1, 5), (3512, 1, 6), (3513, 1, 7), (3514, 1, 8),
+(3515, 1, 9), (3518, 1, 10), (3519, 1, 11), (3520, 1, 12), (3524, 1, 13), (3525, 1, 14), (3526, 1, 15), (3531, 1, 16),
+(3545, 1, 17), (3546, 1, 18), (3552, 1, 19), (3558, 1, 20), (3600, 1, 21), (3601, 1, 22), (3606, 1, 23), (3602, 1, 24),
+(3603, 1, 25), (3604, 1, 26), (3605, 1, 27), (3609, 1, 28), (3610, 1, 29), (13512, 1, 30);
+-- HotelACPanel
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(83, 2, 1), (85, 2, 2), (161, 2, 3), (166, 2, 4), (169, 2, 5), (178, 2, 6), (183, 2, 7), (184, 2, 8),
+(189, 2, 9), (197, 2, 10), (10197, 2, 11);
+-- MatalMultiFunction
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(2162, 7, 1), (2169, 7, 2), (2170, 7, 3), (2175, 7, 4), (2182, 7, 5), (2190, 7, 6), (2192, 7, 7), (2202, 7, 8),
+(2203, 7, 9), (2204, 7, 10), (2210, 7, 11), (2211, 7, 12), (2222, 7, 13), (2223, 7, 14), (2224, 7, 15), (2302, 7, 16),
+(2234, 7, 17), (2235, 7, 18), (2237, 7, 19), (2246, 7, 20), (2249, 7, 21), (2250, 7, 22), (2263, 7, 23), (2264, 7, 24),
+(2265, 7, 25), (2280, 7, 26), (2281, 7, 27), (2287, 7, 28), (2288, 7, 29), (2290, 7, 30), (2291, 7, 31), (2292, 7, 32),
+(2293, 7, 33), (2294, 7, 34), (2295, 7, 35), (2315, 7, 36), (2334, 7, 37), (2335, 7, 38), (2336, 7, 39), (2340, 7, 40),
+(2341, 7, 41), (2350, 7, 42), (2357, 7, 43), (2358, 7, 44);
+-- GatewayStruct
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(228, 8, 1), (229, 8, 2), (231, 8, 3), (232, 8, 4), (233, 8, 5), (234, 8, 6), (235, 8, 7), (236, 8, 8),
+(237, 8, 9), (238, 8, 10), (740, 8, 11), (741, 8, 12), (742, 8, 13), (743, 8, 14), (744, 8, 15), (745, 8, 16),
+(746, 8, 17), (750, 8, 18), (752, 8, 19), (754, 8, 20), (755, 8, 21), (756, 8, 22), (757, 8, 23), (758, 8, 24),
+(759, 8, 25), (760, 8, 26), (761, 8, 27), (762, 8, 28), (763, 8, 29), (1120, 8, 30), (1161, 8, 31), (4602, 8, 32),
+(4604, 8, 33), (4605, 8, 34), (4606, 8, 35), (4607, 8, 36), (4609, 8, 37), (4611, 8, 38), (4612, 8, 39), (4615, 8, 40),
+(4617, 8, 41), (4619, 8, 42), (4621, 8, 43), (36865, 8, 44), (9600, 8, 45), (19600, 8, 46);
+-- MixMoudle
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(624, 9, 1), (628, 9, 2), (629, 9, 3), (10624, 9, 4);
+-- BacNet
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(1023, 10, 1), (1098, 10, 2);
+-- Sensor_7In1
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(312, 11, 1), (328, 11, 2), (336, 11, 3), (10336, 11, 4), (391, 11, 5);
+-- Sensor_8In1
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(305, 12, 1), (309, 12, 2), (314, 12, 3), (315, 12, 4), (316, 12, 5), (318, 12, 6), (322, 12, 7), (329, 12, 8),
+(337, 12, 9), (340, 12, 10), (375, 12, 11), (377, 12, 12), (10375, 12, 13);
+-- DryContact
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(360, 17, 1);
+-- MiniSensor
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(310, 18, 1), (311, 18, 2), (323, 18, 3), (324, 18, 4), (326, 18, 5), (327, 18, 6), (333, 18, 7), (334, 18, 8),
+(335, 18, 9), (341, 18, 10), (342, 18, 11), (345, 18, 12), (1502, 18, 13), (338, 18, 14), (10310, 18, 15), (10311, 18, 16),
+(10333, 18, 17), (10341, 18, 18), (10342, 18, 19), (343, 18, 20), (344, 18, 21), (386, 18, 22), (10343, 18, 23), (10344, 18, 24);
+-- ResistanceTemperatureSensor
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(134, 19, 1);
+-- FHModule
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(207, 20, 1), (208, 20, 2), (209, 20, 3), (210, 20, 4), (211, 20, 5), (212, 20, 6), (213, 20, 7), (10207, 20, 8);
+-- SH5106BG
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(4541, 21, 1), (4538, 21, 2), (4542, 21, 3);
+-- FourChannelIRSender
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(1300, 22, 1), (1301, 22, 2), (6100, 22, 3), (729, 22, 4), (1303, 22, 5);
+-- HVAC
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(106, 24, 1), (722, 24, 2), (726, 24, 3), (727, 24, 4), (728, 24, 5), (730, 24, 6), (731, 24, 7), (732, 24, 8),
+(733, 24, 9), (734, 24, 10), (735, 24, 11), (737, 24, 12), (739, 24, 13), (751, 24, 14), (3800, 24, 15), (3801, 24, 16),
+(3803, 24, 17), (3804, 24, 18), (3805, 24, 19), (3807, 24, 20), (3808, 24, 21), (3809, 24, 22), (3811, 24, 23);
 
 -- Panel control types: the byte-sized values of CommonEnum.InvalidFunctionAndTargetAddDefine, named
 -- as in that enum.

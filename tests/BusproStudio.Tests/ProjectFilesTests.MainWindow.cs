@@ -217,5 +217,42 @@ namespace BusproStudio.Tests
                 Assert.Single(main.CurrentShowUserMainControl.CurrentSelectedProject.myDeviceList);
             });
         }
+        [Fact]
+        public void AddDeviceListsTheShippedCatalogueAndAddsTheChosenTypeToTheHouse()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CsConst.myOffLineDeviceList = new List<OffLineDeviceType>();
+            CompanyProject company = NewProject();
+            ProjectStruct house = company.ProjectStructList[0];
+            OnWindowThread(() =>
+            {
+                FrmMain main = new FrmMain();
+                company.isLoadedFileFromLocal = true;
+                main.LoadProjectLabel(company, true, true);
+                UserMainControl page = main.CurrentShowUserMainControl;
+                Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) };
+                window.Controls.Add(page);
+                window.Show();
+                page.CurrentSelectedProject = house;
+
+                // toolbar Add Device: the library lists the catalogue the new database was built with, by function type
+                Call(main, "tsbExport_Click", null, EventArgs.Empty);
+                FrmAddOfflineDevice library = (FrmAddOfflineDevice)Field(page, "FrmAddOfflineDeviceTmp");
+                DataGridView types = (DataGridView)Field(library, "dgvType");
+                Assert.Equal(220, types.RowCount);
+                Assert.Equal("34", types[0, 0].Value);
+                int[] functionTypes = types.Rows.Cast<DataGridViewRow>().Select(r => int.Parse((string)r.Cells[3].Value)).ToArray();
+                Assert.Equal(functionTypes.OrderBy(f => f), functionTypes);
+
+                DataGridViewRow sensor = types.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "134");
+                types.CurrentCell = sensor.Cells[0];
+                Call(library, "btnAdd_Click", null, EventArgs.Empty);
+                DeviceBasic added = house.myDeviceList.Single();
+                Assert.IsType<ResistanceTemperatureSensor>(added);
+                Assert.Equal(new[] { 134, 1, 1 }, new[] { added.DeviceType, added.SubnetID, added.DeviceID });
+                Assert.Equal(CommonEnum.DeviceAddType.OffLineAdd, added.DeviceAddType);
+                Assert.Single(DataModule.SearchResultsSQLDB("select deviceGuid from deviceTable").Tables[0].Rows);
+            });
+        }
     }
 }
