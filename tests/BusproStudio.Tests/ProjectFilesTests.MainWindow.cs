@@ -50,6 +50,22 @@ namespace BusproStudio.Tests
             if (error != null) throw new Exception(error.Message, error);
         }
 
+        /// <summary>
+        /// Opens the project on a tab of a new main window, as a loaded file is opened, and shows
+        /// its page in a window of its own.
+        /// </summary>
+        private static UserMainControl ShowProject(CompanyProject company, out FrmMain main)
+        {
+            main = new FrmMain();
+            company.isLoadedFileFromLocal = true;
+            main.LoadProjectLabel(company, true, true);
+            UserMainControl page = main.CurrentShowUserMainControl;
+            Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) };
+            window.Controls.Add(page);
+            window.Show();
+            return page;
+        }
+
         [Fact]
         public void SaveAsWritesTheProjectThatOpenReadsBackPlainAndEncrypted()
         {
@@ -106,13 +122,8 @@ namespace BusproStudio.Tests
             OnWindowThread(() =>
             {
                 // the project opens on its tab with the first house in building, unit, floor and house order
-                FrmMain main = new FrmMain();
-                company.isLoadedFileFromLocal = true;
-                main.LoadProjectLabel(company, true, true);
-                UserMainControl page = main.CurrentShowUserMainControl;
-                Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) };
-                window.Controls.Add(page);
-                window.Show();
+                FrmMain main;
+                UserMainControl page = ShowProject(company, out main);
                 Assert.Same(lower, page.CurrentSelectedProject);
 
                 page.SelectedType = PublicEnum.DeviceBoxAndZone.Zone;
@@ -172,13 +183,8 @@ namespace BusproStudio.Tests
             {
                 OnWindowThread(() =>
                 {
-                    FrmMain main = new FrmMain();
-                    company.isLoadedFileFromLocal = true;
-                    main.LoadProjectLabel(company, true, true);
-                    UserMainControl page = main.CurrentShowUserMainControl;
-                    Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) };
-                    window.Controls.Add(page);
-                    window.Show();
+                    FrmMain main;
+                    UserMainControl page = ShowProject(company, out main);
                     page.CurrentSelectedProject = house;
                     page.SelectedType = PublicEnum.DeviceBoxAndZone.Zone;
 
@@ -226,13 +232,8 @@ namespace BusproStudio.Tests
             ProjectStruct house = company.ProjectStructList[0];
             OnWindowThread(() =>
             {
-                FrmMain main = new FrmMain();
-                company.isLoadedFileFromLocal = true;
-                main.LoadProjectLabel(company, true, true);
-                UserMainControl page = main.CurrentShowUserMainControl;
-                Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) };
-                window.Controls.Add(page);
-                window.Show();
+                FrmMain main;
+                UserMainControl page = ShowProject(company, out main);
                 page.CurrentSelectedProject = house;
 
                 // toolbar Add Device: the library lists the catalogue the new database was built with, by function type

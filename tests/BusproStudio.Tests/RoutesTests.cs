@@ -174,6 +174,21 @@ namespace BusproStudio.Tests
             standIn = ButtonAddressingTests.StartBusDevice("--port 16338 --mqtt 127.0.0.1:1883:" + gatewayId + " --device \"1:50:0x01AC:Remote relay\"");
         }
 
+        /// <summary>
+        /// With the route connected: a search finds the gateway's device through the broker, and
+        /// Disconnect closes the route's client.
+        /// </summary>
+        private void CarriesTheBusFramesUntilDisconnected()
+        {
+            Thread.Sleep(300); // the client's subscription
+            Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
+
+            Click("btnDisConnect_Click");
+            Thread.Sleep(300);
+            Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
+            Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
+        }
+
         public override void Dispose()
         {
             HDLUDP.CloaseMqtt();
@@ -198,13 +213,7 @@ namespace BusproStudio.Tests
             Assert.Equal(CsConst.RemoteConnecType.CustomMqttLogined, CsConst.myRemoteConnecType);
             Assert.True(Field<Control>("btnDisConnect").Visible);
             Assert.False(settings.Visible);
-            Thread.Sleep(300); // the client's subscription
-            Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
-
-            Click("btnDisConnect_Click");
-            Thread.Sleep(300);
-            Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
-            Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
+            CarriesTheBusFramesUntilDisconnected();
         }
 
         [Fact]
@@ -233,13 +242,7 @@ namespace BusproStudio.Tests
             Assert.Equal(CsConst.RemoteConnecType.MqttLogined, CsConst.myRemoteConnecType);
             Assert.Equal("tcp://127.0.0.1:1883", CsConst.CurrentRemoteGateway.url);
             Assert.True(Field<Control>("btnDisConnect").Visible);
-            Thread.Sleep(300); // the client's subscription
-            Assert.Equal(new[] { "1-50 127.0.0.1" }, SearchedAddresses());
-
-            Click("btnDisConnect_Click");
-            Thread.Sleep(300);
-            Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
-            Assert.False(CsConst.CurrentRemoteGateway.MqttClientConnectionStatus);
+            CarriesTheBusFramesUntilDisconnected();
         }
     }
 
