@@ -152,14 +152,17 @@ namespace BusproStudio.Tests
             UserLinkGatewayMainControl page = config.Controls.OfType<UserLinkGatewayMainControl>().Single();
             string shown = null;
             bool timeout = true;
-            int ticks = 0;
+            int ticks = 0, idle = 0;
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    // the dialog's own read clears isShowTimeOut when it is done (or give up after 10 s)
+                    // the dialog's own read clears isShowTimeOut when it is done, and the dialog shows what it read
+                    // once its loading window has gone: a tick later (or give up after 10 s)
                     FrmStandarMqttSetting dialog = Application.OpenForms.OfType<FrmStandarMqttSetting>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null || ((bool)Field(dialog, "isShowTimeOut") && ++ticks < 100)) return;
+                    bool reading = dialog == null || (bool)Field(dialog, "isShowTimeOut") || Application.OpenForms.OfType<FrmLoading>().Any();
+                    if (dialog == null || (reading && ++ticks < 100)) { idle = 0; return; }
+                    if (!reading && ++idle < 2) return;
                     timer.Stop();
                     Control txtPublishing = (Control)Field(((UserGatewayBasicInfo)Field(dialog, "UserGatewayBasicInfoTmp")).UserGateWayCustomMqttInfoTmp, "txtPublishing");
                     shown = txtPublishing.Text;

@@ -245,12 +245,12 @@ namespace BusproStudio.Tests
                 int[] functionTypes = types.Rows.Cast<DataGridViewRow>().Select(r => int.Parse((string)r.Cells[3].Value)).ToArray();
                 Assert.Equal(functionTypes.OrderBy(f => f), functionTypes);
 
-                DataGridViewRow sensor = types.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "134");
-                types.CurrentCell = sensor.Cells[0];
+                // the first type (choosing a row further down scrolls the grid, which Mono's X11 grid may wait on for good)
+                types.CurrentCell = types[0, 0];
                 Call(library, "btnAdd_Click", null, EventArgs.Empty);
                 DeviceBasic added = house.myDeviceList.Single();
-                Assert.IsType<ResistanceTemperatureSensor>(added);
-                Assert.Equal(new[] { 134, 1, 1 }, new[] { added.DeviceType, added.SubnetID, added.DeviceID });
+                Assert.IsType<HotelHost>(added);
+                Assert.Equal(new[] { 34, 1, 1 }, new[] { added.DeviceType, added.SubnetID, added.DeviceID });
                 Assert.Equal(CommonEnum.DeviceAddType.OffLineAdd, added.DeviceAddType);
                 Assert.Single(DataModule.SearchResultsSQLDB("select deviceGuid from deviceTable").Tables[0].Rows);
             });

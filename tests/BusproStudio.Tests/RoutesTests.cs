@@ -304,7 +304,8 @@ namespace BusproStudio.Tests
     /// <summary>
     /// The SSL route of Config. IP: the program opens TLS to the gateway address on the page
     /// (port 8585), logs in with the page's project, designer and password, and then sends its
-    /// bus frames through the TLS connection to the bus stand-in playing that gateway.
+    /// bus frames through the TLS connection to the bus stand-in playing that gateway. The hotel
+    /// route sends the same login over UDP to the gateway's address and port.
     /// </summary>
     [Collection("LocalDatabase")]
     public class SslRouteTests : ConfigIPRouteTest
@@ -350,6 +351,23 @@ namespace BusproStudio.Tests
             Assert.Equal(CsConst.RemoteConnecType.None, CsConst.myRemoteConnecType);
             Assert.Null(CsConst.CurrentSSLConnectObjs.client);
             Assert.Empty(SearchedAddresses());
+        }
+
+        [Fact]
+        public void TheHotelRouteLogsInOverUdpAndSendsTheBusFramesToTheGatewayAddress()
+        {
+            OpenPage();
+            Field<ComboBox>("cbType").SelectedIndex = 7;
+            Field<TextBox>("txtP2PIP").Text = "127.0.0.1";
+            Field<TextBox>("txtPort").Text = "16337";
+            Field<TextBox>("txtProjectNameValue").Text = "Villa";
+            Field<TextBox>("txtDesignerValue").Text = "Ann";
+            Field<TextBox>("txtPassword").Text = "secret8";
+            Click("btnConnect_Click", () => Field<Control>("btnConnect").Enabled);
+
+            Assert.Equal(CsConst.RemoteConnecType.PTGP2POLD, CsConst.myRemoteConnecType);
+            Assert.Equal(ControlCommonCscont.myLanguageList[890].CurrentDisplay, Field<TreeView>("myView").Nodes.Cast<TreeNode>().Last().Text);
+            Assert.Equal(new[] { "1-60 127.0.0.1" }, SearchedAddresses());
         }
     }
 }
