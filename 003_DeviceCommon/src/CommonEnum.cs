@@ -483,7 +483,7 @@ namespace DeviceCommon
             ADDMANUALLY, Add, Add_NotSingleChannel, Already, Auto,
             ByBatchOperation, Configuration,
             DevicePresentButton, DoDrag, GateWay, Import,
-            LinkAdd, Manual, MouseClick,
+            Manual = Import + 2, MouseClick, //Import + 1 空着（原为 LinkAdd），其后的编号不变
             Static, UserDefined,
             Vitual, Delete,
             //与 OnlineSearch 同义：在总线上搜到的实际设备（搜索、在线替换、搜索加入、升级页、面板图片编辑器与设备右键菜单各用一个名称）
@@ -495,9 +495,11 @@ namespace DeviceCommon
             SingleAddress = OnlineSearch, DualAddress = OnlineSearch, Test = OnlineSearch, OneKeyAddDevice = OnlineSearch, DB = OnlineSearch,
             ADVANCED = OnlineSearch, BASIC = OnlineSearch, Manually = OnlineSearch, Dev_Physical = OnlineSearch, ReadFromNet = OnlineSearch,
             HAP = OnlineSearch, Buspro = OnlineSearch, RS232 = OnlineSearch, AutoAdd = OnlineSearch, ReadByExcel = OnlineSearch,
+            //与 OnlineSearch 同义：设备列表右键菜单只对总线上的设备做的事（定位设备、读底座版本、搜索酒店主机下的设备；菜单打开时与点击时各用一个名称）
+            LinkAdd = OnlineSearch, 添加设备 = OnlineSearch,
             刷新 = HAP, //与 HAP 同义（窗帘页面两半分别用两个名称）
             // 工程与设备列表用到的名称（无编号，取本枚举接下来的空号）
-            输入添加 = Delete + 1, 搜索自动离线搜索, 添加设备, 添加设备设备通道,
+            输入添加 = Delete + 1, 搜索自动离线搜索, 添加设备设备通道 = 搜索自动离线搜索 + 2,
         }
 
         /// <summary>

@@ -255,5 +255,78 @@ namespace BusproStudio.Tests
                 Assert.Single(DataModule.SearchResultsSQLDB("select deviceGuid from deviceTable").Tables[0].Rows);
             });
         }
+
+        [Fact]
+        public void TheDeviceListReadsTheVersionsIntoItsRowLocatesAndDeletesTheDevice()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = NewProject();
+            ProjectStruct house = company.ProjectStructList[0];
+            Relay relay = new Relay { SubnetID = 1, DeviceID = 20, DeviceType = 0x01AC, DeviceIP = "127.0.0.1", Remark = "Stair relay", DeviceAddType = CommonEnum.DeviceAddType.Search };
+            house.myDeviceList.Add(relay);
+            CommonFunction.InsertDeviceList(company, house, relay, false);
+            System.Diagnostics.Process standIn = ButtonAddressingTests.StartBusDevice("--port 16345 --device \"1:20:0x01AC:Stair relay\"");
+            string destIP = CsConst.myDestIP;
+            int destPort = CsConst.myDesPort;
+            try
+            {
+                CsConst.myDestIP = "127.0.0.1";
+                CsConst.myDesPort = 16345;
+                CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
+                // the stand-in answers a read with what was written with the read opcode + 2
+                Func<int, string, bool> write = (read, text) => { byte[] buf = System.Text.Encoding.ASCII.GetBytes(text); return HDLUDP.AddBufToSndList(ref buf, read + 2, 1, 20, false, true, false, "127.0.0.1", null); };
+                Assert.True(write(DeviceBasic.ReadFirmwareVersionCommand, "V04.20U_2026/11/05"));
+                Assert.True(write(DeviceBasic.ReadHardwareVersionCommand, "HW 2.1"));
+                Assert.True(write(DeviceBasic.ReadBaseVersionCommand, "Base 1.3"));
+                OnWindowThread(() =>
+                {
+                    FrmMain main;
+                    UserMainControl page = ShowProject(company, out main);
+                    // the house's name clicked in the device view lists its devices
+                    page.CurrentSelectedProject = house;
+                    page.SelectedType = PublicEnum.DeviceBoxAndZone.DeviceBox;
+                    Call(page, "ProjectSelected");
+                    MainDeviceList list = page.DeviceListGrid;
+                    DeviceMainGrid grid = list.MainGrid;
+                    Func<Func<bool>, bool> until = done => { for (int i = 0; i < 100 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } return done(); };
+                    Assert.True(until(() => grid.RowCount == 1));
+
+                    // the menu's automatic reads fill the row and the device from the device on the bus
+                    Call(list, "tsmAutoReadVersion_Click", null, EventArgs.Empty);
+                    Assert.True(until(() => "V04.20U_2026/11/05".Equals(grid[grid.clFirmware.Index, 0].Value)));
+                    Call(list, "tsmAutoReadHardware_Click", null, EventArgs.Empty);
+                    Assert.True(until(() => "HW 2.1".Equals(grid[grid.clVersion.Index, 0].Value)));
+                    Assert.Equal(new[] { "V04.20U_2026/11/05", "HW 2.1" }, new[] { relay.FirmwareVersion, relay.HardwareVersion });
+
+                    grid.CurrentCell = grid[grid.clFirmware.Index, 0];
+                    Call(list, "tsmPointingDevice_Click", null, EventArgs.Empty);
+
+                    // the base version (shown in a hint) and Delete, their hints answered OK
+                    using (Timer ok = new Timer() { Interval = 100 })
+                    {
+                        ok.Tick += (s, e) => { foreach (FrmHint hint in Application.OpenForms.OfType<FrmHint>().Where(f => f.Visible).ToList()) hint.DialogResult = DialogResult.OK; };
+                        ok.Start();
+                        Call(list, "tsmReadBaseVersion_Click", null, EventArgs.Empty);
+                        Assert.Equal("Base 1.3", Field(list, "strBasverTmp"));
+                        grid.Rows[0].Selected = true;
+                        Call(list, "tsmDelete_Click", null, EventArgs.Empty);
+                    }
+                    Assert.Empty(house.myDeviceList);
+                    Assert.True(until(() => grid.RowCount == 0));
+                });
+                // the stand-in keeps what was sent with 0xEF18: a read of 0xEF16 with no key answers with it
+                byte[] sent = null;
+                Assert.True(HDLUDP.AddBufToSndList(ref sent, DeviceBasic.QuickFindDeviceCommand - 2, 1, 20, false, true, false, "127.0.0.1", null));
+                Assert.Equal(1, sent[HDLUDP.PayloadOffset]);
+                Assert.Empty(DataModule.SearchResultsSQLDB("select deviceGuid from deviceTable").Tables[0].Rows);
+            }
+            finally
+            {
+                standIn.StandardInput.Close();
+                if (!standIn.WaitForExit(2000)) standIn.Kill();
+                CsConst.myDestIP = destIP;
+                CsConst.myDesPort = destPort;
+            }
+        }
     }
 }
