@@ -256,6 +256,18 @@ namespace BusproStudio.Tests
             });
         }
 
+        /// <summary>
+        /// Posts to the window thread through one of its controls, so that a background worker started
+        /// there ends there (Mono's own context posts to the process's first window thread, gone when
+        /// an earlier test had one)
+        /// </summary>
+        private class WindowThreadContext : System.Threading.SynchronizationContext
+        {
+            private readonly Control control = new Control();
+            public WindowThreadContext() { control.CreateControl(); }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
+        }
+
         [Fact]
         public void TheDeviceListReadsTheVersionsIntoItsRowLocatesAndDeletesTheDevice()
         {
@@ -280,6 +292,9 @@ namespace BusproStudio.Tests
                 Assert.True(write(DeviceBasic.ReadBaseVersionCommand, "Base 1.3"));
                 OnWindowThread(() =>
                 {
+                    // the list's loading worker (started as the page opens) ends on this thread
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowThreadContext());
                     FrmMain main;
                     UserMainControl page = ShowProject(company, out main);
                     // the house's name clicked in the device view lists its devices
@@ -322,6 +337,7 @@ namespace BusproStudio.Tests
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 standIn.StandardInput.Close();
                 if (!standIn.WaitForExit(2000)) standIn.Kill();
                 CsConst.myDestIP = destIP;
