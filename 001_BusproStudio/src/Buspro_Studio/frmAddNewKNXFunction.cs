@@ -51,7 +51,7 @@ namespace Buspro_Studio
             GateWayCommon.AddDeviceDBKNXObjects knxObject;
             GateWayCommon.sidObject sid = UserGateWayAddGroupAddressControlTmp.CreateFunction(out knxObject);
             sid.src = FunctionSource;
-            sid.uids.Clear();
+            sid.uids = new System.Collections.Generic.List<string>();
             sid.uids.Add(BuildingGuid.ToString());
             GVPTmp.mySidObjects.Add(sid);
             if (AddSidObjectEvent != null) AddSidObjectEvent(sid, e);
