@@ -286,6 +286,64 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void TheGvpEditorsKnxAndModbusButtonsAddAFunctionToTheSelectedBuildingAndRefreshTheFloorView()
+        {
+            CompanyProject company = new CompanyProject() { CompanyProjectGuid = Guid.NewGuid(), communityName = "GVP", projectType = "PublicBuilding", protocolType = "BUSPRO", isLoadedFileFromLocal = true };
+            ProjectStruct house = new ProjectStruct() { ProjectGuid = Guid.NewGuid(), buildNo = "1", unitNo = "1", floorNo = "1", houseNo = "101" };
+            company.ProjectStructList.Add(house);
+            GVP gvp = new GVP() { DeviceGuid = Guid.NewGuid() };
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (FrmMain main = new FrmMain())
+            using (Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) })
+            {
+                // the project's page as the main window shows it, and the editor as the GVP sign-in opens it
+                main.LoadProjectLabel(company, true, true);
+                UserMainControl page = main.CurrentShowUserMainControl;
+                window.Controls.Add(page);
+                window.Show();
+                using (FrmGVP editor = new FrmGVP(gvp, company, page, main))
+                {
+                    editor.Show();
+                    ((TextBox)Field(editor, "txtBuilding")).Text = "Block A";
+                    Click(editor, "btnAdd");
+                    object list = Field(editor, "MainDeviceListTmp");
+                    foreach (string handler in new[] { "btnAddKnxFunction_Click", "btnAddModbusFunction_Click_1" })
+                    {
+                        bool isRefreshed = false;
+                        Exception error = null;
+                        using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 100 })
+                        {
+                            timer.Tick += (s, e) =>
+                            {
+                                frmAddNewKNXFunction dialog = Application.OpenForms.OfType<frmAddNewKNXFunction>().FirstOrDefault(f => f.Visible);
+                                if (dialog == null) return;
+                                timer.Stop();
+                                try
+                                {
+                                    object entry = typeof(frmAddNewKNXFunction).GetField("UserGateWayAddGroupAddressControlTmp", flags).GetValue(dialog);
+                                    ((TextBox)Field(entry, "txtName")).Text = handler;
+                                    ((DataGridView)Field(entry, "dgvAddress")).Rows[0].Cells[1].Value = "1/0/1";
+                                    house.isProjectDevcieSelected = false;
+                                    typeof(frmAddNewKNXFunction).GetMethod("btnAdd_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                                    isRefreshed = house.isProjectDevcieSelected;   // the floor view was clicked again while the dialog is open
+                                }
+                                catch (Exception ex) { error = ex; }
+                                dialog.Close();
+                            };
+                            timer.Start();
+                            list.GetType().GetMethod(handler, flags).Invoke(list, new object[] { null, EventArgs.Empty });
+                        }
+                        Assert.Null(error);
+                        Assert.True(isRefreshed, handler);
+                    }
+                    string building = gvp.myBuildingList.Single().BuildingGuid.ToString();
+                    Assert.Equal(new[] { "knx", "modbus" }, gvp.mySidObjects.Select(f => f.src));
+                    Assert.All(gvp.mySidObjects, f => Assert.Equal(building, f.uids.Single()));
+                }
+            }
+        }
+
+        [Fact]
         public void TheAboutBoxLiesOverItsBackgroundOnTheScreen()
         {
             // opened as Help › About opens it: modeless, with no owner
