@@ -189,10 +189,7 @@ namespace Buspro_Studio
 
         private void AddSearchProject(object[] obj)
         {
-            // the row gets its values before it is added: a grid may make it current at once
-            DataGridViewRow row = new DataGridViewRow();
-            row.CreateCells(MainGrid, obj);
-            MainGrid.Rows.Add(row);
+            MainGrid.Rows.Add(obj); 
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -215,10 +212,10 @@ namespace Buspro_Studio
         private void MainGrid_SelectionChanged(object sender, EventArgs e)
         {
             if (MainGrid.CurrentRow == null) return;
-            lbProjectNameValue.Text = Convert.ToString(MainGrid.CurrentRow.Cells[clProjectName.Index].Value);
-            lbEidtorValue.Text = Convert.ToString(MainGrid.CurrentRow.Cells[clEditor.Index].Value);
-            lbProjectIPValue.Text = Convert.ToString(MainGrid.CurrentRow.Cells[clIP.Index].Value);
-            txtPort.Text= Convert.ToString(MainGrid.CurrentRow.Cells[clPort.Index].Value);
+            lbProjectNameValue.Text = MainGrid.CurrentRow.Cells[clProjectName.Index].Value.ToString();
+            lbEidtorValue.Text = MainGrid.CurrentRow.Cells[clEditor.Index].Value.ToString();
+            lbProjectIPValue.Text = MainGrid.CurrentRow.Cells[clIP.Index].Value.ToString();
+            txtPort.Text= MainGrid.CurrentRow.Cells[clPort.Index].Value.ToString();
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace Buspro_Studio
             this.txtGroup = new System.Windows.Forms.TextBox();
             this.btnSearch = new CommonUserControl.CustomButton();
             this.pnlList = new System.Windows.Forms.Panel();
-            this.MainGrid = new System.Windows.Forms.DataGridView();
+            this.MainGrid = new CommonUserControl.BaseDataGirdViewControl { isUnMultiSys = true };   // rows are filled before they are added (Mono), so SelectionChanged reads the new row
             this.clIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clProjectName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clEditor = new System.Windows.Forms.DataGridViewTextBoxColumn();
