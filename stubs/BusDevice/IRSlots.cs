@@ -12,7 +12,6 @@
  */
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 
 namespace BusDevice
 {
@@ -56,17 +55,6 @@ namespace BusDevice
                     return null;
             }
             return null;
-        }
-
-        /// <summary>
-        /// A slot's name as the device holds it: 20 bytes, UTF-8, zero-padded.
-        /// </summary>
-        public static byte[] Name(string text)
-        {
-            byte[] name = new byte[20];
-            byte[] bytes = Encoding.UTF8.GetBytes(text ?? "");
-            System.Array.Copy(bytes, name, System.Math.Min(20, bytes.Length));
-            return name;
         }
     }
 }

@@ -146,7 +146,7 @@ namespace BusDevice
                 foreach (Device d in DevicesAt(parts))
                 {
                     if (d.IRSlots == null) d.IRSlots = new SortedDictionary<byte, byte[]>();
-                    d.IRSlots[(byte)(ParseNumber(parts[2]) - 1)] = BusDevice.IRSlots.Name(parts.Length > 3 ? parts[3] : "");
+                    d.IRSlots[(byte)(ParseNumber(parts[2]) - 1)] = Field(parts.Length > 3 ? parts[3] : "", 20);
                 }
             }
 
@@ -156,7 +156,7 @@ namespace BusDevice
                 Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 s.Bind(new IPEndPoint(ip, port));
                 sockets.Add(s);
-                Thread t = new Thread(() => Serve(s));
+                Thread t = new Thread(() => Serve(s, (frame, from) => Replies(frame, ip).Select(reply => new KeyValuePair<EndPoint, byte[]>(from, reply))));
                 t.IsBackground = true;
                 t.Start();
             }
@@ -211,7 +211,11 @@ namespace BusDevice
             return int.Parse(s, CultureInfo.InvariantCulture);
         }
 
-        static void Serve(Socket socket)
+        /// <summary>
+        /// Receives the socket's datagrams until it is closed, and sends each of what handle makes of
+        /// one (from its sender) to its address.
+        /// </summary>
+        internal static void Serve(Socket socket, Func<byte[], EndPoint, IEnumerable<KeyValuePair<EndPoint, byte[]>>> handle)
         {
             byte[] data = new byte[65536];
             while (true)
@@ -226,12 +230,33 @@ namespace BusDevice
                 catch (SocketException) { continue; }
                 byte[] frame = new byte[count];
                 Array.Copy(data, frame, count);
-                foreach (byte[] reply in Replies(frame, ((IPEndPoint)socket.LocalEndPoint).Address))
+                foreach (KeyValuePair<EndPoint, byte[]> send in handle(frame, from))
                 {
-                    try { socket.SendTo(reply, from); }
+                    try { socket.SendTo(send.Value, send.Key); }
                     catch (SocketException) { }
                 }
             }
+        }
+
+        /// <summary>
+        /// The text in a field of size bytes: UTF-8, zero-padded, cut at size.
+        /// </summary>
+        internal static byte[] Field(string text, int size)
+        {
+            byte[] field = new byte[size];
+            byte[] bytes = Encoding.UTF8.GetBytes(text ?? "");
+            Array.Copy(bytes, field, Math.Min(size, bytes.Length));
+            return field;
+        }
+
+        /// <summary>
+        /// Whether data holds expected from offset on.
+        /// </summary>
+        internal static bool Same(byte[] data, int offset, byte[] expected)
+        {
+            for (int i = 0; i < expected.Length; i++)
+                if (data[offset + i] != expected[i]) return false;
+            return true;
         }
 
         /// <summary>
@@ -328,14 +353,6 @@ namespace BusDevice
             lock (Devices) return Frame(Devices[0], opcode, toSubnet, toDevice, payload, false, ip);
         }
 
-        static byte[] RemarkBytes(Device d)
-        {
-            byte[] remark = new byte[20];
-            byte[] text = Encoding.UTF8.GetBytes(d.Remark ?? "");
-            Array.Copy(text, remark, Math.Min(20, text.Length));
-            return remark;
-        }
-
         static IEnumerable<byte[]> Answer(byte[] frame, byte[] payload, IPAddress ip)
         {
             int opcode = frame[21] * 256 + frame[22];
@@ -349,7 +366,7 @@ namespace BusDevice
                 switch (opcode)
                 {
                     case 0x000E:
-                        yield return Frame(d, 0x000F, fromSubnet, fromDevice, RemarkBytes(d), false, ip);
+                        yield return Frame(d, 0x000F, fromSubnet, fromDevice, Field(d.Remark, 20), false, ip);
                         continue;
                     case 0xF003:
                         yield return Frame(d, 0xF004, fromSubnet, fromDevice, d.MAC, false, ip);
@@ -357,7 +374,7 @@ namespace BusDevice
                     case 0xE548:
                         byte[] reply = new byte[2 + 20 + ReplyLength];
                         Array.Copy(payload, reply, Math.Min(2, payload.Length));
-                        Array.Copy(RemarkBytes(d), 0, reply, 2, 20);
+                        Array.Copy(Field(d.Remark, 20), 0, reply, 2, 20);
                         yield return Frame(d, 0xE549, fromSubnet, fromDevice, reply, false, ip);
                         continue;
                     case 0xE54A:
@@ -396,7 +413,7 @@ namespace BusDevice
             byte[] reply = new byte[52];
             Array.Copy(request, reply, Math.Min(2, request.Length));
             Array.Copy(d.MAC, 0, reply, 5, 8);
-            Array.Copy(RemarkBytes(d), 0, reply, 13, 20);
+            Array.Copy(Field(d.Remark, 20), 0, reply, 13, 20);
             Array.Copy(ip.GetAddressBytes(), 0, reply, 33, 4);
             Array.Copy(ip.GetAddressBytes(), 0, reply, 37, 4);
             Array.Copy(d.MAC, 2, reply, 41, 6);

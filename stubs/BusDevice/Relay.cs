@@ -17,6 +17,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -60,32 +61,12 @@ namespace BusDevice
             Group = group;
             Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             socket.Bind(new IPEndPoint(ip, Port));
-            Thread t = new Thread(() => Serve(socket));
+            Thread t = new Thread(() => Program.Serve(socket, (frame, from) =>
+            {
+                lock (Sessions) return Handle(frame, (IPEndPoint)from).ToList();
+            }));
             t.IsBackground = true;
             t.Start();
-        }
-
-        static void Serve(Socket socket)
-        {
-            byte[] data = new byte[65536];
-            while (true)
-            {
-                EndPoint from = new IPEndPoint(IPAddress.Any, 0);
-                int count;
-                try { count = socket.ReceiveFrom(data, ref from); }
-                catch (ObjectDisposedException) { return; }
-                catch (SocketException) { continue; }
-                byte[] frame = new byte[count];
-                Array.Copy(data, frame, count);
-                lock (Sessions)
-                {
-                    foreach (KeyValuePair<EndPoint, byte[]> send in Handle(frame, (IPEndPoint)from))
-                    {
-                        try { socket.SendTo(send.Value, send.Key); }
-                        catch (SocketException) { }
-                    }
-                }
-            }
         }
 
         static IEnumerable<KeyValuePair<EndPoint, byte[]>> Handle(byte[] frame, IPEndPoint from)
@@ -131,7 +112,7 @@ namespace BusDevice
                 case 0x3027:
                     if (session == null || payload.Length < 44) yield break;
                     session.Open = Text(payload, 0, 20) == session.Project.Name && Text(payload, 20, 8) == session.Project.Editor
-                                   && Same(Coded(session.Project.Password, payload), payload, 28);
+                                   && Program.Same(payload, 28, Coded(session.Project.Password, payload));
                     reply = new byte[] { session.Open ? (byte)0xF8 : (byte)0xF5 };
                     break;
                 default:
@@ -154,20 +135,12 @@ namespace BusDevice
             return Encoding.UTF8.GetString(data, start, length).TrimEnd('\0').TrimStart('\0');
         }
 
-        static byte[] Bytes(string text, int length)
-        {
-            byte[] bytes = new byte[length];
-            byte[] t = Encoding.UTF8.GetBytes(text);
-            Array.Copy(t, bytes, Math.Min(length, t.Length));
-            return bytes;
-        }
-
         static byte[] ProjectLine(byte[] request, Project p)
         {
             byte[] line = new byte[23 + 41];
             Array.Copy(request, line, 23);
-            Array.Copy(Bytes(p.Name, 20), 0, line, 23, 20);
-            Array.Copy(Bytes(p.Editor, 8), 0, line, 43, 8);
+            Array.Copy(Program.Field(p.Name, 20), 0, line, 23, 20);
+            Array.Copy(Program.Field(p.Editor, 8), 0, line, 43, 8);
             Array.Copy(p.Address.Address.GetAddressBytes(), 0, line, 51, 4);
             line[55] = (byte)(p.Address.Port >> 8);
             line[56] = (byte)p.Address.Port;
@@ -181,13 +154,6 @@ namespace BusDevice
             return line;
         }
 
-        static bool Same(byte[] a, byte[] b, int start)
-        {
-            for (int i = 0; i < a.Length; i++)
-                if (a[i] != b[start + i]) return false;
-            return true;
-        }
-
         /// <summary>
         /// The project's password (its first 8 bytes) coded with the request's session key, as
         /// the program codes what was typed: the server compares the two codings.
@@ -196,7 +162,7 @@ namespace BusDevice
         {
             byte[] key = new byte[8];
             Array.Copy(request, 36, key, 0, 8);
-            return TlsGateway.Scramble(key, Bytes(password, 8));
+            return TlsGateway.Scramble(key, Program.Field(password, 8));
         }
     }
 }

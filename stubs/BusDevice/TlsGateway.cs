@@ -112,26 +112,8 @@ namespace BusDevice
             if (login == null || login.Length < 3) return false;
             byte[] key = new byte[8];
             Array.Copy(frame, 25 + 36, key, 0, 8);
-            byte[] password = new byte[8];
-            byte[] text = Encoding.UTF8.GetBytes(login[2]);
-            Array.Copy(text, password, Math.Min(8, text.Length));
-            return Same(frame, 25, Field(login[0], 20)) && Same(frame, 25 + 20, Field(login[1], 8))
-                && Same(frame, 25 + 28, Scramble(key, password));
-        }
-
-        static byte[] Field(string s, int size)
-        {
-            byte[] field = new byte[size];
-            byte[] text = Encoding.UTF8.GetBytes(s);
-            Array.Copy(text, field, Math.Min(size, text.Length));
-            return field;
-        }
-
-        static bool Same(byte[] frame, int offset, byte[] expected)
-        {
-            for (int i = 0; i < expected.Length; i++)
-                if (frame[offset + i] != expected[i]) return false;
-            return true;
+            return Program.Same(frame, 25, Program.Field(login[0], 20)) && Program.Same(frame, 25 + 20, Program.Field(login[1], 8))
+                && Program.Same(frame, 25 + 28, Scramble(key, Program.Field(login[2], 8)));
         }
 
         /// <summary>
