@@ -16,32 +16,8 @@ namespace BusproStudio.Tests
     /// page's Read and Write buttons.
     /// </summary>
     [Collection("Bus")]
-    public class DevicePages2Tests : LocalDatabaseTest
+    public class DevicePages2Tests : StandInPageTest
     {
-        private readonly Form host = new Form { Width = 1200, Height = 900 };
-
-        public override void Dispose()
-        {
-            host.Dispose();
-            base.Dispose();
-        }
-
-        private static T AtStandIn<T>(int deviceType) where T : DeviceBasic, new()
-        {
-            return new T { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.RelayID, DeviceIP = "127.0.0.1", DeviceType = deviceType };
-        }
-
-        private UserConfigControl OpenPage(DeviceBasic device)
-        {
-            host.Controls.Clear();
-            ProjectStruct project = new ProjectStruct();
-            project.myDeviceList.Add(device);
-            UserConfigControl config = new UserConfigControl(device, new CompanyProject(), project, null, null, false) { Dock = DockStyle.Fill };
-            host.Controls.Add(config);
-            host.Show();
-            return config;
-        }
-
         private static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

@@ -17,38 +17,8 @@ namespace BusproStudio.Tests
     /// frame to the stand-in.
     /// </summary>
     [Collection("Bus")]
-    public class FamilyPages2Tests : LocalDatabaseTest
+    public class FamilyPages2Tests : StandInPageTest
     {
-        private readonly Form host = new Form { Width = 1200, Height = 900 };
-
-        public override void Dispose()
-        {
-            host.Dispose();
-            base.Dispose();
-        }
-
-        private static T AtStandIn<T>(int deviceType = 0) where T : DeviceBasic, new()
-        {
-            return new T { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.RelayID, DeviceIP = "127.0.0.1", DeviceType = deviceType };
-        }
-
-        private UserConfigControl OpenPage(DeviceBasic device)
-        {
-            ProjectStruct project = new ProjectStruct();
-            project.myDeviceList.Add(device);
-            UserConfigControl config = new UserConfigControl(device, new CompanyProject(), project, null, null, false) { Dock = DockStyle.Fill };
-            host.Controls.Add(config);
-            host.Show();
-            config.btnRead.PerformClick();
-            Assert.False(device.DownloadFail);
-            return config;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return parent.Controls.Find(name, true).OfType<T>().First();
-        }
-
         /// <summary>
         /// The device page the config control reads and writes for the page's selected tab
         /// </summary>
@@ -61,7 +31,7 @@ namespace BusproStudio.Tests
         public void HVACModuleOpensOnItsChannelGridAndWritesTheNameEditedThere()
         {
             HVAC hvac = AtStandIn<HVAC>(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType730[0]);
-            UserConfigControl config = OpenPage(hvac);
+            UserConfigControl config = OpenAndRead(hvac);
             HVACDataGridView grid = config.Controls.OfType<HVACDataGridView>().Single();
             Assert.Equal(1, grid.RowCount);
             Assert.Equal("Stair relay", grid[grid.clName.Index, 0].Value);
@@ -90,7 +60,7 @@ namespace BusproStudio.Tests
         public void BacNetPortChangedOnThePageReadsBackOnAFreshPage()
         {
             BacNet bacnet = AtStandIn<BacNet>(BacNetDeviceTypeList.RENVETOBacNetDeviceTypeList[0]);
-            UserConfigControl config = OpenPage(bacnet);
+            UserConfigControl config = OpenAndRead(bacnet);
             Find<CheckBox>(config, "chbBacNetPortEnable").Checked = true;
             Find<TextBox>(config, "txtBacNetPort").Text = "47808";
             Assert.True(bacnet.isSaveBacNetPort);
@@ -101,8 +71,7 @@ namespace BusproStudio.Tests
 
             // the stand-in answers 0x180D with a byte ahead of the written fields (--lead)
             BacNet read = AtStandIn<BacNet>(BacNetDeviceTypeList.RENVETOBacNetDeviceTypeList[0]);
-            host.Controls.Clear();
-            UserConfigControl fresh = OpenPage(read);
+            UserConfigControl fresh = OpenAndRead(read);
             Assert.Equal(1, read.netSwitchEnable);
             Assert.Equal(47808, read.bacNetPort);
             Assert.True(Find<CheckBox>(fresh, "chbBacNetPortEnable").Checked);
@@ -113,7 +82,7 @@ namespace BusproStudio.Tests
         public void SensorWorkingIndicatorSwitchedOnThePageIsWrittenToTheDevice()
         {
             MiniSensor sensor = AtStandIn<MiniSensor>(Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList[0]);
-            UserConfigControl config = OpenPage(sensor);
+            UserConfigControl config = OpenAndRead(sensor);
             Find<CheckBox>(config, "chbWorking").Checked = true;
             Assert.True(sensor.isSensorIndicator);
             config.btnUpload.PerformClick();
@@ -129,7 +98,7 @@ namespace BusproStudio.Tests
         {
             Logic logic = AtStandIn<Logic>();
             logic.DeviceAddType = CommonEnum.DeviceAddType.Dev_Physical;
-            UserConfigControl config = OpenPage(logic);
+            UserConfigControl config = OpenAndRead(logic);
             UserLogicSettingControl page = config.Controls.OfType<UserLogicSettingControl>().Single();
             DataGridView blocks = FindAll<DataGridView>(page).Single(g => g.GetType().Name == "LogicChooseDataGridView");
             Assert.True(blocks.RowCount > 2);
@@ -149,7 +118,7 @@ namespace BusproStudio.Tests
         {
             FHModule module = AtStandIn<FHModule>(FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType[0]);
             module.myFHChannel.Add(new FHModuleChannel(module.DeviceGuid, Guid.Empty) { LoopID = 1 });
-            UserConfigControl config = OpenPage(module);
+            UserConfigControl config = OpenAndRead(module);
             UserFH page = config.Controls.OfType<UserFH>().Single();
             DataGridView grid = FindAll<DataGridView>(page).Single(g => g.GetType().Name == "FHDataGridView");
             Assert.Equal(1, grid.RowCount);

@@ -18,39 +18,8 @@ namespace BusproStudio.Tests
     /// readings the module answers.
     /// </summary>
     [Collection("Bus")]
-    public class FamilyPages3Tests : LocalDatabaseTest
+    public class FamilyPages3Tests : StandInPageTest
     {
-        private readonly Form host = new Form { Width = 1200, Height = 900 };
-
-        public override void Dispose()
-        {
-            host.Dispose();
-            base.Dispose();
-        }
-
-        private static T AtStandIn<T>(int deviceType) where T : DeviceBasic, new()
-        {
-            return new T { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.RelayID, DeviceIP = "127.0.0.1", DeviceType = deviceType };
-        }
-
-        private UserConfigControl OpenAndRead(DeviceBasic device)
-        {
-            host.Controls.Clear();
-            ProjectStruct project = new ProjectStruct();
-            project.myDeviceList.Add(device);
-            UserConfigControl config = new UserConfigControl(device, new CompanyProject(), project, null, null, false) { Dock = DockStyle.Fill };
-            host.Controls.Add(config);
-            host.Show();
-            config.btnRead.PerformClick();
-            Assert.False(device.DownloadFail);
-            return config;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return parent.Controls.Find(name, true).OfType<T>().First();
-        }
-
         [Fact]
         public void SecurityDaylightSavingStartChangedOnThePageReadsBackOnAFreshPage()
         {
