@@ -42,6 +42,14 @@ namespace DeviceCommon
             }
         }
 
+        #region 操作码
+        // 无调用方给出这两项的操作码，按读取/写入成对（写入为读取 + 2）的方式：
+        // 通道备注：读取（通道号），回复（通道号，备注 20 字节）
+        public const int ReadChannelRemarkCommand = 0x16C0;
+        // 温度广播：读取无负载，回复（使能，子网，设备，补偿 + 10，反向）
+        public const int ReadBroadcastTempTargetCommand = 0x16C4;
+        #endregion
+
         [JsonProperty]
         private string _FourChannelIRSenderJsonMark = "FourChannelIRSender";
 
@@ -128,5 +136,75 @@ namespace DeviceCommon
         /// 每个红外设备可学习的按键数
         /// </summary>
         public int MaxIRLearnCount { get; set; }
+
+        /// <summary>
+        /// 读取设备配置：各通道备注与温度广播来源，再由基类读取备注
+        /// </summary>
+        public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            ReadDeviceBasciCommonConfig(PageIndex);
+            for (byte i = 1; i <= intMaxValue; i++)
+            {
+                FunctionBasic remark = ChannelRemark.FirstOrDefault(p => p.LoopID == i);
+                if (remark == null)
+                {
+                    remark = new FunctionBasic(DeviceGuid, ProjectGuid) { LoopID = i };
+                    ChannelRemark.Add(remark);
+                }
+                byte[] buf = new byte[] { i };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadChannelRemarkCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, i))
+                    return false;
+                byte[] name = new byte[20];
+                Array.Copy(buf, HDLUDP.PayloadOffset + 1, name, 0, 20);
+                remark.Name = CommonFunction.Byte2String(name);
+                remark.isSaveName = false;
+                CommonFunction.TimeBetwnNext(10, this);
+                OnProcess(i * 15);
+            }
+            if (myBroadcastTempTarget.Count == 0)
+                myBroadcastTempTarget.Add(new PanelAC.SensorInfo(ProjectGuid));
+            PanelAC.SensorInfo info = myBroadcastTempTarget[0];
+            byte[] data = null;
+            if (!HDLUDP.AddBufToSndList(ref data, ReadBroadcastTempTargetCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                return false;
+            info.Enable = data[25];
+            info.SetSubnetIDAndDeviceIDManual(data[26], data[27]);
+            info.ChannelID = data[28];
+            info.Inversion = data[29];
+            CommonFunction.TimeBetwnNext(10, this);
+            OnProcess(80);
+            return ReadDeviceRemarkAddSetReadPages(PageIndex);
+        }
+
+        /// <summary>
+        /// 保存设备配置：全部保存或有修改标记时写入通道备注，全部保存时写入温度广播来源
+        /// </summary>
+        public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            if (!SaveDeviceBasciCommonConfig(PageIndex))
+                return false;
+            foreach (FunctionBasic remark in ChannelRemark.Where(p => PageIndex == DeviceReadPageDefine.AllInfo || p.isSaveName))
+            {
+                byte[] buf = new byte[21];
+                buf[0] = (byte)remark.LoopID;
+                byte[] name = CommonFunction.StringToByte(remark.Name);
+                Array.Copy(name, 0, buf, 1, Math.Min(20, name.Length));
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadChannelRemarkCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                    return false;
+                remark.isSaveName = false;
+                CommonFunction.TimeBetwnNext(20, this);
+            }
+            OnProcess(60);
+            if (PageIndex == DeviceReadPageDefine.AllInfo && myBroadcastTempTarget.Count > 0)
+            {
+                PanelAC.SensorInfo info = myBroadcastTempTarget[0];
+                byte[] buf = new byte[] { info.Enable, info.SubnetID, info.DeviceID, info.ChannelID, (byte)info.Inversion };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadBroadcastTempTargetCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                    return false;
+                CommonFunction.TimeBetwnNext(20, this);
+            }
+            OnProcess(100);
+            return true;
+        }
     }
 }
