@@ -20,6 +20,8 @@ namespace DeviceCommon
         public const int ReadSingleOrGroupControlCommand = 0xE820;
         // 消防锁定：读取无负载，回复（锁定状态）
         public const int ReadFireLockStatusCommand = 0xE824;
+        // 窗帘回路参数：读取（回路号），回复（回路号，组号与主从 9 字节：组 n 的组号在 [2n-2]、主从在 [2n-1]，干接点停止方式）
+        public const int ReadCurtainChannelCommand = 0xE828;
         #endregion
 
         private byte _DrycontactSingleOrGroupControl;
@@ -86,7 +88,7 @@ namespace DeviceCommon
         public bool isSaveFireLockStatus { get; set; }
 
         /// <summary>
-        /// 读取设备配置：单控/组控方式、消防锁定状态，再由基类读取备注
+        /// 读取设备配置：单控/组控方式、消防锁定状态、窗帘回路参数（没有回路时先建第一个），再由基类读取备注
         /// </summary>
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
@@ -105,12 +107,28 @@ namespace DeviceCommon
             _FireLockStatus = buf[25];
             isSaveFireLockStatus = false;
             CommonFunction.TimeBetwnNext(10, this);
+            OnProcess(60);
+            if (myCurtainChannel.Count == 0)
+                myCurtainChannel.Add(new CurtainChannel(DeviceGuid, ProjectGuid) { LoopID = 1 });
+            foreach (CurtainChannel channel in myCurtainChannel)
+            {
+                buf = new byte[] { (byte)channel.LoopID };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadCurtainChannelCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, buf[0]))
+                    return false;
+                channel.HotelHostCurtainChannelConfig.Clear();
+                for (int i = 0; i < 9; i++)
+                    channel.HotelHostCurtainChannelConfig.Add(buf[26 + i]);
+                channel.CutainStopMode = buf[35];
+                channel.isSaveGroupSet = false;
+                channel.isSaveCutainStopMode = false;
+                CommonFunction.TimeBetwnNext(10, this);
+            }
             OnProcess(80);
             return ReadDeviceRemarkAddSetReadPages(PageIndex);
         }
 
         /// <summary>
-        /// 保存设备配置：全部保存或有修改标记时写入单控/组控方式与消防锁定状态
+        /// 保存设备配置：全部保存或有修改标记时写入单控/组控方式、消防锁定状态与窗帘回路参数
         /// </summary>
         public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
@@ -131,6 +149,22 @@ namespace DeviceCommon
                 if (!HDLUDP.AddBufToSndList(ref buf, ReadFireLockStatusCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
                     return false;
                 isSaveFireLockStatus = false;
+                CommonFunction.TimeBetwnNext(20, this);
+            }
+            OnProcess(80);
+            foreach (CurtainChannel channel in myCurtainChannel)
+            {
+                if (PageIndex != DeviceReadPageDefine.AllInfo && !channel.isSaveGroupSet && !channel.isSaveCutainStopMode)
+                    continue;
+                byte[] buf = new byte[11];
+                buf[0] = (byte)channel.LoopID;
+                for (int i = 0; i < 9 && i < channel.HotelHostCurtainChannelConfig.Count; i++)
+                    buf[1 + i] = channel.HotelHostCurtainChannelConfig[i];
+                buf[10] = channel.CutainStopMode;
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadCurtainChannelCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                    return false;
+                channel.isSaveGroupSet = false;
+                channel.isSaveCutainStopMode = false;
                 CommonFunction.TimeBetwnNext(20, this);
             }
             OnProcess(100);
