@@ -39,6 +39,45 @@ namespace DeviceCommon
         /// </summary>
         public byte RS232ToBusMode { get; set; }
 
+        // 无调用方给出 RS232 转总线模式的操作码，按读取/写入成对（写入为读取 + 2）的方式：读取无负载，回复（模式）
+        public const int ReadRS232ToBusModeCommand = 0xE430;
+
+        /// <summary>
+        /// 读取设备配置：基本设置页读取 RS232 转总线模式，再由基类读取备注
+        /// </summary>
+        public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            ReadDeviceBasciCommonConfig(PageIndex);
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.DeviceReadPage2049)
+            {
+                byte[] buf = null;
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadRS232ToBusModeCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                    return false;
+                RS232ToBusMode = buf[25];
+                CommonFunction.TimeBetwnNext(10, this);
+                OnProcess(80);
+            }
+            return ReadDeviceRemarkAddSetReadPages(PageIndex);
+        }
+
+        /// <summary>
+        /// 保存设备配置：全部保存或基本设置页写入 RS232 转总线模式
+        /// </summary>
+        public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            if (!SaveDeviceBasciCommonConfig(PageIndex))
+                return false;
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.DeviceReadPage2049)
+            {
+                byte[] buf = new byte[] { RS232ToBusMode };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadRS232ToBusModeCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                    return false;
+                CommonFunction.TimeBetwnNext(20, this);
+            }
+            OnProcess(100);
+            return true;
+        }
+
         /// <summary>
         /// 读取第三方传感器的当前值（0xE440，回复 0xE441：[26] 回路号，[27..30] 浮点值，全 0xFF 表示无值）
         /// </summary>
