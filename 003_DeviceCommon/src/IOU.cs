@@ -245,6 +245,13 @@ namespace DeviceCommon
                     return false;
                 OnProcess(90);
             }
+            // 模块内的逻辑：逻辑页（酒店主机高级设置的逻辑标签），按逻辑页面自己的方式整页读取
+            if (PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro)
+            {
+                SetmyLogic();
+                if (!myLogic.ReadDeviceConfig(DeviceReadPageDefine.AllInfo))
+                    return false;
+            }
             return ReadDeviceRemarkAddSetReadPages(PageIndex, isReadRemark);
         }
 
@@ -261,6 +268,13 @@ namespace DeviceCommon
                 return false;
             if (!SaveSceneInfo(PageIndex, 90))
                 return false;
+            // 模块内的逻辑：逻辑页写入逻辑页面标记了修改的部分
+            if (PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro)
+            {
+                SetmyLogic();
+                if (!myLogic.SaveDeviceConfig(PageIndex))
+                    return false;
+            }
             isDeviceInfoChanged = false;
             OnProcess(100);
             return true;
