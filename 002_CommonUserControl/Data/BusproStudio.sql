@@ -36,11 +36,15 @@ INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (34, 1, 1), (3500, 1, 2), (3507, 1, 3), (3510, 1, 4), (3511, 1, 5), (3512, 1, 6), (3513, 1, 7), (3514, 1, 8),
 (3515, 1, 9), (3518, 1, 10), (3519, 1, 11), (3520, 1, 12), (3524, 1, 13), (3525, 1, 14), (3526, 1, 15), (3531, 1, 16),
 (3545, 1, 17), (3546, 1, 18), (3552, 1, 19), (3558, 1, 20), (3600, 1, 21), (3601, 1, 22), (3606, 1, 23), (3602, 1, 24),
-(3603, 1, 25), (3604, 1, 26), (3605, 1, 27), (3609, 1, 28), (3610, 1, 29), (13512, 1, 30);
+(3603, 1, 25), (3604, 1, 26), (3605, 1, 27), (3609, 1, 28), (3610, 1, 29), (13512, 1, 30), (3540, 1, 31), (3548, 1, 32),
+(3547, 1, 33), (3542, 1, 34);
 -- HotelACPanel
 INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (83, 2, 1), (85, 2, 2), (161, 2, 3), (166, 2, 4), (169, 2, 5), (178, 2, 6), (183, 2, 7), (184, 2, 8),
 (189, 2, 9), (197, 2, 10), (10197, 2, 11);
+-- HotelCardReader
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(3072, 6, 1), (3085, 6, 2);
 -- MatalMultiFunction
 INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (2162, 7, 1), (2169, 7, 2), (2170, 7, 3), (2175, 7, 4), (2182, 7, 5), (2190, 7, 6), (2192, 7, 7), (2202, 7, 8),
@@ -48,7 +52,8 @@ INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (2234, 7, 17), (2235, 7, 18), (2237, 7, 19), (2246, 7, 20), (2249, 7, 21), (2250, 7, 22), (2263, 7, 23), (2264, 7, 24),
 (2265, 7, 25), (2280, 7, 26), (2281, 7, 27), (2287, 7, 28), (2288, 7, 29), (2290, 7, 30), (2291, 7, 31), (2292, 7, 32),
 (2293, 7, 33), (2294, 7, 34), (2295, 7, 35), (2315, 7, 36), (2334, 7, 37), (2335, 7, 38), (2336, 7, 39), (2340, 7, 40),
-(2341, 7, 41), (2350, 7, 42), (2357, 7, 43), (2358, 7, 44);
+(2341, 7, 41), (2350, 7, 42), (2357, 7, 43), (2358, 7, 44), (2239, 7, 45), (2240, 7, 46), (2233, 7, 47), (2236, 7, 48),
+(2289, 7, 49), (2266, 7, 50);
 -- GatewayStruct
 INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (228, 8, 1), (229, 8, 2), (231, 8, 3), (232, 8, 4), (233, 8, 5), (234, 8, 6), (235, 8, 7), (236, 8, 8),
@@ -59,7 +64,7 @@ INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (4617, 8, 41), (4619, 8, 42), (4621, 8, 43), (36865, 8, 44), (9600, 8, 45), (19600, 8, 46);
 -- MixMoudle
 INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
-(624, 9, 1), (628, 9, 2), (629, 9, 3), (10624, 9, 4);
+(624, 9, 1), (628, 9, 2), (629, 9, 3), (10624, 9, 4), (599, 9, 5), (650, 9, 6);
 -- BacNet
 INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (1023, 10, 1), (1098, 10, 2);
@@ -86,7 +91,7 @@ INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (207, 20, 1), (208, 20, 2), (209, 20, 3), (210, 20, 4), (211, 20, 5), (212, 20, 6), (213, 20, 7), (10207, 20, 8);
 -- SH5106BG
 INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
-(4541, 21, 1), (4538, 21, 2), (4542, 21, 3);
+(4541, 21, 1), (4538, 21, 2), (4542, 21, 3), (4521, 21, 4), (4513, 21, 5);
 -- FourChannelIRSender
 INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (1300, 22, 1), (1301, 22, 2), (6100, 22, 3), (729, 22, 4), (1303, 22, 5);
@@ -95,6 +100,31 @@ INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
 (106, 24, 1), (722, 24, 2), (726, 24, 3), (727, 24, 4), (728, 24, 5), (730, 24, 6), (731, 24, 7), (732, 24, 8),
 (733, 24, 9), (734, 24, 10), (735, 24, 11), (737, 24, 12), (739, 24, 13), (751, 24, 14), (3800, 24, 15), (3801, 24, 16),
 (3803, 24, 17), (3804, 24, 18), (3805, 24, 19), (3807, 24, 20), (3808, 24, 21), (3809, 24, 22), (3811, 24, 23);
+-- Relay
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(3537, 26, 1);
+-- DMX
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(648, 27, 1);
+-- EIBConverter
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(1001, 28, 1), (1011, 28, 2), (1012, 28, 3), (1047, 28, 4), (1050, 28, 5), (1051, 28, 6), (1091, 28, 7), (1116, 28, 8);
+-- RS232
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(58060, 29, 1), (1017, 29, 2), (1029, 29, 3), (1030, 29, 4), (1031, 29, 5), (1074, 29, 6), (1117, 29, 7), (1122, 29, 8),
+(1125, 29, 9), (1136, 29, 10), (1141, 29, 11), (1146, 29, 12), (1149, 29, 13), (1151, 29, 14), (4543, 29, 15), (1004, 29, 16),
+(1041, 29, 17), (1061, 29, 18);
+-- Doorbell
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(239, 30, 1), (3077, 30, 2), (3081, 30, 3), (3082, 30, 4), (3084, 30, 5), (3092, 30, 6);
+-- BusRCU
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(3521, 31, 1);
+-- IOU
+INSERT INTO defOffLineDeviceType (DeviceType, FunctionType, OrderIndex) VALUES
+(1052, 32, 1), (1053, 32, 2), (1054, 32, 3), (1055, 32, 4), (1056, 32, 5), (1057, 32, 6), (1059, 32, 7), (1060, 32, 8),
+(1066, 32, 9), (1067, 32, 10), (1068, 32, 11), (1069, 32, 12), (1078, 32, 13), (1088, 32, 14), (1200, 32, 15), (1201, 32, 16),
+(1202, 32, 17), (1203, 32, 18);
 
 -- Panel control types: the byte-sized values of CommonEnum.InvalidFunctionAndTargetAddDefine, named
 -- as in that enum.

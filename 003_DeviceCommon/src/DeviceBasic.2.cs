@@ -37,7 +37,8 @@ namespace DeviceCommon
         {
             DeviceBasic device = null;
             if (HotelHostDeviceTypeList.RENVETOHotelHostModuleDeviceTypeLists.Contains(deviceType)
-                || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(deviceType))
+                || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(deviceType)
+                || HotelHostDeviceTypeList.HotelHostDryOutBrightnessWithRange.Contains(deviceType))
                 device = CreateDevice("HotelHost");
             else if (HotelACPanelDeviceTypeList.mintHotelACDeviceType.Contains(deviceType)
                 || HotelACPanelDeviceTypeList.mintHotelNewACDeviceType.Contains(deviceType))
@@ -48,13 +49,19 @@ namespace DeviceCommon
                 device = CreateDevice("NormalPanle");
             else if (RemoteControlPanelDeviceTypeList.RENVETORemoteControlPanelDeviceTypeList.Contains(deviceType))
                 device = CreateDevice("RemoteControlPanel");
-            else if (HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(deviceType))
+            else if (HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(deviceType)
+                || HotelCardReaderDeviceTypeList.CardReaderSpecialDevice3072.Contains(deviceType)
+                || HotelCardReaderDeviceTypeList.CardReaderSpecialDevice3085.Contains(deviceType))
                 device = CreateDevice("HotelCardReader");
-            else if (MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(deviceType))
+            else if (MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(deviceType)
+                || MatalMultiFunctionDeviceTypeList.MatalMutiFunctionDeviceWithPassWordSetting.Contains(deviceType)
+                || MatalMultiFunctionDeviceTypeList.intPanelWithLightIconCountIs12.Contains(deviceType)
+                || MatalMultiFunctionDeviceTypeList.MatalMutiFunctionWithFloorHeatingInversionDeviceTypeList.Contains(deviceType))
                 device = CreateDevice("MatalMultiFunction");
             else if (GatewayDeviceTypeList.HDLIPModuleDeviceTypeLists.Contains(deviceType))
                 device = CreateDevice("GatewayStruct");
-            else if (MixMoudleDeviceType.AllMixMoudleDeviceType.Contains(deviceType))
+            else if (MixMoudleDeviceType.AllMixMoudleDeviceType.Contains(deviceType)
+                || MixMoudleDeviceType.MixMoudleDeviceType599.Contains(deviceType))
                 device = CreateDevice("MixMoudle");
             else if (BacNetDeviceTypeList.RENVETOBacNetDeviceTypeList.Contains(deviceType))
                 device = CreateDevice("BacNet");
@@ -78,7 +85,9 @@ namespace DeviceCommon
                 device = CreateDevice("ResistanceTemperatureSensor");
             else if (FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType.Contains(deviceType))
                 device = CreateDevice("FHModule");
-            else if (SH5106BGDeviceType.AllSH5106BGDeviceType.Contains(deviceType))
+            else if (SH5106BGDeviceType.AllSH5106BGDeviceType.Contains(deviceType)
+                || SH5106BGDeviceType.SH5106BGDeviceType4521.Contains(deviceType)
+                || SH5106BGDeviceType.SH5106BGDeviceType4513.Contains(deviceType))
                 device = CreateDevice("SH5106BG");
             else if (HDLIRSenderDeviceType.HDNewIrModuleDeviceTypeLists.Contains(deviceType)
                 || HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains(deviceType)
@@ -94,6 +103,35 @@ namespace DeviceCommon
                 device = CreateDevice("HVAC");
             else if (AudioDeviceTypeList.AudioBoxDeviceTypeList.Contains(deviceType))
                 device = CreateDevice("Music");
+            else if (RelayDeviceTypeList.RENVETORelayDeviceTypeList.Contains(deviceType)
+                || RelayDeviceTypeList.RelayDeviceTypeSpecial3537.Contains(deviceType))
+                device = CreateDevice("Relay");
+            else if (DMXDeviceTypeList.HDLDMXDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("DMX");
+            else if (EIBDeviceTypeList.HDLEIBDeviceTypeList.Contains(deviceType))
+                device = CreateDevice("EIBConverter");
+            else if (Rs232DeviceTypeList.RENVETORs232DeviceType.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232DeviceTypeSpecial58060.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1017.Contains(deviceType) || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1029.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1030.Contains(deviceType) || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1031.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1074.Contains(deviceType) || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1117.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1122.Contains(deviceType) || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1125.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1136.Contains(deviceType) || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1141.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1146.Contains(deviceType) || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1149.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1151.Contains(deviceType) || Rs232DeviceTypeList.RS232SpecialDeviceTypeAs4543.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialDeviceTypeSpecial1004.Contains(deviceType)
+                || Rs232DeviceTypeList.RS232SpecialLFPanel1041.Contains(deviceType) || Rs232DeviceTypeList.RS232SpecialLFPanel1061.Contains(deviceType))
+                device = CreateDevice("RS232");
+            else if (DoorbellDeviceTypeList.minDoorBellDeviceType.Contains(deviceType)
+                || DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial239.Contains(deviceType) || DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial3077.Contains(deviceType)
+                || DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial3081.Contains(deviceType) || DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial3082.Contains(deviceType)
+                || DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial3084.Contains(deviceType) || DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial3092.Contains(deviceType))
+                device = CreateDevice("Doorbell");
+            else if (BusRCUDeviceTypeList.HDLRCUDeviceTypeLists.Contains(deviceType)
+                || BusRCUDeviceTypeList.HDLRCUDeviceTypeSpecial3521.Contains(deviceType))
+                device = CreateDevice("BusRCU");
+            else if (IOUDeviceTypeList.RENVETOIouDeviceType.Contains(deviceType))
+                device = CreateDevice("IOU");
             if (device != null)
                 device.DeviceType = deviceType;
             return device;

@@ -240,7 +240,7 @@ namespace BusproStudio.Tests
                 Call(main, "tsbExport_Click", null, EventArgs.Empty);
                 FrmAddOfflineDevice library = (FrmAddOfflineDevice)Field(page, "FrmAddOfflineDeviceTmp");
                 DataGridView types = (DataGridView)Field(library, "dgvType");
-                Assert.Equal(220, types.RowCount);
+                Assert.Equal(289, types.RowCount);
                 Assert.Equal("34", types[0, 0].Value);
                 int[] functionTypes = types.Rows.Cast<DataGridViewRow>().Select(r => int.Parse((string)r.Cells[3].Value)).ToArray();
                 Assert.Equal(functionTypes.OrderBy(f => f), functionTypes);
