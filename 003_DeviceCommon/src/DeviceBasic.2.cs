@@ -134,6 +134,11 @@ namespace DeviceCommon
                 device = CreateDevice("IOU");
             if (device != null)
                 device.DeviceType = deviceType;
+            // 代码给出回路数的型号：混合模块 628 第 9 路、624 第 19 路为调光回路（MixMoudle.ReadMixMoudlChannelInfo）
+            if (MixMoudleDeviceType.MixMoudleDeviceType628.Contains(deviceType))
+                (device as LightDeviceBasic).MaxChannelCount = 9;
+            else if (MixMoudleDeviceType.MixMoudleDeviceType624.Contains(deviceType))
+                (device as LightDeviceBasic).MaxChannelCount = 19;
             return device;
         }
 

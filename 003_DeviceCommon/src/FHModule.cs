@@ -299,6 +299,8 @@ namespace DeviceCommon
                 return false;
             if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.FloorHeatingChannel)
             {
+                if (myFHChannel.Count <= 0)
+                    myFHChannel.Add(new FHModuleChannel(DeviceGuid, ProjectGuid) { LoopID = 1 });
                 foreach (FHModuleChannel channel in myFHChannel.ToList())
                 {
                     if (!ReadChannel(channel))
