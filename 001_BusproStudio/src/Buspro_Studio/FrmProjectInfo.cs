@@ -2,7 +2,8 @@
  * The project information page, docked in the main control: the project's name, address and
  * location (country, state and city from the Region files read by RegionXMLReader), with its
  * type shown. Save writes the values into the company project, whose property changes are saved
- * by the main control, and raises ProjectChangedEvent so the project's tab shows the new name.
+ * by the main control, sends them to the cloud for a cloud project of the signed-in account, and
+ * raises ProjectChangedEvent so the project's tab shows the new name.
  */
 using CommonUserControl;
 using DeviceCommon;
@@ -109,6 +110,9 @@ namespace Buspro_Studio
             CompanyProjectTmp.location.provinceName = province != null ? province.Name : "";
             CompanyProjectTmp.location.cityCode = city != null ? city.Code : "";
             CompanyProjectTmp.location.cityName = city != null ? city.Name : "";
+            AccountInfo account = CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault();
+            if (account != null && CompanyProjectTmp.communityId != 0)
+                UploadProjectInfoToClound.SetCompanyProjectInfo(CompanyProjectTmp, CompanyProjectTmp.communityName, CompanyProjectTmp.location, CompanyProjectTmp.address, account);
             if (ProjectChangedEvent != null) ProjectChangedEvent(CompanyProjectTmp, e);
         }
 

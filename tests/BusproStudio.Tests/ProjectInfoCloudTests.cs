@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The project information page against the cloud stand-in: what its save writes is what the
+    /// cloud list brings back at the next sign-in.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class ProjectInfoCloudTests : IClassFixture<CloudServerFixture>
+    {
+        public ProjectInfoCloudTests(CloudServerFixture server)
+        {
+            CloudServerFixture.PointAt(server.Url);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void TheSavedNameAddressAndLocationComeBackFromTheCloudList()
+        {
+            AccountInfo account = new AccountInfo { Account = CloudServerFixture.Account };
+            CommonHelper.myAccountInfo = new List<AccountInfo> { account };
+            AccountInfo.GetSignObject(CloudServerFixture.Account, CloudServerFixture.Password);
+            account.isSignIned = true;
+            CompanyProject project = new CompanyProject { communityName = "Villa", projectType = "Home", protocolType = "BUSPRO" };
+            Assert.Equal(0, UploadProjectInfoToClound.AddNewCompanyProject(project, account).code);
+            string name = "Villa " + Guid.NewGuid().ToString("N");
+
+            using (FrmProjectInfo info = new FrmProjectInfo(project))
+            {
+                Field<TextBox>(info, "txtName").Text = name;
+                Field<TextBox>(info, "txtAddress").Text = "1 Harbour Road";
+                Field<ComboBox>(info, "cbNation").SelectedIndex = 0;
+                Field<ComboBox>(info, "cbProvince").SelectedIndex = 0;
+                Field<ComboBox>(info, "cbCity").SelectedIndex = 0;
+                info.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(info, new object[] { null, EventArgs.Empty });
+            }
+            Assert.NotEqual("", project.location.cityName);
+
+            // the next sign-in: the account's projects come from the cloud list
+            CsConst.myCompanyProject = new List<CompanyProject>();
+            UploadProjectInfoToClound.GetCompanyProjectListRsp(account);
+            CompanyProject listed = CsConst.myCompanyProject.Single(p => p.communityId == project.communityId);
+            CommonHelper.myAccountInfo = new List<AccountInfo>();
+            CsConst.myCompanyProject = new List<CompanyProject>();
+            Assert.Equal(name, listed.communityName);
+            Assert.Equal("1 Harbour Road", listed.address);
+            Assert.Equal(project.location.nationName, listed.location.nationName);
+            Assert.Equal(project.location.provinceCode, listed.location.provinceCode);
+            Assert.Equal(project.location.cityName, listed.location.cityName);
+        }
+    }
+}
