@@ -402,7 +402,8 @@ namespace DeviceCommon
 
         /// <summary>
         /// Merges server projects into the shared list by communityId. For an unknown project, the
-        /// server object itself is added with a new GUID and the account's userId. For a known
+        /// server object itself is added with a new GUID, the account's userId and the cloud's
+        /// uploadDeviceTime as its LastModifyTime. For a known
         /// project, the first match is updated field by field.
         /// </summary>
         private static void CheckCompanyList(GetCompanyProjectRespone respone, AccountInfo AccountInfoTmp, bool isDelivered = false, bool isUploadModifyTime = true)
@@ -419,6 +420,7 @@ namespace DeviceCommon
                         t.myCompanyProjectTypeEnum = CompanyProjectTypeEnum.CoundProject;
                         t.userId = AccountInfoTmp.userId;
                         t.CompanyProjectGuid = System.Guid.NewGuid();
+                        t.LastModifyTime = CommonFunction.ConvertToDateTime(t.uploadDeviceTime);
                         if (isDelivered)
                         {
                             t.isSecondaryCommissioning = true;

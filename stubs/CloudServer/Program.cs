@@ -186,6 +186,8 @@ namespace CloudServer
             {
                 // projects (communities) of the account
                 case "/smart-footstone/mgmt/community/project/create":
+                    // the time the project's record last changed, as the list answers it
+                    request["uploadDeviceTime"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                     long communityId = store.Add("communities", request, "communityId", "id");
                     // a home or public-building project is one house, made with the project
                     string projectType = (string)request["projectType"];
@@ -204,6 +206,7 @@ namespace CloudServer
                     return One(store.Find("communities", request, "communityId"), request["communityId"]);
                 case "/smart-footstone/mgmt/community/project/edit":
                 case "/smart-footstone/mgmt/community/project/update":
+                    request["uploadDeviceTime"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                     return Updated(store.Update("communities", request, "communityId"));
                 case "/smart-footstone/mgmt/community/project/arrangeDebugUser":
                     return Updated(store.Update("communities", request, "communityCode"));
