@@ -79,6 +79,16 @@ namespace NeoTabControlLibrary
             TabPages.Remove(page);
         }
 
+        /// <summary>
+        /// A removed selected page leaves its place to the next page, which Mono's TabControl
+        /// keeps hidden; it is shown, as the selected page is.
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            if (e.Control.Visible && SelectedIndex >= 0 && SelectedIndex < TabCount) SelectedTab.Show();
+        }
+
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
