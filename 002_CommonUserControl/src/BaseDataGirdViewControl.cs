@@ -3,7 +3,8 @@
  * CustomComboBoxDatagridvieCell are drawn in (a designer sets them per grid) and hands them to the
  * cells of a column when its width changes or rows are added. While several rows are selected, a
  * value typed into one of them is copied to the same column of the others, unless isUnMultiSys
- * or isLoading is set. GetPasteDataAry reads the clipboard text as one item per line.
+ * or isLoading is set. CellValueChanged is raised only when a cell's value changed.
+ * GetPasteDataAry reads the clipboard text as one item per line.
  */
 using System;
 using System.Collections.Generic;
@@ -48,6 +49,12 @@ namespace CommonUserControl
 
         private bool isSyncing = false;
 
+        /// <summary>
+        /// The value each cell last raised CellValueChanged with; Mono raises it for every write
+        /// of a new object, an equal value raises it no more (as on .NET).
+        /// </summary>
+        private readonly Dictionary<DataGridViewCell, object> raisedValues = new Dictionary<DataGridViewCell, object>();
+
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
         {
             base.OnColumnWidthChanged(e);
@@ -86,6 +93,13 @@ namespace CommonUserControl
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
+                object raised;
+                if (raisedValues.TryGetValue(cell, out raised) && Equals(raised, cell.Value)) return;
+                raisedValues[cell] = cell.Value;
+            }
             base.OnCellValueChanged(e);
             if (isSyncing || isLoading || isUnMultiSys || !this.MultiSelect) return;
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !this.Rows[e.RowIndex].Selected) return;
