@@ -26,6 +26,7 @@ namespace Buspro_Studio
             TargetControlType.LoadTargetControlType();
             AccountInfo.LoadAccountInfoList();
             Projecthelper.LoadocalCompanyProject();
+            BusproConst.frmProgramTmp = new FrmProgram();
 
             Application.Run(new FrmMain());
 		}
