@@ -142,7 +142,7 @@ namespace Buspro_Studio
         public void CloseWaitForLoadingForm()
         {
             if (frmWaitForLoadingTmp != null && !frmWaitForLoadingTmp.IsDisposed)
-                frmWaitForLoadingTmp.Close();
+                frmWaitForLoadingTmp.Dispose();
         }
 
         public void CloseDisableForm()
