@@ -133,6 +133,7 @@ namespace Buspro_Studio
             // FrmChooseHouseAndAddHouse
             // 
             this.ClientSize = new System.Drawing.Size(600, 520);
+            this.pnlContent.Size = new System.Drawing.Size(600, 488);
             this.pnlContent.BackColor = System.Drawing.Color.White;
             this.pnlContent.Controls.Add(this.lstHouse);
             this.pnlContent.Controls.Add(this.lbBuildNo);
