@@ -428,7 +428,7 @@ namespace Buspro_Studio
             this.pnlTop.Controls.Add(this.btnRead);
             this.pnlTop.Controls.Add(this.btnUpload);
             this.pnlTop.Dock = DockStyle.Top;
-            this.pnlTop.Height = 40;
+            this.pnlTop.Size = new Size(890, 40);
             this.pnlTop.Name = "pnlTop";
             // 
             // lbProcess
