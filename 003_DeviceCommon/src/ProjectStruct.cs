@@ -199,6 +199,11 @@ namespace DeviceCommon
             {
                 device.isSelected = false;
             }
+            foreach (var node in DeviceChildNodeList.Concat(new[] { UnallocatedDeviceChildNode }))
+            {
+                node.isSelected = false;
+                node.DeviceCatalogList.ForEach(c => c.isSelected = false);
+            }
             isZoneUnallocateSelected = false;
         }
 
