@@ -17,12 +17,12 @@ namespace BusproStudio.Tests
     /// </summary>
     public partial class ProjectFilesTests
     {
-        private static object Call(object owner, string name, params object[] args)
+        internal static object Call(object owner, string name, params object[] args)
         {
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
-        private static object Field(object owner, string name)
+        internal static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
@@ -30,7 +30,7 @@ namespace BusproStudio.Tests
         /// <summary>
         /// Runs the body on a thread of its own with a message loop, as the main window's handlers run
         /// </summary>
-        private static void OnWindowThread(Action body)
+        internal static void OnWindowThread(Action body)
         {
             Exception error = null;
             System.Threading.Thread thread = new System.Threading.Thread(() =>
@@ -54,7 +54,7 @@ namespace BusproStudio.Tests
         /// Opens the project on a tab of a new main window, as a loaded file is opened, and shows
         /// its page in a window of its own.
         /// </summary>
-        private static UserMainControl ShowProject(CompanyProject company, out FrmMain main)
+        internal static UserMainControl ShowProject(CompanyProject company, out FrmMain main)
         {
             main = new FrmMain();
             company.isLoadedFileFromLocal = true;

@@ -30,7 +30,7 @@ namespace BusproStudio.Tests
             try { Directory.Delete(strFolder, true); } catch (IOException) { }
         }
 
-        static CompanyProject NewProject()
+        internal static CompanyProject NewProject()
         {
             CompanyProject company = new CompanyProject();
             company.CompanyProjectGuid = Guid.NewGuid();

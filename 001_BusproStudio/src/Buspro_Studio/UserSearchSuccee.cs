@@ -115,7 +115,7 @@ namespace Buspro_Studio
                 object check = MainGrid[MainGrid.clCheck.Index, i].Value;
                 if (check == null || check.ToString().ToLower() != "true") continue;
                 DeviceBasic device = (DeviceBasic)MainGrid[MainGrid.clDeviceObject.Index, i].Value;
-                if (project.myDeviceList.Contains(device)) continue;
+                if (project.myDeviceList.Any(p => p.DeviceAddType == CommonEnum.DeviceAddType.IP && p.OldSubnetID == device.OldSubnetID && p.OldDeviceID == device.OldDeviceID && p.DeviceType == device.DeviceType)) continue;
                 device.ProjectGuid = project.ProjectGuid;
                 device.SubnetID = device.OldSubnetID;
                 device.DeviceID = device.OldDeviceID;
