@@ -79,7 +79,7 @@ namespace Buspro_Studio
                 ControlCommonCscont.DefaultIni.IniWriteValue("ProgramMode", "IP", cbIP.Text);
             }
             CsConst.myDestIP = ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestIP", "127.0.0.1");
-            CsConst.myDesPort = 6000;
+            CsConst.myDesPort = Convert.ToInt32(ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestPort", "6000"));
             if (cbType.SelectedIndex == 0)
             {
                 CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
