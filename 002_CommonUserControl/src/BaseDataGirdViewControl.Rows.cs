@@ -20,6 +20,7 @@ namespace CommonUserControl
             public override int Add(params object[] values)
             {
                 DataGridViewRow row = (DataGridViewRow)DataGridView.RowTemplate.Clone();
+                row.DefaultCellStyle = new DataGridViewCellStyle(row.DefaultCellStyle); // Mono 的 Clone 与模板共用一个样式对象
                 row.CreateCells(DataGridView);
                 row.SetValues(values);
                 return Add(row);
