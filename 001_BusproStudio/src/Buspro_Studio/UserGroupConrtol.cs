@@ -89,7 +89,7 @@ namespace Buspro_Studio
 
         private void Frm_ReadTask(CustomTask CustomTaskTmp)
         {
-            isReadOK = GateWayCommonTmp != null && GateWayCommonTmp.ReadGatewGroupControlList();
+            isReadOK = GateWayCommonTmp != null && GateWayCommonTmp.ConnectGateway() && GateWayCommonTmp.ReadGatewGroupControlList();
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace Buspro_Studio
         private void btnSave_Click(object sender, EventArgs e)
         {
             FrmLoading frm = new FrmLoading();
-            frm.TaskEventWithoutParam += (CustomTask t) => { GateWayCommonTmp.SaveGatewGroupControlList(); };
+            frm.TaskEventWithoutParam += (CustomTask t) => { if (GateWayCommonTmp.ConnectGateway()) GateWayCommonTmp.SaveGatewGroupControlList(); };
             frm.ShowDialog(this.ParentForm);
             ShowInfo();
         }
@@ -163,7 +163,7 @@ namespace Buspro_Studio
             if (hint.ShowDialog(this.ParentForm) != DialogResult.OK) return;
             list.ForEach(p => p.isDelete = true);
             FrmLoading frm = new FrmLoading();
-            frm.TaskEventWithoutParam += (CustomTask t) => { GateWayCommonTmp.DelteGateGroupControlList(); };
+            frm.TaskEventWithoutParam += (CustomTask t) => { if (GateWayCommonTmp.ConnectGateway()) GateWayCommonTmp.DelteGateGroupControlList(); };
             frm.ShowDialog(this.ParentForm);
             ShowInfo();
         }
