@@ -272,10 +272,12 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// 功能选择器选中的功能交给当前显示的设备页面作为目标（各页面的 UserFunctionControlTmp_AddTargets）
+        /// 功能选择器选中的功能交给当前显示的设备页面作为目标（各页面的 UserFunctionControlTmp_AddTargets）；
+        /// 情景模式页面直接在 pnlConfig3 中，其 ON/OFF 为 FunctionOpen/FunctionClose
         /// </summary>
         private void AddTargetsToShownPage(FunctionDataGridView dgvTmp, ControlTargets.TargetValueEnum TargetValueEnumTmp)
         {
+            if (ScenarioModeControlTmp != null && ScenarioModeControlTmp.Visible) { ScenarioModeControlTmp.UserFunctionControlTmp_AddTargets(dgvTmp, TargetValueEnumTmp == ControlTargets.TargetValueEnum.SwitchOn ? ControlTargets.TargetValueEnum.FunctionOpen : ControlTargets.TargetValueEnum.FunctionClose); return; }
             UserConfigControl shown = pnlConfig3.Controls.OfType<UserConfigControl>().FirstOrDefault(p => p.Visible);
             if (shown == null) return;
             foreach (Control page in shown.Controls)
