@@ -480,7 +480,7 @@ namespace DeviceCommon
             OffLineAdd = 2,
             VirtualAdd = 3,
             // 其余添加方式（各页面用到的名称）
-            ADDMANUALLY, Add, Add_NotSingleChannel, Already, Auto,
+            ADDMANUALLY, Add_NotSingleChannel = ADDMANUALLY + 2, Auto = ADDMANUALLY + 4, //ADDMANUALLY + 1、+ 3 空着（原为 Add、Already），其后的编号不变
             ByBatchOperation, Configuration,
             DevicePresentButton, DoDrag, GateWay, Import,
             Manual = Import + 2, MouseClick, //Import + 1 空着（原为 LinkAdd），其后的编号不变
@@ -497,6 +497,8 @@ namespace DeviceCommon
             HAP = OnlineSearch, Buspro = OnlineSearch, RS232 = OnlineSearch, AutoAdd = OnlineSearch, ReadByExcel = OnlineSearch,
             //与 OnlineSearch 同义：设备列表右键菜单只对总线上的设备做的事（定位设备、读底座版本、搜索酒店主机下的设备；菜单打开时与点击时各用一个名称）
             LinkAdd = OnlineSearch, 添加设备 = OnlineSearch,
+            //与 OnlineSearch 同义：全局情景编辑读写的目标设备（运行场景、读亮度与保存用一个名称，选键时读场景用另一个）与上传云端工程时的网关，都是总线上的设备
+            Add = OnlineSearch, Already = OnlineSearch,
             刷新 = HAP, //与 HAP 同义（窗帘页面两半分别用两个名称）
             // 工程与设备列表用到的名称（无编号，取本枚举接下来的空号）
             输入添加 = Delete + 1, 搜索自动离线搜索, 添加设备设备通道 = 搜索自动离线搜索 + 2,
