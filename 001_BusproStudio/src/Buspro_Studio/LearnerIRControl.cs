@@ -124,6 +124,7 @@ namespace Buspro_Studio
                 IRCode code = row.Cells[clObject.Index].Value as IRCode;
                 if (code == null) continue;
                 code.isDeleteCodes = true;
+                code.FunctionEnable = 0;
                 code.Codes = "";
             }
             ShowIRCodesInfo();
