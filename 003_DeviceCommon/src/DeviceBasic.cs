@@ -96,8 +96,9 @@ namespace DeviceCommon
             DryContactDimmer,
             DryContactCurtain,
             DryContactCurrent,
-            IOUChannel,
-            DryContactTemperature,
+            // IOU 与混合模块在干接点页面（UserDryContactControl）上打开，其干接点标签请求的就是 DryContactChannel
+            IOUChannel = DryContactChannel,
+            DryContactTemperature = DryContactCurrent + 2,
             DryContactSecurity,
             DryContactAdditionalLED,
             Page_HotelHost_Port,

@@ -322,11 +322,19 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 读取每个干接点（1 至 MaxChannelCount，没有设定回路数时为已有的干接点）的备注与设置
+        /// 干接点数：回路数（MaxChannelCount），没有设定回路数时为已有的干接点数
+        /// </summary>
+        protected virtual int DryContactCount
+        {
+            get { return MaxChannelCount > 0 ? MaxChannelCount : myDryContactKey.Count; }
+        }
+
+        /// <summary>
+        /// 读取每个干接点（1 至 DryContactCount）的备注与设置
         /// </summary>
         public bool ReadDryContactKeys()
         {
-            int count = MaxChannelCount > 0 ? MaxChannelCount : myDryContactKey.Count;
+            int count = DryContactCount;
             for (byte i = 1; i <= count; i++)
             {
                 DryContactKey key = myDryContactKey.Where(p => p.LoopID == i).FirstOrDefault();

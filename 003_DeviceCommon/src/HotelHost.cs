@@ -541,6 +541,22 @@ namespace DeviceCommon
         #endregion
 
         /// <summary>
+        /// 干接点数：型号表给出 51 路、120 路干接点的酒店主机按其读取，其余按回路数
+        /// </summary>
+        protected override int DryContactCount
+        {
+            get
+            {
+                if (HotelHostDeviceTypeList.HotelHostHas51DryChnsDeviceTypeList.Contains(DeviceType)
+                    || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceType))
+                    return 51;
+                if (HotelHostDeviceTypeList.HotelHostHas120DryChnsDeviceTypeList.Contains(DeviceType))
+                    return 120;
+                return base.DryContactCount;
+            }
+        }
+
+        /// <summary>
         /// 干接点在第三方面板占用的范围内且该面板启用时不可用
         /// </summary>
         public override bool CheckHotelHostThridPartPanelDryContactEnable(DryContactKey key)

@@ -228,9 +228,9 @@ namespace DeviceCommon
         {
             if (!ReadDeviceBasciCommonConfig(PageIndex))
                 return false;
-            // 回路与干接点：IOU 的回路页，或酒店主机的回路页（基本与回路标签）；场景：场景页或酒店主机的场景标签
+            // 回路与干接点：IOU 的回路页，或酒店主机的回路页（基本与回路标签）与干接点标签；场景：场景页或酒店主机的场景标签
             if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.LoopIOU || PageIndex == DeviceReadPageDefine.IOUChannel
-                || PageIndex == DeviceReadPageDefine.LoopHotel || PageIndex == DeviceReadPageDefine.Page_SceneFucntion)
+                || PageIndex == DeviceReadPageDefine.LoopHotel || PageIndex == DeviceReadPageDefine.Page_SceneFucntion || PageIndex == DeviceReadPageDefine.Page_DryContact)
             {
                 if (!ReadChannels(() => new LightRelay(DeviceGuid, ProjectGuid)))
                     return false;

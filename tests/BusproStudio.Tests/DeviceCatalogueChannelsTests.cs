@@ -46,11 +46,11 @@ namespace BusproStudio.Tests
         [Fact]
         public void SearchedMixModuleAndFloorHeatingReadTheirChannelsAndTheLoadTestSwitchesThem()
         {
-            // a searched mix module 628: relays 1-8 and dimmer 9, read from the device (as a read of all its
-            // settings), listed and switched by Tool › Load test
+            // a searched mix module 628: relays 1-8 and dimmer 9, read by its own (dry-contact) page's Read,
+            // listed and switched by Tool › Load test
             MixMoudle mix = (MixMoudle)DeviceBasic.SetDeviceCatalog(MixMoudleDeviceType.MixMoudleDeviceType628[0]);
             mix.SubnetID = BusDeviceFixture.Subnet; mix.DeviceID = BusDeviceFixture.RelayID; mix.DeviceIP = "127.0.0.1";
-            Assert.True(mix.ReadDeviceConfig());
+            OpenAndRead(mix);
             Assert.Equal(Enumerable.Range(1, 9), mix.myLightDimmerList.Select(c => c.LoopID));
             Assert.IsType<LightDimmer>(mix.myLightDimmerList.Last());
 
@@ -72,6 +72,12 @@ namespace BusproStudio.Tests
             heating.SubnetID = BusDeviceFixture.Subnet; heating.DeviceID = BusDeviceFixture.RelayID; heating.DeviceIP = "127.0.0.1";
             UserConfigControl config = OpenAndRead(heating);
             Assert.Equal(1, FindGrids(config).Single().RowCount);
+
+            // a searched hotel host of the 120-dry-contact list reads its 120 dry contacts on its page
+            HotelHost host = (HotelHost)DeviceBasic.SetDeviceCatalog(HotelHostDeviceTypeList.HotelHostHas120DryChnsDeviceTypeList[0]);
+            host.SubnetID = BusDeviceFixture.Subnet; host.DeviceID = BusDeviceFixture.RelayID; host.DeviceIP = "127.0.0.1";
+            OpenAndRead(host);
+            Assert.Equal(Enumerable.Range(1, 120), host.myDryContactKey.Select(k => k.LoopID));
         }
 
         private static IEnumerable<DataGridView> FindGrids(Control parent)
