@@ -54,6 +54,7 @@ namespace Buspro_Studio
             if (module.myCurtainChannel.Count > 0)
             {
                 CurtainChannel channel = module.myCurtainChannel[0];
+                P3.Visible = true;
                 IPAddressControlLib.NumberUpDown[] groups = { numGroupID1, numGroupID2, numGroupID3, numGroupID4 };
                 CustomRadioButton[] masters = { rbMaster1, rbMaster2, rbMaster3, rbMaster4 };
                 CustomRadioButton[] slaves = { rbSlave1, rbSlave2, rbSlave3, rbSlave4 };
