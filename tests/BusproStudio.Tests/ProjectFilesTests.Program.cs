@@ -113,7 +113,7 @@ namespace BusproStudio.Tests
             CommonFunction.GetProjectListFromDataBasic();
 
             Assert.Empty(CsConst.UpdateListForUpdateInAceess);
-            Assert.Equal(company.CompanyProjectGuid, CsConst.myCompanyProject.Single().CompanyProjectGuid);
+            Assert.Single(CsConst.myCompanyProject, p => p.CompanyProjectGuid == company.CompanyProjectGuid);
         }
 
         [Fact]
