@@ -17,12 +17,13 @@
  *     with zeros to --reply-length bytes. So a write then a read round-trips, and a read before
  *     any write gets its key bytes and zeros. A read given with --lead READ gets one zero byte
  *     before that payload in its reply (as a device whose reply carries a byte ahead of the
- *     fields it was written).
+ *     fields it was written); one given with --gap READ gets one zero byte between the echoed
+ *     request and the rest of the written fields.
  * It computes nothing device-specific beyond that.
  *
  * Usage:
  *   BusDevice [--ip 127.0.0.1] [--port 6000]... [--reply-length 200] [--pair READ=WRITE]...
- *             [--lead READ]...
+ *             [--lead READ]... [--gap READ]...
  *             [--gateway MAC[:PORT]] [--pressed SUBNET:DEVICE]
  *             [--mqtt HOST:PORT:GATEWAYID] [--ir-slot SUBNET:DEVICE:SLOT:NAME]...
  *             [--relay GROUP --project NAME:EDITOR:IP:PORT:PASSWORD...]
@@ -73,6 +74,8 @@ namespace BusDevice
         static readonly Dictionary<int, int> WriteOpcodeOfRead = new Dictionary<int, int>();
         // read opcodes whose reply has one byte ahead of the echoed payload
         static readonly HashSet<int> LeadByteReads = new HashSet<int>();
+        // read opcodes whose reply has one byte between the echoed request and the written fields
+        static readonly HashSet<int> GapByteReads = new HashSet<int>();
         // (subnet, device, opcode) -> payloads sent with that opcode, latest last
         static readonly Dictionary<string, List<byte[]>> Written = new Dictionary<string, List<byte[]>>();
         static int ReplyLength = 200;
@@ -102,6 +105,7 @@ namespace BusDevice
                         i++;
                         break;
                     case "--lead": LeadByteReads.Add(ParseNumber(value)); i++; break;
+                    case "--gap": GapByteReads.Add(ParseNumber(value)); i++; break;
                     case "--gateway":
                         string[] gw = value.Split(':');
                         gatewayMac = gw[0];
@@ -453,8 +457,10 @@ namespace BusDevice
             mine.Add(request);
 
             int lead = LeadByteReads.Contains(opcode) ? 1 : 0;
-            byte[] reply = new byte[Math.Max(lead + found.Length, ReplyLength)];
-            Array.Copy(found, 0, reply, lead, found.Length);
+            int gap = GapByteReads.Contains(opcode) ? 1 : 0;
+            byte[] reply = new byte[Math.Max(lead + gap + found.Length, ReplyLength)];
+            Array.Copy(found, 0, reply, lead, request.Length);
+            Array.Copy(found, request.Length, reply, lead + gap + request.Length, found.Length - request.Length);
             return reply;
         }
 

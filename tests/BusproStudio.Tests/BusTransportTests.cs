@@ -27,7 +27,7 @@ namespace BusproStudio.Tests
         public BusDeviceFixture()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BusDevice.exe");
-            string args = "--port " + Port + " --lead 0x180D --lead 0xDA40 --lead 0xE498 --device \"1:10:0x0258:Hall dimmer\" --device \"1:20:0x01AC:Stair relay\"";
+            string args = "--port " + Port + " --lead 0x180D --lead 0xDA40 --lead 0xE498 --gap 0xDA14 --gap 0xDA18 --gap 0xDA38 --device \"1:10:0x0258:Hall dimmer\" --device \"1:20:0x01AC:Stair relay\"";
             bool mono = Type.GetType("Mono.Runtime") != null;
             ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args)
             {
