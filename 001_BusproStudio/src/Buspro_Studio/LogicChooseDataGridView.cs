@@ -1,8 +1,7 @@
 /*
  * The logic page's block list: one row per block of the logic module (number, remark, whether it
  * has conditions), the block object in the hidden clObject column for the page's handlers. A
- * remark edit goes to the block's Name and marks it for saving. The first block is made current
- * once listed (a hidden list, as the hotel host's, selects none itself). SendStatusCMD asks the device for
+ * remark edit goes to the block's Name and marks it for saving. SendStatusCMD asks the device for
  * a block's live table status (0xDA3C, block number high byte first, as the page's test timer
  * sends it); the answer arrives on UDPReceive.CMD_DA3DQueue, which the page reads.
  */
@@ -49,9 +48,6 @@ namespace Buspro_Studio
                 }
             }
             isLoad = false;
-            // 隐藏的列表（酒店主机）不会自己选中首行，页面的卡片区按当前行显示
-            if (RowCount > 0 && CurrentRow == null)
-                CurrentCell = this[clCondition.Index, 0];
         }
 
         /// <summary>
