@@ -97,4 +97,31 @@ namespace BusproStudio.Tests
             }
         }
     }
+
+    /// <summary>
+    /// A project page's device tree follows the window when it shrinks in both directions at once
+    /// (Mono lays the tree's panel out before its scroll panel is sized).
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class MonoWindowResizeTests : LocalDatabaseTest
+    {
+        [Fact]
+        public void TheDeviceTreeFollowsAWindowThatShrinksWithoutSizingItselfOverAndOver()
+        {
+            CompanyProject company = ProjectFilesTests.NewProject();
+            company.projectType = "Home";
+            ProjectFilesTests.OnWindowThread(() =>
+            {
+                FrmMain main;
+                UserMainControl page = ProjectFilesTests.ShowProject(company, out main);
+                Control floor = (Control)ProjectFilesTests.Field(page, "pnlFloor");
+                Control tree = (Control)ProjectFilesTests.Field(page, "pnlFloorTmp");
+                tree.Visible = true;   // as the device overview shows it
+                int raised = 0;
+                floor.SizeChanged += (s, e) => { if (++raised > 100) throw new InvalidOperationException("pnlFloor keeps resizing"); };
+                tree.Size = new System.Drawing.Size(tree.Width - 50, tree.Height - 300);
+                Assert.InRange(raised, 1, 100);
+            });
+        }
+    }
 }

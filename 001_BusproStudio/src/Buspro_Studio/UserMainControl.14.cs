@@ -273,8 +273,8 @@ namespace Buspro_Studio
         {
             pnlFloorScroll.Left = 0;
             pnlFloorScroll.Top = pnlFloor2.Height;
-            pnlFloorScroll.Width = pnlBack.Width - 1;
             pnlFloorScroll.Height = pnlBack.Height - pnlFloor2.Height - 1;
+            pnlFloorScroll.Width = pnlBack.Width - 1;
         }
 
         private void pnlFloorScroll_SizeChanged(object sender, EventArgs e)
