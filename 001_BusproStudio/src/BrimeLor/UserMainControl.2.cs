@@ -518,7 +518,7 @@ namespace Buspro_Studio
 
         public void FrmHintTmp_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (FrmDisableParantTmp != null && FrmDisableParantTmp.IsHandleCreated && !FrmDisableParantTmp.IsDisposed) FrmDisableParantTmp.Close();
+            if (FrmDisableParantTmp != null && FrmDisableParantTmp.IsHandleCreated && !FrmDisableParantTmp.IsDisposed) ((Form)sender).HandleDestroyed += (s, a) => FrmDisableParantTmp.Close();
             CommonFunction.ActiveForm(this.ParentForm);
         }
 
