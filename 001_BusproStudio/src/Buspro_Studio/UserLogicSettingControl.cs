@@ -187,11 +187,12 @@ namespace Buspro_Studio
             else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(LogicTmp.DeviceType))
             {
                 // For the hotel-host generation-two types, the target panel, block list and
-                // power-on panel are hidden and P5 moves to the left edge.
+                // power-on panel are hidden and P5 moves to the left edge, below the host's item strip.
                 tsmTarget.Visible = false;
                 P4.Visible = false;
                 P5.Tag = "0:0:12:78:0";
                 P5.Left = 12;
+                P5.Top = 78;
                 pnlTarget.Visible = false;
                 UserLogicUVPowerOnRestoreTmp.Visible = false;
             }
