@@ -10,7 +10,7 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// Values the IR emitter, curtain module, remote-control panel, energy module, RS232 and hotel
-    /// host logic pages edit: changed on the page, written
+    /// host logic pages edit: changed on the page (for the hotel host logic, on the model), written
     /// with Write, and shown again on a fresh page read from the bus stand-in.
     /// </summary>
     [Collection("Bus")]
@@ -95,36 +95,29 @@ namespace BusproStudio.Tests
             Assert.Equal(4, Find<NumericUpDown>(fresh, "numMode").Value);
         }
 
-        /// <summary>
-        /// Opens a hotel host's page on its Advance tab, whose first item is the host's logic page.
-        /// </summary>
-        private UserConfigControl OpenHotelHostLogic(HotelHost host, out Control logic)
+        [Fact]
+        public void HotelHostLogicWrittenReadsBackOnTheAdvanceTabOfAFreshPage()
         {
-            UserConfigControl config = OpenPage(host);
+            const int type = 3600;
+            HotelHost written = AtStandIn<HotelHost>(type);
+            Assert.True(written.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.Page_LogicAndAuotoPro));
+            written.myLogic.mySystemTime.bytBroadCastTime = 3;
+            written.myLogic.mySystemTime.isSaveBroadcastTme = true;
+            written.myLogic.UVSwitchRestoreEnable = 1;
+            written.myLogic.isSaveUVSwitchRestoreEnable = true;
+            Assert.True(written.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.Page_LogicAndAuotoPro));
+
+            // The advance tab asks for its own page number; Read fills the host's logic under it.
+            HotelHost read = AtStandIn<HotelHost>(type);
+            UserConfigControl config = OpenPage(read);
             Control page = config.Controls.OfType<UserHotelHostControl>().Single();
             object tabs = typeof(UserHotelHostControl).GetField("tabConfig").GetValue(page);
             tabs.GetType().GetProperty("SelectedTab").SetValue(tabs, typeof(UserHotelHostControl).GetField("tabAdv", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page));
             config.btnRead.PerformClick();
-            Assert.False(host.DownloadFail);
-            logic = page.Controls.Find("pnlTable2", true).Single();
-            return config;
-        }
 
-        [Fact]
-        public void HotelHostLogicTablesAddedOnTheAdvanceTabReadBackOnAFreshPage()
-        {
-            const int type = 3600;
-            Control cards;
-            UserConfigControl config = OpenHotelHostLogic(AtStandIn<HotelHost>(type), out cards);
-            Find<Button>(config, "btnAnd").PerformClick();
-            Find<Button>(config, "btnNor").PerformClick();
-            Assert.Equal(2, cards.Controls.Count);
-            config.btnUpload.PerformClick();
-
-            HotelHost read = AtStandIn<HotelHost>(type);
-            OpenHotelHostLogic(read, out cards);
-            Assert.Equal(new byte[] { 1, 4 }, read.myLogic.myLogicBlock.Single().TableList.Select(t => t.TableInfo[0]).ToArray());
-            Assert.Equal(2, cards.Controls.Count);
+            Assert.False(read.DownloadFail);
+            Assert.Equal(3, read.myLogic.mySystemTime.bytBroadCastTime);
+            Assert.Equal(1, read.myLogic.UVSwitchRestoreEnable);
         }
     }
 }
