@@ -71,22 +71,13 @@ namespace BusproStudio.Tests
             FHModule heating = (FHModule)DeviceBasic.SetDeviceCatalog(FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType[0]);
             heating.SubnetID = BusDeviceFixture.Subnet; heating.DeviceID = BusDeviceFixture.RelayID; heating.DeviceIP = "127.0.0.1";
             UserConfigControl config = OpenAndRead(heating);
-            Assert.Equal(1, FindGrids(config).Single().RowCount);
+            Assert.Equal(1, FindAll<DataGridView>(config).Single(g => g.GetType().Name == "FHDataGridView").RowCount);
 
             // a searched hotel host of the 120-dry-contact list reads its 120 dry contacts on its page
             HotelHost host = (HotelHost)DeviceBasic.SetDeviceCatalog(HotelHostDeviceTypeList.HotelHostHas120DryChnsDeviceTypeList[0]);
             host.SubnetID = BusDeviceFixture.Subnet; host.DeviceID = BusDeviceFixture.RelayID; host.DeviceIP = "127.0.0.1";
             OpenAndRead(host);
             Assert.Equal(Enumerable.Range(1, 120), host.myDryContactKey.Select(k => k.LoopID));
-        }
-
-        private static IEnumerable<DataGridView> FindGrids(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.GetType().Name == "FHDataGridView") yield return (DataGridView)c;
-                foreach (DataGridView inner in FindGrids(c)) yield return inner;
-            }
         }
     }
 }

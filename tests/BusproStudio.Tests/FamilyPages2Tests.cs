@@ -131,14 +131,5 @@ namespace BusproStudio.Tests
             AtStandIn<FHModule>(module.DeviceType).ReadFHChannelTestInfo(1, read);
             Assert.Equal(24, read.NormalTemperature);
         }
-
-        private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T) yield return (T)c;
-                foreach (T inner in FindAll<T>(c)) yield return inner;
-            }
-        }
     }
 }

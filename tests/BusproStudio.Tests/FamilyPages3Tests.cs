@@ -178,14 +178,5 @@ namespace BusproStudio.Tests
             Assert.Equal("2.20", Find<Control>(page, "lblVa").Text);
             Assert.Equal("2.31", lblVb.Text);
         }
-
-        private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T) yield return (T)c;
-                foreach (T inner in FindAll<T>(c)) yield return inner;
-            }
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Buspro_Studio;
 using DeviceCommon;
@@ -21,11 +20,6 @@ namespace BusproStudio.Tests
             CloudServerFixture.PointAt(server.Url);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void TheSavedNameAddressAndLocationComeBackFromTheCloudList()
         {
@@ -39,12 +33,12 @@ namespace BusproStudio.Tests
 
             using (FrmProjectInfo info = new FrmProjectInfo(project))
             {
-                Field<TextBox>(info, "txtName").Text = name;
-                Field<TextBox>(info, "txtAddress").Text = "1 Harbour Road";
-                Field<ComboBox>(info, "cbNation").SelectedIndex = 0;
-                Field<ComboBox>(info, "cbProvince").SelectedIndex = 0;
-                Field<ComboBox>(info, "cbCity").SelectedIndex = 0;
-                info.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(info, new object[] { null, EventArgs.Empty });
+                ((TextBox)ProjectFilesTests.Field(info, "txtName")).Text = name;
+                ((TextBox)ProjectFilesTests.Field(info, "txtAddress")).Text = "1 Harbour Road";
+                ((ComboBox)ProjectFilesTests.Field(info, "cbNation")).SelectedIndex = 0;
+                ((ComboBox)ProjectFilesTests.Field(info, "cbProvince")).SelectedIndex = 0;
+                ((ComboBox)ProjectFilesTests.Field(info, "cbCity")).SelectedIndex = 0;
+                ProjectFilesTests.Call(info, "btnSave_Click", null, EventArgs.Empty);
             }
             Assert.NotEqual("", project.location.cityName);
 

@@ -54,5 +54,14 @@ namespace BusproStudio.Tests
         {
             return parent.Controls.Find(name, true).OfType<T>().First();
         }
+
+        protected static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T inner in FindAll<T>(c)) yield return inner;
+            }
+        }
     }
 }
