@@ -96,7 +96,7 @@ namespace DeviceCommon
             DryContactDimmer,
             DryContactCurtain,
             DryContactCurrent,
-            // IOU 与混合模块在干接点页面（UserDryContactControl）上打开，其干接点标签请求的就是 DryContactChannel
+            // IOU 在干接点页面（UserDryContactControl）上打开，其干接点标签请求的就是 DryContactChannel
             IOUChannel = DryContactChannel,
             DryContactTemperature = DryContactCurrent + 2,
             DryContactSecurity,

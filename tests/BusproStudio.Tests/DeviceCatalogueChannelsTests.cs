@@ -46,13 +46,14 @@ namespace BusproStudio.Tests
         [Fact]
         public void SearchedMixModuleAndFloorHeatingReadTheirChannelsAndTheLoadTestSwitchesThem()
         {
-            // a searched mix module 628: relays 1-8 and dimmer 9, read by its own (dry-contact) page's Read,
-            // listed and switched by Tool › Load test
+            // a searched mix module 628: relays 1-8 and dimmer 9, read by its page's Read and listed on it (its
+            // channel grid), listed and switched by Tool › Load test
             MixMoudle mix = (MixMoudle)DeviceBasic.SetDeviceCatalog(MixMoudleDeviceType.MixMoudleDeviceType628[0]);
             mix.SubnetID = BusDeviceFixture.Subnet; mix.DeviceID = BusDeviceFixture.RelayID; mix.DeviceIP = "127.0.0.1";
-            OpenAndRead(mix);
+            UserConfigControl mixPage = OpenAndRead(mix);
             Assert.Equal(Enumerable.Range(1, 9), mix.myLightDimmerList.Select(c => c.LoopID));
             Assert.IsType<LightDimmer>(mix.myLightDimmerList.Last());
+            Assert.Equal(9, FindAll<RelayDataGridView>(mixPage).Single().RowCount);
 
             CompanyProject company = new CompanyProject();
             ProjectStruct house = new ProjectStruct { ProjectName = "House" };

@@ -1,7 +1,8 @@
 /*
  * Hosts one device's configuration page in the main window's config panel. The constructor picks
  * the page for the device's family (the model class the device was created as; relay, DMX, fan
- * and HVAC modules, of which no page stands, get their channel grid) and docks it under
+ * and HVAC modules, of which no page stands, get their channel grid, and so do mix modules, whose
+ * channels the dry-contact page lists on no tab it keeps for them) and docks it under
  * a bar with the Read and Write buttons and a progress label, once the page has loaded (pages size
  * the children their Load makes). Read and Write ask the page which
  * device page its selected tab stands for (GetDownloadOrUploadPageIndex), run the model's
@@ -118,6 +119,8 @@ namespace Buspro_Studio
                 return new UserHotelHostControl(CompanyProjectTmp, (HotelHost)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
             if (DeviceBasicTmp is FourChannelIRSender)
                 return new IRDeviceLibrary((FourChannelIRSender)DeviceBasicTmp, ProjectStructTmp);
+            if (DeviceBasicTmp is MixMoudle)
+                return new RelayDataGridView(DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp);
             if (DeviceBasicTmp is DryContact)
                 return new UserDryContactControl((DryContact)DeviceBasicTmp, ProjectStructTmp, UserMainControlTmp, this);
             if (DeviceBasicTmp is Relay)
