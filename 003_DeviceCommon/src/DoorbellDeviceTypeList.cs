@@ -1,7 +1,7 @@
 /*
  * Device-type list. The device-type numbers of this family are not in the first commit;
- * a list whose name carries its number holds that number, the others are filled as the device
- * types become known.
+ * a list whose name carries its number holds that number, minDoorBellDeviceType holds all
+ * of those, and the others are filled as the device types become known.
  */
 namespace DeviceCommon
 {
@@ -10,7 +10,7 @@ namespace DeviceCommon
     /// </summary>
     public static class DoorbellDeviceTypeList
     {
-        public static readonly int[] minDoorBellDeviceType = { };
+        public static readonly int[] minDoorBellDeviceType = { 239, 3077, 3081, 3082, 3084, 3092 };
         public static readonly int[] minDoorBellDeviceTypeSpecial239 = { 239 };
         public static readonly int[] minDoorBellDeviceTypeSpecial3077 = { 3077 };
         public static readonly int[] minDoorBellDeviceTypeSpecial3081 = { 3081 };

@@ -79,5 +79,16 @@ namespace BusproStudio.Tests
             OpenAndRead(host);
             Assert.Equal(Enumerable.Range(1, 120), host.myDryContactKey.Select(k => k.LoopID));
         }
+
+        [Fact]
+        public void NumberedDoorbellAndCardReaderShowTheirFamilySettingsOnTheirBasicPage()
+        {
+            // the room address of both, and the IR receiver the doorbell 239 adds
+            UserConfigControl config = OpenAndRead(AtStandIn<Doorbell>(DoorbellDeviceTypeList.minDoorBellDeviceTypeSpecial239[0]));
+            Assert.Single(FindAll<HotelRoomBasicInfo>(config));
+            Assert.Single(FindAll<UserDLPIRReceiver>(config));
+            config = OpenAndRead(AtStandIn<HotelCardReader>(HotelCardReaderDeviceTypeList.CardReaderSpecialDevice3072[0]));
+            Assert.Single(FindAll<HotelRoomBasicInfo>(config));
+        }
     }
 }
