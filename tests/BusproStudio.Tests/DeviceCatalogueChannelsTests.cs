@@ -73,11 +73,20 @@ namespace BusproStudio.Tests
             UserConfigControl config = OpenAndRead(heating);
             Assert.Equal(1, FindAll<DataGridView>(config).Single(g => g.GetType().Name == "FHDataGridView").RowCount);
 
-            // a searched hotel host of the 120-dry-contact list reads its 120 dry contacts on its page
+            // a searched hotel host of the 120-dry-contact list reads its 120 dry contacts into its page's
+            // dry-contact grid, and the page settles meanwhile (filled into its host, the page's own height
+            // and the fill's undid each other without end, and the main window painted nothing more)
             HotelHost host = (HotelHost)DeviceBasic.SetDeviceCatalog(HotelHostDeviceTypeList.HotelHostHas120DryChnsDeviceTypeList[0]);
             host.SubnetID = BusDeviceFixture.Subnet; host.DeviceID = BusDeviceFixture.RelayID; host.DeviceIP = "127.0.0.1";
-            OpenAndRead(host);
+            config = OpenPage(host);
+            UserHotelHostControl hostPage = config.Controls.OfType<UserHotelHostControl>().Single();
+            hostPage.tabConfig.SelectedTab = (TabPage)ProjectFilesTests.Field(hostPage, "tabDryContact");
+            int resized = 0;
+            hostPage.SizeChanged += (s, e) => resized++;
+            config.btnRead.PerformClick();
             Assert.Equal(Enumerable.Range(1, 120), host.myDryContactKey.Select(k => k.LoopID));
+            Assert.Equal(120, FindAll<DryContactDataGridView>(hostPage).First(g => g.Visible).RowCount);
+            Assert.InRange(resized, 0, 10);
         }
     }
 }

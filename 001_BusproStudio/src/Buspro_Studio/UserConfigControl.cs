@@ -3,7 +3,8 @@
  * the page for the device's family (the model class the device was created as; relay, DMX, fan
  * and HVAC modules, of which no page stands, get their channel grid) and docks it under
  * a bar with the Read and Write buttons and a progress label, once the page has loaded (pages size
- * the children their Load makes). Read and Write ask the page which
+ * the children their Load makes). The hotel host page sets its own height for each tab, so it is
+ * docked to the top (filled, its height and the fill's undid each other without end). Read and Write ask the page which
  * device page its selected tab stands for (GetDownloadOrUploadPageIndex), run the model's
  * ReadDeviceConfig or SaveDeviceConfig for that page behind the busy dialog (FrmLoading), and
  * redraw the page through its ShowInfo when the bus has answered. Pages call back through ReadDeviceConfig(obj, ..)
@@ -97,11 +98,11 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// 页面先加载（其 Load 建立的子控件随后随尺寸调整），再填满本控件
+        /// 页面先加载（其 Load 建立的子控件随后随尺寸调整），再填满本控件；酒店主机页面按标签自定高度（SetThisHeight），只随本控件的宽度
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            if (ConfigPage != null) ConfigPage.Dock = DockStyle.Fill;
+            if (ConfigPage != null) ConfigPage.Dock = ConfigPage is UserHotelHostControl ? DockStyle.Top : DockStyle.Fill;
             base.OnLoad(e);
         }
 
