@@ -1283,15 +1283,15 @@ namespace Buspro_Studio
             // none of the cases; otherwise each tab maps to one read page.
             DeviceCommon.DeviceBasic.DeviceReadPageDefine PageIndex = (DeviceCommon.DeviceBasic.DeviceReadPageDefine)0xFF;
             if (tabConfig.SelectedTab == tabBasic)
-                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.P1HDLDimmerSetParamter;
+                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.SensorBasic;
             else if (tabConfig.SelectedTab == tabLogic)
-                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.P1HDLDimmerAllInfo;
+                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.SensorLogic;
             else if (tabConfig.SelectedTab == tabSecurity)
-                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.P1HDLDimmerCurrentStatus;
+                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.SensorSecurity;
             else if (tabConfig.SelectedTab == tabIR)
-                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.P1HDLDimmerRunningTimeInfo;
+                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.SensorIR;
             else if (tabConfig.SelectedTab == tabRange)
-                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.P1HDLDimmerWorkingTimeInfo;
+                PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.SensorRangeAndLogic;
             else if (tabConfig.SelectedTab == tabOther)
                 PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.P2HaikeSenserStatus;
             return PageIndex;
