@@ -163,6 +163,18 @@ namespace Buspro_Studio
                                 {
                                     PageIndex = (DeviceCommon.DeviceBasic.DeviceReadPageDefine)(4600 + 12);
                                 }
+                                else if (DeviceCommon.MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
+                                {
+                                    // the metal panel reads its overview, light, curtain, music and fresh-air items under their own pages
+                                    switch ((myTs.Items[i] as CustomLabelToolStripMenuItem).PanelPageDefine)
+                                    {
+                                        case CommonUserControl.ControlCommonCscont.PanelPageDefine.Distance: PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.PanelPageOverview; break;
+                                        case CommonUserControl.ControlCommonCscont.PanelPageDefine.LightPage: PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.PanelMetalLight; break;
+                                        case CommonUserControl.ControlCommonCscont.PanelPageDefine.CurtainPage: PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.PanelMetalCurtain; break;
+                                        case CommonUserControl.ControlCommonCscont.PanelPageDefine.MusicPage: PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.PanelMusic; break;
+                                        case CommonUserControl.ControlCommonCscont.PanelPageDefine.FreshAir: PageIndex = DeviceCommon.DeviceBasic.DeviceReadPageDefine.PanelFreshAir; break;
+                                    }
+                                }
                                 break;
                             }
                         }
