@@ -1,0 +1,90 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using IPAddressControlLib;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The page numbers the sensor page's tabs and the metal panel's Button tab items ask, read by
+    /// the models at the bus stand-in, and the doorbell's own Read and Write.
+    /// </summary>
+    [Collection("Bus")]
+    public class SensorPanelDoorbellReadTests : StandInPageTest
+    {
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void Select(Control page, string tab)
+        {
+            TabControl tabs = (TabControl)Field(page, "tabConfig");
+            tabs.SelectedTab = (TabPage)Field(page, tab);
+        }
+
+        [Fact]
+        public void SensorBasicTabReadsTheSensorsIndicators()
+        {
+            // the stand-in answers the indicator read 0xDB3E with what 0xDB40 wrote; the sensor's
+            // reply holds the IR and working indicators at payload bytes 2 and 3
+            Sensor_7In1 read = AtStandIn<Sensor_7In1>(Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType[0]);
+            byte[] indicators = { 2, 0, 1, 1 };
+            Assert.True(HDLUDP.AddBufToSndList(ref indicators, 0xDB40, read.SubnetID, read.DeviceID, false, true, false, read.DeviceIP, read));
+
+            UserConfigControl config = OpenPage(read);
+            Select(config.Controls.OfType<UserSensorControl>().Single(), "tabBasic");
+            config.btnRead.PerformClick();
+            Assert.False(read.DownloadFail);
+            Assert.Equal(1, read.IRSensorIndicatorEnable);
+            Assert.Equal(1, read.WorkingIndicatorEnable);
+        }
+
+        [Fact]
+        public void MetalPanelOverviewItemReadsThePagesWrittenSinceThePageWasRead()
+        {
+            MatalMultiFunction read = AtStandIn<MatalMultiFunction>(0x0872);
+            UserConfigControl config = OpenPage(read);
+            UserPanelControl page = config.Controls.OfType<UserPanelControl>().Single();
+            Select(page, "tabButton");
+            config.btnRead.PerformClick();
+
+            // the AC and floor-heating pages switched and written by another session
+            MatalMultiFunction other = AtStandIn<MatalMultiFunction>(0x0872);
+            Assert.True(other.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.PanelPageOverview));
+            other.bitACPage = !read.bitACPage;
+            other.bitFHPage = !read.bitFHPage;
+            other.isSavePageEnableList = true;
+            Assert.True(other.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.PanelPageOverview));
+
+            ((ToolStrip)Field(page, "myTs")).Items.OfType<CustomLabelToolStripMenuItem>()
+                .Single(p => p.PanelPageDefine == ControlCommonCscont.PanelPageDefine.Distance).PerformClick();
+            config.btnRead.PerformClick();
+            Assert.False(read.DownloadFail);
+            Assert.Equal(other.bitACPage, read.bitACPage);
+            Assert.Equal(other.bitFHPage, read.bitFHPage);
+        }
+
+        [Fact]
+        public void DoorbellBrightnessAndTouchSensitivityWrittenOnItsPageReadBackOnAFreshPage()
+        {
+            const int type = 239;
+            Doorbell written = AtStandIn<Doorbell>(type);
+            UserConfigControl config = OpenAndRead(written);
+            Find<NumericUpDown>(config, "numBrightness").Value = 60;
+            ((NumberUpDown)Field(FindAll<DoorbellTouchGrade>(config).Single(), "numGrade")).Value = 5;
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            Doorbell read = AtStandIn<Doorbell>(type);
+            UserConfigControl fresh = OpenAndRead(read);
+            Assert.Equal(60, read.BackBrightness);
+            Assert.Equal(5, read.DoorBellTouchSensitivity);
+            Assert.Equal(60, Find<NumericUpDown>(fresh, "numBrightness").Value);
+        }
+    }
+}
