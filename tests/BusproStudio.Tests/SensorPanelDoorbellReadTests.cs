@@ -11,7 +11,8 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// The page numbers the sensor page's tabs and the metal panel's Button tab items ask, read by
-    /// the models at the bus stand-in, and the doorbell's own Read and Write.
+    /// the models at the bus stand-in, the sensor's security grid marking what it changes for
+    /// writing, and the doorbell's own Read and Write.
     /// </summary>
     [Collection("Bus")]
     public class SensorPanelDoorbellReadTests : StandInPageTest
@@ -42,6 +43,24 @@ namespace BusproStudio.Tests
             Assert.False(read.DownloadFail);
             Assert.Equal(1, read.IRSensorIndicatorEnable);
             Assert.Equal(1, read.WorkingIndicatorEnable);
+        }
+
+        [Fact]
+        public void SensorSecurityRemarkEditedInTheGridIsWritten()
+        {
+            Sensor_7In1 sensor = AtStandIn<Sensor_7In1>(Sensor_7In1DeviceTypeList.RENVETO7in1DeviceType[0]);
+            UserConfigControl config = OpenPage(sensor);
+            Select(config.Controls.OfType<UserSensorControl>().Single(), "tabSecurity");
+            config.btnRead.PerformClick();
+            SensorSecurityDataGridView grid = FindAll<SensorSecurityDataGridView>(config).Single();
+            grid[grid.Columns["clName"].Index, 0].Value = "Door";
+            config.btnUpload.PerformClick();
+            Assert.False(sensor.UploaFail);
+
+            // the stand-in answers the terminal name read 0x1624 [1] with what 0x1626 wrote
+            byte[] name = { 1 };
+            Assert.True(HDLUDP.AddBufToSndList(ref name, 0x1624, sensor.SubnetID, sensor.DeviceID, false, true, false, sensor.DeviceIP, sensor));
+            Assert.Equal("Door", System.Text.Encoding.ASCII.GetString(name, HDLUDP.PayloadOffset + 1, 4));
         }
 
         [Fact]

@@ -69,6 +69,9 @@ namespace Buspro_Studio
             }
             else if (e.ColumnIndex == clAreaID.Index && byte.TryParse(value.ToString(), out number))
                 temp.ChannelID = number;
+            // the sensor writes a terminal's remark and its settings once marked, as the dry-contact security grid marks them
+            if (e.ColumnIndex == clName.Index) temp.isSaveRemark = true;
+            else temp.isSaveSensorInfo = true;
         }
 
         private void Grid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
