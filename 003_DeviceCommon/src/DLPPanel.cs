@@ -47,6 +47,8 @@ namespace DeviceCommon
         {
             if (!ReadPanelCommonConfig(PageIndex)) return false;
             if (!ReadPanelButtonSetting(PageIndex)) return false;
+            if (!ReadPanelKeys(PageIndex)) return false;
+            if (!ReadPanelSleepGroup(PageIndex)) return false;
             return ReadDeviceRemarkAddSetReadPages(PageIndex);
         }
 
@@ -54,6 +56,8 @@ namespace DeviceCommon
         {
             if (!SavePanelCommonConfig(PageIndex)) return false;
             if (!SavePanelButtonSetting(PageIndex)) return false;
+            if (!SavePanelKeys(PageIndex)) return false;
+            if (!SaveSleepGroup(PageIndex)) return false;
             OnProcess(100);
             return true;
         }

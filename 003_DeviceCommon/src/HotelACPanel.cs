@@ -199,6 +199,11 @@ namespace DeviceCommon
                 #endregion
             }
 
+            if (ReadPanelSleepGroup(PageIndex) == false)
+            {
+                return false;
+            }
+
             if (ReadDeviceRemarkAddSetReadPages(PageIndex, false))
             {
                 OnProcess(100);
@@ -400,6 +405,11 @@ namespace DeviceCommon
                     }
                 }
                 #endregion
+            }
+
+            if (SaveSleepGroup(PageIndex) == false)
+            {
+                return false;
             }
 
             isDeviceInfoChanged = false;

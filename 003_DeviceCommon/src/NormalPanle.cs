@@ -23,6 +23,8 @@ namespace DeviceCommon
         {
             if (!ReadPanelCommonConfig(PageIndex)) return false;
             if (!ReadPanelButtonSetting(PageIndex)) return false;
+            if (!ReadPanelKeys(PageIndex)) return false;
+            if (!ReadPanelSleepGroup(PageIndex)) return false;
             return ReadDeviceRemarkAddSetReadPages(PageIndex);
         }
 
@@ -30,6 +32,8 @@ namespace DeviceCommon
         {
             if (!SavePanelCommonConfig(PageIndex)) return false;
             if (!SavePanelButtonSetting(PageIndex)) return false;
+            if (!SavePanelKeys(PageIndex)) return false;
+            if (!SaveSleepGroup(PageIndex)) return false;
             OnProcess(100);
             return true;
         }

@@ -106,6 +106,11 @@ namespace Buspro_Studio
 										MetalPanelOverviewWithIconSettingTmp.Visible = true;
 									}
 								}
+								else
+								{
+									// 没有页面总览的面板（普通面板、插卡取电等）：总览即其按键与目标
+									goto case (int)ControlCommonCscont.PanelPageDefine.PageOverview;
+								}
 								break;
 							}
 
