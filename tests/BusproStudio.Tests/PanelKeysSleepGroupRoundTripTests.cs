@@ -1,0 +1,152 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The Button, Basic and Sleep-group tabs of the normal, DLP and hotel AC panels and the card
+    /// reader: values changed on the tab, written with Write, and shown again on a fresh page read
+    /// with Read from the bus stand-in.
+    /// </summary>
+    [Collection("Bus")]
+    public class PanelKeysSleepGroupRoundTripTests : StandInPageTest
+    {
+        public PanelKeysSleepGroupRoundTripTests()
+        {
+            TargetControlType.LoadTargetControlType();
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static UserPanelControl Tab(UserConfigControl config, string tab)
+        {
+            UserPanelControl page = config.Controls.OfType<UserPanelControl>().Single();
+            ((TabControl)Field(page, "tabConfig")).SelectedTab = (TabPage)Field(page, tab);
+            return page;
+        }
+
+        /// <summary>
+        /// A panel with two keys, each holding target 1, as a project file gives it.
+        /// </summary>
+        private static T WithKeys<T>(int type = 0) where T : PanelBasic, new()
+        {
+            T panel = AtStandIn<T>(type);
+            for (int i = 1; i <= 2; i++)
+            {
+                ButtonBasic key = new ButtonBasic(panel.DeviceGuid, panel.ProjectGuid) { LoopID = i };
+                key.KeyTargets.Add(new ControlTargets(panel.ProjectGuid, key.FunctionGuid) { ID = 1, Type = 0x59 });
+                panel.myButtonList.Add(key);
+            }
+            return panel;
+        }
+
+        /// <summary>
+        /// On the Button tab: the second key's remark and mode and its target's address.
+        /// </summary>
+        private static void EditSecondKey(UserPanelControl page)
+        {
+            page.ShowInfo();
+            ButtonDataGridView keys = (ButtonDataGridView)Field(page, "ButtonDataGridViewTmp");
+            keys.CurrentCell = keys[keys.clName.Index, 1];
+            keys[keys.clName.Index, 1].Value = "Hall";
+            keys[keys.clMode.Index, 1].Value = keys.clMode.Items[2];
+            TargetDataGridView targets = (TargetDataGridView)Field(page, "TargetDataGridViewTmp");
+            targets[targets.clSubnetID.Index, 0].Value = "3";
+            targets[targets.clDeviceID.Index, 0].Value = "44";
+        }
+
+        private static void AssertSecondKeyReadBack(PanelBasic read, UserPanelControl fresh)
+        {
+            ButtonBasic key = read.myButtonList[1];
+            Assert.Equal("Hall", key.Name);
+            Assert.Equal(2, key.Mode);
+            Assert.Equal(new byte[] { 0x59, 3, 44 }, new[] { key.KeyTargets[0].Type, key.KeyTargets[0].SubnetID, key.KeyTargets[0].DeviceID });
+            ButtonDataGridView keys = (ButtonDataGridView)Field(fresh, "ButtonDataGridViewTmp");
+            Assert.Equal("Hall", keys[keys.clName.Index, 1].Value);
+        }
+
+        [Fact]
+        public void NormalPanelKeyRemarkModeAndTargetWrittenOnTheButtonTabReadBack()
+        {
+            NormalPanle written = WithKeys<NormalPanle>();
+            UserConfigControl config = OpenPage(written);
+            EditSecondKey(Tab(config, "tabButton"));
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            NormalPanle read = WithKeys<NormalPanle>();
+            config = OpenPage(read);
+            UserPanelControl fresh = Tab(config, "tabButton");
+            config.btnRead.PerformClick();
+            Assert.False(read.DownloadFail);
+            AssertSecondKeyReadBack(read, fresh);
+        }
+
+        [Fact]
+        public void CardReaderRoomInformationAndKeysReadBack()
+        {
+            int type = HotelCardReaderDeviceTypeList.CardReaderSpecialDevice3072[0];
+            HotelCardReader written = WithKeys<HotelCardReader>(type);
+            UserConfigControl config = OpenAndRead(written);
+            HotelRoomBasicInfo room = FindAll<HotelRoomBasicInfo>(config).Single();
+            Find<NumericUpDown>(room, "num1").Value = 7;
+            Find<NumericUpDown>(room, "num2").Value = 1208;
+            UserPanelControl page = Tab(config, "tabButton");
+            EditSecondKey(page);
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            HotelCardReader read = WithKeys<HotelCardReader>(type);
+            config = OpenAndRead(read);
+            Assert.Equal(7, read.myHotelConfigBasicInfo.FloorID);
+            Assert.Equal(1208, read.myHotelConfigBasicInfo.RoomID);
+            Assert.Equal(1208, Find<NumericUpDown>(FindAll<HotelRoomBasicInfo>(config).Single(), "num2").Value);
+            UserPanelControl fresh = Tab(config, "tabButton");
+            config.btnRead.PerformClick();
+            AssertSecondKeyReadBack(read, fresh);
+        }
+
+        /// <summary>
+        /// On the Sleep-group tab: Enable and group 3 ticked, written, and shown on a fresh page.
+        /// </summary>
+        private void SleepGroupReadsBack<T>(int type) where T : PanelBasic, new()
+        {
+            T written = AtStandIn<T>(type);
+            UserConfigControl config = OpenPage(written);
+            UserPanelControl page = Tab(config, "tabSleepGroup");
+            config.btnRead.PerformClick();
+            ((CheckBox)Field(page, "chbAll")).Checked = true;
+            ((CheckedListBox)Field(page, "chbList")).SetItemChecked(2, true);
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            T read = AtStandIn<T>(type);
+            config = OpenPage(read);
+            UserPanelControl fresh = Tab(config, "tabSleepGroup");
+            config.btnRead.PerformClick();
+            Assert.Equal(new byte[] { 1, 4 }, read.SleepGroupList.Take(2));
+            Assert.True(((CheckBox)Field(fresh, "chbAll")).Checked);
+            Assert.Equal(new[] { 2 }, ((CheckedListBox)Field(fresh, "chbList")).CheckedIndices.Cast<int>());
+        }
+
+        [Fact]
+        public void DLPPanelSleepGroupReadsBack()
+        {
+            SleepGroupReadsBack<DLPPanel>(0);
+        }
+
+        [Fact]
+        public void HotelACPanelSleepGroupReadsBack()
+        {
+            SleepGroupReadsBack<HotelACPanel>(HotelACPanelDeviceTypeList.mintHotelACDeviceType[0]);
+        }
+    }
+}
