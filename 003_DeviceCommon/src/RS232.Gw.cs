@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace DeviceCommon
 {
@@ -42,8 +44,20 @@ namespace DeviceCommon
         // 无调用方给出 RS232 转总线模式的操作码，按读取/写入成对（写入为读取 + 2）的方式：读取无负载，回复（模式）
         public const int ReadRS232ToBusModeCommand = 0xE430;
 
+        // 串口参数（与 AirkitSensor 相同）：读取 [串口号]，回复 [串口号, Param1, Param2]，写入 0xE41E
+        public const int ReadPortParamCommand = 0xE41C;
+
+        // 以下无调用方给出操作码，同样按读取/写入成对：RS232 转总线命令数量，读取无负载，回复（数量）
+        public const int ReadRS232ToBusCountCommand = 0xE434;
+
+        // RS232 转总线命令：读取 [序号]，回复 [序号, 启用, 数据格式, 备注 20 字节, 有效长度, 命令字节…]
+        public const int ReadRS232ToBusCommand = 0xE438;
+
+        // 第三方设备设置：读取 [组号/串口号]，回复 [组号, 数量, 刷新间隔]
+        public const int ReadThirdPartSettingCommand = 0xE43C;
+
         /// <summary>
-        /// 读取设备配置：基本设置页读取 RS232 转总线模式，再由基类读取备注
+        /// 读取设备配置：基本设置页读取 RS232 转总线模式与串口参数，RS232 转总线页读取命令，第三方页读取数量与刷新间隔，再由基类读取备注
         /// </summary>
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
@@ -55,13 +69,55 @@ namespace DeviceCommon
                     return false;
                 RS232ToBusMode = buf[25];
                 CommonFunction.TimeBetwnNext(10, this);
+                foreach (RS232PortParam port in PortParams())
+                {
+                    buf = new byte[] { port.ID };
+                    if (!HDLUDP.AddBufToSndList(ref buf, ReadPortParamCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, port.ID))
+                        return false;
+                    port.Param1 = buf[26];
+                    port.Param2 = buf[27];
+                    port.isSavePortInfo = false;
+                    CommonFunction.TimeBetwnNext(10, this);
+                }
                 OnProcess(80);
+            }
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.DeviceReadPage2050)
+            {
+                byte[] buf = null;
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadRS232ToBusCountCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                    return false;
+                myRS232ToBus.Clear();
+                for (byte i = 1; i <= buf[25]; i++)
+                {
+                    byte[] cmd = new byte[] { i };
+                    if (!HDLUDP.AddBufToSndList(ref cmd, ReadRS232ToBusCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, i))
+                        return false;
+                    RS232ToBus command = new RS232ToBus(DeviceGuid, ProjectGuid) { LoopID = i, FunctionEnable = cmd[26], FormatType = cmd[27] };
+                    byte[] name = new byte[20];
+                    Array.Copy(cmd, 28, name, 0, 20);
+                    command.Name = CommonFunction.Byte2String(name);
+                    command.EndCount = cmd[48];
+                    for (int j = 0; j < command.EndCount && 49 + j < cmd.Length - 2; j++)
+                        command.RSCMD.Add(cmd[49 + j]);
+                    command.isSaveName = false;
+                    myRS232ToBus.Add(command);
+                    CommonFunction.TimeBetwnNext(10, this);
+                }
+                OnProcess(80);
+            }
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.DeviceReadPage2053)
+            {
+                byte count, interval;
+                if (!ReadThirdPartSetting(1, out count, out interval))
+                    return false;
+                ThirdPardConfigCount = count;
+                ThirdPardRefreshInterval = interval;
             }
             return ReadDeviceRemarkAddSetReadPages(PageIndex);
         }
 
         /// <summary>
-        /// 保存设备配置：全部保存或基本设置页写入 RS232 转总线模式
+        /// 保存设备配置：按页面写入读取时的各项
         /// </summary>
         public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
@@ -73,8 +129,77 @@ namespace DeviceCommon
                 if (!HDLUDP.AddBufToSndList(ref buf, ReadRS232ToBusModeCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
                     return false;
                 CommonFunction.TimeBetwnNext(20, this);
+                foreach (RS232PortParam port in PortParams())
+                {
+                    buf = new byte[] { port.ID, port.Param1, port.Param2 };
+                    if (!HDLUDP.AddBufToSndList(ref buf, ReadPortParamCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                        return false;
+                    port.isSavePortInfo = false;
+                    CommonFunction.TimeBetwnNext(20, this);
+                }
             }
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.DeviceReadPage2050)
+            {
+                List<RS232ToBus> commands = myRS232ToBus.OrderBy(p => p.LoopID).ToList();
+                byte[] buf = new byte[] { (byte)commands.Count };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadRS232ToBusCountCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                    return false;
+                for (int i = 0; i < commands.Count; i++)
+                {
+                    // 命令按顺序编号写入，读回时序号即 LoopID
+                    byte[] cmd = new byte[24 + commands[i].EndCount];
+                    cmd[0] = (byte)(i + 1);
+                    cmd[1] = commands[i].FunctionEnable;
+                    cmd[2] = commands[i].FormatType;
+                    byte[] name = CommonFunction.StringToByte(commands[i].Name);
+                    Array.Copy(name, 0, cmd, 3, Math.Min(20, name.Length));
+                    cmd[23] = commands[i].EndCount;
+                    commands[i].RSCMD.Take(commands[i].EndCount).ToArray().CopyTo(cmd, 24);
+                    if (!HDLUDP.AddBufToSndList(ref cmd, ReadRS232ToBusCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                        return false;
+                    commands[i].isSaveName = false;
+                    CommonFunction.TimeBetwnNext(20, this);
+                }
+            }
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.DeviceReadPage2053)
+                && !SaveThirdPartSetting(1, ThirdPardConfigCount, ThirdPardRefreshInterval))
+                return false;
             OnProcess(100);
+            return true;
+        }
+
+        /// <summary>
+        /// 基本设置页读写的串口：本模块的串口
+        /// </summary>
+        protected virtual List<RS232PortParam> PortParams()
+        {
+            return new List<RS232PortParam> { myRS232PortParam };
+        }
+
+        /// <summary>
+        /// 读取一组（串口）第三方设备的数量与刷新间隔
+        /// </summary>
+        protected bool ReadThirdPartSetting(byte group, out byte count, out byte interval)
+        {
+            count = interval = 0;
+            byte[] buf = new byte[] { group };
+            if (!HDLUDP.AddBufToSndList(ref buf, ReadThirdPartSettingCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, group))
+                return false;
+            count = buf[26];
+            interval = buf[27];
+            CommonFunction.TimeBetwnNext(10, this);
+            return true;
+        }
+
+        /// <summary>
+        /// 写入一组（串口）第三方设备的数量与刷新间隔
+        /// </summary>
+        protected bool SaveThirdPartSetting(byte group, byte count, byte interval)
+        {
+            byte[] buf = new byte[] { group, count, interval };
+            if (!HDLUDP.AddBufToSndList(ref buf, ReadThirdPartSettingCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                return false;
+            CommonFunction.TimeBetwnNext(20, this);
             return true;
         }
 

@@ -24,6 +24,7 @@ namespace Buspro_Studio
         private NumericUpDown numMode;
         private FlowLayoutPanel pnlPorts;
         private List<UserRS232Port> PortControls = new List<UserRS232Port>();
+        private List<RS232PortParam> ports;
 
         /// <summary>
         /// RS232 转总线模式改变
@@ -38,13 +39,8 @@ namespace Buspro_Studio
             numMode = new NumericUpDown { Name = "numMode", Maximum = 255, Location = new Point(160, 12), Size = new Size(80, 24) };
             numMode.ValueChanged += numMode_ValueChanged;
             pnlPorts = new FlowLayoutPanel { Name = "pnlPorts", Location = new Point(12, 48), Size = new Size(760, 400), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom };
-            List<RS232PortParam> ports = RS232Tmp is SH5106BG ? (RS232Tmp as SH5106BG).mySH5106BGRSPortSetting : new List<RS232PortParam> { RS232Tmp.myRS232PortParam };
-            foreach (RS232PortParam port in ports)
-            {
-                UserRS232Port portControl = new UserRS232Port(port);
-                PortControls.Add(portControl);
-                pnlPorts.Controls.Add(portControl);
-            }
+            ports = RS232Tmp is SH5106BG ? (RS232Tmp as SH5106BG).mySH5106BGRSPortSetting : new List<RS232PortParam> { RS232Tmp.myRS232PortParam };
+            AddPortControls();
             Controls.Add(lbMode);
             Controls.Add(numMode);
             Controls.Add(pnlPorts);
@@ -53,8 +49,22 @@ namespace Buspro_Studio
             Load += (s, e) => { LoadControlsText.DisplayTextToFormWhenFirstShow(this); ShowInfo(); };
         }
 
+        /// <summary>
+        /// 为尚无框的串口加框（多串口模块的串口在读取时建立）
+        /// </summary>
+        private void AddPortControls()
+        {
+            for (int i = PortControls.Count; i < ports.Count; i++)
+            {
+                UserRS232Port portControl = new UserRS232Port(ports[i]);
+                PortControls.Add(portControl);
+                pnlPorts.Controls.Add(portControl);
+            }
+        }
+
         public void ShowInfo()
         {
+            AddPortControls();
             isLoad = true;
             numMode.Value = RS232Tmp.RS232ToBusMode;
             PortControls.ForEach(p => p.ShowInfo());
