@@ -82,5 +82,65 @@ namespace BusproStudio.Tests
             count = FindAll<UserRS232ThirdPartConfigCount>(fresh).Single(c => c.Visible);
             Assert.Equal("5", Find<TextBox>(count, "txtValue").Text);
         }
+            private static DataGridView Grid(UserConfigControl config, string name)
+        {
+            return (DataGridView)Field(config.Controls.OfType<UserEnergyControl>().Single(), name);
+        }
+
+        private static EnergyModule EnergyWithMeters()
+        {
+            EnergyModule energy = AtStandIn<EnergyModule>();
+            energy.DeviceID = BusDeviceFixture.DimmerID;
+            energy.myEnergyMeterList.Add(new EnergyMeter { LoopID = 1 });
+            energy.myModbusChannelList.Add(new EnergyMeter { LoopID = 1 });
+            energy.myPulseChannelList.Add(new EnergyMeter { LoopID = 1 });
+            return energy;
+        }
+
+        [Fact]
+        public void EnergyTabsReadBackAndHistoryListsTheRecordsOnTheStandIn()
+        {
+            EnergyModule written = EnergyWithMeters();
+            UserConfigControl config = OpenAndRead(written);
+            Find<TextBox>(FindAll<UserRS232Port>(config).Single(), "txtParam1").Text = "6";
+            Find<DateTimePicker>(config, "dtpDate").Value = new System.DateTime(2026, 3, 4);
+            config.btnUpload.PerformClick();
+            foreach (string[] tab in new[] { new[] { "tabLocal", "dgvLocal", "Kitchen", "" }, new[] { "tabModbus", "dgvModbus", "Boiler", "17" }, new[] { "tabPulse", "dgvPulse", "Water", "250" } })
+            {
+                SelectTab(config, tab[0]);
+                config.btnRead.PerformClick();
+                DataGridView grid = Grid(config, tab[1]);
+                grid[3, 0].Value = tab[2];
+                if (tab[3] != "") grid[5, 0].Value = tab[3];
+                config.btnUpload.PerformClick();
+            }
+            Assert.False(written.UploaFail);
+
+            EnergyModule read = EnergyWithMeters();
+            UserConfigControl fresh = OpenAndRead(read);
+            Assert.Equal("6", Find<TextBox>(FindAll<UserRS232Port>(fresh).Single(), "txtParam1").Text);
+            Assert.Equal(new System.DateTime(2026, 3, 4), Find<DateTimePicker>(fresh, "dtpDate").Value.Date);
+            foreach (string[] tab in new[] { new[] { "tabLocal", "dgvLocal", "Kitchen", "" }, new[] { "tabModbus", "dgvModbus", "Boiler", "17" }, new[] { "tabPulse", "dgvPulse", "Water", "250" } })
+            {
+                SelectTab(fresh, tab[0]);
+                fresh.btnRead.PerformClick();
+                DataGridView grid = Grid(fresh, tab[1]);
+                Assert.Equal(tab[2], grid[3, 0].Value);
+                if (tab[3] != "") Assert.Equal(tab[3], grid[5, 0].Value.ToString());
+            }
+
+            // two hourly records of the query the page asks for, put on the stand-in
+            read.ReadHistoryType = 1;
+            read.HourDate = new System.DateTime(2026, 3, 4);
+            read.StartHour = 8;
+            read.EndHour = 9;
+            byte[] records = read.HistoryQuery().Concat(new byte[] { 2, 26, 3, 4, 8, 0, 0, 0, 120, 26, 3, 4, 9, 0, 0, 1, 44 }).ToArray();
+            Assert.True(HDLUDP.AddBufToSndList(ref records, EnergyModule.ReadHistoryCommand + 2, read.SubnetID, read.DeviceID, false, true, false, read.DeviceIP, read));
+            SelectTab(fresh, "tabHistory");
+            fresh.btnRead.PerformClick();
+            DataGridView history = Grid(fresh, "dgvHistory");
+            Assert.Equal(2, history.RowCount);
+            Assert.Equal(new object[] { "08:00", "120", "09:00", "300" }, new[] { history[0, 0].Value, history[1, 0].Value, history[0, 1].Value, history[1, 1].Value });
+        }
     }
 }
