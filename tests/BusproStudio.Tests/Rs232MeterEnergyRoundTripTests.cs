@@ -53,10 +53,22 @@ namespace BusproStudio.Tests
             Assert.Equal("2A 5A 01 0D", grid[grid.clCommand.Index, 0].Value);
         }
 
+        private static TextBox PortCount(UserConfigControl config)
+        {
+            return Find<TextBox>(FindAll<UserRS232ThirdPartConfigCount>(config).Single(c => c.Visible), "txtValue");
+        }
+
+        private static void ClickPortPage(UserConfigControl config, int index)
+        {
+            ToolStrip pages = (ToolStrip)Field(config.Controls.OfType<UserRS232Control>().Single(), "myTs");
+            pages.Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(index).PerformClick();
+        }
+
         [Fact]
         public void MeterPortsAndTheirDeviceCountsReadBack()
         {
             SH5106BG written = AtStandIn<SH5106BG>(4541);
+            written.DeviceAddType = CommonEnum.DeviceAddType.OnlineSearch;
             UserConfigControl config = OpenAndRead(written);
             UserRS232Port[] ports = FindAll<UserRS232Port>(config).ToArray();
             Assert.Equal(2, ports.Length);
@@ -65,24 +77,28 @@ namespace BusproStudio.Tests
             config.btnUpload.PerformClick();
             SelectTab(config, "tabThirdPart");
             config.btnRead.PerformClick();
-            UserRS232ThirdPartConfigCount count = FindAll<UserRS232ThirdPartConfigCount>(config).Single(c => c.Visible);
-            Assert.Equal(2, count.RS232PortParamTmp.ID);
-            Find<TextBox>(count, "txtValue").Text = "5";
+            PortCount(config).Text = "5";
+            config.btnUpload.PerformClick();
+            // the second port's page: a searched device's page reads it at once
+            ClickPortPage(config, 1);
+            PortCount(config).Text = "2";
             config.btnUpload.PerformClick();
             Assert.False(written.UploaFail);
 
             SH5106BG read = AtStandIn<SH5106BG>(4541);
+            read.DeviceAddType = CommonEnum.DeviceAddType.OnlineSearch;
             UserConfigControl fresh = OpenAndRead(read);
             ports = FindAll<UserRS232Port>(fresh).ToArray();
             Assert.Equal("3", Find<TextBox>(ports[0], "txtParam1").Text);
             Assert.Equal("7", Find<TextBox>(ports[1], "txtParam2").Text);
             SelectTab(fresh, "tabThirdPart");
             fresh.btnRead.PerformClick();
-            fresh.btnRead.PerformClick();
-            count = FindAll<UserRS232ThirdPartConfigCount>(fresh).Single(c => c.Visible);
-            Assert.Equal("5", Find<TextBox>(count, "txtValue").Text);
+            Assert.Equal("5", PortCount(fresh).Text);
+            ClickPortPage(fresh, 1);
+            Assert.Equal("2", PortCount(fresh).Text);
         }
-            private static DataGridView Grid(UserConfigControl config, string name)
+
+        private static DataGridView Grid(UserConfigControl config, string name)
         {
             return (DataGridView)Field(config.Controls.OfType<UserEnergyControl>().Single(), name);
         }

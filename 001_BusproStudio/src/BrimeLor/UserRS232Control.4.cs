@@ -56,6 +56,8 @@ namespace Buspro_Studio
                 if (sender is CustomLabelToolStripMenuItem)
                 {
                     CustomLabelToolStripMenuItem s = (CustomLabelToolStripMenuItem)sender;
+                    //读取后的显示（DisplayPage）按 CurrentSelectedPage 选页，故先记下所点的页
+                    CurrentSelectedPage = s.PanelPageDefine;
                     //如果未有上传或者读取页面，则直接先读该页面数据
                     DeviceBasic.DeviceReadPageDefine pageDef = GetDownloadOrUploadPageIndex();
                     if (RS232Tmp.DeviceAddType == CommonEnum.DeviceAddType.ReadAdd)
@@ -66,7 +68,6 @@ namespace Buspro_Studio
                         }
                     }
 
-                    CurrentSelectedPage = s.PanelPageDefine;
 
                     if (SH5106BGPort1Interval != null)
                         SH5106BGPort1Interval.Visible = CurrentSelectedPage == PanelPageDefine.page91;

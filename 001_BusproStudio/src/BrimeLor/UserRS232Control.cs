@@ -423,6 +423,7 @@ namespace Buspro_Studio
                 {
                     pnlPage.Visible = true;
                     pnlConfig.Tag = "0:0:12:144:0";
+                    pnlConfig.Location = new Point(12, 144);//串口页的间隔与数量框（66 起，高 78）之下
 
                     if (Rs232DeviceTypeList.RS232SpecialLFPanel.Contains(RS232Tmp.DeviceType))
                     {
