@@ -3,6 +3,7 @@ using System;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace DeviceCommon
 {
@@ -25,6 +26,9 @@ namespace DeviceCommon
         // 历史记录：读取 [查询方式, 能源类型, 通道, 起始年, 月, 日, 结束年, 月, 日, 起始时, 结束时]，
         // 回复 [同上 11 字节, 条数, 每条 (年, 月, 日, 时, 值(4))]；只读
         public const int ReadHistoryCommand = 0xD928;
+
+        // 本地与 Modbus 回路的报警目标：读取 [列表, 回路号, 报警类型]，回复 [列表, 回路号, 报警类型, 目标 1-20 各 (类型, 子网, 设备, 参数 1-4)]
+        public const int ReadAlarmTargetsCommand = 0xD92C;
 
         [JsonProperty]
         private string _EnergyModuleJsonMark = "EnergyModule";
@@ -61,7 +65,7 @@ namespace DeviceCommon
         public bool isSaveRefreshInterval { get; set; }
 
         /// <summary>
-        /// 读取设备配置：基本信息页读取刷新间隔、系统时间与 Modbus 串口，本地/Modbus/脉冲页读取其回路，历史页按查询条件读取记录，再由基类读取备注
+        /// 读取设备配置：基本信息页读取刷新间隔、系统时间与 Modbus 串口，本地/Modbus/脉冲页读取其回路（本地与 Modbus 含报警目标），历史页按查询条件读取记录，再由基类读取备注
         /// </summary>
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
@@ -107,6 +111,28 @@ namespace DeviceCommon
                     meter.Name = CommonFunction.Byte2String(name);
                     meter.isSaveName = meter.isSaveTurnsRatio = meter.isSaveTriggleAlarmValue = false;
                     CommonFunction.TimeBetwnNext(10, this);
+                    for (byte alarm = 0; alarm < 4 && list.Key != 3; alarm++)
+                    {
+                        buf = new byte[] { list.Key, (byte)meter.LoopID, alarm };
+                        if (!HDLUDP.AddBufToSndList(ref buf, ReadAlarmTargetsCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, list.Key, (byte)meter.LoopID, alarm))
+                            return false;
+                        foreach (ControlTargets old in meter.myAlaramTarget.Where(p => p.FunctionID == alarm).ToList())
+                            meter.myAlaramTarget.Remove(old);
+                        for (int id = 1; id <= 20; id++)
+                        {
+                            int at = 28 + (id - 1) * 7;
+                            if (buf[at] == 0 || buf[at] == 0xFF) continue;
+                            ControlTargets target = new ControlTargets(ProjectGuid, meter.FunctionGuid) { ID = id, FunctionID = alarm, KeyID = (byte)meter.LoopID, Type = buf[at] };
+                            target.SetSubnetIDAndDeviceID(buf[at + 1], buf[at + 2]);
+                            target.Param1 = buf[at + 3];
+                            target.Param2 = buf[at + 4];
+                            target.Param3 = buf[at + 5];
+                            target.Param4 = buf[at + 6];
+                            target.isSaveTargets = false;
+                            meter.myAlaramTarget.Add(target);
+                        }
+                        CommonFunction.TimeBetwnNext(10, this);
+                    }
                 }
             }
             if (PageIndex == DeviceReadPageDefine.EnergyHistoryInfoPage)
@@ -174,6 +200,21 @@ namespace DeviceCommon
                         return false;
                     meter.isSaveName = meter.isSaveTurnsRatio = meter.isSaveTriggleAlarmValue = false;
                     CommonFunction.TimeBetwnNext(20, this);
+                    for (byte alarm = 0; alarm < 4 && list.Key != 3; alarm++)
+                    {
+                        buf = new byte[143];
+                        buf[0] = list.Key;
+                        buf[1] = (byte)meter.LoopID;
+                        buf[2] = alarm;
+                        foreach (ControlTargets target in meter.myAlaramTarget.Where(p => p.FunctionID == alarm && p.ID >= 1 && p.ID <= 20))
+                        {
+                            new byte[] { target.Type, target.SubnetID, target.DeviceID, target.Param1, target.Param2, target.Param3, target.Param4 }.CopyTo(buf, 3 + (target.ID - 1) * 7);
+                            target.isSaveTargets = false;
+                        }
+                        if (!HDLUDP.AddBufToSndList(ref buf, ReadAlarmTargetsCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                            return false;
+                        CommonFunction.TimeBetwnNext(20, this);
+                    }
                 }
             }
             isSaveChannelEnable = false;

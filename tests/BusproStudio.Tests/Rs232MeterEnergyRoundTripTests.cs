@@ -128,6 +128,8 @@ namespace BusproStudio.Tests
                 DataGridView grid = Grid(config, tab[1]);
                 grid[3, 0].Value = tab[2];
                 if (tab[3] != "") grid[5, 0].Value = tab[3];
+                if (tab[0] == "tabLocal")   // an alarm target, as the page's target add puts it on the channel
+                    written.myEnergyMeterList[0].myAlaramTarget.Add(new ControlTargets { ID = 2, FunctionID = 1, KeyID = 1, Type = 0x59, SubnetID = 1, DeviceID = 20, Param1 = 3, Param2 = 100 });
                 config.btnUpload.PerformClick();
             }
             Assert.False(written.UploaFail);
@@ -144,6 +146,8 @@ namespace BusproStudio.Tests
                 Assert.Equal(tab[2], grid[3, 0].Value);
                 if (tab[3] != "") Assert.Equal(tab[3], grid[5, 0].Value.ToString());
             }
+            ControlTargets alarm = read.myEnergyMeterList[0].myAlaramTarget.Single();
+            Assert.Equal(new object[] { 2, (byte)1, (byte)0x59, (byte)20, (byte)3, (byte)100 }, new object[] { alarm.ID, alarm.FunctionID, alarm.Type, alarm.DeviceID, alarm.Param1, alarm.Param2 });
 
             // two hourly records of the query the page asks for, put on the stand-in
             read.ReadHistoryType = 1;
