@@ -56,8 +56,11 @@ namespace DeviceCommon
         // 第三方设备设置：读取 [组号/串口号]，回复 [组号, 数量, 刷新间隔]
         public const int ReadThirdPartSettingCommand = 0xE43C;
 
+        // RS232 转总线命令的总线目标：读取 [序号]，回复 [序号, 目标数, 每个目标 (类型, 子网, 设备, 参数 1-4)]
+        public const int ReadRS232ToBusTargetsCommand = 0xE444;
+
         /// <summary>
-        /// 读取设备配置：基本设置页读取 RS232 转总线模式与串口参数，RS232 转总线页读取命令，第三方页读取数量与刷新间隔，再由基类读取备注
+        /// 读取设备配置：基本设置页读取 RS232 转总线模式与串口参数，RS232 转总线页读取命令及其总线目标，第三方页读取数量与刷新间隔，再由基类读取备注
         /// </summary>
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
@@ -100,6 +103,20 @@ namespace DeviceCommon
                     for (int j = 0; j < command.EndCount && 49 + j < cmd.Length - 2; j++)
                         command.RSCMD.Add(cmd[49 + j]);
                     command.isSaveName = false;
+                    CommonFunction.TimeBetwnNext(10, this);
+                    cmd = new byte[] { i };
+                    if (!HDLUDP.AddBufToSndList(ref cmd, ReadRS232ToBusTargetsCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, i))
+                        return false;
+                    for (int j = 0; j < cmd[26] && 34 + j * 7 <= cmd.Length - 2; j++)
+                    {
+                        ControlTargets target = new ControlTargets(ProjectGuid, command.FunctionGuid) { ID = j + 1, Type = cmd[27 + j * 7] };
+                        target.SetSubnetIDAndDeviceID(cmd[28 + j * 7], cmd[29 + j * 7]);
+                        target.Param1 = cmd[30 + j * 7];
+                        target.Param2 = cmd[31 + j * 7];
+                        target.Param3 = cmd[32 + j * 7];
+                        target.Param4 = cmd[33 + j * 7];
+                        command.Targets.Add(target);
+                    }
                     myRS232ToBus.Add(command);
                     CommonFunction.TimeBetwnNext(10, this);
                 }
@@ -158,6 +175,15 @@ namespace DeviceCommon
                     if (!HDLUDP.AddBufToSndList(ref cmd, ReadRS232ToBusCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
                         return false;
                     commands[i].isSaveName = false;
+                    CommonFunction.TimeBetwnNext(20, this);
+                    List<ControlTargets> targets = commands[i].Targets.Take(34).ToList();
+                    cmd = new byte[2 + targets.Count * 7];
+                    cmd[0] = (byte)(i + 1);
+                    cmd[1] = (byte)targets.Count;
+                    for (int j = 0; j < targets.Count; j++)
+                        new byte[] { targets[j].Type, targets[j].SubnetID, targets[j].DeviceID, targets[j].Param1, targets[j].Param2, targets[j].Param3, targets[j].Param4 }.CopyTo(cmd, 2 + j * 7);
+                    if (!HDLUDP.AddBufToSndList(ref cmd, ReadRS232ToBusTargetsCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                        return false;
                     CommonFunction.TimeBetwnNext(20, this);
                 }
             }

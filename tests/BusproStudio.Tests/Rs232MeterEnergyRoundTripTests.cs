@@ -37,8 +37,15 @@ namespace BusproStudio.Tests
             RS233CommandDataGridView grid = commands.RS233CommandDataGridViewTmp;
             grid[grid.clName.Index, 0].Value = "Projector on";
             grid[grid.clCommand.Index, 0].Value = "2a 5a 01 0d";
+            written.myRS232ToBus[0].Targets.Add(new ControlTargets { Type = 0x59, SubnetID = 1, DeviceID = 20, Param1 = 3, Param2 = 100 });
             config.btnUpload.PerformClick();
             Assert.False(written.UploaFail);
+            // reset on the page: Delete the command its selected cell is in, then Read brings it back
+            grid.CurrentCell = grid[grid.clName.Index, 0];
+            Find<Button>(commands, "btnDelete").PerformClick();
+            Assert.Equal(0, grid.RowCount);
+            config.btnRead.PerformClick();
+            Assert.Equal("Projector on", grid[grid.clName.Index, 0].Value);
 
             RS232 read = AtStandIn<RS232>(1017);
             UserConfigControl fresh = OpenAndRead(read);
@@ -51,6 +58,9 @@ namespace BusproStudio.Tests
             Assert.Equal(1, grid.RowCount);
             Assert.Equal("Projector on", grid[grid.clName.Index, 0].Value);
             Assert.Equal("2A 5A 01 0D", grid[grid.clCommand.Index, 0].Value);
+            Assert.Equal(1, grid[grid.clTargets.Index, 0].Value);
+            ControlTargets target = read.myRS232ToBus[0].Targets.Single();
+            Assert.Equal(new byte[] { 0x59, 1, 20, 3, 100 }, new[] { target.Type, target.SubnetID, target.DeviceID, target.Param1, target.Param2 });
         }
 
         private static TextBox PortCount(UserConfigControl config)

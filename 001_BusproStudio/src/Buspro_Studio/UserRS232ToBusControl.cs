@@ -64,7 +64,8 @@ namespace Buspro_Studio
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in RS233CommandDataGridViewTmp.SelectedRows)
+            // 列表无行头，选中的是单元格：删除其所在的命令
+            foreach (DataGridViewRow row in RS233CommandDataGridViewTmp.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow).Distinct().ToList())
                 RS232Tmp.myRS232ToBus.Remove((RS232ToBus)row.Cells[RS233CommandDataGridViewTmp.clObject.Index].Value);
             ProjectStructTmp.isProjectInfoChanged = true;
             ShowInfo();
