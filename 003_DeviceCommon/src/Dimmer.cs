@@ -176,6 +176,12 @@ namespace DeviceCommon
                     return false;
                 OnProcess(90);
             }
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.LightSequence)
+            {
+                if (!ReadSequences())
+                    return false;
+                OnProcess(95);
+            }
             if ((PageIndex == DeviceReadPageDefine.AllInfo && DimmerDeviceType.DALIDimmerDeviceTypeLists.Contains(DeviceType)) || PageIndex == DeviceReadPageDefine.DALI2Ballasts)
             {
                 if (!ReadDALIBallasts())
@@ -198,6 +204,8 @@ namespace DeviceCommon
                 return false;
             OnProcess(60);
             if (!SaveSceneInfo(PageIndex, 90))
+                return false;
+            if (!SaveSequences(PageIndex))
                 return false;
             if (isUploadBallastInfo && !SaveDALIBallasts())
                 return false;

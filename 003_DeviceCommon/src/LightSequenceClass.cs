@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DeviceCommon
@@ -15,13 +16,25 @@ namespace DeviceCommon
         /// 序列的一步：步号、该步的场景号、运行时间
         /// </summary>
         [Serializable]
-        public class SequenStepSetting
+        public class SequenStepSetting : INotifyPropertyChanged
         {
+            [field: NonSerialized]
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            private int _StepSenceID;
+            private int _intRunTime;
+
             public byte SequenStepID { get; set; }
 
-            public int StepSenceID { get; set; }
+            public int StepSenceID { get { return _StepSenceID; } set { _StepSenceID = value; Changed(); } }
 
-            public int intRunTime { get; set; }
+            public int intRunTime { get { return _intRunTime; } set { _intRunTime = value; Changed(); } }
+
+            private void Changed()
+            {
+                if (PropertyChanged != null)
+                    PropertyChanged(this, new PropertyChangedEventArgs("StepSetting"));
+            }
 
             /// <summary>
             /// 运行时间（0.1 秒为单位）显示为 分:秒.十分之一秒
@@ -63,7 +76,13 @@ namespace DeviceCommon
 
         private void SetEvent()
         {
-            mySequenStepSetting.CollectionChanged += (s, e) => NotifyPropertyChanged(mySequenStepSetting, "mySequenStepSetting");
+            mySequenStepSetting.CollectionChanged += (s, e) =>
+            {
+                if (e.NewItems != null)
+                    foreach (SequenStepSetting step in e.NewItems)
+                        step.PropertyChanged += (o, args) => NotifyPropertyChanged(o, "mySequenStepSetting_" + args.PropertyName);
+                NotifyPropertyChanged(mySequenStepSetting, "mySequenStepSetting");
+            };
             ColorTemperature.CollectionChanged += (s, e) =>
             {
                 NotifyPropertyChanged(ColorTemperature, "ColorTemperature");
@@ -99,7 +118,7 @@ namespace DeviceCommon
                 if (_SequenMode != value)
                 {
                     _SequenMode = value;
-                    NotifyPropertyChanged(value, "SequenMode");
+                    NotifyPropertyChanged(value, "SequenConfig");
                 }
             }
         }
@@ -115,7 +134,7 @@ namespace DeviceCommon
                 if (_TotalStepCount != value)
                 {
                     _TotalStepCount = value;
-                    NotifyPropertyChanged(value, "TotalStepCount");
+                    NotifyPropertyChanged(value, "SequenConfig");
                 }
             }
         }
@@ -131,7 +150,7 @@ namespace DeviceCommon
                 if (_RunTimes != value)
                 {
                     _RunTimes = value;
-                    NotifyPropertyChanged(value, "RunTimes");
+                    NotifyPropertyChanged(value, "SequenConfig");
                 }
             }
         }

@@ -80,7 +80,8 @@ namespace Buspro_Studio
 
         private void SequenceGrid_SelectionChanged(object sender, EventArgs e)
         {
-            if (SequenceGrid.isLoad)
+            // the step grid, disposed first, has no columns when the sequence grid's disposal clears its selection
+            if (SequenceGrid.isLoad || StepGrid.IsDisposed)
                 return;
             ShowSteps();
         }
