@@ -48,6 +48,22 @@ namespace DeviceCommon
 
             public bool isSavePump { get; set; }
 
+            /// <summary>
+            /// 开、关目标的修改以 TrueTargets、FalseTargets 通知，发送者为改过的目标
+            /// </summary>
+            public Pumps()
+            {
+                TrueTargets.CollectionChanged += (s, e) => HookTargets(e, "TrueTargets");
+                FalseTargets.CollectionChanged += (s, e) => HookTargets(e, "FalseTargets");
+            }
+
+            private void HookTargets(NotifyCollectionChangedEventArgs e, string name)
+            {
+                if (e.NewItems == null) return;
+                foreach (ControlTargets target in e.NewItems)
+                    target.PropertyChanged += (o, args) => { if (PropertyChanged != null) PropertyChanged(o, new PropertyChangedEventArgs(name)); };
+            }
+
             private void Changed(string name)
             {
                 if (PropertyChanged != null)
@@ -164,6 +180,16 @@ namespace DeviceCommon
         public const int ReadWorkingSettingCommand = FHModuleChannel.ReadWorkingSettingCommand;
         // 夏令时写入（读取见 Summers.ReadSummers）
         public const int WriteSummersCommand = 7452;
+        // 目标页：地暖目标与继电器目标的使能：读取无负载，回复（地暖目标使能，继电器目标使能）；写入为读取 + 2，负载同回复
+        public const int ReadTargetEnableCommand = 0xF2A8;
+        // 水泵：负载（水泵号），回复（水泵号，使能，选择的回路，开延时，关延时）；写入为读取 + 2，负载同回复
+        public const int ReadPumpCommand = 0xF2AC;
+        // 水泵的一个目标（同按键目标）：负载（水泵号，1 开 / 0 关，目标号），回复（水泵号，开关，目标号，类型，子网，设备，参数1-4）；写入为读取 + 2，负载同回复
+        public const int ReadPumpTargetCommand = 0xF2B0;
+        // 回路的一个目标：负载（回路号，目标组 1 / 2，目标号），回复同水泵目标；写入为读取 + 2，负载同回复
+        public const int ReadChannelTargetCommand = 0xF2B4;
+        // 每组目标的目标号 1 至此值（与按键目标相同）
+        public const int MaxTargetID = ButtonBasic.MaxKeyTargetID;
         #endregion
 
         [JsonProperty]
@@ -317,6 +343,12 @@ namespace DeviceCommon
                 mySummers.isSaveInfo = false;
                 OnProcess(80);
             }
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.FloorHeatingTarget)
+            {
+                if (!ReadTargetPage())
+                    return false;
+                OnProcess(90);
+            }
             if (!ReadDeviceRemarkAddSetReadPages(PageIndex))
                 return false;
             OnProcess(100);
@@ -337,6 +369,8 @@ namespace DeviceCommon
             if (!mySystemTime.SaveSystemTime(PageIndex, this, false))
                 return false;
             if ((all || mySummers.isSaveInfo) && !mySummers.SaveSummers(SubnetID, DeviceID, DeviceType, DeviceIP, this))
+                return false;
+            if (!SaveTargetPage(all))
                 return false;
             isDeviceInfoChanged = false;
             OnProcess(100);
@@ -408,6 +442,121 @@ namespace DeviceCommon
                 if (!WriteChannelBlock(ReadWorkingSettingCommand + 2, (byte)channel.LoopID, channel.GetWorkingSettingBytes())) return false;
                 channel.isSaveWorkingSetting = false;
                 channel.isSaveSysEnable = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 目标页：目标使能，各回路的两组目标，各水泵（没有水泵时建立第一个）的设置与开、关目标
+        /// </summary>
+        public bool ReadTargetPage()
+        {
+            byte[] buf = null;
+            if (!HDLUDP.AddBufToSndList(ref buf, ReadTargetEnableCommand, SubnetID, DeviceID, false, true,
+                CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
+                return false;
+            FHTargetEnable = buf[HDLUDP.PayloadOffset];
+            RelayTargetEnable = buf[HDLUDP.PayloadOffset + 1];
+            isSaveChannelTargetEnable = false;
+            foreach (FHModuleChannel channel in myFHChannel.ToList())
+            {
+                if (!ReadTargets(ReadChannelTargetCommand, (byte)channel.LoopID, 1, channel.myTargets1)) return false;
+                if (!ReadTargets(ReadChannelTargetCommand, (byte)channel.LoopID, 2, channel.myTargets2)) return false;
+            }
+            if (myPumps.Count <= 0)
+                myPumps.Add(new Pumps { ID = 1 });
+            foreach (Pumps pump in myPumps.ToList())
+            {
+                byte[] config = ReadChannelBlock(ReadPumpCommand, pump.ID);
+                if (config == null) return false;
+                pump.Enable = config[0];
+                pump.ChooseChns = config[1];
+                pump.TrueDelay = config[2];
+                pump.FalseDelay = config[3];
+                pump.isSavePump = false;
+                if (!ReadTargets(ReadPumpTargetCommand, pump.ID, 1, pump.TrueTargets)) return false;
+                if (!ReadTargets(ReadPumpTargetCommand, pump.ID, 0, pump.FalseTargets)) return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 目标页：写入改过的目标使能、回路目标、水泵设置与水泵目标（all 时全部写入）
+        /// </summary>
+        public bool SaveTargetPage(bool all)
+        {
+            if (all || isSaveChannelTargetEnable)
+            {
+                byte[] buf = new byte[] { FHTargetEnable, RelayTargetEnable };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadTargetEnableCommand + 2, SubnetID, DeviceID, false, true,
+                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
+                    return false;
+                isSaveChannelTargetEnable = false;
+            }
+            foreach (FHModuleChannel channel in myFHChannel.ToList())
+            {
+                if (!SaveTargets(ReadChannelTargetCommand, (byte)channel.LoopID, 1, channel.myTargets1, all)) return false;
+                if (!SaveTargets(ReadChannelTargetCommand, (byte)channel.LoopID, 2, channel.myTargets2, all)) return false;
+            }
+            foreach (Pumps pump in myPumps.ToList())
+            {
+                if (all || pump.isSavePump)
+                {
+                    if (!WriteChannelBlock(ReadPumpCommand + 2, pump.ID, new byte[] { pump.Enable, pump.ChooseChns, pump.TrueDelay, pump.FalseDelay })) return false;
+                    pump.isSavePump = false;
+                }
+                if (!SaveTargets(ReadPumpTargetCommand, pump.ID, 1, pump.TrueTargets, all)) return false;
+                if (!SaveTargets(ReadPumpTargetCommand, pump.ID, 0, pump.FalseTargets, all)) return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 读取一组目标的目标号 1 至 MaxTargetID（负载：key，list，目标号），没有的目标建立
+        /// </summary>
+        private bool ReadTargets(int command, byte key, byte list, ObservableCollection<ControlTargets> targets)
+        {
+            for (int id = 1; id <= MaxTargetID; id++)
+            {
+                byte[] buf = new byte[] { key, list, (byte)id };
+                if (!HDLUDP.AddBufToSndList(ref buf, command, SubnetID, DeviceID, false, true,
+                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, buf[0], buf[1], buf[2]))
+                    return false;
+                ControlTargets target = targets.Where(p => p != null && p.ID == id).FirstOrDefault();
+                if (target == null)
+                {
+                    target = new ControlTargets(ProjectGuid, Guid.Empty) { ID = id };
+                    targets.Add(target);
+                }
+                int at = HDLUDP.PayloadOffset + 3;
+                target.Type = buf[at];
+                target.SubnetID = buf[at + 1];
+                target.DeviceID = buf[at + 2];
+                target.Param1 = buf[at + 3];
+                target.Param2 = buf[at + 4];
+                target.Param3 = buf[at + 5];
+                target.Param4 = buf[at + 6];
+                target.isSaveTargets = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入一组中改过的目标（all 时全部）：负载（key，list，目标号，类型，子网，设备，参数1-4）
+        /// </summary>
+        private bool SaveTargets(int command, byte key, byte list, ObservableCollection<ControlTargets> targets, bool all)
+        {
+            foreach (ControlTargets target in targets.ToList())
+            {
+                if (target == null || (!all && !target.isSaveTargets))
+                    continue;
+                byte[] buf = new byte[] { key, list, (byte)target.ID, target.Type, target.SubnetID, target.DeviceID,
+                    target.Param1, target.Param2, target.Param3, target.Param4 };
+                if (!HDLUDP.AddBufToSndList(ref buf, command + 2, SubnetID, DeviceID, false, true,
+                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, buf[0], buf[1], buf[2]))
+                    return false;
+                target.isSaveTargets = false;
+                CommonFunction.TimeBetwnNext(20, this);
             }
             return true;
         }

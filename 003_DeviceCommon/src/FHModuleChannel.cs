@@ -116,8 +116,19 @@ namespace DeviceCommon
             mySensorInfo.CollectionChanged += (s, e) => NotifyPropertyChanged(mySensorInfo, "OperationAndSensorSetting");
             myProtectionSensor.CollectionChanged += (s, e) => NotifyPropertyChanged(myProtectionSensor, "OperationAndSensorSetting");
             ThirdPartConfig.CollectionChanged += (s, e) => NotifyPropertyChanged(ThirdPartConfig, "ThirdPartConfig");
-            myTargets1.CollectionChanged += (s, e) => NotifyPropertyChanged(myTargets1, "MyTargets1");
-            myTargets2.CollectionChanged += (s, e) => NotifyPropertyChanged(myTargets2, "MyTargets2");
+            myTargets1.CollectionChanged += (s, e) => TargetsChanged(myTargets1, e, "MyTargets1");
+            myTargets2.CollectionChanged += (s, e) => TargetsChanged(myTargets2, e, "MyTargets2");
+        }
+
+        /// <summary>
+        /// 目标列表的增减，以及其中一个目标的修改（该目标作为 property），都以列表名通知
+        /// </summary>
+        private void TargetsChanged(ObservableCollection<ControlTargets> targets, System.Collections.Specialized.NotifyCollectionChangedEventArgs e, string name)
+        {
+            if (e.NewItems != null)
+                foreach (ControlTargets target in e.NewItems)
+                    target.PropertyChanged += (o, args) => NotifyPropertyChanged(o, name);
+            NotifyPropertyChanged(targets, name);
         }
 
         public string FHModuleChannelJsonMark

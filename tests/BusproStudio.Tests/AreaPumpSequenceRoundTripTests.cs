@@ -23,10 +23,56 @@ namespace BusproStudio.Tests
             UserConfigControl config = OpenPage(device);
             Control page = FindAll<TPage>(config).First();
             object tabs = typeof(TPage).GetField("tabConfig", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(page);
-            tabs.GetType().GetProperty("SelectedTab").SetValue(tabs, typeof(TPage).GetField(tab, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page));
+            tabs.GetType().GetProperty("SelectedTab").SetValue(tabs, typeof(TPage).GetField(tab, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(page));
             config.btnRead.PerformClick();
             Assert.False(device.DownloadFail);
             return config;
+        }
+
+        private static FHModule HeatingWithOneChannel()
+        {
+            FHModule module = AtStandIn<FHModule>(FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType[0]);
+            module.myFHChannel.Add(new FHModuleChannel(module.DeviceGuid, System.Guid.Empty) { LoopID = 1 });
+            return module;
+        }
+
+        /// <summary>
+        /// The pump panel of the floor-heating page's Target tab, expanded.
+        /// </summary>
+        private static TargetDataGridView PumpTargets(UserConfigControl config)
+        {
+            UserFH page = FindAll<UserFH>(config).First();
+            page.TargetPanelHeight = UserFH.ExtendPanelHeight.TargetPump;
+            return FindAll<TargetDataGridView>(page.UserFHPumpTargetTmp).First();
+        }
+
+        [Fact]
+        public void FloorHeatingPumpTargetsReadBack()
+        {
+            TargetControlType.LoadTargetControlType();
+            // the module at the stand-in holds two on targets of its pump (the page lists valid targets only)
+            FHModule device = HeatingWithOneChannel();
+            FHModule.Pumps pump = new FHModule.Pumps { ID = 1 };
+            pump.TrueTargets.Add(new ControlTargets { ID = 1, Type = 85, SubnetID = 1, DeviceID = 20, Param1 = 1, Param2 = 100 });
+            pump.TrueTargets.Add(new ControlTargets { ID = 2, Type = 85, SubnetID = 1, DeviceID = 21, Param1 = 2, Param2 = 50 });
+            device.myPumps.Add(pump);
+            Assert.True(device.SaveTargetPage(true));
+
+            FHModule written = HeatingWithOneChannel();
+            TargetDataGridView grid = PumpTargets(OpenOnTab<UserFH>(written, "tabTarget"));
+            UserConfigControl config = (UserConfigControl)host.Controls[0];
+            Assert.Equal(2, grid.RowCount);
+            grid["clDeviceID", 0].Value = "30";
+            grid["clSubnetID", 1].Value = "2";
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            FHModule read = HeatingWithOneChannel();
+            grid = PumpTargets(OpenOnTab<UserFH>(read, "tabTarget"));
+            Assert.Equal(30, read.myPumps[0].TrueTargets.Single(t => t.ID == 1).DeviceID);
+            Assert.Equal(2, read.myPumps[0].TrueTargets.Single(t => t.ID == 2).SubnetID);
+            Assert.Equal("30", grid["clDeviceID", 0].Value.ToString());
+            Assert.Equal("2", grid["clSubnetID", 1].Value.ToString());
         }
 
         private static Dimmer DimmerWithOneZone()
