@@ -460,8 +460,8 @@ namespace DeviceCommon
             isSaveChannelTargetEnable = false;
             foreach (FHModuleChannel channel in myFHChannel.ToList())
             {
-                if (!ReadTargets(ReadChannelTargetCommand, (byte)channel.LoopID, 1, channel.myTargets1)) return false;
-                if (!ReadTargets(ReadChannelTargetCommand, (byte)channel.LoopID, 2, channel.myTargets2)) return false;
+                if (!ControlTargets.ReadList(this, ReadChannelTargetCommand, channel.myTargets1, MaxTargetID, (byte)channel.LoopID, 1)) return false;
+                if (!ControlTargets.ReadList(this, ReadChannelTargetCommand, channel.myTargets2, MaxTargetID, (byte)channel.LoopID, 2)) return false;
             }
             if (myPumps.Count <= 0)
                 myPumps.Add(new Pumps { ID = 1 });
@@ -474,8 +474,8 @@ namespace DeviceCommon
                 pump.TrueDelay = config[2];
                 pump.FalseDelay = config[3];
                 pump.isSavePump = false;
-                if (!ReadTargets(ReadPumpTargetCommand, pump.ID, 1, pump.TrueTargets)) return false;
-                if (!ReadTargets(ReadPumpTargetCommand, pump.ID, 0, pump.FalseTargets)) return false;
+                if (!ControlTargets.ReadList(this, ReadPumpTargetCommand, pump.TrueTargets, MaxTargetID, pump.ID, 1)) return false;
+                if (!ControlTargets.ReadList(this, ReadPumpTargetCommand, pump.FalseTargets, MaxTargetID, pump.ID, 0)) return false;
             }
             return true;
         }
@@ -495,8 +495,8 @@ namespace DeviceCommon
             }
             foreach (FHModuleChannel channel in myFHChannel.ToList())
             {
-                if (!SaveTargets(ReadChannelTargetCommand, (byte)channel.LoopID, 1, channel.myTargets1, all)) return false;
-                if (!SaveTargets(ReadChannelTargetCommand, (byte)channel.LoopID, 2, channel.myTargets2, all)) return false;
+                if (!ControlTargets.SaveList(this, ReadChannelTargetCommand, channel.myTargets1, all, (byte)channel.LoopID, 1)) return false;
+                if (!ControlTargets.SaveList(this, ReadChannelTargetCommand, channel.myTargets2, all, (byte)channel.LoopID, 2)) return false;
             }
             foreach (Pumps pump in myPumps.ToList())
             {
@@ -505,58 +505,8 @@ namespace DeviceCommon
                     if (!WriteChannelBlock(ReadPumpCommand + 2, pump.ID, new byte[] { pump.Enable, pump.ChooseChns, pump.TrueDelay, pump.FalseDelay })) return false;
                     pump.isSavePump = false;
                 }
-                if (!SaveTargets(ReadPumpTargetCommand, pump.ID, 1, pump.TrueTargets, all)) return false;
-                if (!SaveTargets(ReadPumpTargetCommand, pump.ID, 0, pump.FalseTargets, all)) return false;
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// 读取一组目标的目标号 1 至 MaxTargetID（负载：key，list，目标号），没有的目标建立
-        /// </summary>
-        private bool ReadTargets(int command, byte key, byte list, ObservableCollection<ControlTargets> targets)
-        {
-            for (int id = 1; id <= MaxTargetID; id++)
-            {
-                byte[] buf = new byte[] { key, list, (byte)id };
-                if (!HDLUDP.AddBufToSndList(ref buf, command, SubnetID, DeviceID, false, true,
-                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, buf[0], buf[1], buf[2]))
-                    return false;
-                ControlTargets target = targets.Where(p => p != null && p.ID == id).FirstOrDefault();
-                if (target == null)
-                {
-                    target = new ControlTargets(ProjectGuid, Guid.Empty) { ID = id };
-                    targets.Add(target);
-                }
-                int at = HDLUDP.PayloadOffset + 3;
-                target.Type = buf[at];
-                target.SubnetID = buf[at + 1];
-                target.DeviceID = buf[at + 2];
-                target.Param1 = buf[at + 3];
-                target.Param2 = buf[at + 4];
-                target.Param3 = buf[at + 5];
-                target.Param4 = buf[at + 6];
-                target.isSaveTargets = false;
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// 写入一组中改过的目标（all 时全部）：负载（key，list，目标号，类型，子网，设备，参数1-4）
-        /// </summary>
-        private bool SaveTargets(int command, byte key, byte list, ObservableCollection<ControlTargets> targets, bool all)
-        {
-            foreach (ControlTargets target in targets.ToList())
-            {
-                if (target == null || (!all && !target.isSaveTargets))
-                    continue;
-                byte[] buf = new byte[] { key, list, (byte)target.ID, target.Type, target.SubnetID, target.DeviceID,
-                    target.Param1, target.Param2, target.Param3, target.Param4 };
-                if (!HDLUDP.AddBufToSndList(ref buf, command + 2, SubnetID, DeviceID, false, true,
-                    CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, buf[0], buf[1], buf[2]))
-                    return false;
-                target.isSaveTargets = false;
-                CommonFunction.TimeBetwnNext(20, this);
+                if (!ControlTargets.SaveList(this, ReadPumpTargetCommand, pump.TrueTargets, all, pump.ID, 1)) return false;
+                if (!ControlTargets.SaveList(this, ReadPumpTargetCommand, pump.FalseTargets, all, pump.ID, 0)) return false;
             }
             return true;
         }

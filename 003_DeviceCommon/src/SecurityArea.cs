@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 
 namespace DeviceCommon
 {
@@ -19,12 +20,18 @@ namespace DeviceCommon
         [Serializable]
         public class AlarmByPassParameters : FunctionBasic
         {
-            public byte AlarmByPassTrigger { get; set; }
+            private byte _AlarmByPassTrigger;
+            private byte _AlarmByPassAlarmEnable;
+            private byte _AlarmByPassAlarmMode;
+            private byte _AlarmByPassEntryDelayTimes;
+            private byte _AlarmByPassNormalSetting;
+            // 防区参数的修改以 ByPassParameters 通知
+            public byte AlarmByPassTrigger { get { return _AlarmByPassTrigger; } set { _AlarmByPassTrigger = value; NotifyPropertyChanged(this, "ByPassParameters"); } }
             public byte AlarmByPassStatus { get; set; }
-            public byte AlarmByPassAlarmEnable { get; set; }
-            public byte AlarmByPassAlarmMode { get; set; }
-            public byte AlarmByPassEntryDelayTimes { get; set; }
-            public byte AlarmByPassNormalSetting { get; set; }
+            public byte AlarmByPassAlarmEnable { get { return _AlarmByPassAlarmEnable; } set { _AlarmByPassAlarmEnable = value; NotifyPropertyChanged(this, "ByPassParameters"); } }
+            public byte AlarmByPassAlarmMode { get { return _AlarmByPassAlarmMode; } set { _AlarmByPassAlarmMode = value; NotifyPropertyChanged(this, "ByPassParameters"); } }
+            public byte AlarmByPassEntryDelayTimes { get { return _AlarmByPassEntryDelayTimes; } set { _AlarmByPassEntryDelayTimes = value; NotifyPropertyChanged(this, "ByPassParameters"); } }
+            public byte AlarmByPassNormalSetting { get { return _AlarmByPassNormalSetting; } set { _AlarmByPassNormalSetting = value; NotifyPropertyChanged(this, "ByPassParameters"); } }
             public ObservableCollection<PanelAC.SensorInfo> ByPassSensorInfo = new ObservableCollection<PanelAC.SensorInfo>();
             public ObservableCollection<ControlTargets> Target = new ObservableCollection<ControlTargets>();
             public bool isSaveInfo { get; set; }
@@ -36,8 +43,9 @@ namespace DeviceCommon
         [Serializable]
         public class SecurityArmingSetting : AlarmByPassParameters
         {
+            private int _ArmingTriggerEnableWhenLeaving;
             public int ArmingType { get; set; }
-            public int ArmingTriggerEnableWhenLeaving { get; set; }
+            public int ArmingTriggerEnableWhenLeaving { get { return _ArmingTriggerEnableWhenLeaving; } set { _ArmingTriggerEnableWhenLeaving = value; NotifyPropertyChanged(this, "ArmingTriggerEnableWhenLeaving"); } }
             public bool isSaveArmingTriggerEnableWhenLeaving { get; set; }
             public ObservableCollection<ControlTargets> OnTarget = new ObservableCollection<ControlTargets>();
             public ObservableCollection<ControlTargets> OffTarget = new ObservableCollection<ControlTargets>();
@@ -67,13 +75,20 @@ namespace DeviceCommon
         /// 定时撤防（ID 4 起，ModeChoose 按位选择撤防的模式）：使能与时、分
         /// </summary>
         [Serializable]
-        public class SecurityArmingModeParameters
+        public class SecurityArmingModeParameters : INotifyPropertyChanged
         {
+            [field: NonSerialized]
+            public event PropertyChangedEventHandler PropertyChanged;
+            private byte _Enable;
+            private byte _Hour;
+            private byte _Minute;
+            private byte _ModeChoose;
             public byte ID { get; set; }
-            public byte Enable { get; set; }
-            public byte Hour { get; set; }
-            public byte Minute { get; set; }
-            public byte ModeChoose { get; set; }
+            // 使能、时间与模式的修改以 ChangeInfo 通知
+            public byte Enable { get { return _Enable; } set { _Enable = value; Changed(this, PropertyChanged, "ChangeInfo"); } }
+            public byte Hour { get { return _Hour; } set { _Hour = value; Changed(this, PropertyChanged, "ChangeInfo"); } }
+            public byte Minute { get { return _Minute; } set { _Minute = value; Changed(this, PropertyChanged, "ChangeInfo"); } }
+            public byte ModeChoose { get { return _ModeChoose; } set { _ModeChoose = value; Changed(this, PropertyChanged, "ChangeInfo"); } }
             public bool isSaveInfo { get; set; }
         }
 
@@ -81,20 +96,30 @@ namespace DeviceCommon
         /// 假期报警：使能、开始与结束的时分秒，开始与结束时的目标
         /// </summary>
         [Serializable]
-        public class SecurityVacationAlarmSetting
+        public class SecurityVacationAlarmSetting : INotifyPropertyChanged
         {
+            [field: NonSerialized]
+            public event PropertyChangedEventHandler PropertyChanged;
+            private byte _Enable, _StartHour, _StartMinute, _StartSecond, _EndHour, _EndMinute, _EndSecond;
             public byte ID { get; set; }
-            public byte Enable { get; set; }
-            public byte StartHour { get; set; }
-            public byte StartMinute { get; set; }
-            public byte StartSecond { get; set; }
-            public byte EndHour { get; set; }
-            public byte EndMinute { get; set; }
-            public byte EndSecond { get; set; }
+            // 使能与时间的修改以 VacationTimeInfo 通知
+            public byte Enable { get { return _Enable; } set { _Enable = value; Changed(this, PropertyChanged, "VacationTimeInfo"); } }
+            public byte StartHour { get { return _StartHour; } set { _StartHour = value; Changed(this, PropertyChanged, "VacationTimeInfo"); } }
+            public byte StartMinute { get { return _StartMinute; } set { _StartMinute = value; Changed(this, PropertyChanged, "VacationTimeInfo"); } }
+            public byte StartSecond { get { return _StartSecond; } set { _StartSecond = value; Changed(this, PropertyChanged, "VacationTimeInfo"); } }
+            public byte EndHour { get { return _EndHour; } set { _EndHour = value; Changed(this, PropertyChanged, "VacationTimeInfo"); } }
+            public byte EndMinute { get { return _EndMinute; } set { _EndMinute = value; Changed(this, PropertyChanged, "VacationTimeInfo"); } }
+            public byte EndSecond { get { return _EndSecond; } set { _EndSecond = value; Changed(this, PropertyChanged, "VacationTimeInfo"); } }
             public bool isSaveVacationTimeInfo { get; set; }
             public ObservableCollection<ControlTargets> OnTarget = new ObservableCollection<ControlTargets>();
             public ObservableCollection<ControlTargets> OffTarget = new ObservableCollection<ControlTargets>();
             public bool isSaveInfo { get; set; }
+        }
+
+        private static void Changed(object sender, PropertyChangedEventHandler handler, string name)
+        {
+            if (handler != null)
+                handler(sender, new PropertyChangedEventArgs(name));
         }
 
         #endregion
@@ -142,6 +167,45 @@ namespace DeviceCommon
                 foreach (PanelAC.SensorInfo info in e.NewItems)
                     info.PropertyChanged += (o, args) => NotifyPropertyChanged(o, "myByPassSettingArmingSetting_" + (args.PropertyName == "Remark" ? "Remark" : "SensorInfo"));
             };
+            // 各项与其目标的修改以“列表名_名称”通知，改过的项或目标为 property
+            mySecurityBasicAlarm.CollectionChanged += (s, e) => Watch(e, "mySecurityBasicAlarm", item => new[] { ((SecurityBasicAlarm)item).Target });
+            mySecurityAdvanceAlarmingSetting.CollectionChanged += (s, e) => Watch(e, "mySecurityAdvanceAlarmingSetting", item => new[] { ((SecurityBasicAlarm)item).Target });
+            mySecurityArmingSetting.CollectionChanged += (s, e) => Watch(e, "mySecurityArmingSetting", item => new[] { ((SecurityArmingSetting)item).Target });
+            mySecurityArmingModeParameters.CollectionChanged += (s, e) => Watch(e, "mySecurityArmingModeParameters", item => new ObservableCollection<ControlTargets>[0]);
+            mySecurityVacationAlarmSetting.CollectionChanged += (s, e) => Watch(e, "mySecurityVacationAlarmSetting", item => new[] { ((SecurityVacationAlarmSetting)item).OnTarget, ((SecurityVacationAlarmSetting)item).OffTarget });
+            myAlarmByPassParameters.CollectionChanged += (s, e) => Watch(e, "myAlarmByPassParameters", item => new[] { ((AlarmByPassParameters)item).Target });
+        }
+
+        private void Watch(System.Collections.Specialized.NotifyCollectionChangedEventArgs e, string list, Func<object, ObservableCollection<ControlTargets>[]> targetsOf)
+        {
+            if (e.NewItems == null) return;
+            foreach (object item in e.NewItems)
+            {
+                if (item is INotifyPropertyChanged)
+                    ((INotifyPropertyChanged)item).PropertyChanged += (o, args) => NotifyPropertyChanged(o, list + "_" + args.PropertyName);
+                if (item is AlarmByPassParameters)
+                {
+                    AlarmByPassParameters zone = (AlarmByPassParameters)item;
+                    zone.PropertyChanged += (o, value, name) => NotifyPropertyChanged(o, list + "_" + name);
+                    zone.ByPassSensorInfo.CollectionChanged += (s, a) =>
+                    {
+                        if (a.NewItems != null)
+                            foreach (PanelAC.SensorInfo info in a.NewItems)
+                                info.PropertyChanged += (o, args) => NotifyPropertyChanged(zone, list + "_ByPassParameters");
+                    };
+                }
+                foreach (ObservableCollection<ControlTargets> targets in targetsOf(item))
+                {
+                    foreach (ControlTargets target in targets)
+                        target.PropertyChanged += (o, args) => NotifyPropertyChanged(o, list + "_Target");
+                    targets.CollectionChanged += (s, a) =>
+                    {
+                        if (a.NewItems != null)
+                            foreach (ControlTargets target in a.NewItems)
+                                target.PropertyChanged += (o, args) => NotifyPropertyChanged(o, list + "_Target");
+                    };
+                }
+            }
         }
 
         public string SecurityAreaJsonMark

@@ -29,6 +29,37 @@ namespace BusproStudio.Tests
             return config;
         }
 
+        private static SecurityModule SecurityWithTwoAreas()
+        {
+            SecurityModule module = AtStandIn<SecurityModule>(900);
+            module.mySecurityArea.Add(new SecurityArea { LoopID = 1 });
+            module.mySecurityArea.Add(new SecurityArea { LoopID = 2 });
+            return module;
+        }
+
+        [Fact]
+        public void SecurityAreaNameAndDelayReadBack()
+        {
+            SecurityModule written = SecurityWithTwoAreas();
+            UserConfigControl config = OpenOnTab<UserSecurityControl>(written, "tabBasic");
+            DataGridView areas = Find<DataGridView>(config, "dgvSecurity");
+            Assert.Equal(2, areas.RowCount);
+            areas["clSecurityRemark", 0].Value = "Ground floor";
+            areas.CurrentCell = areas["clSecurityRemark", 1];
+            Find<IPAddressControlLib.NumberUpDown>(config, "numAlarmDelay").Value = 30;
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            SecurityModule read = SecurityWithTwoAreas();
+            UserConfigControl fresh = OpenOnTab<UserSecurityControl>(read, "tabBasic");
+            Assert.Equal("Ground floor", read.mySecurityArea[0].Name);
+            Assert.Equal(30, read.mySecurityArea[1].DelayParameters[1]);
+            areas = Find<DataGridView>(fresh, "dgvSecurity");
+            Assert.Equal("Ground floor", areas["clSecurityRemark", 0].Value);
+            areas.CurrentCell = areas["clSecurityRemark", 1];
+            Assert.Equal(30, Find<IPAddressControlLib.NumberUpDown>(fresh, "numAlarmDelay").Value);
+        }
+
         private static FHModule HeatingWithOneChannel()
         {
             FHModule module = AtStandIn<FHModule>(FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType[0]);
