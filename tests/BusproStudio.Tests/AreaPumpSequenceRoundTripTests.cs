@@ -93,17 +93,17 @@ namespace BusproStudio.Tests
             TargetDataGridView grid = PumpTargets(OpenOnTab<UserFH>(written, "tabTarget"));
             UserConfigControl config = (UserConfigControl)host.Controls[0];
             Assert.Equal(2, grid.RowCount);
-            grid["clDeviceID", 0].Value = "30";
-            grid["clSubnetID", 1].Value = "2";
+            grid["clParam2", 0].Value = "7";
+            grid["clParam1", 1].Value = "3";
             config.btnUpload.PerformClick();
             Assert.False(written.UploaFail);
 
             FHModule read = HeatingWithOneChannel();
             grid = PumpTargets(OpenOnTab<UserFH>(read, "tabTarget"));
-            Assert.Equal(30, read.myPumps[0].TrueTargets.Single(t => t.ID == 1).DeviceID);
-            Assert.Equal(2, read.myPumps[0].TrueTargets.Single(t => t.ID == 2).SubnetID);
-            Assert.Equal("30", grid["clDeviceID", 0].Value.ToString());
-            Assert.Equal("2", grid["clSubnetID", 1].Value.ToString());
+            Assert.Equal(7, read.myPumps[0].TrueTargets.Single(t => t.ID == 1).Param2);
+            Assert.Equal(3, read.myPumps[0].TrueTargets.Single(t => t.ID == 2).Param1);
+            Assert.Equal("7", grid["clParam2", 0].Value.ToString());
+            Assert.Equal("3", grid["clParam1", 1].Value.ToString());
         }
 
         private static Dimmer DimmerWithOneZone()

@@ -308,6 +308,8 @@ namespace Buspro_Studio
         #region ArmingAndDisarming
         private void dgvArmingAndDisArming_SelectionChanged(object sender, EventArgs e)
         {
+            // the page is being closed: the target grid its disposal reaches may have no columns left
+            if (Disposing) return;
             ArmingAndDisarmingTargetDataGirdView.Rows.Clear();
             if (dgvArmingAndDisArming.CurrentRow != null)
             {

@@ -765,6 +765,8 @@ namespace Buspro_Studio
 
         private void dgvBasicAlarm_SelectionChanged(object sender, EventArgs e)
         {
+            // the page is being closed: the target grid its disposal reaches may have no columns left
+            if (Disposing) return;
             if (dgvBasicAlarm.CurrentRow != null)
             {
                 var zone = SecurityModuleTmp.mySecurityArea.Where(p => p.LoopID == cbBasicAlarm.SelectedIndex + 1).FirstOrDefault();

@@ -18,6 +18,8 @@ namespace Buspro_Studio {
         #region User Security
         // Arming Disarming
         private void dgvAdvanceArming_SelectionChanged(object sender, EventArgs e) {
+            // the page is being closed: the target grid its disposal reaches may have no columns left
+            if (Disposing) return;
 			((DataGridView)VacationTargetDataGridView).Rows.Clear();
 			
             if (((DataGridView)dgvAdvanceArming).CurrentRow != null) {
@@ -271,6 +273,8 @@ namespace Buspro_Studio {
         }
 
         private void dgvBypass_SelectionChanged(object sender, EventArgs e) {
+            // the page is being closed: the target grid its disposal reaches may have no columns left
+            if (Disposing) return;
             isLoadBypassParam = true;
 			((DataGridView)BypassTargetDataGridView).Rows.Clear();
 

@@ -213,6 +213,8 @@ namespace Buspro_Studio
         /// </summary>
         private void dgvAdvance_SelectionChanged(object sender, EventArgs e)
         {
+            // the page is being closed: the target grid its disposal reaches may have no columns left
+            if (Disposing) return;
             AdvanceTargetDataGridView.Rows.Clear();
             if (this.dgvAdvance.CurrentRow != null)
             {
