@@ -187,11 +187,14 @@ namespace DeviceCommon
                 {
                     AlarmByPassParameters zone = (AlarmByPassParameters)item;
                     zone.PropertyChanged += (o, value, name) => NotifyPropertyChanged(o, list + "_" + name);
+                    PropertyChangedEventHandler sensorChanged = (o, args) => NotifyPropertyChanged(zone, list + "_ByPassParameters");
+                    foreach (PanelAC.SensorInfo info in zone.ByPassSensorInfo)
+                        info.PropertyChanged += sensorChanged;
                     zone.ByPassSensorInfo.CollectionChanged += (s, a) =>
                     {
                         if (a.NewItems != null)
                             foreach (PanelAC.SensorInfo info in a.NewItems)
-                                info.PropertyChanged += (o, args) => NotifyPropertyChanged(zone, list + "_ByPassParameters");
+                                info.PropertyChanged += sensorChanged;
                     };
                 }
                 foreach (ObservableCollection<ControlTargets> targets in targetsOf(item))
