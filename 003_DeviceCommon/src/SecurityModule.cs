@@ -30,15 +30,18 @@ namespace DeviceCommon
         // 防区：负载（区域号，防区号），回复（区域号，防区号，报警使能，报警方式，进入延时，常态设置，触发方式，
         // 传感器使能、子网、设备、回路，备注 20 字节）
         public const int ReadByPassCommand = 0xF2DC;
+        // 布撤防终端：负载（区域号，ID），回复（区域号，ID，使能，子网，设备，备注 20 字节）
+        public const int ReadArmingTerminalCommand = 0xF2E8;
 
         // 页面列出的报警类型：基本报警 1-14 及类型表的 14-18，高级报警 1-14；布防方式 1-6
         public const int BasicAlarmTypeCount = 18;
         public const int AdvanceAlarmTypeCount = 14;
         public const int ArmingTypeCount = 6;
-        // 定时布防 ID 1-3、定时撤防 ID 4-6，假期报警与防区的个数（代码未给出，取此值）
+        // 定时布防 ID 1-3、定时撤防 ID 4-6，假期报警、防区与布撤防终端的个数（代码未给出，取此值）
         public const int ArmingModeCount = 6;
         public const int VacationCount = 1;
         public const int ByPassZoneCount = 8;
+        public const int ArmingTerminalCount = 8;
         // 页面添加目标的上限：基本报警与防区 8 个，布防、假期与高级报警 32 个
         public const int SmallTargetCount = 8;
         public const int LargeTargetCount = 32;
@@ -145,7 +148,7 @@ namespace DeviceCommon
 
         /// <summary>
         /// 读取一个区域在该页（或全部）的设置，没有的项建立：区域设置页的使能、延时与备注；报警设置页的基本报警目标；
-        /// 布撤防页的布防设置与目标、定时布撤防、假期报警与目标；旁路页的防区与目标；高级报警页的目标
+        /// 布撤防页的布防设置与目标、定时布撤防、假期报警与目标、布撤防终端；旁路页的防区与目标；高级报警页的目标
         /// </summary>
         public bool ReadArea(SecurityArea area, DeviceReadPageDefine PageIndex)
         {
@@ -212,6 +215,19 @@ namespace DeviceCommon
                     vacation.isSaveVacationTimeInfo = false;
                     if (!ControlTargets.ReadList(this, ReadVacationTargetCommand, vacation.OnTarget, LargeTargetCount, no, id, 1)) return false;
                     if (!ControlTargets.ReadList(this, ReadVacationTargetCommand, vacation.OffTarget, LargeTargetCount, no, id, 0)) return false;
+                }
+                for (byte id = 1; id <= ArmingTerminalCount; id++)
+                {
+                    PanelAC.SensorInfo terminal = area.myByPassSettingArmingSetting.Where(p => p.ID == id).FirstOrDefault();
+                    if (terminal == null) area.myByPassSettingArmingSetting.Add(terminal = new PanelAC.SensorInfo(ProjectGuid) { ID = id });
+                    byte[] data = ReadBlock(ReadArmingTerminalCommand, no, id);
+                    if (data == null) return false;
+                    terminal.Enable = data[0];
+                    terminal.SubnetID = data[1];
+                    terminal.DeviceID = data[2];
+                    terminal.Remark = CommonFunction.Byte2String(data.Skip(3).Take(20).ToArray());
+                    terminal.isSaveSensorInfo = false;
+                    terminal.isSaveRemark = false;
                 }
             }
             if (all || PageIndex == DeviceReadPageDefine.E_ByPassSettingPage)
@@ -290,6 +306,20 @@ namespace DeviceCommon
                 vacation.isSaveVacationTimeInfo = false;
                 if (!ControlTargets.SaveList(this, ReadVacationTargetCommand, vacation.OnTarget, all, no, vacation.ID, 1)) return false;
                 if (!ControlTargets.SaveList(this, ReadVacationTargetCommand, vacation.OffTarget, all, no, vacation.ID, 0)) return false;
+            }
+            foreach (PanelAC.SensorInfo terminal in area.myByPassSettingArmingSetting.ToList())
+            {
+                if (!all && !terminal.isSaveSensorInfo && !terminal.isSaveRemark)
+                    continue;
+                byte[] data = new byte[23];
+                data[0] = terminal.Enable;
+                data[1] = terminal.SubnetID;
+                data[2] = terminal.DeviceID;
+                byte[] name = CommonFunction.StringToByte(terminal.Remark);
+                Array.Copy(name, 0, data, 3, Math.Min(20, name.Length));
+                if (!WriteBlock(ReadArmingTerminalCommand, data, no, (byte)terminal.ID)) return false;
+                terminal.isSaveSensorInfo = false;
+                terminal.isSaveRemark = false;
             }
             foreach (SecurityArea.AlarmByPassParameters zone in area.myAlarmByPassParameters.ToList())
             {
