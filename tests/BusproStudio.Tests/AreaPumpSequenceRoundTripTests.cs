@@ -60,6 +60,23 @@ namespace BusproStudio.Tests
             Assert.Equal(30, Find<IPAddressControlLib.NumberUpDown>(fresh, "numAlarmDelay").Value);
         }
 
+        [Fact]
+        public void SecurityAreaEnableAloneReadsBack()
+        {
+            SecurityModule written = SecurityWithTwoAreas();
+            UserConfigControl config = OpenOnTab<UserSecurityControl>(written, "tabBasic");
+            DataGridView areas = Find<DataGridView>(config, "dgvSecurity");
+            bool enable = !(bool)areas["clEnable", 1].Value;
+            areas["clEnable", 1].Value = enable;
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            SecurityModule read = SecurityWithTwoAreas();
+            areas = Find<DataGridView>(OpenOnTab<UserSecurityControl>(read, "tabBasic"), "dgvSecurity");
+            Assert.Equal(enable ? 1 : 0, read.mySecurityArea[1].FunctionEnable);
+            Assert.Equal(enable, areas["clEnable", 1].Value);
+        }
+
         private static FHModule HeatingWithOneChannel()
         {
             FHModule module = AtStandIn<FHModule>(FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType[0]);

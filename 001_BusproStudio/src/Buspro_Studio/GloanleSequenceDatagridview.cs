@@ -152,7 +152,7 @@ namespace Buspro_Studio
             {
                 (function as LightSequenceClass).isSaveName = true;
             }
-            else if (propertyname == "myLightSequenceClass_SequenConfig" && function is LightSequenceClass)
+            else if ((propertyname == "myLightSequenceClass_SequenConfig" || propertyname == "myLightSequenceClass_FunctionEnable") && function is LightSequenceClass)
             {
                 (function as LightSequenceClass).isSaveSequenConfig = true;
             }

@@ -146,7 +146,7 @@ namespace Buspro_Studio
             {
                 ((FunctionBasic)objFunction).isSaveName = true;
             }
-            else if (propertyname == "mySecurityArea_DelayParameters" && objFunction is SecurityArea) //進退場延遲時間
+            else if ((propertyname == "mySecurityArea_DelayParameters" || propertyname == "mySecurityArea_FunctionEnable") && objFunction is SecurityArea) //進退場延遲時間與區域使能
             {
                 ((SecurityArea)objFunction).isSaveDelayParameters = true;
             }
