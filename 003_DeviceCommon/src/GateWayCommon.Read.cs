@@ -3,8 +3,10 @@
  * on the gateway port (its address from the search, its own record or the device's IP, taken
  * through the bus's own address rule, so a broadcast address goes to the configured one) and asked
  * for its topics; each reply carries the same "objects" as the request that writes them and is
- * taken into the gateway's record and lists. The basic page reads the gateway record, the function
- * page its devices, functions and scenes, the scene/automation/security editors their lists; edited
+ * taken into the gateway's record and lists. The basic page reads the gateway record, its time,
+ * location, timed restart, door station and room bindings and saves the flagged ones; the function
+ * page its devices, functions and scenes, the device-scene page its scenes, the driver page the
+ * configuration of each driver it lists, the scene/automation/security editors their lists; edited
  * logics and securities are sent back with the edit topic, deleted ones with the delete topic.
  */
 using System;
@@ -186,22 +188,120 @@ namespace DeviceCommon
             return true;
         }
 
+        /// <summary>
+        /// 读取网关的一项设置（时间、位置、定时重启、门口机），应答的 objects 存入设置
+        /// </summary>
+        private bool ReadGatewaySetting(string strTopic, GatewaySettingStruct setting)
+        {
+            string strContext = ReadTopic(strTopic);
+            if (strContext == null) return false;
+            setting.objects = Newtonsoft.Json.Linq.JObject.Parse(strContext)["objects"];
+            return true;
+        }
+
+        /// <summary>
+        /// 下发网关的一项设置
+        /// </summary>
+        private bool SaveGatewaySetting(string strTopic, GatewaySettingStruct setting)
+        {
+            setting.id = getMessageID();
+            setting.time_stamp = CommonFunction.ConvertDateTimeLong13().ToString();
+            string strContext = null;
+            if (!KNXUDP.FinalTcpSendArray(ref strContext, tcpClient, setting, setting.id, strTopic, this, true))
+                return false;
+            CommonFunction.TimeBetwnNext(20, this);
+            return true;
+        }
+
+        /// <summary>
+        /// 基本设置页：网关记录、时间、位置、定时重启、门口机及楼层房间绑定
+        /// </summary>
+        public bool ReadGatewayBasic()
+        {
+            return ReadGatewayInfo() && ReadGatewaySetting(getGatewayTimeTopic, myDeviceTime)
+                && ReadGatewaySetting(getGatewayLocationTopic, myDeviceLocation) && ReadGatewaySetting(getGatewayTimerRestar, myRestartStruct)
+                && ReadGatewaySetting(strGetDoorStationConfig, myDoorStationConfig) && GetHomeBindList();
+        }
+
+        /// <summary>
+        /// 保存基本设置页上标记修改的项：网关记录里修改的字段（名称及各 isSave 标记的字段）一次下发，
+        /// 其余各项按各自话题
+        /// </summary>
+        public bool SaveGatewayBasic()
+        {
+            GatewayInfo info = objects;
+            if (isSaveRemark || info.isSavemaster || info.isSaveremote || info.isSaveserver_addr || info.isSaveuser_account
+                || info.isSaveproject_name || info.isSavegroup_name)
+            {
+                GatewayForUpload tmp = new GatewayForUpload();
+                tmp.id = getMessageID();
+                tmp.time_stamp = CommonFunction.ConvertDateTimeLong13().ToString();
+                if (isSaveRemark) tmp.objects.device_name = info.device_name;
+                if (info.isSavemaster) tmp.objects.master = info.master;
+                if (info.isSaveremote) tmp.objects.remote = info.remote;
+                if (info.isSaveserver_addr) tmp.objects.server_addr = info.server_addr;
+                if (info.isSaveuser_account) tmp.objects.user_account = info.user_account;
+                if (info.isSaveproject_name) tmp.objects.project_name = info.project_name;
+                if (info.isSavegroup_name) tmp.objects.group_name = info.group_name;
+                string strContext = null;
+                if (!KNXUDP.FinalTcpSendArray(ref strContext, tcpClient, tmp, tmp.id, editGatewayTopic, this, true))
+                    return false;
+                CommonFunction.TimeBetwnNext(20, this);
+                isSaveRemark = info.isSavemaster = info.isSaveremote = info.isSaveserver_addr = info.isSaveuser_account
+                    = info.isSaveproject_name = info.isSavegroup_name = false;
+            }
+            if (myDeviceTime.isSaveDeviceTime)
+            {
+                if (!SaveGatewaySetting(editGatewayTimeTopic, myDeviceTime)) return false;
+                myDeviceTime.isSaveDeviceTime = false;
+            }
+            if (myDeviceLocation.isSaveDeviceLocation)
+            {
+                if (!SaveGatewaySetting(editGatewayLocationTopic, myDeviceLocation)) return false;
+                myDeviceLocation.isSaveDeviceLocation = false;
+            }
+            if (myRestartStruct.isSaveRestartInfo)
+            {
+                if (!SaveGatewaySetting(editGatewayTimerRestar, myRestartStruct)) return false;
+                myRestartStruct.isSaveRestartInfo = false;
+            }
+            if (myDoorStationConfig.isSaveInfo)
+            {
+                if (!SaveGatewaySetting(strSaveDoorStationConfig, myDoorStationConfig)) return false;
+                myDoorStationConfig.isSaveInfo = false;
+            }
+            return !myHomeBindList.isSaveBind || addRoomBindCover();
+        }
+
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
             if (!ReadDeviceBasciCommonConfig(PageIndex))
                 return false;
             if (!ConnectGateway())
                 return false;
-            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.GatewayBasic)
+            // 从云端下载的网关读取全部配置（AllConfig），与 AllInfo 相同
+            bool isAll = PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.AllConfig;
+            if (isAll || PageIndex == DeviceReadPageDefine.GatewayBasic)
             {
-                if (!ReadGatewayInfo()) return false;
+                if (!ReadGatewayBasic()) return false;
                 ReadBasicSettingTime = DateTime.Now;
             }
             OnProcess(30);
-            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.GatewayFunction)
+            if (isAll || PageIndex == DeviceReadPageDefine.GatewayFunction)
             {
                 if (!ReadGatewayFunctions()) return false;
                 ReadFunctionTime = DateTime.Now;
+            }
+            else if (PageIndex == DeviceReadPageDefine.LocalScene)
+            {
+                if (!ReadGatewayScenes()) return false;
+            }
+            OnProcess(60);
+            if (isAll || PageIndex == DeviceReadPageDefine.GatewayDriver)
+            {
+                foreach (AKCurtainMotor driver in myCommonDriverConfig.Where(p => p != null).ToList())
+                    if (!ReadAKCurtainMotorConfigInfo(driver)) return false;
+                ReadDriverTime = DateTime.Now;
             }
             OnProcess(100);
             return ReadDeviceRemarkAddSetReadPages(PageIndex, false);
@@ -212,16 +312,24 @@ namespace DeviceCommon
             if (!ConnectGateway())
                 return false;
             OnProcess(0);
-            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.GatewayBasic) && isSaveRemark)
-            {
-                if (!SaveGatewayDeviceRemark(objects.device_name)) return false;
-                isSaveRemark = false;
-            }
+            bool isAll = PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.AllConfig;
+            if ((isAll || PageIndex == DeviceReadPageDefine.GatewayBasic) && !SaveGatewayBasic())
+                return false;
             OnProcess(30);
-            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.GatewayFunction)
+            if (isAll || PageIndex == DeviceReadPageDefine.GatewayFunction)
             {
                 if (!SaveGatewaySidInfo()) return false;
                 if (!SaveGatewaySceneInfo(PageIndex)) return false;
+            }
+            else if (PageIndex == DeviceReadPageDefine.LocalScene)
+            {
+                if (!SaveGatewaySceneInfo(PageIndex)) return false;
+            }
+            OnProcess(60);
+            if (isAll || PageIndex == DeviceReadPageDefine.GatewayDriver)
+            {
+                foreach (AKCurtainMotor driver in myCommonDriverConfig.Where(p => p != null && p.isSaveDriverInfo).ToList())
+                    if (!SavemyAKCurtainMotor(driver)) return false;
             }
             OnProcess(100);
             return true;

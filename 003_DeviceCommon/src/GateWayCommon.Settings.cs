@@ -6,9 +6,17 @@ namespace DeviceCommon
     public partial class GateWayCommon
     {
         /// <summary>
+        /// 网关的一项设置（按其 get/edit 话题读写）：objects 为网关应答的内容，保存时原样下发
+        /// </summary>
+        public class GatewaySettingStruct : UploadProjectInfoToClound.TopicObj
+        {
+            public Newtonsoft.Json.Linq.JToken objects { get; set; }
+        }
+
+        /// <summary>
         /// 定时重启设置
         /// </summary>
-        public class RestartStruct
+        public class RestartStruct : GatewaySettingStruct
         {
             public bool isSaveRestartInfo { get; set; } = false;
         }
@@ -16,7 +24,7 @@ namespace DeviceCommon
         /// <summary>
         /// 网关的位置
         /// </summary>
-        public class DeviceLocationStruct
+        public class DeviceLocationStruct : GatewaySettingStruct
         {
             public bool isSaveDeviceLocation { get; set; } = false;
         }
@@ -24,7 +32,7 @@ namespace DeviceCommon
         /// <summary>
         /// 门口机配置
         /// </summary>
-        public class DoorStationConfigStruct
+        public class DoorStationConfigStruct : GatewaySettingStruct
         {
             public bool isSaveInfo { get; set; } = false;
         }
@@ -32,7 +40,7 @@ namespace DeviceCommon
         /// <summary>
         /// 网关的时间与时区
         /// </summary>
-        public class DeviceTimeStruct
+        public class DeviceTimeStruct : GatewaySettingStruct
         {
             public bool isSaveDeviceTime { get; set; } = false;
         }

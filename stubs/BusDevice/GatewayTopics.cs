@@ -5,9 +5,10 @@
  * ("Topic:<topic>\r\nLength:<n>\r\n\r\n<json>"), each with "<topic>_reply" carrying the request's
  * id, code 0 and, for a read, the objects last written to that topic family:
  *   - a family is the part of the topic after "/custom/" without its verb (get, list, add, edit,
- *     delete, cover/add) and without "attribute": function/attribute/add and function/list/get are
- *     both "function", scene/add and scene/list/get both "scene", device/group/control/edit and
- *     device/group/control/list both "device/group/control";
+ *     read, delete, cover/add) and without "attribute": function/attribute/add and function/list/get
+ *     are both "function", scene/add and scene/list/get both "scene", device/group/control/edit and
+ *     device/group/control/list both "device/group/control", driverconfig/edit and driverconfig/read
+ *     both "driverconfig", kept apart by the request's "driver_name";
  *   - add and edit keep the request's objects: a list is merged into the stored list by "sid" (or
  *     "oid"), an object into the stored object; delete removes the listed sids; cover/add replaces;
  *   - a read answers with the stored objects: an empty list before any write, and for the
@@ -32,7 +33,7 @@ namespace BusDevice
     {
         static readonly Dictionary<string, JToken> Stored = new Dictionary<string, JToken>();
         static readonly object Lock = new object();
-        static readonly string[] Verbs = { "cover/add", "list/get", "get", "list", "add", "edit", "delete" };
+        static readonly string[] Verbs = { "cover/add", "list/get", "get", "list", "read", "add", "edit", "delete" };
         static string Mac = "";
 
         public static TcpListener Start(IPAddress ip, int port, string mac)
@@ -129,9 +130,9 @@ namespace BusDevice
             {
                 JToken objects = request["objects"];
                 JToken stored;
-                string key = topic.Substring(0, at) + "/" + family;
+                string key = topic.Substring(0, at) + "/" + family + "/" + (string)request["driver_name"];
                 Stored.TryGetValue(key, out stored);
-                if (verb == "get" || verb == "list/get" || verb == "list")
+                if (verb == "get" || verb == "list/get" || verb == "list" || verb == "read")
                 {
                     reply["objects"] = stored != null ? stored.DeepClone() : Empty(family);
                 }

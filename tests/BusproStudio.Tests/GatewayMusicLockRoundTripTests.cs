@@ -1,0 +1,83 @@
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Buspro_Studio;
+using DeviceCommon;
+using Xunit;
+using static BusproStudio.Tests.ProjectFilesTests;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// What the link gateway's basic and device-scene tabs edit (the gateway topics of the bus
+    /// stand-in play it) is written with the page's Write button and read back with Read on a
+    /// fresh page.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class GatewayMusicLockRoundTripTests : StandInPageTest
+    {
+        private UserLinkGatewayMainControl OpenGateway(string mac, string tab)
+        {
+            GateWayCommon gateway = new GateWayCommon { DeviceIP = "127.0.0.1" };
+            gateway.objects.device_mac = mac;
+            UserConfigControl config = OpenPage(gateway);
+            UserLinkGatewayMainControl main = config.Controls.OfType<UserLinkGatewayMainControl>().Single();
+            main.tabConfig.SelectedTab = main.tabConfig.TabPages[tab];
+            config.btnRead.PerformClick();
+            Assert.False(gateway.DownloadFail);
+            return main;
+        }
+
+        private static void Write(UserLinkGatewayMainControl main)
+        {
+            ((UserConfigControl)main.Parent).btnUpload.PerformClick();
+            Assert.False(((GateWayCommon)Field(main, "GateWayCommonTmp")).UploaFail);
+        }
+
+        [Fact]
+        public void GatewayBasicTabWritesAndReadsNameAndGroup()
+        {
+            TcpListener listener = BusDevice.GatewayTopics.Start(IPAddress.Loopback, HDLUDP.GatewayPort, "0A0B0C0D0E21");
+            try
+            {
+                UserLinkGatewayMainControl main = OpenGateway("0A0B0C0D0E21", "tabBasic");
+                Find<TextBox>(main, "txtName").Text = "Hall gateway";
+                Find<TextBox>(main, "txtGroup").Text = "East wing";
+                Write(main);
+
+                main = OpenGateway("0A0B0C0D0E21", "tabBasic");
+                Assert.Equal("Hall gateway", Find<TextBox>(main, "txtName").Text);
+                Assert.Equal("East wing", Find<TextBox>(main, "txtGroup").Text);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void GatewayDeviceSceneTabWritesAndReadsItsScenes()
+        {
+            TcpListener listener = BusDevice.GatewayTopics.Start(IPAddress.Loopback, HDLUDP.GatewayPort, "0A0B0C0D0E22");
+            try
+            {
+                UserLinkGatewayMainControl main = OpenGateway("0A0B0C0D0E22", "tabLocalScene");
+                Find<Button>(main, "btnAdd").PerformClick();
+                Find<Button>(main, "btnAdd").PerformClick();
+                DataGridView grid = Find<DataGridView>(main, "dgvChoose");
+                grid[grid.Columns["clName"].Index, 0].Value = "Evening";
+                grid[grid.Columns["clName"].Index, 1].Value = "Night";
+                Write(main);
+
+                main = OpenGateway("0A0B0C0D0E22", "tabLocalScene");
+                grid = Find<DataGridView>(main, "dgvChoose");
+                Assert.Equal(new[] { "Evening", "Night" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["clName"].Value));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+    }
+}
