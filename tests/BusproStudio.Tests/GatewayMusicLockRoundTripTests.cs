@@ -11,10 +11,10 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// What the link gateway's basic and device-scene tabs edit (the gateway topics of the bus
-    /// stand-in play it) is written with the page's Write button and read back with Read on a
-    /// fresh page.
+    /// stand-in play it) and the music module's basic and KNX tabs edit (BusDeviceFixture) is
+    /// written with the page's Write button and read back with Read on a fresh page.
     /// </summary>
-    [Collection("LocalDatabase")]
+    [Collection("Bus")]
     public class GatewayMusicLockRoundTripTests : StandInPageTest
     {
         private UserLinkGatewayMainControl OpenGateway(string mac, string tab)
@@ -78,6 +78,42 @@ namespace BusproStudio.Tests
             {
                 listener.Stop();
             }
+        }
+    
+        /// <summary>
+        /// A music module whose first zone holds two KNX objects, as a project file holds them.
+        /// </summary>
+        private static Music MusicWithKnxObjects()
+        {
+            Music music = AtStandIn<Music>();
+            MusicModule zone = new MusicModule();
+            zone.myKNXInfoList.Add(new MusicModule.KNXInfo { Name = "Play" });
+            zone.myKNXInfoList.Add(new MusicModule.KNXInfo { Name = "Volume" });
+            music.myMusicModule.Add(zone);
+            return music;
+        }
+
+        [Fact]
+        public void MusicBasicAndKnxTabsWriteAndReadSourcesPaPhysicalAddressAndGroups()
+        {
+            Music music = MusicWithKnxObjects();
+            UserConfigControl config = OpenAndRead(music);
+            Find<CheckBox>(config, "chbFM").Checked = true;
+            Find<TextBox>(config, "txtGroup2").Text = "7";
+            Control.ControlCollection tabs = Find<Control>(config, "tabConfig").Controls;
+            ((TabControl)Find<Control>(config, "tabConfig")).SelectedTab = (TabPage)tabs["tabKNX"];
+            Find<TextBox>(config, "txtPhysical").Text = "1.2.3";
+            Find<TextBox>(config, "txtAddress").Text = "2/3/4";
+            Find<Button>(config, "btnAddAddress").PerformClick();
+            config.btnUpload.PerformClick();
+            Assert.False(music.UploaFail);
+
+            Music read = MusicWithKnxObjects();
+            config = OpenAndRead(read);
+            Assert.True(Find<CheckBox>(config, "chbFM").Checked);
+            Assert.Equal("7", Find<TextBox>(config, "txtGroup2").Text);
+            Assert.Equal("1.2.3", Find<TextBox>(config, "txtPhysical").Text);
+            Assert.Equal(new[] { "2/3/4" }, read.myMusicModule[0].myKNXInfoList[0].GroupList);
         }
     }
 }
