@@ -11,8 +11,9 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// What the link gateway's basic and device-scene tabs edit (the gateway topics of the bus
-    /// stand-in play it) and the music module's basic and KNX tabs edit (BusDeviceFixture) is
-    /// written with the page's Write button and read back with Read on a fresh page.
+    /// stand-in play it), the music module's basic and KNX tabs and the Zigbee door lock's user and
+    /// alarm tabs edit (BusDeviceFixture) is written with the page's Write button and read back with
+    /// Read on a fresh page; the lock's history lists the records put on the stand-in.
     /// </summary>
     [Collection("Bus")]
     public class GatewayMusicLockRoundTripTests : StandInPageTest
@@ -114,6 +115,59 @@ namespace BusproStudio.Tests
             Assert.Equal("7", Find<TextBox>(config, "txtGroup2").Text);
             Assert.Equal("1.2.3", Find<TextBox>(config, "txtPhysical").Text);
             Assert.Equal(new[] { "2/3/4" }, read.myMusicModule[0].myKNXInfoList[0].GroupList);
+        }
+    
+        private static ZigbeeToBusproConverter ConverterWithDoorLock()
+        {
+            ZigbeeToBusproConverter converter = AtStandIn<ZigbeeToBusproConverter>();
+            converter.myFunctionList.Add(new AlteVoZigbeeDoorLock(converter.DeviceGuid, converter.ProjectGuid));
+            return converter;
+        }
+
+        /// <summary>
+        /// Selects the door lock page's tab and reads it, as the user does.
+        /// </summary>
+        private UserZigbeeDoorLockControl ReadDoorLockTab(UserConfigControl config, string tab)
+        {
+            UserZigbeeDoorLockControl page = config.Controls.OfType<UserZigbeeDoorLockControl>().Single();
+            page.tabConfig.SelectedTab = (TabPage)Field(page, tab);
+            config.btnRead.PerformClick();
+            return page;
+        }
+
+        [Fact]
+        public void DoorLockUserAndAlarmTabsWriteAndReadRemarksAndTargetsAndListTheHistory()
+        {
+            TargetControlType.LoadTargetControlType();
+            ZigbeeToBusproConverter converter = ConverterWithDoorLock();
+            // The lock's two type-1 users and two history records, put on the stand-in by writing them.
+            byte[] users = { 1, 2, 1, 1, 2, 1 };
+            Assert.True(HDLUDP.AddBufToSndList(ref users, AlteVoZigbeeDoorLock.ReadUserListCommand + 2, converter.SubnetID, converter.DeviceID, false, true, false, "127.0.0.1", converter));
+            byte[] history = { 2, 0x01, 1, 26, 12, 19, 8, 30, 0, 0x02, 2, 26, 12, 19, 9, 15, 0 };
+            Assert.True(HDLUDP.AddBufToSndList(ref history, AlteVoZigbeeDoorLock.ReadHistoryCommand + 2, converter.SubnetID, converter.DeviceID, false, true, false, "127.0.0.1", converter));
+
+            UserConfigControl config = OpenPage(converter);
+            UserZigbeeDoorLockControl page = ReadDoorLockTab(config, "tabBasic");
+            DataGridView grid = Find<DataGridView>(page, "dgvUser");
+            grid[grid.Columns["clDeviceRemark"].Index, 0].Value = "Anna";
+            grid[grid.Columns["clDeviceRemark"].Index, 1].Value = "Ben";
+            page.tabConfig.SelectedTab = page.tabAlarm;
+            foreach (byte device in new byte[] { 31, 32 })
+                Call(page, "SetAlarmTargetParam", null, null, CommonEnum.InvalidFunctionAndTargetAddDefine.GeneralTarget, ControlTargets.TargetValueEnum.Invalid,
+                    false, 0, 0, CommonEnum.TargetControlType.LongPress, true, new ControlTargets { Type = 0x59, SubnetID = 1, DeviceID = device, Param1 = 1, Param2 = 100 });
+            config.btnUpload.PerformClick();
+            Assert.False(converter.UploaFail);
+
+            ZigbeeToBusproConverter read = ConverterWithDoorLock();
+            config = OpenPage(read);
+            grid = Find<DataGridView>(ReadDoorLockTab(config, "tabBasic"), "dgvUser");
+            Assert.Equal(new[] { "Anna", "Ben" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["clDeviceRemark"].Value));
+            page = ReadDoorLockTab(config, "tabAlarm");
+            DataGridView targets = (DataGridView)Field(page, "AlarmTargetDataGridViewTmp");
+            Assert.Equal(2, targets.RowCount);
+            Assert.Equal(new byte[] { 31, 32 }, ((AlteVoZigbeeDoorLock)read.myFunctionList[0]).myControlTargets.Where(t => t.FunctionID == 2).Select(t => t.DeviceID));
+            page = ReadDoorLockTab(config, "tabHistory");
+            Assert.Equal(2, Find<DataGridView>(page, "dgvHistory").RowCount);
         }
     }
 }
