@@ -16,6 +16,8 @@ namespace DeviceCommon
             AlteVoZigbeeDoorLock doorLock = myFunctionList.OfType<AlteVoZigbeeDoorLock>().FirstOrDefault();
             if (doorLock != null)
             {
+                // 全部读取包括每个用户的目标，页面随后重新显示整个用户列表
+                isReadTargetList = false;
                 doorLock.myUserInfoList.Clear();
                 for (byte type = 1; type <= AlteVoZigbeeDoorLock.UserTypeCount; type++)
                 {
