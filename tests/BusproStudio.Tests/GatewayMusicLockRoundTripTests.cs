@@ -82,6 +82,43 @@ namespace BusproStudio.Tests
         }
     
         /// <summary>
+        /// A gateway holding the configuration of a driver with two channels, as a project holds it.
+        /// </summary>
+        private static GateWayCommon.AKCurtainMotor AddDriver(UserLinkGatewayMainControl main)
+        {
+            GateWayCommon.AKCurtainMotor driver = new GateWayCommon.AKCurtainMotor { driver_name = "ACCapillary", objects = new GateWayCommon.DriverObjects() };
+            driver.objects.device.Add(new GateWayCommon.DriverChannelInfoDefine { channel = "1" });
+            driver.objects.device.Add(new GateWayCommon.DriverChannelInfoDefine { channel = "2" });
+            ((GateWayCommon)Field(main, "GateWayCommonTmp")).myCommonDriverConfig.Add(driver);
+            return driver;
+        }
+
+        [Fact]
+        public void GatewayDriverTabWritesAndReadsTheFunctionsOfADriversChannels()
+        {
+            TcpListener listener = BusDevice.GatewayTopics.Start(IPAddress.Loopback, HDLUDP.GatewayPort, "0A0B0C0D0E23");
+            try
+            {
+                UserLinkGatewayMainControl main = OpenGateway("0A0B0C0D0E23", "tabDrivers");
+                GateWayCommon.AKCurtainMotor driver = AddDriver(main);
+                // as the driver's configuration dialog sets them
+                driver.objects.device[0].sid = "S1";
+                driver.objects.device[1].sid = "S2";
+                driver.isSaveDriverInfo = true;
+                Write(main);
+
+                main = OpenGateway("0A0B0C0D0E23", "tabDrivers");
+                driver = AddDriver(main);
+                ((UserConfigControl)main.Parent).btnRead.PerformClick();
+                Assert.Equal(new[] { "S1", "S2" }, driver.objects.device.Select(c => c.sid));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        /// <summary>
         /// A music module whose first zone holds two KNX objects, as a project file holds them.
         /// </summary>
         private static Music MusicWithKnxObjects()
