@@ -18,9 +18,9 @@ namespace BusproStudio.Tests
     [Collection("Bus")]
     public class GatewayMusicLockRoundTripTests : StandInPageTest
     {
-        private UserLinkGatewayMainControl OpenGateway(string mac, string tab)
+        private UserLinkGatewayMainControl OpenGateway(string mac, string tab, bool isFromCloud = false)
         {
-            GateWayCommon gateway = new GateWayCommon { DeviceIP = "127.0.0.1" };
+            GateWayCommon gateway = new GateWayCommon { DeviceIP = "127.0.0.1", isDownloadedFormClound = isFromCloud };
             gateway.objects.device_mac = mac;
             UserConfigControl config = OpenPage(gateway);
             UserLinkGatewayMainControl main = config.Controls.OfType<UserLinkGatewayMainControl>().Single();
@@ -50,6 +50,25 @@ namespace BusproStudio.Tests
                 main = OpenGateway("0A0B0C0D0E21", "tabBasic");
                 Assert.Equal("Hall gateway", Find<TextBox>(main, "txtName").Text);
                 Assert.Equal("East wing", Find<TextBox>(main, "txtGroup").Text);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void ACloudGatewayWritesAndReadsItsWholeConfiguration()
+        {
+            TcpListener listener = BusDevice.GatewayTopics.Start(IPAddress.Loopback, HDLUDP.GatewayPort, "0A0B0C0D0E24");
+            try
+            {
+                UserLinkGatewayMainControl main = OpenGateway("0A0B0C0D0E24", "tabBasic", true);
+                Find<TextBox>(main, "txtName").Text = "Cloud gateway";
+                Write(main);
+
+                main = OpenGateway("0A0B0C0D0E24", "tabBasic", true);
+                Assert.Equal("Cloud gateway", Find<TextBox>(main, "txtName").Text);
             }
             finally
             {
