@@ -113,6 +113,23 @@ namespace DeviceCommon
             return true;
         }
 
+        /// <summary>
+        /// 基本标签（网络参数）：页面编辑的是网络部分，写入前把改过的地址带回主机
+        /// </summary>
+        public bool SaveBasicNetworkInfo(DeviceReadPageDefine PageIndex)
+        {
+            NetworkDeviceBasic net = myNetworkPart;
+            if (net != null && (net.IP != IP || net.RouterIP != RouterIP || net.IPMac != IPMac || net.SubnetMaskIP != SubnetMaskIP))
+            {
+                IP = net.IP;
+                RouterIP = net.RouterIP;
+                IPMac = net.IPMac;
+                SubnetMaskIP = net.SubnetMaskIP;
+                isSaveNetworkInfo = true;
+            }
+            return SaveNetworkInfo(PageIndex);
+        }
+
         public bool SaveNetworkInfo(DeviceReadPageDefine PageIndex)
         {
             if (!isSaveNetworkInfo)

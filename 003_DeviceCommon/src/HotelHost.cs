@@ -318,6 +318,9 @@ namespace DeviceCommon
         // 扩展回路起始地址：读取无负载，回复（起始地址）；写入为读取 + 2
         public const int ReadSubModuleStartAddressCommand = 0xF0C0;
 
+        // 第二代主机基本标签（网络参数）的页面号
+        public const int GenerationTwoBasicPage = 0x0901;
+
         [JsonProperty]
         private string _HotelHostJsonMark = "HotelHost";
 
@@ -577,6 +580,20 @@ namespace DeviceCommon
                 light.isFanChannel = myFanFunctionList.Any(p => p.FunctionEnable == 1 && p.HotelHostFanChannelConfig.Contains(id));
                 light.isCombineAsCurtain = myCurtainChannel.Any(p => p.FunctionEnable == 1 && p.HotelHostCurtainChannelConfig.Contains(id));
             }
+        }
+
+        public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            if ((int)PageIndex == GenerationTwoBasicPage && !ReadNetworkInfo())
+                return false;
+            return base.ReadDeviceConfig(PageIndex);
+        }
+
+        public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            if ((int)PageIndex == GenerationTwoBasicPage && !SaveBasicNetworkInfo(PageIndex))
+                return false;
+            return base.SaveDeviceConfig(PageIndex);
         }
 
         /// <summary>

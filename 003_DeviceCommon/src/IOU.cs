@@ -237,6 +237,8 @@ namespace DeviceCommon
                 OnProcess(30);
                 if (!ReadDryContactKeys())
                     return false;
+                if (!ReadDryContactConfig())
+                    return false;
                 OnProcess(60);
             }
             if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.LightScene || PageIndex == DeviceReadPageDefine.Page_SceneInfo)

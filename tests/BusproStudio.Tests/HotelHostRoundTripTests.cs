@@ -1,0 +1,69 @@
+using System.Linq;
+using System.Windows.Forms;
+using Buspro_Studio;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The hotel host page's tabs and items at the bus stand-in: what a tab edits is written with the
+    /// page's Write button, reset, and comes back with its Read button.
+    /// </summary>
+    [Collection("Bus")]
+    public class HotelHostRoundTripTests : StandInPageTest
+    {
+        private UserHotelHostControl OpenOnTab(HotelHost hotelHost, string tab, out UserConfigControl config)
+        {
+            config = OpenPage(hotelHost);
+            UserHotelHostControl page = config.Controls.OfType<UserHotelHostControl>().Single();
+            ((TabControl)ProjectFilesTests.Field(page, "tabConfig")).SelectedTab = (TabPage)ProjectFilesTests.Field(page, tab);
+            return page;
+        }
+
+        private static void WriteThenRead(UserConfigControl config, DeviceBasic device)
+        {
+            config.btnUpload.PerformClick();
+            Assert.False(device.UploaFail);
+            config.btnRead.PerformClick();
+            Assert.False(device.DownloadFail);
+        }
+
+        [Fact]
+        public void DryContactTabSettingsComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabDryContact", out config);
+            hotelHost.DimmingLowLimit = 37;
+            hotelHost.RestoreWhenPoweron = 1;
+            config.btnUpload.PerformClick();
+            hotelHost.DimmingLowLimit = 0;
+            hotelHost.RestoreWhenPoweron = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal(37, hotelHost.DimmingLowLimit);
+            Assert.Equal(1, hotelHost.RestoreWhenPoweron);
+        }
+
+        [Fact]
+        public void GenTwoBasicTabNetworkComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabBasic", out config);
+            UserGatewayBasicInfo basic = (UserGatewayBasicInfo)ProjectFilesTests.Field(page, "UserGatewayBasicInfoTmp");
+            Control ip = Find<Control>(basic, "txtHostIP"), router = Find<Control>(basic, "txtRouterIP");
+            ip.Text = "10.1.2.3";
+            router.Text = "10.1.2.254";
+            config.btnUpload.PerformClick();
+            Assert.False(hotelHost.UploaFail);
+            ip.Text = "0.0.0.0";
+            router.Text = "0.0.0.0";
+            config.btnRead.PerformClick();
+
+            Assert.Equal("10.1.2.3", ip.Text);
+            Assert.Equal("10.1.2.254", router.Text);
+        }
+    }
+}
