@@ -32,9 +32,12 @@ namespace DeviceCommon
         [Newtonsoft.Json.JsonIgnore]
         public int CurrentBrightness { get; set; }
 
-        public byte FanOffDelay { get; set; }
+        private byte _FanOffDelay;
+        private byte _FanOnDelay;
 
-        public byte FanOnDelay { get; set; }
+        public byte FanOffDelay { get { return _FanOffDelay; } set { _FanOffDelay = value; NotifyPropertyChanged(value, "FanDelay"); } }
+
+        public byte FanOnDelay { get { return _FanOnDelay; } set { _FanOnDelay = value; NotifyPropertyChanged(value, "FanDelay"); } }
 
         public int CycleTimes { get; set; }
 

@@ -376,6 +376,7 @@ namespace DeviceCommon
             myHotelRoomStatus.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "myHotelRoomStatus");
             myHotelHostOwnerLogic.CollectionChanged += MyHotelHostOwnerLogic_CollectionChanged;
             myExtendDoorbell.CollectionChanged += MyExtendDoorbell_CollectionChanged;
+            myFanFunctionList.CollectionChanged += MyFanFunctionList_CollectionChanged;
             DoorLongTimeOpenAlarm.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "DoorLongTimeOpenAlarm");
             myUVTriggleSceneList.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "myUVTriggleSceneList");
             RestoreListWhenBackAgain.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "RestoreListWhenBackAgain");
@@ -399,6 +400,27 @@ namespace DeviceCommon
                 }
             }
             NotifyPropertyChanged(this, "myHotelSceneInfo");
+        }
+
+        private void MyFanFunctionList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.Action == NotifyCollectionChangedAction.Add)
+            {
+                foreach (var v in e.NewItems)
+                {
+                    if (v is FanFunctionBasic)
+                    {
+                        (v as FanFunctionBasic).PropertyChanged -= FanFunction_PropertyChanged;
+                        (v as FanFunctionBasic).PropertyChanged += FanFunction_PropertyChanged;
+                    }
+                }
+            }
+            NotifyPropertyChanged(this, "myFanFunctionList");
+        }
+
+        private void FanFunction_PropertyChanged(object obj, object propervalue, string propertyname)
+        {
+            NotifyPropertyChanged(this, obj, propervalue, "myFanFunctionList_" + propertyname);
         }
 
         private void MyHotelHostOwnerLogic_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
@@ -436,6 +458,11 @@ namespace DeviceCommon
             {
                 scene.PropertyChanged -= HotelSceneInfo_PropertyChanged;
                 scene.PropertyChanged += HotelSceneInfo_PropertyChanged;
+            }
+            foreach (FanFunctionBasic fan in myFanFunctionList)
+            {
+                fan.PropertyChanged -= FanFunction_PropertyChanged;
+                fan.PropertyChanged += FanFunction_PropertyChanged;
             }
             foreach (HotelHostOwnerLogic logic in myHotelHostOwnerLogic)
             {
@@ -586,12 +613,17 @@ namespace DeviceCommon
         {
             if ((int)PageIndex == GenerationTwoBasicPage && !ReadNetworkInfo())
                 return false;
+            // 回路标签的窗帘与风扇
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(ReadCurtains() && ReadFans()))
+                return false;
             return base.ReadDeviceConfig(PageIndex);
         }
 
         public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
             if ((int)PageIndex == GenerationTwoBasicPage && !SaveBasicNetworkInfo(PageIndex))
+                return false;
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(SaveCurtains(PageIndex) && SaveFans(PageIndex)))
                 return false;
             return base.SaveDeviceConfig(PageIndex);
         }

@@ -65,5 +65,43 @@ namespace BusproStudio.Tests
             Assert.Equal("10.1.2.3", ip.Text);
             Assert.Equal("10.1.2.254", router.Text);
         }
+
+        [Fact]
+        public void ChannelTabCurtainComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            CurtainChannel curtain = new CurtainChannel(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
+            hotelHost.myCurtainChannel.Add(curtain);
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabChn", out config);
+            curtain.Name = "Window";
+            curtain.ForwardRunTime = 1200;
+            config.btnUpload.PerformClick();
+            curtain.Name = "";
+            curtain.ForwardRunTime = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Window", curtain.Name);
+            Assert.Equal(1200, curtain.ForwardRunTime);
+        }
+
+        [Fact]
+        public void ChannelTabFanComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            FanFunctionBasic fan = new FanFunctionBasic(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
+            hotelHost.myFanFunctionList.Add(fan);
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabChn", out config);
+            fan.Name = "Bath fan";
+            fan.FanOffDelay = 45;
+            config.btnUpload.PerformClick();
+            fan.Name = "";
+            fan.FanOffDelay = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Bath fan", fan.Name);
+            Assert.Equal(45, fan.FanOffDelay);
+        }
     }
 }

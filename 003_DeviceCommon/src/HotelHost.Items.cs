@@ -1,0 +1,180 @@
+using System;
+using System.Linq;
+
+namespace DeviceCommon
+{
+    /// <summary>
+    /// 酒店主机页面各标签的项目（回路标签的窗帘、风扇，高级设置的其他设置）按序号读写：
+    /// 负载（序号），回复（序号，字段…）；写入为读取 + 2，负载（序号，字段…）
+    /// </summary>
+    public partial class HotelHost
+    {
+        #region 操作码
+        // 窗帘：使能，类型，开、关回路，开延时，开保护延时，开运行时间，关延时，关保护延时，关运行时间（各两字节），
+        // 绑定回路，查询间隔，备注 20 字节
+        public const int ReadCurtainCommand = 0x1F00;
+        // 风扇：使能，开延时，关延时，循环次数，风扇回路，绑定通用开关，备注 20 字节
+        public const int ReadFanCommand = 0x1F04;
+        #endregion
+
+        /// <summary>
+        /// 读取一项：序号 id 的回复交给 set（回复数据，序号之后的第一个字段的位置）
+        /// </summary>
+        private bool ReadHotelItem(int command, byte id, int length, Action<byte[], int> set)
+        {
+            byte[] buf = new byte[] { id };
+            if (!HDLUDP.AddBufToSndList(ref buf, command, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0]))
+                return false;
+            int start = HDLUDP.PayloadOffset + 1;
+            if (buf.Length - 2 >= start + length)
+                set(buf, start);
+            CommonFunction.TimeBetwnNext(10, this);
+            return true;
+        }
+
+        private bool SaveHotelItem(int command, byte id, params byte[] fields)
+        {
+            byte[] buf = new byte[fields.Length + 1];
+            buf[0] = id;
+            fields.CopyTo(buf, 1);
+            if (!HDLUDP.AddBufToSndList(ref buf, command + 2, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, id))
+                return false;
+            CommonFunction.TimeBetwnNext(20, this);
+            return true;
+        }
+
+        private static byte[] Name20(string name)
+        {
+            byte[] buf = new byte[20];
+            byte[] bytes = CommonFunction.StringToByte(name);
+            Array.Copy(bytes, buf, Math.Min(20, bytes.Length));
+            return buf;
+        }
+
+        private static string Name20(byte[] buf, int start)
+        {
+            byte[] name = new byte[20];
+            Array.Copy(buf, start, name, 0, 20);
+            return CommonFunction.Byte2String(name);
+        }
+
+        private static int Word(byte[] buf, int start)
+        {
+            return buf[start] * 256 + buf[start + 1];
+        }
+
+        private static byte[] Words(params int[] values)
+        {
+            return values.SelectMany(v => new[] { (byte)(v / 256), (byte)(v % 256) }).ToArray();
+        }
+
+        #region 回路标签
+
+        /// <summary>
+        /// 读取主机已有的窗帘
+        /// </summary>
+        public bool ReadCurtains()
+        {
+            foreach (CurtainChannel curtain in myCurtainChannel.ToList())
+            {
+                if (!ReadHotelItem(ReadCurtainCommand, (byte)curtain.LoopID, 38, (buf, i) =>
+                {
+                    curtain.FunctionEnable = buf[i];
+                    curtain.HotelCurtainType = buf[i + 1];
+                    while (curtain.HotelHostCurtainChannelConfig.Count < 2)
+                        curtain.HotelHostCurtainChannelConfig.Add(0);
+                    curtain.HotelHostCurtainChannelConfig[0] = buf[i + 2];
+                    curtain.HotelHostCurtainChannelConfig[1] = buf[i + 3];
+                    curtain.ForwardOnDelay = Word(buf, i + 4);
+                    curtain.ForwardProtectDelay = Word(buf, i + 6);
+                    curtain.ForwardRunTime = Word(buf, i + 8);
+                    curtain.BackwardONDelay = Word(buf, i + 10);
+                    curtain.BackwardProtectDelay = Word(buf, i + 12);
+                    curtain.BackwardRunTime = Word(buf, i + 14);
+                    curtain.BindFunctionChannelID = buf[i + 16];
+                    curtain.QueryInterval = buf[i + 17];
+                    curtain.Name = Name20(buf, i + 18);
+                }))
+                    return false;
+                curtain.isSaveName = false;
+                curtain.isSaveForwardOnDelay = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入改过的窗帘（AllInfo 或窗帘回路分配改过时全部写入）
+        /// </summary>
+        public bool SaveCurtains(DeviceReadPageDefine PageIndex)
+        {
+            bool all = PageIndex == DeviceReadPageDefine.AllInfo || isSaveAcAndCurtainAndDoorbellAllocation;
+            foreach (CurtainChannel curtain in myCurtainChannel.ToList())
+            {
+                if (!all && !curtain.isSaveName && !curtain.isSaveForwardOnDelay)
+                    continue;
+                byte[] config = curtain.HotelHostCurtainChannelConfig.Concat(new byte[2]).Take(2).ToArray();
+                byte[] fields = new byte[] { curtain.FunctionEnable, curtain.HotelCurtainType, config[0], config[1] }
+                    .Concat(Words(curtain.ForwardOnDelay, curtain.ForwardProtectDelay, curtain.ForwardRunTime,
+                        curtain.BackwardONDelay, curtain.BackwardProtectDelay, curtain.BackwardRunTime))
+                    .Concat(new byte[] { (byte)curtain.BindFunctionChannelID, curtain.QueryInterval })
+                    .Concat(Name20(curtain.Name)).ToArray();
+                if (!SaveHotelItem(ReadCurtainCommand, (byte)curtain.LoopID, fields))
+                    return false;
+                curtain.isSaveName = false;
+                curtain.isSaveForwardOnDelay = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 读取主机已有的风扇
+        /// </summary>
+        public bool ReadFans()
+        {
+            foreach (FanFunctionBasic fan in myFanFunctionList.ToList())
+            {
+                if (!ReadHotelItem(ReadFanCommand, (byte)fan.LoopID, 26, (buf, i) =>
+                {
+                    fan.FunctionEnable = buf[i];
+                    fan.FanOnDelay = buf[i + 1];
+                    fan.FanOffDelay = buf[i + 2];
+                    fan.CycleTimes = buf[i + 3];
+                    if (fan.HotelHostFanChannelConfig.Count == 0)
+                        fan.HotelHostFanChannelConfig.Add(0);
+                    fan.HotelHostFanChannelConfig[0] = buf[i + 4];
+                    fan.BindUniversalSwitch = buf[i + 5];
+                    fan.Name = Name20(buf, i + 6);
+                }))
+                    return false;
+                fan.isSaveName = false;
+            }
+            isSaveFanDelay = false;
+            isSaveFanListAllocation = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 写入改过的风扇（AllInfo 或风扇延时、回路分配改过时全部写入）
+        /// </summary>
+        public bool SaveFans(DeviceReadPageDefine PageIndex)
+        {
+            bool all = PageIndex == DeviceReadPageDefine.AllInfo || isSaveFanDelay || isSaveFanListAllocation;
+            foreach (FanFunctionBasic fan in myFanFunctionList.ToList())
+            {
+                if (!all && !fan.isSaveName)
+                    continue;
+                byte channel = fan.HotelHostFanChannelConfig.Count > 0 ? fan.HotelHostFanChannelConfig[0] : (byte)0;
+                byte[] fields = new byte[] { fan.FunctionEnable, fan.FanOnDelay, fan.FanOffDelay, (byte)fan.CycleTimes, channel, fan.BindUniversalSwitch }
+                    .Concat(Name20(fan.Name)).ToArray();
+                if (!SaveHotelItem(ReadFanCommand, (byte)fan.LoopID, fields))
+                    return false;
+                fan.isSaveName = false;
+            }
+            isSaveFanDelay = false;
+            isSaveFanListAllocation = false;
+            return true;
+        }
+
+        #endregion
+    }
+}
