@@ -15,29 +15,37 @@ namespace DeviceCommon
         public const int ReadCurtainCommand = 0x1F00;
         // 风扇：使能，开延时，关延时，循环次数，风扇回路，绑定通用开关，备注 20 字节
         public const int ReadFanCommand = 0x1F04;
+        // 485 端口（第二代）：使能（按位），类型，参数 1 至 3
+        public const int ReadPortInfoCommand = 0x1F10;
+        // 插卡取电方式（第二代，单项）：方式，室内、无动作、有动作、室外检测时间（各两字节）
+        public const int ReadCardReadWaysCommand = 0x1F14;
+        // 取电卡（单项）：取电方式
+        public const int ReadCardReadTypeCommand = 0x1F18;
+        // 取电卡设备：使能，子网ID，设备ID，干接点，取反，备注 20 字节
+        public const int ReadCardReaderCommand = 0x1F1C;
+        // 扩展门铃（第一代，单项）：控制通用开关使能，第一个扩展门铃的子网ID、设备ID
+        public const int ReadExtendDoorbellCommand = 0x1F20;
         #endregion
 
         /// <summary>
-        /// 读取一项：序号 id 的回复交给 set（回复数据，序号之后的第一个字段的位置）
+        /// 读取一项：请求负载 head（序号，单项时为空），回复交给 set（回复数据，head 之后的第一个字段的位置）
         /// </summary>
-        private bool ReadHotelItem(int command, byte id, int length, Action<byte[], int> set)
+        private bool ReadHotelItem(int command, byte[] head, int length, Action<byte[], int> set)
         {
-            byte[] buf = new byte[] { id };
-            if (!HDLUDP.AddBufToSndList(ref buf, command, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, buf[0]))
+            byte[] buf = head.ToArray();
+            if (!HDLUDP.AddBufToSndList(ref buf, command, SubnetID, DeviceID, false, true, false, DeviceIP, this, head.Length > 0, head))
                 return false;
-            int start = HDLUDP.PayloadOffset + 1;
+            int start = HDLUDP.PayloadOffset + head.Length;
             if (buf.Length - 2 >= start + length)
                 set(buf, start);
             CommonFunction.TimeBetwnNext(10, this);
             return true;
         }
 
-        private bool SaveHotelItem(int command, byte id, params byte[] fields)
+        private bool SaveHotelItem(int command, byte[] head, params byte[] fields)
         {
-            byte[] buf = new byte[fields.Length + 1];
-            buf[0] = id;
-            fields.CopyTo(buf, 1);
-            if (!HDLUDP.AddBufToSndList(ref buf, command + 2, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, id))
+            byte[] buf = head.Concat(fields).ToArray();
+            if (!HDLUDP.AddBufToSndList(ref buf, command + 2, SubnetID, DeviceID, false, true, false, DeviceIP, this, head.Length > 0, head))
                 return false;
             CommonFunction.TimeBetwnNext(20, this);
             return true;
@@ -77,7 +85,7 @@ namespace DeviceCommon
         {
             foreach (CurtainChannel curtain in myCurtainChannel.ToList())
             {
-                if (!ReadHotelItem(ReadCurtainCommand, (byte)curtain.LoopID, 38, (buf, i) =>
+                if (!ReadHotelItem(ReadCurtainCommand, new[] { (byte)curtain.LoopID }, 38, (buf, i) =>
                 {
                     curtain.FunctionEnable = buf[i];
                     curtain.HotelCurtainType = buf[i + 1];
@@ -118,7 +126,7 @@ namespace DeviceCommon
                         curtain.BackwardONDelay, curtain.BackwardProtectDelay, curtain.BackwardRunTime))
                     .Concat(new byte[] { (byte)curtain.BindFunctionChannelID, curtain.QueryInterval })
                     .Concat(Name20(curtain.Name)).ToArray();
-                if (!SaveHotelItem(ReadCurtainCommand, (byte)curtain.LoopID, fields))
+                if (!SaveHotelItem(ReadCurtainCommand, new[] { (byte)curtain.LoopID }, fields))
                     return false;
                 curtain.isSaveName = false;
                 curtain.isSaveForwardOnDelay = false;
@@ -133,7 +141,7 @@ namespace DeviceCommon
         {
             foreach (FanFunctionBasic fan in myFanFunctionList.ToList())
             {
-                if (!ReadHotelItem(ReadFanCommand, (byte)fan.LoopID, 26, (buf, i) =>
+                if (!ReadHotelItem(ReadFanCommand, new[] { (byte)fan.LoopID }, 26, (buf, i) =>
                 {
                     fan.FunctionEnable = buf[i];
                     fan.FanOnDelay = buf[i + 1];
@@ -166,12 +174,121 @@ namespace DeviceCommon
                 byte channel = fan.HotelHostFanChannelConfig.Count > 0 ? fan.HotelHostFanChannelConfig[0] : (byte)0;
                 byte[] fields = new byte[] { fan.FunctionEnable, fan.FanOnDelay, fan.FanOffDelay, (byte)fan.CycleTimes, channel, fan.BindUniversalSwitch }
                     .Concat(Name20(fan.Name)).ToArray();
-                if (!SaveHotelItem(ReadFanCommand, (byte)fan.LoopID, fields))
+                if (!SaveHotelItem(ReadFanCommand, new[] { (byte)fan.LoopID }, fields))
                     return false;
                 fan.isSaveName = false;
             }
             isSaveFanDelay = false;
             isSaveFanListAllocation = false;
+            return true;
+        }
+
+        #endregion
+
+        #region 高级设置的其他设置
+
+        private bool isGenerationTwo
+        {
+            get { return HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(DeviceType); }
+        }
+
+        /// <summary>
+        /// 读取其他设置：第二代的 485 端口与插卡取电方式，取电卡，第一代的扩展门铃
+        /// </summary>
+        public bool ReadOtherSettings()
+        {
+            if (isGenerationTwo)
+            {
+                foreach (HotelHostPortInfo port in myHotelHostPortInfo.ToList())
+                {
+                    if (!ReadHotelItem(ReadPortInfoCommand, new[] { port.ID }, 5, (buf, i) =>
+                    {
+                        port.Enable = buf[i];
+                        port.Type = buf[i + 1];
+                        port.Param1 = buf[i + 2];
+                        port.Param2 = buf[i + 3];
+                        port.Param3 = buf[i + 4];
+                    }))
+                        return false;
+                    port.isSaveInfo = false;
+                }
+                HostelHostCardReadWays ways = myHotelHostCardReadWays;
+                if (!ReadHotelItem(ReadCardReadWaysCommand, new byte[0], 9, (buf, i) =>
+                {
+                    ways.Ways = buf[i];
+                    ways.IndoorDetectionTime = Word(buf, i + 1);
+                    ways.NoActionDetectionTime = Word(buf, i + 3);
+                    ways.WithActionDetectionTime = Word(buf, i + 5);
+                    ways.OutdoorDetectionTime = Word(buf, i + 7);
+                }))
+                    return false;
+                ways.isSaveInfo = false;
+            }
+            if (!ReadHotelItem(ReadCardReadTypeCommand, new byte[0], 1, (buf, i) => CardReadType = buf[i]))
+                return false;
+            foreach (PanelAC.SensorInfo reader in myCardReaderInfo.ToList())
+            {
+                if (!ReadHotelItem(ReadCardReaderCommand, new[] { reader.ID }, 25, (buf, i) =>
+                {
+                    reader.Enable = buf[i];
+                    reader.SetSubnetIDAndDeviceIDManual(buf[i + 1], buf[i + 2]);
+                    reader.ChannelID = buf[i + 3];
+                    reader.Inversion = buf[i + 4];
+                    reader.Remark = Name20(buf, i + 5);
+                }))
+                    return false;
+            }
+            isSavemyCardReaderInfo = false;
+            if (!isGenerationTwo)
+            {
+                if (!ReadHotelItem(ReadExtendDoorbellCommand, new byte[0], 3, (buf, i) =>
+                {
+                    ExtendDoorbellUVConrtolEnable = buf[i];
+                    if (myExtendDoorbell.Count > 0)
+                        myExtendDoorbell[0].SetSubnetIDAndDeviceIDManual(buf[i + 1], buf[i + 2]);
+                }))
+                    return false;
+                isSavemyExtendDoorbellInfo = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入其他设置（其控件直接改写这些项目，不留修改标志，所以每次都写入）
+        /// </summary>
+        public bool SaveOtherSettings()
+        {
+            if (isGenerationTwo)
+            {
+                foreach (HotelHostPortInfo port in myHotelHostPortInfo.ToList())
+                {
+                    if (!SaveHotelItem(ReadPortInfoCommand, new[] { port.ID }, port.Enable, port.Type, port.Param1, port.Param2, port.Param3))
+                        return false;
+                    port.isSaveInfo = false;
+                }
+                HostelHostCardReadWays ways = myHotelHostCardReadWays;
+                if (!SaveHotelItem(ReadCardReadWaysCommand, new byte[0], new[] { (byte)ways.Ways }.Concat(Words(ways.IndoorDetectionTime,
+                    ways.NoActionDetectionTime, ways.WithActionDetectionTime, ways.OutdoorDetectionTime)).ToArray()))
+                    return false;
+                ways.isSaveInfo = false;
+            }
+            if (!SaveHotelItem(ReadCardReadTypeCommand, new byte[0], CardReadType))
+                return false;
+            foreach (PanelAC.SensorInfo reader in myCardReaderInfo.ToList())
+            {
+                if (!SaveHotelItem(ReadCardReaderCommand, new[] { reader.ID }, new byte[] { reader.Enable, reader.SubnetID, reader.DeviceID,
+                    reader.ChannelID, (byte)reader.Inversion }.Concat(Name20(reader.Remark)).ToArray()))
+                    return false;
+            }
+            isSavemyCardReaderInfo = false;
+            if (!isGenerationTwo)
+            {
+                PanelAC.SensorInfo doorbell = myExtendDoorbell.FirstOrDefault();
+                if (!SaveHotelItem(ReadExtendDoorbellCommand, new byte[0], (byte)ExtendDoorbellUVConrtolEnable,
+                    doorbell != null ? doorbell.SubnetID : (byte)0, doorbell != null ? doorbell.DeviceID : (byte)0))
+                    return false;
+                isSavemyExtendDoorbellInfo = false;
+            }
             return true;
         }
 

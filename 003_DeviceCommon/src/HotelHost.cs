@@ -616,6 +616,9 @@ namespace DeviceCommon
             // 回路标签的窗帘与风扇
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(ReadCurtains() && ReadFans()))
                 return false;
+            // 高级设置的其他设置
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !ReadOtherSettings())
+                return false;
             return base.ReadDeviceConfig(PageIndex);
         }
 
@@ -624,6 +627,8 @@ namespace DeviceCommon
             if ((int)PageIndex == GenerationTwoBasicPage && !SaveBasicNetworkInfo(PageIndex))
                 return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(SaveCurtains(PageIndex) && SaveFans(PageIndex)))
+                return false;
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !SaveOtherSettings())
                 return false;
             return base.SaveDeviceConfig(PageIndex);
         }

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Buspro_Studio;
+using CommonUserControl;
 using DeviceCommon;
 using Xunit;
 
@@ -102,6 +103,53 @@ namespace BusproStudio.Tests
 
             Assert.Equal("Bath fan", fan.Name);
             Assert.Equal(45, fan.FanOffDelay);
+        }
+
+        private static void ShowStripItem(UserHotelHostControl page, string strip, int index)
+        {
+            ((ToolStrip)ProjectFilesTests.Field(page, strip)).Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(index).PerformClick();
+        }
+
+        [Fact]
+        public void GenTwoOtherSettingsPortAndCardReadWaysComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 4);
+            HotelHost.HotelHostPortInfo port = hotelHost.myHotelHostPortInfo.Single(p => p.ID == 2);
+            port.Type = 3;
+            hotelHost.myHotelHostCardReadWays.IndoorDetectionTime = 300;
+            config.btnUpload.PerformClick();
+            port.Type = 0;
+            hotelHost.myHotelHostCardReadWays.IndoorDetectionTime = 0;
+            config.btnRead.PerformClick();
+
+            Assert.False(hotelHost.DownloadFail);
+            Assert.Equal(3, port.Type);
+            Assert.Equal(300, hotelHost.myHotelHostCardReadWays.IndoorDetectionTime);
+        }
+
+        [Fact]
+        public void GenOneOtherSettingsCardReaderAndExtendDoorbellComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 1);
+            hotelHost.CardReadType = 2;
+            hotelHost.myCardReaderInfo[1].SetSubnetIDAndDeviceIDManual(1, 77);
+            hotelHost.ExtendDoorbellUVConrtolEnable = 1;
+            config.btnUpload.PerformClick();
+            hotelHost.CardReadType = 1;
+            hotelHost.myCardReaderInfo[1].SetSubnetIDAndDeviceIDManual(0, 0);
+            hotelHost.ExtendDoorbellUVConrtolEnable = 0;
+            config.btnRead.PerformClick();
+
+            Assert.False(hotelHost.DownloadFail);
+            Assert.Equal(2, hotelHost.CardReadType);
+            Assert.Equal(77, hotelHost.myCardReaderInfo[1].DeviceID);
+            Assert.Equal(1, hotelHost.ExtendDoorbellUVConrtolEnable);
         }
     }
 }
