@@ -15,6 +15,11 @@ namespace DeviceCommon
         public const int ReadCurtainCommand = 0x1F00;
         // 风扇：使能，开延时，关延时，循环次数，风扇回路，绑定通用开关，备注 20 字节
         public const int ReadFanCommand = 0x1F04;
+        // 酒店场景：负载（场景号，部分），部分 0 为使能与备注 20 字节，部分 1 至 7 为场景的功能使能、亮度、灯光运行时间、
+        // 空调窗帘门铃、风扇、干接点、屏蔽面板各表（表长一字节，随后为表的各字节）
+        public const int ReadHotelSceneCommand = 0x1F24;
+        // 房态：负载（房态号），回复（房态号，使能，绑定场景，延时）
+        public const int ReadRoomStatusCommand = 0x1F28;
         // 485 端口（第二代）：使能（按位），类型，参数 1 至 3
         public const int ReadPortInfoCommand = 0x1F10;
         // 插卡取电方式（第二代，单项）：方式，室内、无动作、有动作、室外检测时间（各两字节）
@@ -180,6 +185,109 @@ namespace DeviceCommon
             }
             isSaveFanDelay = false;
             isSaveFanListAllocation = false;
+            return true;
+        }
+
+        #endregion
+
+        #region 场景标签
+
+        private static System.Collections.Generic.List<System.Collections.ObjectModel.ObservableCollection<byte>> SceneLists(HotelSceneInfo scene)
+        {
+            return new System.Collections.Generic.List<System.Collections.ObjectModel.ObservableCollection<byte>> { scene.SceneFunctionEnableList,
+                scene.SceneBrightnessList, scene.SceneLightRunTime, scene.SceneACAndCurtainAndDoorBell, scene.SceneFan, scene.SceneDryContact,
+                scene.SceneBlockPanelList };
+        }
+
+        private static bool[] SceneListFlags(HotelSceneInfo scene)
+        {
+            return new[] { scene.isSaveSceneFunctionEnable, scene.isSaveSceneLightBrightness, scene.isSaveSceneLightRuntime,
+                scene.isSaveSceneACAndCurtainAndDoorBell, scene.isSaveSceneFan, scene.isSaveGenerationTwoDryContact, scene.isSaveSceneBlockPanelList };
+        }
+
+        private static void ClearSceneFlags(HotelSceneInfo scene)
+        {
+            scene.isSaveName = false;
+            scene.isSaveSceneFunctionEnable = false;
+            scene.isSaveSceneLightBrightness = false;
+            scene.isSaveSceneLightRuntime = false;
+            scene.isSaveSceneACAndCurtainAndDoorBell = false;
+            scene.isSaveSceneFan = false;
+            scene.isSaveGenerationTwoDryContact = false;
+            scene.isSaveSceneBlockPanelList = false;
+        }
+
+        /// <summary>
+        /// 读取主机已有的酒店场景（场景总览）与房态
+        /// </summary>
+        public bool ReadHotelScenesAndRoomStatus()
+        {
+            foreach (HotelSceneInfo scene in myHotelSceneInfo.ToList())
+            {
+                if (!ReadHotelItem(ReadHotelSceneCommand, new byte[] { (byte)scene.LoopID, 0 }, 21, (buf, i) =>
+                {
+                    scene.FunctionEnable = buf[i];
+                    scene.Name = Name20(buf, i + 1);
+                }))
+                    return false;
+                var lists = SceneLists(scene);
+                for (byte part = 1; part <= lists.Count; part++)
+                {
+                    var list = lists[part - 1];
+                    if (!ReadHotelItem(ReadHotelSceneCommand, new byte[] { (byte)scene.LoopID, part }, 1, (buf, i) =>
+                    {
+                        list.Clear();
+                        for (int j = i + 1; j <= i + buf[i] && j < buf.Length - 2; j++)
+                            list.Add(buf[j]);
+                    }))
+                        return false;
+                }
+                ClearSceneFlags(scene);
+            }
+            foreach (HotelRoomStatus status in myHotelRoomStatus.ToList())
+            {
+                if (!ReadHotelItem(ReadRoomStatusCommand, new[] { (byte)status.ID }, 3, (buf, i) =>
+                {
+                    status.Enable = buf[i];
+                    status.BindScene = buf[i + 1];
+                    status.Delay = buf[i + 2];
+                }))
+                    return false;
+                status.isSaveInfo = false;
+            }
+            isSaveHotelRoomStatus = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 写入改过的酒店场景各部分与房态（AllInfo 时全部写入）
+        /// </summary>
+        public bool SaveHotelScenesAndRoomStatus(DeviceReadPageDefine PageIndex)
+        {
+            bool all = PageIndex == DeviceReadPageDefine.AllInfo;
+            foreach (HotelSceneInfo scene in myHotelSceneInfo.ToList())
+            {
+                if ((all || scene.isSaveName) && !SaveHotelItem(ReadHotelSceneCommand, new byte[] { (byte)scene.LoopID, 0 },
+                    new[] { scene.FunctionEnable }.Concat(Name20(scene.Name)).ToArray()))
+                    return false;
+                var lists = SceneLists(scene);
+                bool[] flags = SceneListFlags(scene);
+                for (byte part = 1; part <= lists.Count; part++)
+                {
+                    if ((all || flags[part - 1]) && !SaveHotelItem(ReadHotelSceneCommand, new byte[] { (byte)scene.LoopID, part },
+                        new[] { (byte)lists[part - 1].Count }.Concat(lists[part - 1]).ToArray()))
+                        return false;
+                }
+                ClearSceneFlags(scene);
+            }
+            foreach (HotelRoomStatus status in myHotelRoomStatus.ToList())
+            {
+                if ((all || isSaveHotelRoomStatus || status.isSaveInfo)
+                    && !SaveHotelItem(ReadRoomStatusCommand, new[] { (byte)status.ID }, status.Enable, status.BindScene, status.Delay))
+                    return false;
+                status.isSaveInfo = false;
+            }
+            isSaveHotelRoomStatus = false;
             return true;
         }
 

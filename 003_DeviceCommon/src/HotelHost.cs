@@ -616,6 +616,9 @@ namespace DeviceCommon
             // 回路标签的窗帘与风扇
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(ReadCurtains() && ReadFans()))
                 return false;
+            // 场景标签的酒店场景与房态
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !ReadHotelScenesAndRoomStatus())
+                return false;
             // 高级设置的其他设置
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !ReadOtherSettings())
                 return false;
@@ -627,6 +630,8 @@ namespace DeviceCommon
             if ((int)PageIndex == GenerationTwoBasicPage && !SaveBasicNetworkInfo(PageIndex))
                 return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(SaveCurtains(PageIndex) && SaveFans(PageIndex)))
+                return false;
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !SaveHotelScenesAndRoomStatus(PageIndex))
                 return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !SaveOtherSettings())
                 return false;

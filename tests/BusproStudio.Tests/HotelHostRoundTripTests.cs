@@ -151,5 +151,31 @@ namespace BusproStudio.Tests
             Assert.Equal(77, hotelHost.myCardReaderInfo[1].DeviceID);
             Assert.Equal(1, hotelHost.ExtendDoorbellUVConrtolEnable);
         }
+
+        [Fact]
+        public void ScenesTabHotelSceneAndRoomStatusComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            HotelHost.HotelSceneInfo scene = new HotelHost.HotelSceneInfo(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 2 };
+            hotelHost.myHotelSceneInfo.Add(scene);
+            HotelHost.HotelRoomStatus status = new HotelHost.HotelRoomStatus { ID = HotelHost.HotelRoomStatus.HotelRoomStatusEnum.RoomStatus3 };
+            hotelHost.myHotelRoomStatus.Add(status);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabScenes", out config);
+            scene.Name = "Welcome";
+            scene.SceneBrightnessList.Add(80);
+            ShowStripItem(page, "tsSence", 1);
+            DataGridView grid = FindAll<DataGridView>((Control)ProjectFilesTests.Field(page, "HotelHostSpecialRoomStatusControlTmp")).First();
+            grid[grid.Columns["clDelay"].Index, 0].Value = "9";
+            config.btnUpload.PerformClick();
+            scene.Name = "";
+            scene.SceneBrightnessList.Clear();
+            status.Delay = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Welcome", scene.Name);
+            Assert.Equal(new byte[] { 80 }, scene.SceneBrightnessList.ToArray());
+            Assert.Equal(9, status.Delay);
+        }
     }
 }
