@@ -28,6 +28,8 @@ namespace DeviceCommon
         public const int ReadCardReadTypeCommand = 0x1F18;
         // 取电卡设备：使能，子网ID，设备ID，干接点，取反，备注 20 字节
         public const int ReadCardReaderCommand = 0x1F1C;
+        // 锁面板过滤（第一代）：负载（在表中的序号，从 1 起），回复（序号，使能，子网ID，设备ID）
+        public const int ReadFilterPanelCommand = 0x1F2C;
         // 扩展门铃（第一代，单项）：控制通用开关使能，第一个扩展门铃的子网ID、设备ID
         public const int ReadExtendDoorbellCommand = 0x1F20;
         #endregion
@@ -288,6 +290,48 @@ namespace DeviceCommon
                 status.isSaveInfo = false;
             }
             isSaveHotelRoomStatus = false;
+            return true;
+        }
+
+        #endregion
+
+        #region 高级设置的锁面板过滤
+
+        /// <summary>
+        /// 读取第一代主机已有的锁面板过滤表
+        /// </summary>
+        public bool ReadFilterPanels()
+        {
+            var panels = myFilterPanelList.ToList();
+            for (int n = 0; n < panels.Count; n++)
+            {
+                PanelAC.SensorInfo panel = panels[n];
+                if (!ReadHotelItem(ReadFilterPanelCommand, new[] { (byte)(n + 1) }, 3, (buf, i) =>
+                {
+                    panel.Enable = buf[i];
+                    panel.SetSubnetIDAndDeviceIDManual(buf[i + 1], buf[i + 2]);
+                }))
+                    return false;
+                panel.isSaveSensorInfo = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入改过的锁面板过滤（AllInfo 时全部写入）
+        /// </summary>
+        public bool SaveFilterPanels(DeviceReadPageDefine PageIndex)
+        {
+            var panels = myFilterPanelList.ToList();
+            for (int n = 0; n < panels.Count; n++)
+            {
+                PanelAC.SensorInfo panel = panels[n];
+                if (PageIndex != DeviceReadPageDefine.AllInfo && !panel.isSaveSensorInfo)
+                    continue;
+                if (!SaveHotelItem(ReadFilterPanelCommand, new[] { (byte)(n + 1) }, panel.Enable, panel.SubnetID, panel.DeviceID))
+                    return false;
+                panel.isSaveSensorInfo = false;
+            }
             return true;
         }
 

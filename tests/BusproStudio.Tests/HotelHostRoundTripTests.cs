@@ -177,5 +177,25 @@ namespace BusproStudio.Tests
             Assert.Equal(new byte[] { 80 }, scene.SceneBrightnessList.ToArray());
             Assert.Equal(9, status.Delay);
         }
+
+        [Fact]
+        public void GenOneLockPanelFilterComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            PanelAC.SensorInfo panel = new PanelAC.SensorInfo(System.Guid.Empty);
+            hotelHost.myFilterPanelList.Add(panel);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 0);
+            DataGridView grid = FindAll<DataGridView>((Control)ProjectFilesTests.Field(page, "HotelHostPanelFilterSettingControlTmp")).First();
+            grid[grid.Columns["clSubnetID"].Index, 0].Value = "3";
+            grid[grid.Columns["clDeviceID"].Index, 0].Value = "44";
+            config.btnUpload.PerformClick();
+            panel.SetSubnetIDAndDeviceIDManual(0, 0);
+            config.btnRead.PerformClick();
+
+            Assert.Equal(3, panel.SubnetID);
+            Assert.Equal(44, panel.DeviceID);
+        }
     }
 }
