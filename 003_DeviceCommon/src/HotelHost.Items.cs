@@ -295,6 +295,119 @@ namespace DeviceCommon
 
         #endregion
 
+        #region 高级设置的红外学习
+
+        // 红外学习码（与传感器相同）：已用空间 0x1696，码数 0x168A，码表 0x168C，名称两半 0x168E（写入 0x1690），删除 0x169A
+        private const int ReadIRSpaceCommand = 0x1696;
+        private const int ReadIRCountCommand = 0x168A;
+        private const int ReadIRListCommand = 0x168C;
+        private const int ReadIRNameCommand = 0x168E;
+        private const int DeleteIRCodeCommand = 0x169A;
+
+        /// <summary>
+        /// 显示红外学习与码库的第二代主机
+        /// </summary>
+        private bool hasIRItems
+        {
+            get
+            {
+                return isGenerationTwo && !HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(DeviceType)
+                    && !HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceType);
+            }
+        }
+
+        /// <summary>
+        /// 读取内置红外发射的学习码（1 至 200）：哪些已学，及已学码的名称
+        /// </summary>
+        public bool ReadIRCodes()
+        {
+            IRSenderBasic ir = myIRSender;
+            byte[] buf = null;
+            if (!HDLUDP.AddBufToSndList(ref buf, ReadIRSpaceCommand, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                return false;
+            int total = buf[25] * 256 + buf[26];
+            ir.CurrentUseSpace = total == 0 ? 0 : (buf[27] * 256 + buf[28]) / (double)total;
+            for (int i = 1; i <= 200; i++)
+            {
+                if (!ir.IRCodes.Any(p => p.LoopID == i))
+                    ir.IRCodes.Add(new IRCode(DeviceGuid, ProjectGuid) { LoopID = i, Codes = "", Name = "" });
+            }
+            buf = null;
+            if (!HDLUDP.AddBufToSndList(ref buf, ReadIRCountCommand, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                return false;
+            int count = buf[26];
+            byte index = buf[27];
+            var filled = new System.Collections.Generic.List<byte>();
+            for (int left = count; left > 0; left -= 11)
+            {
+                byte n = (byte)Math.Min(11, left);
+                buf = new byte[] { index, n };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadIRListCommand, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                    return false;
+                index = buf[40];
+                for (int k = 0; k < n; k++)
+                {
+                    if (!filled.Contains(buf[29 + k]) && filled.Count < count)
+                        filled.Add(buf[29 + k]);
+                }
+                CommonFunction.TimeBetwnNext(10, this);
+            }
+            foreach (IRCode code in ir.IRCodes.ToList())
+            {
+                code.FunctionEnable = (byte)(filled.Contains((byte)(code.LoopID - 1)) ? 1 : 0);
+                if (code.FunctionEnable == 1)
+                {
+                    byte[] name = new byte[20];
+                    for (byte half = 0; half < 2; half++)
+                    {
+                        buf = new byte[] { (byte)(code.LoopID - 1), half };
+                        if (!HDLUDP.AddBufToSndList(ref buf, ReadIRNameCommand, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                            return false;
+                        Array.Copy(buf, 29, name, half * 10, 10);
+                        CommonFunction.TimeBetwnNext(10, this);
+                    }
+                    code.Name = CommonFunction.Byte2String(name);
+                }
+                code.isSaveName = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 删除标记了删除的学习码，写入改过的名称（两半各 10 字节）
+        /// </summary>
+        public bool SaveIRCodes(DeviceReadPageDefine PageIndex)
+        {
+            foreach (IRCode code in myIRSender.IRCodes.ToList())
+            {
+                byte slot = (byte)(code.LoopID - 1);
+                if (code.isDeleteCodes)
+                {
+                    byte[] buf = new byte[] { slot };
+                    if (!HDLUDP.AddBufToSndList(ref buf, DeleteIRCodeCommand, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                        return false;
+                    code.FunctionEnable = 0;
+                    code.isDeleteCodes = false;
+                    CommonFunction.TimeBetwnNext(20, this);
+                }
+                if (code.FunctionEnable == 1 && (PageIndex == DeviceReadPageDefine.AllInfo || code.isSaveName))
+                {
+                    byte[] name = Name20(code.Name);
+                    for (byte half = 0; half < 2; half++)
+                    {
+                        byte[] buf = new byte[] { slot, half }.Concat(name.Skip(half * 10).Take(10)).ToArray();
+                        if (!HDLUDP.AddBufToSndList(ref buf, ReadIRNameCommand + 2, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                            return false;
+                        CommonFunction.TimeBetwnNext(20, this);
+                    }
+                    code.isSaveName = false;
+                }
+            }
+            return true;
+        }
+
+        #endregion
+
         #region 高级设置的锁面板过滤
 
         /// <summary>

@@ -197,5 +197,37 @@ namespace BusproStudio.Tests
             Assert.Equal(3, panel.SubnetID);
             Assert.Equal(44, panel.DeviceID);
         }
+
+        [Fact]
+        public void GenTwoLearnedIRNameAndDeleteComeBackWithRead()
+        {
+            System.Diagnostics.Process standIn = ButtonAddressingTests.StartBusDevice("--port 16352 --ir-slot \"1:20:3:TV power\" --ir-slot \"1:20:12:Fan\""
+                + " --device \"1:20:3600:Host\"");
+            int port = CsConst.myDesPort;
+            CsConst.myDesPort = 16352;
+            try
+            {
+                HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+                UserConfigControl config;
+                UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+                ShowStripItem(page, "tsAdv", 1);
+                config.btnRead.PerformClick();
+                DataGridView grid = FindAll<DataGridView>((Control)ProjectFilesTests.Field(page, "LearnerIRControlTmp")).First();
+                grid[grid.Columns["clName"].Index, 2].Value = "Bedroom TV";
+                hotelHost.myIRSender.IRCodes.Single(c => c.LoopID == 12).isDeleteCodes = true;
+                config.btnUpload.PerformClick();
+                hotelHost.myIRSender.IRCodes.Clear();
+                config.btnRead.PerformClick();
+
+                Assert.Equal(new[] { 3 }, hotelHost.myIRSender.IRCodes.Where(c => c.FunctionEnable == 1).Select(c => c.LoopID).ToArray());
+                Assert.Equal("Bedroom TV", hotelHost.myIRSender.IRCodes.Single(c => c.LoopID == 3).Name);
+            }
+            finally
+            {
+                CsConst.myDesPort = port;
+                standIn.StandardInput.Close();
+                if (!standIn.WaitForExit(2000)) standIn.Kill();
+            }
+        }
     }
 }
