@@ -28,6 +28,9 @@ namespace DeviceCommon
         public const int ReadCardReadTypeCommand = 0x1F18;
         // 取电卡设备：使能，子网ID，设备ID，干接点，取反，备注 20 字节
         public const int ReadCardReaderCommand = 0x1F1C;
+        // 主人逻辑（第二代）：负载（逻辑号高、低字节，部分），部分 0 为各项设置，部分 1、2 为夜间有人屏蔽表与屏蔽表，
+        // 部分 3 为输出场景（每项使能，场景号，延时两字节），部分 4 为绑定干接点（每项干接点号，使能）；表前一字节为项数
+        public const int ReadOwnerLogicCommand = 0x1F30;
         // 锁面板过滤（第一代）：负载（在表中的序号，从 1 起），回复（序号，使能，子网ID，设备ID）
         public const int ReadFilterPanelCommand = 0x1F2C;
         // 扩展门铃（第一代，单项）：控制通用开关使能，第一个扩展门铃的子网ID、设备ID
@@ -402,6 +405,135 @@ namespace DeviceCommon
                     }
                     code.isSaveName = false;
                 }
+            }
+            return true;
+        }
+
+        #endregion
+
+        #region 高级设置的主人逻辑
+
+        private static bool isOwnerLogicChanged(HotelHostOwnerLogic logic)
+        {
+            return logic.isSaveBasicInfo || logic.isSaveGateMagnetismInfo || logic.isSaveRoomOccupiedStartAndEndTime || logic.isSaveLogicTrueOutputType
+                || logic.isSaveRoomOccupiedNightShildInfo || logic.isSaveRoomOccupiedDayShildInfo || logic.isSaveUnmanneShildInfo
+                || logic.isSaveUnmannedModeDetectiontime || logic.isSaveRoomOccupiedDayWelcomeGuest || logic.isSaveRoomOccupiedNightWelcomeGuest
+                || logic.isSaveRoomOccupiedDayBackHome || logic.isSaveRoomOccupiedNightBackHome || logic.mySleepModeACEnergySaving.isSaveInfo
+                || logic.myLogicOuputBindScene.Any(p => p.isSaveInfo);
+        }
+
+        private static void ClearOwnerLogicFlags(HotelHostOwnerLogic logic)
+        {
+            logic.isSaveBasicInfo = logic.isSaveGateMagnetismInfo = logic.isSaveRoomOccupiedStartAndEndTime = logic.isSaveLogicTrueOutputType = false;
+            logic.isSaveRoomOccupiedNightShildInfo = logic.isSaveRoomOccupiedDayShildInfo = logic.isSaveUnmanneShildInfo = false;
+            logic.isSaveUnmannedModeDetectiontime = logic.isSaveRoomOccupiedDayWelcomeGuest = logic.isSaveRoomOccupiedNightWelcomeGuest = false;
+            logic.isSaveRoomOccupiedDayBackHome = logic.isSaveRoomOccupiedNightBackHome = logic.mySleepModeACEnergySaving.isSaveInfo = false;
+            foreach (var scene in logic.myLogicOuputBindScene)
+                scene.isSaveInfo = false;
+        }
+
+        private static byte[] OwnerLogicHead(HotelHostOwnerLogic logic, byte part)
+        {
+            return new byte[] { (byte)((int)logic.ID / 256), (byte)((int)logic.ID % 256), part };
+        }
+
+        private static byte[] Table(System.Collections.Generic.IEnumerable<byte> items, int width)
+        {
+            byte[] bytes = items.ToArray();
+            return new[] { (byte)(bytes.Length / width) }.Concat(bytes).ToArray();
+        }
+
+        /// <summary>
+        /// 读取主机已有的主人逻辑
+        /// </summary>
+        public bool ReadOwnerLogics()
+        {
+            foreach (HotelHostOwnerLogic logic in myHotelHostOwnerLogic.ToList())
+            {
+                HotelHostOwnerLogic.SleepModeACEnergySaving saving = logic.mySleepModeACEnergySaving;
+                bool ok = ReadHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 0), 28, (buf, i) =>
+                {
+                    logic.Enable = buf[i];
+                    logic.StarHour = buf[i + 1];
+                    logic.StarMinute = buf[i + 2];
+                    logic.EndHour = buf[i + 3];
+                    logic.EndMinute = buf[i + 4];
+                    logic.LogicTrueOutputType = buf[i + 5];
+                    logic.GateMagnetismAlarmType = buf[i + 6];
+                    logic.GateMagnetismAlarmDetectionTime = Word(buf, i + 7);
+                    logic.UnmannedModeDetectiontime = Word(buf, i + 9);
+                    logic.CheckInTimeoutTime = Word(buf, i + 11);
+                    logic.ShildFunctionListDelay = Word(buf, i + 13);
+                    logic.SleepModeAreaDryContactStart = buf[i + 15];
+                    logic.SleepModeAreaDryContactEnd = buf[i + 16];
+                    logic.SleepModeAreaThirdPartPanelStart = buf[i + 17];
+                    logic.SleepModeAreaThirdPartPanelEnd = buf[i + 18];
+                    logic.SleepModeEnterDeepSleepModeDelay = Word(buf, i + 19);
+                    logic.SleepModeACEnterECODelay = Word(buf, i + 21);
+                    logic.SleepModeReadingLightBindDryContact = buf[i + 23];
+                    logic.SleepModeDryContactButton = buf[i + 24];
+                    saving.Enable = buf[i + 25];
+                    saving.Delay = Word(buf, i + 26);
+                })
+                && ReadHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 1), 1, (buf, i) => ReadTable(logic.RoomOccupiedNightShildList, buf, i))
+                && ReadHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 2), 1, (buf, i) => ReadTable(logic.ShildFunctionList, buf, i))
+                && ReadHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 3), 1, (buf, i) =>
+                {
+                    var scenes = logic.myLogicOuputBindScene;
+                    for (int n = 0; n < Math.Min(buf[i], scenes.Count) && i + 4 + n * 4 < buf.Length - 2; n++)
+                    {
+                        scenes[n].Enable = buf[i + 1 + n * 4];
+                        scenes[n].SceneNo = buf[i + 2 + n * 4];
+                        scenes[n].Delay = Word(buf, i + 3 + n * 4);
+                    }
+                })
+                && ReadHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 4), 1, (buf, i) =>
+                {
+                    logic.BindDryContact.Clear();
+                    for (int n = 0; n < buf[i] && i + 2 + n * 2 < buf.Length - 2; n++)
+                        logic.BindDryContact.Add(new HotelHostOwnerLogic.BindOrShildDryContactKey { DryContactKey = buf[i + 1 + n * 2], Enable = buf[i + 2 + n * 2] });
+                });
+                if (!ok)
+                    return false;
+                ClearOwnerLogicFlags(logic);
+            }
+            return true;
+        }
+
+        private static void ReadTable(System.Collections.ObjectModel.ObservableCollection<byte> list, byte[] buf, int i)
+        {
+            list.Clear();
+            for (int j = i + 1; j <= i + buf[i] && j < buf.Length - 2; j++)
+                list.Add(buf[j]);
+        }
+
+        /// <summary>
+        /// 写入改过的主人逻辑（AllInfo 时全部写入），各部分一起写
+        /// </summary>
+        public bool SaveOwnerLogics(DeviceReadPageDefine PageIndex)
+        {
+            foreach (HotelHostOwnerLogic logic in myHotelHostOwnerLogic.ToList())
+            {
+                if (PageIndex != DeviceReadPageDefine.AllInfo && !isOwnerLogicChanged(logic))
+                    continue;
+                HotelHostOwnerLogic.SleepModeACEnergySaving saving = logic.mySleepModeACEnergySaving;
+                byte[] settings = new byte[] { logic.Enable, (byte)logic.StarHour, (byte)logic.StarMinute, (byte)logic.EndHour, (byte)logic.EndMinute,
+                    logic.LogicTrueOutputType, logic.GateMagnetismAlarmType }
+                    .Concat(Words(logic.GateMagnetismAlarmDetectionTime, logic.UnmannedModeDetectiontime, logic.CheckInTimeoutTime, logic.ShildFunctionListDelay))
+                    .Concat(new[] { logic.SleepModeAreaDryContactStart, logic.SleepModeAreaDryContactEnd, logic.SleepModeAreaThirdPartPanelStart,
+                        logic.SleepModeAreaThirdPartPanelEnd })
+                    .Concat(Words(logic.SleepModeEnterDeepSleepModeDelay, logic.SleepModeACEnterECODelay))
+                    .Concat(new[] { logic.SleepModeReadingLightBindDryContact, logic.SleepModeDryContactButton, saving.Enable })
+                    .Concat(Words(saving.Delay)).ToArray();
+                byte[] scenes = Table(logic.myLogicOuputBindScene.SelectMany(p => new[] { p.Enable, p.SceneNo }.Concat(Words(p.Delay))), 4);
+                byte[] keys = Table(logic.BindDryContact.SelectMany(p => new[] { p.DryContactKey, p.Enable }), 2);
+                if (!SaveHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 0), settings)
+                    || !SaveHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 1), Table(logic.RoomOccupiedNightShildList, 1))
+                    || !SaveHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 2), Table(logic.ShildFunctionList, 1))
+                    || !SaveHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 3), scenes)
+                    || !SaveHotelItem(ReadOwnerLogicCommand, OwnerLogicHead(logic, 4), keys))
+                    return false;
+                ClearOwnerLogicFlags(logic);
             }
             return true;
         }

@@ -229,5 +229,24 @@ namespace BusproStudio.Tests
                 if (!standIn.WaitForExit(2000)) standIn.Kill();
             }
         }
+
+        [Fact]
+        public void GenTwoOwnerLogicComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            HotelHost.HotelHostOwnerLogic logic = new HotelHost.HotelHostOwnerLogic { ID = HotelHost.HotelHostOwnerLogic.HotelHostOwnerLogicDefine.RoomOccupiedModeLogic };
+            hotelHost.myHotelHostOwnerLogic.Add(logic);
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabAdv", out config);
+            logic.StarHour = 21;
+            logic.ShildFunctionList.Add(5);
+            config.btnUpload.PerformClick();
+            logic.StarHour = 0;
+            logic.ShildFunctionList.Clear();
+            config.btnRead.PerformClick();
+
+            Assert.Equal(21, logic.StarHour);
+            Assert.Equal(new byte[] { 5 }, logic.ShildFunctionList.ToArray());
+        }
     }
 }
