@@ -318,6 +318,9 @@ namespace DeviceCommon
         // 扩展回路起始地址：读取无负载，回复（起始地址）；写入为读取 + 2
         public const int ReadSubModuleStartAddressCommand = 0xF0C0;
 
+        // 第二代主机基本标签（网络参数）的页面号
+        public const int GenerationTwoBasicPage = 0x0901;
+
         [JsonProperty]
         private string _HotelHostJsonMark = "HotelHost";
 
@@ -373,6 +376,7 @@ namespace DeviceCommon
             myHotelRoomStatus.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "myHotelRoomStatus");
             myHotelHostOwnerLogic.CollectionChanged += MyHotelHostOwnerLogic_CollectionChanged;
             myExtendDoorbell.CollectionChanged += MyExtendDoorbell_CollectionChanged;
+            myFanFunctionList.CollectionChanged += MyFanFunctionList_CollectionChanged;
             DoorLongTimeOpenAlarm.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "DoorLongTimeOpenAlarm");
             myUVTriggleSceneList.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "myUVTriggleSceneList");
             RestoreListWhenBackAgain.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "RestoreListWhenBackAgain");
@@ -396,6 +400,27 @@ namespace DeviceCommon
                 }
             }
             NotifyPropertyChanged(this, "myHotelSceneInfo");
+        }
+
+        private void MyFanFunctionList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.Action == NotifyCollectionChangedAction.Add)
+            {
+                foreach (var v in e.NewItems)
+                {
+                    if (v is FanFunctionBasic)
+                    {
+                        (v as FanFunctionBasic).PropertyChanged -= FanFunction_PropertyChanged;
+                        (v as FanFunctionBasic).PropertyChanged += FanFunction_PropertyChanged;
+                    }
+                }
+            }
+            NotifyPropertyChanged(this, "myFanFunctionList");
+        }
+
+        private void FanFunction_PropertyChanged(object obj, object propervalue, string propertyname)
+        {
+            NotifyPropertyChanged(this, obj, propervalue, "myFanFunctionList_" + propertyname);
         }
 
         private void MyHotelHostOwnerLogic_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
@@ -433,6 +458,11 @@ namespace DeviceCommon
             {
                 scene.PropertyChanged -= HotelSceneInfo_PropertyChanged;
                 scene.PropertyChanged += HotelSceneInfo_PropertyChanged;
+            }
+            foreach (FanFunctionBasic fan in myFanFunctionList)
+            {
+                fan.PropertyChanged -= FanFunction_PropertyChanged;
+                fan.PropertyChanged += FanFunction_PropertyChanged;
             }
             foreach (HotelHostOwnerLogic logic in myHotelHostOwnerLogic)
             {
@@ -577,6 +607,35 @@ namespace DeviceCommon
                 light.isFanChannel = myFanFunctionList.Any(p => p.FunctionEnable == 1 && p.HotelHostFanChannelConfig.Contains(id));
                 light.isCombineAsCurtain = myCurtainChannel.Any(p => p.FunctionEnable == 1 && p.HotelHostCurtainChannelConfig.Contains(id));
             }
+        }
+
+        public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            if ((int)PageIndex == GenerationTwoBasicPage && !ReadNetworkInfo())
+                return false;
+            // 回路标签的窗帘与风扇
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(ReadCurtains() && ReadFans()))
+                return false;
+            // 场景标签的酒店场景与房态
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !ReadHotelScenesAndRoomStatus())
+                return false;
+            // 高级设置的其他设置、（第一代）锁面板过滤、（第二代）红外学习码与主人逻辑
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !(ReadOtherSettings() && (isGenerationTwo || ReadFilterPanels()) && (!hasIRItems || ReadIRCodes()) && (!isGenerationTwo || ReadOwnerLogics())))
+                return false;
+            return base.ReadDeviceConfig(PageIndex);
+        }
+
+        public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
+        {
+            if ((int)PageIndex == GenerationTwoBasicPage && !SaveBasicNetworkInfo(PageIndex))
+                return false;
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(SaveCurtains(PageIndex) && SaveFans(PageIndex)))
+                return false;
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !SaveHotelScenesAndRoomStatus(PageIndex))
+                return false;
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !(SaveOtherSettings() && (isGenerationTwo || SaveFilterPanels(PageIndex)) && (!hasIRItems || SaveIRCodes(PageIndex)) && (!isGenerationTwo || SaveOwnerLogics(PageIndex))))
+                return false;
+            return base.SaveDeviceConfig(PageIndex);
         }
 
         /// <summary>

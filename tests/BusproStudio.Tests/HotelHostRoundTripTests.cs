@@ -1,0 +1,252 @@
+using System.Linq;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The hotel host page's tabs and items at the bus stand-in: what a tab edits is written with the
+    /// page's Write button, reset, and comes back with its Read button.
+    /// </summary>
+    [Collection("Bus")]
+    public class HotelHostRoundTripTests : StandInPageTest
+    {
+        private UserHotelHostControl OpenOnTab(HotelHost hotelHost, string tab, out UserConfigControl config)
+        {
+            config = OpenPage(hotelHost);
+            UserHotelHostControl page = config.Controls.OfType<UserHotelHostControl>().Single();
+            ((TabControl)ProjectFilesTests.Field(page, "tabConfig")).SelectedTab = (TabPage)ProjectFilesTests.Field(page, tab);
+            return page;
+        }
+
+        private static void WriteThenRead(UserConfigControl config, DeviceBasic device)
+        {
+            config.btnUpload.PerformClick();
+            Assert.False(device.UploaFail);
+            config.btnRead.PerformClick();
+            Assert.False(device.DownloadFail);
+        }
+
+        [Fact]
+        public void DryContactTabSettingsComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabDryContact", out config);
+            hotelHost.DimmingLowLimit = 37;
+            hotelHost.RestoreWhenPoweron = 1;
+            config.btnUpload.PerformClick();
+            hotelHost.DimmingLowLimit = 0;
+            hotelHost.RestoreWhenPoweron = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal(37, hotelHost.DimmingLowLimit);
+            Assert.Equal(1, hotelHost.RestoreWhenPoweron);
+        }
+
+        [Fact]
+        public void GenTwoBasicTabNetworkComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabBasic", out config);
+            UserGatewayBasicInfo basic = (UserGatewayBasicInfo)ProjectFilesTests.Field(page, "UserGatewayBasicInfoTmp");
+            Control ip = Find<Control>(basic, "txtHostIP"), router = Find<Control>(basic, "txtRouterIP");
+            ip.Text = "10.1.2.3";
+            router.Text = "10.1.2.254";
+            config.btnUpload.PerformClick();
+            Assert.False(hotelHost.UploaFail);
+            ip.Text = "0.0.0.0";
+            router.Text = "0.0.0.0";
+            config.btnRead.PerformClick();
+
+            Assert.Equal("10.1.2.3", ip.Text);
+            Assert.Equal("10.1.2.254", router.Text);
+        }
+
+        [Fact]
+        public void ChannelTabCurtainComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            CurtainChannel curtain = new CurtainChannel(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
+            hotelHost.myCurtainChannel.Add(curtain);
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabChn", out config);
+            curtain.Name = "Window";
+            curtain.ForwardRunTime = 1200;
+            config.btnUpload.PerformClick();
+            curtain.Name = "";
+            curtain.ForwardRunTime = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Window", curtain.Name);
+            Assert.Equal(1200, curtain.ForwardRunTime);
+        }
+
+        [Fact]
+        public void ChannelTabFanComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            FanFunctionBasic fan = new FanFunctionBasic(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
+            hotelHost.myFanFunctionList.Add(fan);
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabChn", out config);
+            fan.Name = "Bath fan";
+            fan.FanOffDelay = 45;
+            config.btnUpload.PerformClick();
+            fan.Name = "";
+            fan.FanOffDelay = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Bath fan", fan.Name);
+            Assert.Equal(45, fan.FanOffDelay);
+        }
+
+        private static void ShowStripItem(UserHotelHostControl page, string strip, int index)
+        {
+            ((ToolStrip)ProjectFilesTests.Field(page, strip)).Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(index).PerformClick();
+        }
+
+        [Fact]
+        public void GenTwoOtherSettingsPortAndCardReadWaysComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 4);
+            HotelHost.HotelHostPortInfo port = hotelHost.myHotelHostPortInfo.Single(p => p.ID == 2);
+            port.Type = 3;
+            hotelHost.myHotelHostCardReadWays.IndoorDetectionTime = 300;
+            config.btnUpload.PerformClick();
+            port.Type = 0;
+            hotelHost.myHotelHostCardReadWays.IndoorDetectionTime = 0;
+            config.btnRead.PerformClick();
+
+            Assert.False(hotelHost.DownloadFail);
+            Assert.Equal(3, port.Type);
+            Assert.Equal(300, hotelHost.myHotelHostCardReadWays.IndoorDetectionTime);
+        }
+
+        [Fact]
+        public void GenOneOtherSettingsCardReaderAndExtendDoorbellComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 1);
+            hotelHost.CardReadType = 2;
+            hotelHost.myCardReaderInfo[1].SetSubnetIDAndDeviceIDManual(1, 77);
+            hotelHost.ExtendDoorbellUVConrtolEnable = 1;
+            config.btnUpload.PerformClick();
+            hotelHost.CardReadType = 1;
+            hotelHost.myCardReaderInfo[1].SetSubnetIDAndDeviceIDManual(0, 0);
+            hotelHost.ExtendDoorbellUVConrtolEnable = 0;
+            config.btnRead.PerformClick();
+
+            Assert.False(hotelHost.DownloadFail);
+            Assert.Equal(2, hotelHost.CardReadType);
+            Assert.Equal(77, hotelHost.myCardReaderInfo[1].DeviceID);
+            Assert.Equal(1, hotelHost.ExtendDoorbellUVConrtolEnable);
+        }
+
+        [Fact]
+        public void ScenesTabHotelSceneAndRoomStatusComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            HotelHost.HotelSceneInfo scene = new HotelHost.HotelSceneInfo(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 2 };
+            hotelHost.myHotelSceneInfo.Add(scene);
+            HotelHost.HotelRoomStatus status = new HotelHost.HotelRoomStatus { ID = HotelHost.HotelRoomStatus.HotelRoomStatusEnum.RoomStatus3 };
+            hotelHost.myHotelRoomStatus.Add(status);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabScenes", out config);
+            scene.Name = "Welcome";
+            scene.SceneBrightnessList.Add(80);
+            ShowStripItem(page, "tsSence", 1);
+            DataGridView grid = FindAll<DataGridView>((Control)ProjectFilesTests.Field(page, "HotelHostSpecialRoomStatusControlTmp")).First();
+            grid[grid.Columns["clDelay"].Index, 0].Value = "9";
+            config.btnUpload.PerformClick();
+            scene.Name = "";
+            scene.SceneBrightnessList.Clear();
+            status.Delay = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Welcome", scene.Name);
+            Assert.Equal(new byte[] { 80 }, scene.SceneBrightnessList.ToArray());
+            Assert.Equal(9, status.Delay);
+        }
+
+        [Fact]
+        public void GenOneLockPanelFilterComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            PanelAC.SensorInfo panel = new PanelAC.SensorInfo(System.Guid.Empty);
+            hotelHost.myFilterPanelList.Add(panel);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 0);
+            DataGridView grid = FindAll<DataGridView>((Control)ProjectFilesTests.Field(page, "HotelHostPanelFilterSettingControlTmp")).First();
+            grid[grid.Columns["clSubnetID"].Index, 0].Value = "3";
+            grid[grid.Columns["clDeviceID"].Index, 0].Value = "44";
+            config.btnUpload.PerformClick();
+            panel.SetSubnetIDAndDeviceIDManual(0, 0);
+            config.btnRead.PerformClick();
+
+            Assert.Equal(3, panel.SubnetID);
+            Assert.Equal(44, panel.DeviceID);
+        }
+
+        [Fact]
+        public void GenTwoLearnedIRNameAndDeleteComeBackWithRead()
+        {
+            System.Diagnostics.Process standIn = ButtonAddressingTests.StartBusDevice("--port 16352 --ir-slot \"1:20:3:TV power\" --ir-slot \"1:20:12:Fan\""
+                + " --device \"1:20:3600:Host\"");
+            int port = CsConst.myDesPort;
+            CsConst.myDesPort = 16352;
+            try
+            {
+                HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+                UserConfigControl config;
+                UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+                ShowStripItem(page, "tsAdv", 1);
+                config.btnRead.PerformClick();
+                DataGridView grid = FindAll<DataGridView>((Control)ProjectFilesTests.Field(page, "LearnerIRControlTmp")).First();
+                grid[grid.Columns["clName"].Index, 2].Value = "Bedroom TV";
+                hotelHost.myIRSender.IRCodes.Single(c => c.LoopID == 12).isDeleteCodes = true;
+                config.btnUpload.PerformClick();
+                hotelHost.myIRSender.IRCodes.Clear();
+                config.btnRead.PerformClick();
+
+                Assert.Equal(new[] { 3 }, hotelHost.myIRSender.IRCodes.Where(c => c.FunctionEnable == 1).Select(c => c.LoopID).ToArray());
+                Assert.Equal("Bedroom TV", hotelHost.myIRSender.IRCodes.Single(c => c.LoopID == 3).Name);
+            }
+            finally
+            {
+                CsConst.myDesPort = port;
+                standIn.StandardInput.Close();
+                if (!standIn.WaitForExit(2000)) standIn.Kill();
+            }
+        }
+
+        [Fact]
+        public void GenTwoOwnerLogicComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            HotelHost.HotelHostOwnerLogic logic = new HotelHost.HotelHostOwnerLogic { ID = HotelHost.HotelHostOwnerLogic.HotelHostOwnerLogicDefine.RoomOccupiedModeLogic };
+            hotelHost.myHotelHostOwnerLogic.Add(logic);
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabAdv", out config);
+            logic.StarHour = 21;
+            logic.ShildFunctionList.Add(5);
+            config.btnUpload.PerformClick();
+            logic.StarHour = 0;
+            logic.ShildFunctionList.Clear();
+            config.btnRead.PerformClick();
+
+            Assert.Equal(21, logic.StarHour);
+            Assert.Equal(new byte[] { 5 }, logic.ShildFunctionList.ToArray());
+        }
+    }
+}
