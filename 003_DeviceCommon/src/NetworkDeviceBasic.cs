@@ -1228,7 +1228,7 @@ namespace DeviceCommon
                             Buf[4 + i] = Byte.Parse(RouterIP.Split('.')[i]);
                         }
 
-                        for (int i = 8; i < 13; i++)
+                        for (int i = 8; i < 14; i++)
                         {
                             Buf[i] = Convert.ToByte(IPMac.Split('.')[i - 8], 16);
                         }
@@ -1279,7 +1279,7 @@ namespace DeviceCommon
                             Buf[4 + i] = Byte.Parse(RouterIP.Split('.')[i]);
                         }
 
-                        for (int i = 8; i < 13; i++)
+                        for (int i = 8; i < 14; i++)
                         {
                             Buf[i] = Convert.ToByte(IPMac.Split('.')[i - 8], 16);
                         }

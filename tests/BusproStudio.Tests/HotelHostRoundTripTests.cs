@@ -54,17 +54,20 @@ namespace BusproStudio.Tests
             UserConfigControl config;
             UserHotelHostControl page = OpenOnTab(hotelHost, "tabBasic", out config);
             UserGatewayBasicInfo basic = (UserGatewayBasicInfo)ProjectFilesTests.Field(page, "UserGatewayBasicInfoTmp");
-            Control ip = Find<Control>(basic, "txtHostIP"), router = Find<Control>(basic, "txtRouterIP");
+            Control ip = Find<Control>(basic, "txtHostIP"), router = Find<Control>(basic, "txtRouterIP"), mac = Find<Control>(basic, "txtIPMAC");
             ip.Text = "10.1.2.3";
             router.Text = "10.1.2.254";
+            mac.Text = "48.44.4C.01.02.03";
             config.btnUpload.PerformClick();
             Assert.False(hotelHost.UploaFail);
             ip.Text = "0.0.0.0";
             router.Text = "0.0.0.0";
+            mac.Text = "48.44.4C.FF.FF.FF";
             config.btnRead.PerformClick();
 
             Assert.Equal("10.1.2.3", ip.Text);
             Assert.Equal("10.1.2.254", router.Text);
+            Assert.Equal("48.44.4C.01.02.03", mac.Text);
         }
 
         [Fact]
