@@ -19,6 +19,9 @@
  *     before that payload in its reply (as a device whose reply carries a byte ahead of the
  *     fields it was written); one given with --gap READ gets one zero byte between the echoed
  *     request and the rest of the written fields.
+ *   - a device given with --caps answers 0xE548 with its capability triples [kind, subkind,
+ *     count] after the remark (from payload byte 22 on), as a panel lists its channel counts
+ *     (e.g. 1/12 lights, 2/3 curtains, 9/1 music, 19/0 fresh air); else that part is zeros.
  * It computes nothing device-specific beyond that.
  *
  * Usage:
@@ -28,6 +31,7 @@
  *             [--mqtt HOST:PORT:GATEWAYID] [--ir-slot SUBNET:DEVICE:SLOT:NAME]...
  *             [--relay GROUP --project NAME:EDITOR:IP:PORT:PASSWORD...]
  *             [--tls CERT.pfx[:PORT]] [--login PROJECT:DESIGNER:PASSWORD]
+ *             [--caps SUBNET:DEVICE:KIND/SUB/COUNT,...]...
  *             --device SUBNET:DEVICE:TYPE:REMARK ...
  * With --ir-slot the device holds a learned IR code in that slot (see IRSlots.cs).
  * With --gateway it also plays a link gateway's topic messages on TCP (see GatewayTopics.cs).
@@ -68,6 +72,7 @@ namespace BusDevice
             public byte[] MAC;
             public bool Pressed;
             public SortedDictionary<byte, byte[]> IRSlots;
+            public byte[] Caps = new byte[0];
         }
 
         static readonly List<Device> Devices = new List<Device>();
@@ -87,6 +92,7 @@ namespace BusDevice
             string gatewayMac = null;
             List<string> pressed = new List<string>();
             List<string> irSlots = new List<string>();
+            List<string> caps = new List<string>();
             string mqtt = null;
             string relayGroup = null;
             int gatewayPort = 8585;
@@ -114,6 +120,7 @@ namespace BusDevice
                         break;
                     case "--pressed": pressed.Add(value); i++; break;
                     case "--ir-slot": irSlots.Add(value); i++; break;
+                    case "--caps": caps.Add(value); i++; break;
                     case "--mqtt": mqtt = value; i++; break;
                     case "--relay": relayGroup = value; i++; break;
                     case "--project": Relay.AddProject(value); i++; break;
@@ -152,6 +159,12 @@ namespace BusDevice
                     if (d.IRSlots == null) d.IRSlots = new SortedDictionary<byte, byte[]>();
                     d.IRSlots[(byte)(ParseNumber(parts[2]) - 1)] = Field(parts.Length > 3 ? parts[3] : "", 20);
                 }
+            }
+            foreach (string cap in caps)
+            {
+                string[] parts = cap.Split(new[] { ':' }, 3);
+                foreach (Device d in DevicesAt(parts))
+                    d.Caps = parts[2].Split(',', '/').Select(n => (byte)ParseNumber(n)).ToArray();
             }
 
             List<Socket> sockets = new List<Socket>();
@@ -379,6 +392,7 @@ namespace BusDevice
                         byte[] reply = new byte[2 + 20 + ReplyLength];
                         Array.Copy(payload, reply, Math.Min(2, payload.Length));
                         Array.Copy(Field(d.Remark, 20), 0, reply, 2, 20);
+                        Array.Copy(d.Caps, 0, reply, 22, Math.Min(d.Caps.Length, ReplyLength));
                         yield return Frame(d, 0xE549, fromSubnet, fromDevice, reply, false, ip);
                         continue;
                     case 0xE54A:
