@@ -707,7 +707,7 @@ namespace DeviceCommon
 
         void myCommonLight_PropertyChanged(object sender, object property, string propertyname)
         {
-            NotifyPropertyChanged(sender, "myCommonLight_" + propertyname);
+            NotifyPropertyChanged(sender, property, "myCommonLight_" + propertyname);
         }
 
         void ShortCutPage_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
