@@ -1,6 +1,7 @@
 /*
  * The music page of a metal panel: its first music entry (MatalMultiFunction.myPanelMusic): on or off
- * and its zone (isSaveMusicBasicInfo) and the player it chooses (isSaveChoosePlayer).
+ * and its zone, the enable and channel of the zone binding the model reads and writes
+ * (myMusicZoneInfo, isSaveSensorInfo), and the player it chooses (isSaveChoosePlayer).
  */
 using System;
 using System.Linq;
@@ -45,26 +46,27 @@ namespace Buspro_Studio
             if (MusicPanelTmp == null)
                 return;
             isLoad = true;
-            chbEnable.Checked = MusicPanelTmp.Enable == 1;
-            numZone.Value = Math.Min(numZone.Maximum, Math.Max(numZone.Minimum, MusicPanelTmp.CurrentZoneID));
+            PanelAC.SensorInfo zone = MusicPanelTmp.myMusicZoneInfo.FirstOrDefault();
+            chbEnable.Checked = zone != null && zone.Enable == 1;
+            numZone.Value = zone == null ? 0 : zone.ChannelID;
             numPlayer.Value = Math.Min(numPlayer.Maximum, Math.Max(numPlayer.Minimum, MusicPanelTmp.ChoosePlayer));
             isLoad = false;
         }
 
         private void chbEnable_CheckedChanged(object sender, EventArgs e)
         {
-            if (isLoad || MusicPanelTmp == null)
+            if (isLoad || MusicPanelTmp == null || MusicPanelTmp.myMusicZoneInfo.Count == 0)
                 return;
-            MusicPanelTmp.Enable = (byte)(chbEnable.Checked ? 1 : 0);
-            MusicPanelTmp.isSaveMusicBasicInfo = true;
+            MusicPanelTmp.myMusicZoneInfo[0].Enable = (byte)(chbEnable.Checked ? 1 : 0);
+            MusicPanelTmp.myMusicZoneInfo[0].isSaveSensorInfo = true;
         }
 
         private void numZone_ValueChanged(object sender, EventArgs e)
         {
-            if (isLoad || MusicPanelTmp == null)
+            if (isLoad || MusicPanelTmp == null || MusicPanelTmp.myMusicZoneInfo.Count == 0)
                 return;
-            MusicPanelTmp.CurrentZoneID = (byte)numZone.Value;
-            MusicPanelTmp.isSaveMusicBasicInfo = true;
+            MusicPanelTmp.myMusicZoneInfo[0].ChannelID = (byte)numZone.Value;
+            MusicPanelTmp.myMusicZoneInfo[0].isSaveSensorInfo = true;
         }
 
         private void numPlayer_ValueChanged(object sender, EventArgs e)
