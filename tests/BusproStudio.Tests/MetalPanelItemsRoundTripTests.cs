@@ -90,7 +90,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void LightItemNamesWrittenReadBack()
+        public void LightItemNameAndBindingWrittenReadBack()
         {
             MatalMultiFunction written = PanelWithItsPagesOn();
             UserConfigControl config = OpenItem(written, ControlCommonCscont.PanelPageDefine.LightPage);
