@@ -83,6 +83,7 @@ namespace Buspro_Studio
             // FrmChooseHouseToSys
             // 
             this.ClientSize = new System.Drawing.Size(800, 700);
+            this.pnlContent.Size = new System.Drawing.Size(800, 668);
             this.pnlContent.BackColor = System.Drawing.Color.White;
             this.pnlContent.Controls.Add(this.lbSourceTitle);
             this.pnlContent.Controls.Add(this.lbSource);

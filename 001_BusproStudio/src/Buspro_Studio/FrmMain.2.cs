@@ -476,13 +476,14 @@ namespace Buspro_Studio
                     //自动切换到本地工程
                     if (CsConst.myRemoteConnecType != CsConst.RemoteConnecType.None)
                     {
-                        if (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.Link ||
-                        CsConst.myRemoteConnecType == CsConst.RemoteConnecType.Relay ||
-                        CsConst.myRemoteConnecType == CsConst.RemoteConnecType.Remote ||
-                        CsConst.myRemoteConnecType == CsConst.RemoteConnecType.Cloud)
+                        if (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTVP2P ||
+                        CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTSCOPENET ||
+                        CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTSCOPENET_Media ||
+                        CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTGP2P ||
+                        CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTGP2POLD)
                         {
                             CsConst.myDestIP = PublicFunction.getABCBroadcastAddress();
-                            CsConst.myDesPort = 6000;
+                            CsConst.myDesPort = Convert.ToInt32(ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestPort", "6000"));
                         }
                         Buspro_Studio.PublicFunction.DisConnectToServer();
                         CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;

@@ -28,7 +28,9 @@ namespace Buspro_Studio
                                         CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SslConnect ||
                                         CsConst.myRemoteConnecType == CsConst.RemoteConnecType.RemoteSmartTdameConnect ||
                                         CsConst.myRemoteConnecType == CsConst.RemoteConnecType.CustomMqttConnect)
-                                        || CsConst.myRemoteConnecType == CsConst.RemoteConnecType.RemoteP2p);
+                                        || CsConst.myRemoteConnecType == CsConst.RemoteConnecType.RemoteP2p
+                                        || CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTVP2P || CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTGP2POLD
+                                        || CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTSCOPENET || CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTSCOPENET_Media);
             this.lbHint.Visible = this.btnDisConnect.Visible;
             this.cbType.Enabled = !this.btnDisConnect.Visible;
 

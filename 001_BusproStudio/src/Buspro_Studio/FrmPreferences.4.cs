@@ -212,13 +212,14 @@ namespace Buspro_Studio
 
         private void btnDisConnect_Click(object sender, EventArgs e)
         {
-            if (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SN_WEB ||
-                CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SN_VPN ||
-                CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SN_P2P ||
-                CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SN_Hotel)
+            if (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTVP2P ||
+                CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTSCOPENET ||
+                CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTSCOPENET_Media ||
+                CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTGP2P ||
+                CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTGP2POLD)
             {
                 CsConst.myDestIP = PublicFunction.getABCBroadcastAddress();
-                CsConst.myDesPort = 6000;
+                CsConst.myDesPort = Convert.ToInt32(ControlCommonCscont.DefaultIni.IniReadValue("Bus", "DestPort", "6000"));
             }
             if (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SSLProjectConnect)
             {

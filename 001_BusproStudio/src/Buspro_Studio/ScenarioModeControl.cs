@@ -447,7 +447,7 @@ namespace Buspro_Studio
 
             Image delImage = Properties.Resources.OFF;
             List<object> ListObject = new List<object>() {BindFunctionInTargetTemplateTmp, true, TargetTemplateFunctionList.RowCount + 1, strRemark,
-             function==null?"N/A":function.strRegion,tmp.SubnetID+"-"+tmp.DeviceID+"("+tmp.Remark+")",ParamIndex.ToString(),false,"BUS",functionname,tmp.SubnetID.ToString(),tmp.DeviceID.ToString(),
+             function==null?"N/A":function.strRegion,tmp.SubnetID+"-"+tmp.DeviceID+"("+tmp.Remark+")",ParamIndex.ToString(),false,functionname,tmp.SubnetID.ToString(),tmp.DeviceID.ToString(),
             channel,value,thirdvalue};
 
             if(!(tmp.DeviceAddType != CommonEnum.DeviceAddType.Add_NotSingleChannel && 
