@@ -61,6 +61,10 @@ namespace BusproStudio.Tests
                     foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[grid.clFunctionObj.Index].Value is LightRelay))
                         row.Cells[grid.clFunctionCheck.Index].Value = true;
                     Call(picker, "lbAdd_LinkClicked", null, EventArgs.Empty);
+
+                    // the template's function list lists both channels, each in its own row
+                    FunctionDataGridView listed = (FunctionDataGridView)Field(scenario, "TargetTemplateFunctionList");
+                    Assert.Equal(relay.myLightDimmerList.Cast<object>(), listed.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[listed.clFunctionObj.Index].Value));
                 }
                 finally
                 {

@@ -290,6 +290,19 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void DisconnectFromTheFixedServerSendsToTheBusOfTheSettingsAgain()
+        {
+            ControlCommonCscont.DefaultIni.IniWriteValue("Bus", "DestPort", "16342");
+            ListAndConnect(3, "secret");
+            page.SetCurrentStatus();   // Config. IP opened again
+            Assert.True(Field<Control>("btnDisConnect").Visible);
+
+            Click("btnDisConnect_Click");
+            Assert.Equal("127.0.0.1:16342", CsConst.myDestIP + ":" + CsConst.myDesPort);
+            Assert.Equal(new[] { "1-60 127.0.0.1" }, SearchedAddresses());
+        }
+
+        [Fact]
         public void TheServerListRefusesAWrongPassword()
         {
             Assert.Equal(2, ListAndConnect(2, "guess").Length);
