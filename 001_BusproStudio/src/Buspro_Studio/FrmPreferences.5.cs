@@ -3,7 +3,7 @@
  * connection type shows, the local route and the page's state. The type list holds, in order,
  * the local bus, P2P, the server list, a fixed server, the cloud's gateways, an MQTT server, SSL
  * and hotel SSL; the connection itself is in btnConnect_Click and the workers beside it. The
- * local route sends to the bus address of the settings (Bus/DestIP, port 6000) from the chosen
+ * local route sends to the bus address of the settings (Bus/DestIP, Bus/DestPort) from the chosen
  * local IP. The MQTT server route shows the custom MQTT settings (UserGateWayCustomMqttInfo) of
  * the route's own record; connecting makes them the remote gateway the MQTT client connects to.
  */
