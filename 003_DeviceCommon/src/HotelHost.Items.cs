@@ -4,7 +4,7 @@ using System.Linq;
 namespace DeviceCommon
 {
     /// <summary>
-    /// 酒店主机页面各标签的项目（回路标签的窗帘、风扇，高级设置的其他设置）按序号读写：
+    /// 酒店主机页面各标签的项目（回路标签的窗帘、地暖、风扇，高级设置的其他设置）按序号读写：
     /// 负载（序号），回复（序号，字段…）；写入为读取 + 2，负载（序号，字段…）
     /// </summary>
     public partial class HotelHost
@@ -15,6 +15,9 @@ namespace DeviceCommon
         public const int ReadCurtainCommand = 0x1F00;
         // 风扇：使能，开延时，关延时，循环次数，风扇回路，绑定通用开关，备注 20 字节
         public const int ReadFanCommand = 0x1F04;
+        // 地暖：使能，内外部，开延时，模式延时，冷暖、开关、普通、夜间、离开、白天的回路，外部的子网ID、设备ID、回路，查询间隔，
+        // 备注 20 字节
+        public const int ReadFHChannelCommand = 0x1F34;
         // 酒店场景：负载（场景号，部分），部分 0 为使能与备注 20 字节，部分 1 至 7 为场景的功能使能、亮度、灯光运行时间、
         // 空调窗帘门铃、风扇、干接点、屏蔽面板各表（表长一字节，随后为表的各字节）
         public const int ReadHotelSceneCommand = 0x1F24;
@@ -140,6 +143,54 @@ namespace DeviceCommon
                     return false;
                 curtain.isSaveName = false;
                 curtain.isSaveForwardOnDelay = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 读取主机已有的地暖
+        /// </summary>
+        public bool ReadFHChannels()
+        {
+            foreach (FHModuleChannel channel in myFHChannel.ToList())
+            {
+                if (!ReadHotelItem(ReadFHChannelCommand, new[] { (byte)channel.LoopID }, 34, (buf, i) =>
+                {
+                    channel.FunctionEnable = buf[i];
+                    channel.bytChannelType = buf[i + 1];
+                    channel.StartTimeH = buf[i + 2];
+                    channel.StartTimeM = buf[i + 3];
+                    while (channel.ThirdPartConfig.Count < 6)
+                        channel.ThirdPartConfig.Add(0);
+                    for (int j = 0; j < 6; j++)
+                        channel.ThirdPartConfig[j] = buf[i + 4 + j];
+                    channel.SetBindFunctionSubnetIDAndDeviceID(buf[i + 10], buf[i + 11]);
+                    channel.BindFunctionChannelID = buf[i + 12];
+                    channel.Flush1Interval = buf[i + 13];
+                    channel.Name = Name20(buf, i + 14);
+                }))
+                    return false;
+                channel.isSaveName = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入改过的地暖（AllInfo 时全部写入）
+        /// </summary>
+        public bool SaveFHChannels(DeviceReadPageDefine PageIndex)
+        {
+            foreach (FHModuleChannel channel in myFHChannel.ToList())
+            {
+                if (PageIndex != DeviceReadPageDefine.AllInfo && !channel.isSaveName)
+                    continue;
+                byte[] fields = new byte[] { channel.FunctionEnable, (byte)channel.bytChannelType, (byte)channel.StartTimeH, (byte)channel.StartTimeM }
+                    .Concat(channel.ThirdPartConfig.Concat(new byte[6]).Take(6))
+                    .Concat(new byte[] { channel.BindFunctionSubnetID, channel.BindFunctionDeviceID, (byte)channel.BindFunctionChannelID, channel.Flush1Interval })
+                    .Concat(Name20(channel.Name)).ToArray();
+                if (!SaveHotelItem(ReadFHChannelCommand, new[] { (byte)channel.LoopID }, fields))
+                    return false;
+                channel.isSaveName = false;
             }
             return true;
         }

@@ -377,6 +377,7 @@ namespace DeviceCommon
             myHotelHostOwnerLogic.CollectionChanged += MyHotelHostOwnerLogic_CollectionChanged;
             myExtendDoorbell.CollectionChanged += MyExtendDoorbell_CollectionChanged;
             myFanFunctionList.CollectionChanged += MyFanFunctionList_CollectionChanged;
+            myFHChannel.CollectionChanged += MyFHChannel_CollectionChanged;
             DoorLongTimeOpenAlarm.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "DoorLongTimeOpenAlarm");
             myUVTriggleSceneList.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "myUVTriggleSceneList");
             RestoreListWhenBackAgain.CollectionChanged += (s, e) => NotifyPropertyChanged(this, "RestoreListWhenBackAgain");
@@ -423,6 +424,27 @@ namespace DeviceCommon
             NotifyPropertyChanged(this, obj, propervalue, "myFanFunctionList_" + propertyname);
         }
 
+        private void MyFHChannel_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.Action == NotifyCollectionChangedAction.Add)
+            {
+                foreach (var v in e.NewItems)
+                {
+                    if (v is FHModuleChannel)
+                    {
+                        (v as FHModuleChannel).PropertyChanged -= FHChannel_PropertyChanged;
+                        (v as FHModuleChannel).PropertyChanged += FHChannel_PropertyChanged;
+                    }
+                }
+            }
+            NotifyPropertyChanged(this, "myFHChannel");
+        }
+
+        private void FHChannel_PropertyChanged(object obj, object propervalue, string propertyname)
+        {
+            NotifyPropertyChanged(this, obj, propervalue, "myFHChannel_" + propertyname);
+        }
+
         private void MyHotelHostOwnerLogic_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (e.Action == NotifyCollectionChangedAction.Add)
@@ -463,6 +485,11 @@ namespace DeviceCommon
             {
                 fan.PropertyChanged -= FanFunction_PropertyChanged;
                 fan.PropertyChanged += FanFunction_PropertyChanged;
+            }
+            foreach (FHModuleChannel channel in myFHChannel)
+            {
+                channel.PropertyChanged -= FHChannel_PropertyChanged;
+                channel.PropertyChanged += FHChannel_PropertyChanged;
             }
             foreach (HotelHostOwnerLogic logic in myHotelHostOwnerLogic)
             {
@@ -613,8 +640,8 @@ namespace DeviceCommon
         {
             if ((int)PageIndex == GenerationTwoBasicPage && !ReadNetworkInfo())
                 return false;
-            // 回路标签的窗帘与风扇
-            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(ReadCurtains() && ReadFans()))
+            // 回路标签的窗帘、地暖与风扇
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(ReadCurtains() && ReadFHChannels() && ReadFans()))
                 return false;
             // 场景标签的酒店场景与房态
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !ReadHotelScenesAndRoomStatus())
@@ -629,7 +656,7 @@ namespace DeviceCommon
         {
             if ((int)PageIndex == GenerationTwoBasicPage && !SaveBasicNetworkInfo(PageIndex))
                 return false;
-            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(SaveCurtains(PageIndex) && SaveFans(PageIndex)))
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !(SaveCurtains(PageIndex) && SaveFHChannels(PageIndex) && SaveFans(PageIndex)))
                 return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !SaveHotelScenesAndRoomStatus(PageIndex))
                 return false;

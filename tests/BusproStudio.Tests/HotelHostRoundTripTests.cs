@@ -108,6 +108,27 @@ namespace BusproStudio.Tests
             Assert.Equal(45, fan.FanOffDelay);
         }
 
+        [Fact]
+        public void ChannelTabFloorHeatingGridEditsComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            FHModuleChannel channel = new FHModuleChannel(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
+            hotelHost.myFHChannel.Add(channel);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
+            ShowStripItem(page, "toolStrip1", 2);
+            DataGridView grid = (DataGridView)ProjectFilesTests.Field(page, "HotelHostFHDataGirdViewTmp");
+            grid[grid.Columns["clName"].Index, 0].Value = "Bath floor";
+            grid[grid.Columns["clFHONDelay"].Index, 0].Value = "25";
+            config.btnUpload.PerformClick();
+            channel.Name = "";
+            channel.StartTimeH = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Bath floor", channel.Name);
+            Assert.Equal(25, channel.StartTimeH);
+        }
+
         private static void ShowStripItem(UserHotelHostControl page, string strip, int index)
         {
             ((ToolStrip)ProjectFilesTests.Field(page, strip)).Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(index).PerformClick();

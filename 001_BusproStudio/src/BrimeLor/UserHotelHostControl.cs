@@ -232,7 +232,7 @@ namespace Buspro_Studio
                     (function as FunctionBasic).isSaveName = true;
                 else this.HotelHostTmp.isSaveFanListAllocation = true;
             }
-            else if (propertyname.Contains("myFHChannel_") && (HotelHostDeviceTypeList.RENVETOHotelHostUpgradeGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(HotelHostTmp.DeviceType)))
+            else if (propertyname.Contains("myFHChannel_") && function is FHModuleChannel)
             {
                 (function as FHModuleChannel).isSaveName = true;
             }
