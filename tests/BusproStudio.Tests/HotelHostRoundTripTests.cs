@@ -129,6 +129,24 @@ namespace BusproStudio.Tests
             Assert.Equal(25, channel.StartTimeH);
         }
 
+        [Fact]
+        public void GenTwoElementBindChannelNameComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            LightRelay light = new LightRelay(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
+            hotelHost.myLightDimmerList.Add(light);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
+            ShowStripItem(page, "toolStrip1", 0);
+            DataGridView grid = (DataGridView)ProjectFilesTests.Field(page, "HotelHostGenerationTwoElmentBindTmp");
+            grid[grid.Columns["clName"].Index, 0].Value = "Bedside";
+            config.btnUpload.PerformClick();
+            light.Name = "";
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Bedside", light.Name);
+        }
+
         private static void ShowStripItem(UserHotelHostControl page, string strip, int index)
         {
             ((ToolStrip)ProjectFilesTests.Field(page, strip)).Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(index).PerformClick();

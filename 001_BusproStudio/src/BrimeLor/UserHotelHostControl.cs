@@ -236,6 +236,10 @@ namespace Buspro_Studio
             {
                 (function as FHModuleChannel).isSaveName = true;
             }
+            else if (propertyname == "myLightDimmerList_Name" && function is LightBasic)
+            {
+                (function as LightBasic).isSaveName = true;
+            }
             else if (propertyname == "myHVAC_myHVACFunction_HotelHostACChannelConfig" || propertyname == "myHVAC_myHVACFunction_HVACDelayConfig")
             {
                 if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType)
