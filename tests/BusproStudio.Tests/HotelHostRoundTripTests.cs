@@ -195,6 +195,22 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void GenOneOtherSettingsCardReaderTypeAndExtendDoorbellBoxLieInsideTheItem()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 1);
+            Control other = (Control)ProjectFilesTests.Field(page, "HotelHostAdvanceOtherSettingControlTmp");
+            Control type = Find<Control>(FindAll<HotelHostCarReaderControl>(other).Single(), "cbType");
+            Control box = Find<Control>(FindAll<HotelHostExtendDoorbellControl>(other).Single(), "chbLock");
+
+            foreach (Control shown in new[] { type, box })
+                for (Control c = shown; c != other; c = c.Parent)
+                    Assert.True(c.Right <= c.Parent.ClientSize.Width && c.Bottom <= c.Parent.ClientSize.Height, c.Name + " " + c.Bounds + " in " + c.Parent.ClientSize);
+        }
+
+        [Fact]
         public void ScenesTabHotelSceneAndRoomStatusComeBackWithRead()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3600);

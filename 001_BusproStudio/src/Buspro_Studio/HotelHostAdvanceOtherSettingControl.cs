@@ -85,7 +85,15 @@ namespace Buspro_Studio
         private void HotelHostSceneLightControl_Load(object sender, EventArgs e)
         {
             CommonUserControl.LoadControlsText.DisplayTextToFormWhenFirstShow(this); //本函数只在用户控件初始化加载时自动调用
-
+            // 各面板与本控件（页面给的 Tag）按 Tag 放置：宽:高:左:上，宽、高为 0 时由下面的尺寸函数设定
+            foreach (Control c in this.Controls.Cast<Control>().Concat(new Control[] { this }))
+            {
+                string[] v = (c.Tag ?? "").ToString().Split(':');
+                if (v.Length < 4) continue;
+                c.Location = new System.Drawing.Point(Convert.ToInt32(v[2]), Convert.ToInt32(v[3]));
+                if (v[0] != "0") c.Width = Convert.ToInt32(v[0]);
+                if (v[1] != "0") c.Height = Convert.ToInt32(v[1]);
+            }
 
             //初始化-延长通道
             this.HotelHostExtendChannelControlTmp = new HotelHostExtendChannelControl(this.HotelHostTmp, this.ProjectStructTmp);
