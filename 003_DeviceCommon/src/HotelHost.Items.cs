@@ -4,7 +4,7 @@ using System.Linq;
 namespace DeviceCommon
 {
     /// <summary>
-    /// 酒店主机页面各标签的项目（回路标签的窗帘、地暖、风扇，高级设置的其他设置）按序号读写：
+    /// 酒店主机页面各标签的项目（回路标签的二元绑定、窗帘、地暖、风扇，高级设置的其他设置）按序号读写：
     /// 负载（序号），回复（序号，字段…）；写入为读取 + 2，负载（序号，字段…）
     /// </summary>
     public partial class HotelHost
@@ -18,6 +18,8 @@ namespace DeviceCommon
         // 地暖：使能，内外部，开延时，模式延时，冷暖、开关、普通、夜间、离开、白天的回路，外部的子网ID、设备ID、回路，查询间隔，
         // 备注 20 字节
         public const int ReadFHChannelCommand = 0x1F34;
+        // 二元绑定（第二代，按灯光回路）：使能，负载类型，绑定的子网ID、设备ID、回路
+        public const int ReadElementBindCommand = 0x1F38;
         // 酒店场景：负载（场景号，部分），部分 0 为使能与备注 20 字节，部分 1 至 7 为场景的功能使能、亮度、灯光运行时间、
         // 空调窗帘门铃、风扇、干接点、屏蔽面板各表（表长一字节，随后为表的各字节）
         public const int ReadHotelSceneCommand = 0x1F24;
@@ -191,6 +193,41 @@ namespace DeviceCommon
                 if (!SaveHotelItem(ReadFHChannelCommand, new[] { (byte)channel.LoopID }, fields))
                     return false;
                 channel.isSaveName = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 读取（第二代）灯光回路的二元绑定
+        /// </summary>
+        public bool ReadElementBinds()
+        {
+            foreach (LightBasic light in myLightDimmerList.ToList())
+            {
+                if (!ReadHotelItem(ReadElementBindCommand, new[] { (byte)light.LoopID }, 5, (buf, i) =>
+                {
+                    light.FunctionEnable = buf[i];
+                    light.LoadType = buf[i + 1];
+                    light.SetBindFunctionSubnetIDAndDeviceID(buf[i + 2], buf[i + 3]);
+                    light.BindFunctionChannelID = buf[i + 4];
+                }))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入改过的回路的二元绑定（回路备注随后由回路写入，那里清除保存标志）
+        /// </summary>
+        public bool SaveElementBinds(DeviceReadPageDefine PageIndex)
+        {
+            foreach (LightBasic light in myLightDimmerList.ToList())
+            {
+                if (PageIndex != DeviceReadPageDefine.AllInfo && !light.isSaveName)
+                    continue;
+                if (!SaveHotelItem(ReadElementBindCommand, new[] { (byte)light.LoopID }, light.FunctionEnable, (byte)light.LoadType,
+                    light.BindFunctionSubnetID, light.BindFunctionDeviceID, (byte)light.BindFunctionChannelID))
+                    return false;
             }
             return true;
         }

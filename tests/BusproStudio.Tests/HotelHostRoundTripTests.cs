@@ -140,11 +140,14 @@ namespace BusproStudio.Tests
             ShowStripItem(page, "toolStrip1", 0);
             DataGridView grid = (DataGridView)ProjectFilesTests.Field(page, "HotelHostGenerationTwoElmentBindTmp");
             grid[grid.Columns["clName"].Index, 0].Value = "Bedside";
+            grid[grid.Columns["clType"].Index, 0].Value = ((CustomComboBoxDatagridvieColumn)grid.Columns["clType"]).Items[1];
             config.btnUpload.PerformClick();
             light.Name = "";
+            light.LoadType = 1;
             config.btnRead.PerformClick();
 
             Assert.Equal("Bedside", light.Name);
+            Assert.Equal(2, light.LoadType);
         }
 
         private static void ShowStripItem(UserHotelHostControl page, string strip, int index)

@@ -124,8 +124,8 @@ namespace Buspro_Studio
 
 		public void ShowChannelInfo()
 		{
-			Rows.Clear();
 			isLoad = true;
+			Rows.Clear();
 			foreach (LightBasic temp in IOUTmp.myLightDimmerList)
 			{
 				string type = "N/A";

@@ -236,7 +236,8 @@ namespace Buspro_Studio
             {
                 (function as FHModuleChannel).isSaveName = true;
             }
-            else if (propertyname == "myLightDimmerList_Name" && function is LightBasic)
+            else if ((propertyname == "myLightDimmerList_Name" || propertyname == "myLightDimmerList_FunctionEnable" || propertyname == "myLightDimmerList_LoadType" || propertyname == "myLightDimmerList_BindFunctionChannelID")
+                && function is LightBasic)
             {
                 (function as LightBasic).isSaveName = true;
             }
