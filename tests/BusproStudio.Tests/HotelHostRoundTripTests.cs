@@ -130,7 +130,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void GenTwoElementBindChannelNameComesBackWithRead()
+        public void GenTwoElementBindRemarkAndTypeComeBackWithRead()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3600);
             LightRelay light = new LightRelay(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
