@@ -108,6 +108,48 @@ namespace BusproStudio.Tests
             Assert.Equal(45, fan.FanOffDelay);
         }
 
+        [Fact]
+        public void ChannelTabFloorHeatingGridEditsComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            FHModuleChannel channel = new FHModuleChannel(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
+            hotelHost.myFHChannel.Add(channel);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
+            ShowStripItem(page, "toolStrip1", 2);
+            DataGridView grid = (DataGridView)ProjectFilesTests.Field(page, "HotelHostFHDataGirdViewTmp");
+            grid[grid.Columns["clName"].Index, 0].Value = "Bath floor";
+            grid[grid.Columns["clFHONDelay"].Index, 0].Value = "25";
+            config.btnUpload.PerformClick();
+            channel.Name = "";
+            channel.StartTimeH = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Bath floor", channel.Name);
+            Assert.Equal(25, channel.StartTimeH);
+        }
+
+        [Fact]
+        public void GenTwoElementBindRemarkAndTypeComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            LightRelay light = new LightRelay(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1 };
+            hotelHost.myLightDimmerList.Add(light);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
+            ShowStripItem(page, "toolStrip1", 0);
+            DataGridView grid = (DataGridView)ProjectFilesTests.Field(page, "HotelHostGenerationTwoElmentBindTmp");
+            grid[grid.Columns["clName"].Index, 0].Value = "Bedside";
+            grid[grid.Columns["clType"].Index, 0].Value = ((CustomComboBoxDatagridvieColumn)grid.Columns["clType"]).Items[1];
+            config.btnUpload.PerformClick();
+            light.Name = "";
+            light.LoadType = 1;
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Bedside", light.Name);
+            Assert.Equal(2, light.LoadType);
+        }
+
         private static void ShowStripItem(UserHotelHostControl page, string strip, int index)
         {
             ((ToolStrip)ProjectFilesTests.Field(page, strip)).Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(index).PerformClick();
@@ -153,6 +195,22 @@ namespace BusproStudio.Tests
             Assert.Equal(2, hotelHost.CardReadType);
             Assert.Equal(77, hotelHost.myCardReaderInfo[1].DeviceID);
             Assert.Equal(1, hotelHost.ExtendDoorbellUVConrtolEnable);
+        }
+
+        [Fact]
+        public void GenOneOtherSettingsCardReaderTypeAndExtendDoorbellBoxLieInsideTheItem()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 1);
+            Control other = (Control)ProjectFilesTests.Field(page, "HotelHostAdvanceOtherSettingControlTmp");
+            Control type = Find<Control>(FindAll<HotelHostCarReaderControl>(other).Single(), "cbType");
+            Control box = Find<Control>(FindAll<HotelHostExtendDoorbellControl>(other).Single(), "chbLock");
+
+            foreach (Control shown in new[] { type, box })
+                for (Control c = shown; c != other; c = c.Parent)
+                    Assert.True(c.Right <= c.Parent.ClientSize.Width && c.Bottom <= c.Parent.ClientSize.Height, c.Name + " " + c.Bounds + " in " + c.Parent.ClientSize);
         }
 
         [Fact]

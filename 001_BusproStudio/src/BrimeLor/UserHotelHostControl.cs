@@ -232,9 +232,14 @@ namespace Buspro_Studio
                     (function as FunctionBasic).isSaveName = true;
                 else this.HotelHostTmp.isSaveFanListAllocation = true;
             }
-            else if (propertyname.Contains("myFHChannel_") && (HotelHostDeviceTypeList.RENVETOHotelHostUpgradeGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(HotelHostTmp.DeviceType)))
+            else if (propertyname.Contains("myFHChannel_") && function is FHModuleChannel)
             {
                 (function as FHModuleChannel).isSaveName = true;
+            }
+            else if ((propertyname == "myLightDimmerList_Name" || propertyname == "myLightDimmerList_FunctionEnable" || propertyname == "myLightDimmerList_LoadType" || propertyname == "myLightDimmerList_BindFunctionChannelID")
+                && function is LightBasic)
+            {
+                (function as LightBasic).isSaveName = true;
             }
             else if (propertyname == "myHVAC_myHVACFunction_HotelHostACChannelConfig" || propertyname == "myHVAC_myHVACFunction_HVACDelayConfig")
             {
