@@ -28,6 +28,24 @@ namespace BusproStudio.Tests
         }
 
         /// <summary>
+        /// Under Mono every WindowsFormsSynchronizationContext posts to one control, made on the thread
+        /// that makes the first control. Made on a window thread, which ends, every later post (a
+        /// background worker's end, an await of the test runner) was lost and the run hung; it is made
+        /// here on a thread that keeps its message loop.
+        /// </summary>
+        static ProjectFilesTests()
+        {
+            System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false);
+            new System.Threading.Thread(() =>
+            {
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+                made.Set();
+                Application.Run();
+            }) { IsBackground = true }.Start();
+            made.WaitOne();
+        }
+
+        /// <summary>
         /// Runs the body on a thread of its own with a message loop, as the main window's handlers run
         /// </summary>
         internal static void OnWindowThread(Action body)
