@@ -285,6 +285,7 @@ namespace BusproStudio.Tests
             Assert.Equal(new[] { "Villa Anna 127.0.0.1 16342", "Shop Ben 127.0.0.1 16343" }, ListAndConnect(3, "secret"));
 
             Assert.Equal(CsConst.RemoteConnecType.PTSCOPENET_Media, CsConst.myRemoteConnecType);
+            Assert.True(Field<Control>("btnDisConnect").Visible);   // the connect closed the page as P2P's does
             Assert.Equal("127.0.0.1:9999", CsConst.myDestIP + ":" + CsConst.myDesPort);
             Assert.Equal(new[] { "1-60 127.0.0.1" }, SearchedAddresses());
         }
@@ -379,6 +380,7 @@ namespace BusproStudio.Tests
             Click("btnConnect_Click", () => Field<Control>("btnConnect").Enabled);
 
             Assert.Equal(CsConst.RemoteConnecType.PTGP2POLD, CsConst.myRemoteConnecType);
+            Assert.True(Field<Control>("btnDisConnect").Visible);
             Assert.Equal(ControlCommonCscont.myLanguageList[890].CurrentDisplay, Field<TreeView>("myView").Nodes.Cast<TreeNode>().Last().Text);
             Assert.Equal(new[] { "1-60 127.0.0.1" }, SearchedAddresses());
         }

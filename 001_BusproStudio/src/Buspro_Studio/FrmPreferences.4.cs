@@ -86,7 +86,7 @@ namespace Buspro_Studio
                 btnConnect.Enabled = true;
                 btnStart.Enabled = true;
                 Cursor.Current = Cursors.Default;
-                if (isPTPHotelRemoted && CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SN_Hotel)
+                if (isPTPHotelRemoted && CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTGP2POLD)
                 {
                     btnStop_Click(null, null);
                 }
@@ -104,7 +104,7 @@ namespace Buspro_Studio
                 btnConnect.Enabled = true;
                 btnStart.Enabled = true;
                 Cursor.Current = Cursors.Default;
-                if (isRemoeted && (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SN_WEB || CsConst.myRemoteConnecType == CsConst.RemoteConnecType.SN_VPN))
+                if (isRemoeted && (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTSCOPENET || CsConst.myRemoteConnecType == CsConst.RemoteConnecType.PTSCOPENET_Media))
                 {
                     btnStop_Click(null, null);
                 }

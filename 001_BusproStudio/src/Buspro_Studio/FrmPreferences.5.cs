@@ -119,8 +119,10 @@ namespace Buspro_Studio
             txtDesignerValue.Visible = txtProjectNameValue.Visible;
             pnlPort.Visible = type == 1 || type == 2 || type == 3 || type == 7;
             lbPort1.Visible = pnlPort.Visible;
+            txtPort.Enabled = type == 1 || type == 2 || type == 3 || type == 7;
             pnlPassword.Visible = type == 2 || type == 3 || type == 6 || type == 7;
             lbPassword.Visible = pnlPassword.Visible;
+            txtPassword.Enabled = type == 2 || type == 3 || type == 6 || type == 7;
             btnPassword.Visible = pnlPassword.Visible;
             btnConnect.Visible = true;
             pnlLog.Visible = true;
