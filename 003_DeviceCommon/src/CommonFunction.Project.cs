@@ -66,7 +66,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 读取单个工程：保存在本地数据库的读取房间列表，否则读取工程文件
+        /// 读取单个工程：保存在本地数据库的读取房间列表及各房间的设备和模板，否则读取工程文件
         /// </summary>
         public static CompanyProject GetCompanyProject(CompanyProject temp, long userId, long uploadDeviceTime, bool isUpload)
         {
@@ -88,6 +88,8 @@ namespace DeviceCommon
                         if (temp.ProjectStructList.Where(p => p.ProjectGuid == project.ProjectGuid).Count() > 0) continue;
                         temp.ProjectStructList.Add(project);
                     }
+                    foreach (var project in temp.ProjectStructList)
+                        if (!project.isLoadedFileFromLocal) OpenProjectDeviceList(temp, project);
                     temp.isLoadedFileFromLocal = true;
                     return temp;
                 }

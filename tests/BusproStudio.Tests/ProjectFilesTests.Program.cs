@@ -87,6 +87,10 @@ namespace BusproStudio.Tests
             ProjectStruct house = company.ProjectStructList[0];
             CommonFunction.InsertProjectInfo(false, company);
             CommonFunction.InsertHouse(company, house, true, true);
+            house.myDeviceList.Add(new DeviceBasic() { Remark = "Hall" });
+            house.myTargetTemplate.Add(new TargetTemplate() { Name = "Evening" });
+            CommonFunction.InsertDeviceList(company, house, true);
+            CommonFunction.InsertTemplate(company, house, true);
             house.ProjectName = "House 1 renamed";
             CommonFunction.UpdateProjectStructProjectName(company, house);
 
@@ -98,6 +102,9 @@ namespace BusproStudio.Tests
             Assert.True(listed.isProjectExitInAccess);
             Assert.Equal("Project A", opened.communityName);
             Assert.Equal("House 1 renamed", opened.ProjectStructList.Single().ProjectName);
+            Assert.Equal("Hall", opened.ProjectStructList.Single().myDeviceList.Single().Remark);
+            Assert.Equal("Evening", opened.ProjectStructList.Single().myTargetTemplate.Single().Name);
+            Assert.True(opened.ProjectStructList.Single().isLoadedFileFromLocal);  // a RealEstate house opened next reads none again
             Assert.Equal("House 1 renamed", CommonFunction.SearchOneHouse(company, "1", "1", "2", "201").ProjectName);
         }
 
