@@ -84,7 +84,6 @@ namespace CommonUserControl
             PageFHSwitchInfo2,
             PageFreshAirSwitch,
             PageFreshAirSwitch2,
-            PageHVAC,
             PageJoystickLogicPage,
             PageKeyFunction,
             PageLogicPage,
@@ -150,6 +149,7 @@ namespace CommonUserControl
             PageCurtain = AdvancedCurtain,
             PageFH = AdvancedFloorHeating,
             PageFan = AdvancedFan,
+            PageHVAC = AdvancedAirConditioner,
         }
 
         #region 语言

@@ -15,7 +15,7 @@ namespace DeviceCommon
         public const int ReadCurtainCommand = 0x1F00;
         // 风扇：使能，开延时，关延时，循环次数，风扇回路，绑定通用开关，备注 20 字节
         public const int ReadFanCommand = 0x1F04;
-        // 地暖：使能，内外部，开延时，模式延时，冷暖、开关、普通、夜间、离开、白天的回路，外部的子网ID、设备ID、回路，查询间隔，
+        // 地暖：使能，内外部，开延时，模式延时（各两字节），冷暖、开关、普通、夜间、离开、白天的回路，外部的子网ID、设备ID、回路，查询间隔，
         // 备注 20 字节
         public const int ReadFHChannelCommand = 0x1F34;
         // 二元绑定（第二代，按灯光回路）：使能，负载类型，绑定的子网ID、设备ID、回路
@@ -40,6 +40,12 @@ namespace DeviceCommon
         public const int ReadFilterPanelCommand = 0x1F2C;
         // 扩展门铃（第一代，单项）：控制通用开关使能，第一个扩展门铃的子网ID、设备ID
         public const int ReadExtendDoorbellCommand = 0x1F20;
+        // 空调（回路标签）：使能，空调类型，低、中、高风，加热，制冷的回路，备注 20 字节
+        public const int ReadHVACCommand = 0x1F3C;
+        // 门长时间未关报警（第一代，单项）：表长一字节，随后为表的各字节
+        public const int ReadDoorAlarmCommand = 0x1F40;
+        // 通用开关触发的场景（第一代，单项）：表长一字节，随后为各通用开关的场景号
+        public const int ReadUVTriggleSceneCommand = 0x1F44;
         #endregion
 
         /// <summary>
@@ -156,20 +162,20 @@ namespace DeviceCommon
         {
             foreach (FHModuleChannel channel in myFHChannel.ToList())
             {
-                if (!ReadHotelItem(ReadFHChannelCommand, new[] { (byte)channel.LoopID }, 34, (buf, i) =>
+                if (!ReadHotelItem(ReadFHChannelCommand, new[] { (byte)channel.LoopID }, 36, (buf, i) =>
                 {
                     channel.FunctionEnable = buf[i];
                     channel.bytChannelType = buf[i + 1];
-                    channel.StartTimeH = buf[i + 2];
-                    channel.StartTimeM = buf[i + 3];
+                    channel.StartTimeH = Word(buf, i + 2);
+                    channel.StartTimeM = Word(buf, i + 4);
                     while (channel.ThirdPartConfig.Count < 6)
                         channel.ThirdPartConfig.Add(0);
                     for (int j = 0; j < 6; j++)
-                        channel.ThirdPartConfig[j] = buf[i + 4 + j];
-                    channel.SetBindFunctionSubnetIDAndDeviceID(buf[i + 10], buf[i + 11]);
-                    channel.BindFunctionChannelID = buf[i + 12];
-                    channel.Flush1Interval = buf[i + 13];
-                    channel.Name = Name20(buf, i + 14);
+                        channel.ThirdPartConfig[j] = buf[i + 6 + j];
+                    channel.SetBindFunctionSubnetIDAndDeviceID(buf[i + 12], buf[i + 13]);
+                    channel.BindFunctionChannelID = buf[i + 14];
+                    channel.Flush1Interval = buf[i + 15];
+                    channel.Name = Name20(buf, i + 16);
                 }))
                     return false;
                 channel.isSaveName = false;
@@ -186,7 +192,7 @@ namespace DeviceCommon
             {
                 if (PageIndex != DeviceReadPageDefine.AllInfo && !channel.isSaveName)
                     continue;
-                byte[] fields = new byte[] { channel.FunctionEnable, (byte)channel.bytChannelType, (byte)channel.StartTimeH, (byte)channel.StartTimeM }
+                byte[] fields = new byte[] { channel.FunctionEnable, (byte)channel.bytChannelType }.Concat(Words(channel.StartTimeH, channel.StartTimeM))
                     .Concat(channel.ThirdPartConfig.Concat(new byte[6]).Take(6))
                     .Concat(new byte[] { channel.BindFunctionSubnetID, channel.BindFunctionDeviceID, (byte)channel.BindFunctionChannelID, channel.Flush1Interval })
                     .Concat(Name20(channel.Name)).ToArray();
@@ -278,6 +284,48 @@ namespace DeviceCommon
             }
             isSaveFanDelay = false;
             isSaveFanListAllocation = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 读取主机已有的空调
+        /// </summary>
+        public bool ReadHVACs()
+        {
+            foreach (HVACFunction hvac in myHVAC == null ? new System.Collections.Generic.List<HVACFunction>() : myHVAC.myHVACFunction.ToList())
+            {
+                if (!ReadHotelItem(ReadHVACCommand, new[] { (byte)hvac.LoopID }, 27, (buf, i) =>
+                {
+                    hvac.FunctionEnable = buf[i];
+                    hvac.HotelHostACType = buf[i + 1];
+                    while (hvac.HotelHostACChannelConfig.Count < 5)
+                        hvac.HotelHostACChannelConfig.Add(0);
+                    for (int j = 0; j < 5; j++)
+                        hvac.HotelHostACChannelConfig[j] = buf[i + 2 + j];
+                    hvac.Name = Name20(buf, i + 7);
+                }))
+                    return false;
+                hvac.isSaveName = false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入改过的空调（AllInfo 时全部写入）
+        /// </summary>
+        public bool SaveHVACs(DeviceReadPageDefine PageIndex)
+        {
+            foreach (HVACFunction hvac in myHVAC == null ? new System.Collections.Generic.List<HVACFunction>() : myHVAC.myHVACFunction.ToList())
+            {
+                if (PageIndex != DeviceReadPageDefine.AllInfo && !hvac.isSaveName)
+                    continue;
+                byte[] fields = new byte[] { hvac.FunctionEnable, (byte)hvac.HotelHostACType }
+                    .Concat(hvac.HotelHostACChannelConfig.Concat(new byte[5]).Take(5))
+                    .Concat(Name20(hvac.Name)).ToArray();
+                if (!SaveHotelItem(ReadHVACCommand, new[] { (byte)hvac.LoopID }, fields))
+                    return false;
+                hvac.isSaveName = false;
+            }
             return true;
         }
 
@@ -678,7 +726,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 读取其他设置：第二代的 485 端口与插卡取电方式，取电卡，第一代的扩展门铃
+        /// 读取其他设置：第二代的 485 端口与插卡取电方式，取电卡，第一代的扩展门铃、门长时间未关报警与通用开关触发的场景
         /// </summary>
         public bool ReadOtherSettings()
         {
@@ -711,6 +759,12 @@ namespace DeviceCommon
             }
             if (!ReadHotelItem(ReadCardReadTypeCommand, new byte[0], 1, (buf, i) => CardReadType = buf[i]))
                 return false;
+            // 第一代的取电卡项目打开时才建两个取电卡（0、1）；读取时没有就照样建上
+            if (!isGenerationTwo && myCardReaderInfo.Count <= 0)
+            {
+                for (byte n = 0; n < 2; n++)
+                    myCardReaderInfo.Add(new PanelAC.SensorInfo(ProjectGuid) { ID = n });
+            }
             foreach (PanelAC.SensorInfo reader in myCardReaderInfo.ToList())
             {
                 if (!ReadHotelItem(ReadCardReaderCommand, new[] { reader.ID }, 25, (buf, i) =>
@@ -734,6 +788,11 @@ namespace DeviceCommon
                 }))
                     return false;
                 isSavemyExtendDoorbellInfo = false;
+                if (!ReadHotelItem(ReadDoorAlarmCommand, new byte[0], 1, (buf, i) => ReadTable(DoorLongTimeOpenAlarm, buf, i))
+                    || !ReadHotelItem(ReadUVTriggleSceneCommand, new byte[0], 1, (buf, i) => ReadTable(myUVTriggleSceneList, buf, i)))
+                    return false;
+                isSaveDoorLongTimeOpenAlarm = false;
+                isSavemyUVTriggleSceneList = false;
             }
             return true;
         }
@@ -773,6 +832,11 @@ namespace DeviceCommon
                     doorbell != null ? doorbell.SubnetID : (byte)0, doorbell != null ? doorbell.DeviceID : (byte)0))
                     return false;
                 isSavemyExtendDoorbellInfo = false;
+                if (!SaveHotelItem(ReadDoorAlarmCommand, new byte[0], Table(DoorLongTimeOpenAlarm, 1))
+                    || !SaveHotelItem(ReadUVTriggleSceneCommand, new byte[0], Table(myUVTriggleSceneList, 1)))
+                    return false;
+                isSaveDoorLongTimeOpenAlarm = false;
+                isSavemyUVTriggleSceneList = false;
             }
             return true;
         }

@@ -640,8 +640,8 @@ namespace DeviceCommon
         {
             if ((int)PageIndex == GenerationTwoBasicPage && !ReadNetworkInfo())
                 return false;
-            // 回路标签的（第二代）二元绑定、窗帘、地暖与风扇
-            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !((!isGenerationTwo || ReadElementBinds()) && ReadCurtains() && ReadFHChannels() && ReadFans()))
+            // 回路标签的（第二代）二元绑定、空调、窗帘、地暖与风扇
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !((!isGenerationTwo || ReadElementBinds()) && ReadHVACs() && ReadCurtains() && ReadFHChannels() && ReadFans()))
                 return false;
             // 场景标签的酒店场景与房态
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !ReadHotelScenesAndRoomStatus())
@@ -656,7 +656,7 @@ namespace DeviceCommon
         {
             if ((int)PageIndex == GenerationTwoBasicPage && !SaveBasicNetworkInfo(PageIndex))
                 return false;
-            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !((!isGenerationTwo || SaveElementBinds(PageIndex)) && SaveCurtains(PageIndex) && SaveFHChannels(PageIndex) && SaveFans(PageIndex)))
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneFucntion) && !((!isGenerationTwo || SaveElementBinds(PageIndex)) && SaveHVACs(PageIndex) && SaveCurtains(PageIndex) && SaveFHChannels(PageIndex) && SaveFans(PageIndex)))
                 return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !SaveHotelScenesAndRoomStatus(PageIndex))
                 return false;

@@ -59,8 +59,11 @@ namespace DeviceCommon
         // RS232 转总线命令的总线目标：读取 [序号]，回复 [序号, 目标数, 每个目标 (类型, 子网, 设备, 参数 1-4)]
         public const int ReadRS232ToBusTargetsCommand = 0xE444;
 
+        // 第三方窗帘：读取 [回路号]，回复 [回路号, 类型, 高位地址, 低位地址, 方向, 备注 20 字节]
+        public const int ReadThirdPartCurtainCommand = 0xE450;
+
         /// <summary>
-        /// 读取设备配置：基本设置页读取 RS232 转总线模式与串口参数，RS232 转总线页读取命令及其总线目标，第三方页读取数量与刷新间隔，再由基类读取备注
+        /// 读取设备配置：基本设置页读取 RS232 转总线模式与串口参数，RS232 转总线页读取命令及其总线目标，第三方页读取数量与刷新间隔（有窗帘的型号还有数量内的窗帘），再由基类读取备注
         /// </summary>
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
@@ -129,6 +132,8 @@ namespace DeviceCommon
                     return false;
                 ThirdPardConfigCount = count;
                 ThirdPardRefreshInterval = interval;
+                if (Rs232DeviceTypeList.RS232DeviceListHasCurtain.Contains(DeviceType) && !ReadThirdPartCurtains())
+                    return false;
             }
             return ReadDeviceRemarkAddSetReadPages(PageIndex);
         }
@@ -188,7 +193,8 @@ namespace DeviceCommon
                 }
             }
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.DeviceReadPage2053)
-                && !SaveThirdPartSetting(1, ThirdPardConfigCount, ThirdPardRefreshInterval))
+                && !(SaveThirdPartSetting(1, ThirdPardConfigCount, ThirdPardRefreshInterval)
+                    && (!Rs232DeviceTypeList.RS232DeviceListHasCurtain.Contains(DeviceType) || SaveThirdPartCurtains())))
                 return false;
             OnProcess(100);
             return true;
@@ -226,6 +232,59 @@ namespace DeviceCommon
             if (!HDLUDP.AddBufToSndList(ref buf, ReadThirdPartSettingCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
                 return false;
             CommonFunction.TimeBetwnNext(20, this);
+            return true;
+        }
+
+        /// <summary>
+        /// 读取数量内的第三方窗帘（没有的回路建上），数量内的启用、其余不启用，如数量改变时页面所做
+        /// </summary>
+        private bool ReadThirdPartCurtains()
+        {
+            myCurtainList.ToList().ForEach(t => t.FunctionEnable = 0);
+            for (byte i = 1; i <= ThirdPardConfigCount; i++)
+            {
+                CurtainChannelBasic curtain = myCurtainList.FirstOrDefault(p => p.LoopID == i);
+                if (curtain == null)
+                {
+                    curtain = new CurtainChannelBasic(DeviceGuid, ProjectGuid) { LoopID = i };
+                    myCurtainList.Add(curtain);
+                }
+                curtain.FunctionEnable = 1;
+                byte[] buf = new byte[] { i };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadThirdPartCurtainCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, i))
+                    return false;
+                while (curtain.ThirdPartConfig.Count < 4)
+                    curtain.ThirdPartConfig.Add(0);
+                for (int j = 0; j < 4; j++)
+                    curtain.ThirdPartConfig[j] = buf[26 + j];
+                byte[] name = new byte[20];
+                Array.Copy(buf, 30, name, 0, 20);
+                curtain.Name = CommonFunction.Byte2String(name);
+                curtain.isSaveName = false;
+                curtain.isSaveThirdPartConfig = false;
+                CommonFunction.TimeBetwnNext(10, this);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 写入数量内的第三方窗帘
+        /// </summary>
+        private bool SaveThirdPartCurtains()
+        {
+            foreach (CurtainChannelBasic curtain in myCurtainList.Where(p => p.LoopID <= ThirdPardConfigCount).ToList())
+            {
+                byte[] buf = new byte[25];
+                buf[0] = (byte)curtain.LoopID;
+                curtain.ThirdPartConfig.Concat(new byte[4]).Take(4).ToArray().CopyTo(buf, 1);
+                byte[] name = CommonFunction.StringToByte(curtain.Name);
+                Array.Copy(name, 0, buf, 5, Math.Min(20, name.Length));
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadThirdPartCurtainCommand + 2, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this))
+                    return false;
+                curtain.isSaveName = false;
+                curtain.isSaveThirdPartConfig = false;
+                CommonFunction.TimeBetwnNext(20, this);
+            }
             return true;
         }
 

@@ -61,8 +61,9 @@ namespace Buspro_Studio
             Rows.Clear();
             foreach (CurtainChannelBasic curtain in RS232Tmp.myCurtainList.Where(p => p.FunctionEnable == 1))
             {
-                int index = Rows.Add();
-                DataGridViewRow row = Rows[index];
+                // 行先填好再加入：加入时的选择改变事件读取回路号
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(this);
                 row.Cells[clCurtainNo.Index].Value = curtain.LoopID.ToString();
                 row.Cells[clEnable.Index].Value = true;
                 row.Cells[clName.Index].Value = curtain.Name;
@@ -72,6 +73,7 @@ namespace Buspro_Studio
                 for (int i = 0; i < RS232ConfigColumns.Length; i++)
                     row.Cells[RS232ConfigColumns[i].Index].Value = i < curtain.ThirdPartConfig.Count ? curtain.ThirdPartConfig[i].ToString() : "0";
                 row.Cells[clStatus.Index].Value = curtain.bytStatus.ToString();
+                Rows.Add(row);
             }
             isLoad = false;
         }

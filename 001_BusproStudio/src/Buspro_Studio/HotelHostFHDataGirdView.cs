@@ -431,6 +431,14 @@ namespace Buspro_Studio
             isLoad = false;
         }
 
+        /// <summary>
+        /// 第一代酒店主机（无地暖设置的型号）的开关、模式延时按 mm:ss 输入与显示
+        /// </summary>
+        private bool isMSTime
+        {
+            get { return !DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) && !DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType); }
+        }
+
         private void IOUChannelDataGirdView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
@@ -441,7 +449,7 @@ namespace Buspro_Studio
                 return;
             if (e.ColumnIndex == clFHONDelay.Index || e.ColumnIndex == clFHModeDelay.Index)
             {
-                if (!DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.IOUTmp.DeviceType) && !DeviceCommon.HotelHostDeviceTypeList.RENVETOHotelHost1stWithFloorHeatingSetting.Contains(this.IOUTmp.DeviceType))
+                if (isMSTime)
                 {
                     string timeText = PublicFunction.CheckMSTime(this[e.ColumnIndex, e.RowIndex].Value.ToString());
                     this[e.ColumnIndex, e.RowIndex].Value = timeText;
@@ -573,12 +581,18 @@ namespace Buspro_Studio
                 }
                 else if (e.ColumnIndex == clFHONDelay.Index)
                 {
-                    temp.StartTimeH = Convert.ToByte(ControlCommonFunction.IsNumStringMode(changeValue, 0, 255, this[e.ColumnIndex, e.RowIndex], false));
+                    if (isMSTime)
+                        temp.StartTimeH = PublicFunction.GetMSTimeFromString(changeValue);
+                    else
+                        temp.StartTimeH = Convert.ToByte(ControlCommonFunction.IsNumStringMode(changeValue, 0, 255, this[e.ColumnIndex, e.RowIndex], false));
 
                 }
                 else if (e.ColumnIndex == clFHModeDelay.Index)
                 {
-                    temp.StartTimeM = Convert.ToByte(ControlCommonFunction.IsNumStringMode(changeValue, 0, 255, this[e.ColumnIndex, e.RowIndex], false));
+                    if (isMSTime)
+                        temp.StartTimeM = PublicFunction.GetMSTimeFromString(changeValue);
+                    else
+                        temp.StartTimeM = Convert.ToByte(ControlCommonFunction.IsNumStringMode(changeValue, 0, 255, this[e.ColumnIndex, e.RowIndex], false));
 
                 }
                 else if (e.ColumnIndex == clExternaleSubnetID.Index)
@@ -822,8 +836,8 @@ namespace Buspro_Studio
 )
         { //第一代和第二代酒店主机
             strInternalAndExternal = clinternalAndExternal.Items[0];
-            strOnDelay = temp.StartTimeH.ToString();
-            strModeDelay = temp.StartTimeM.ToString();
+            strOnDelay = isMSTime ? CommonFunction.GetStringFromTime(temp.StartTimeH, ':', false) : temp.StartTimeH.ToString();
+            strModeDelay = isMSTime ? CommonFunction.GetStringFromTime(temp.StartTimeM, ':', false) : temp.StartTimeM.ToString();
             strFCOrFH = "";
             strSwitch = "";
             strNormal = "";

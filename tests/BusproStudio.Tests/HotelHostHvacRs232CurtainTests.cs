@@ -1,0 +1,134 @@
+using System.Linq;
+using System.Windows.Forms;
+using Buspro_Studio;
+using CommonUserControl;
+using DeviceCommon;
+using Xunit;
+using static BusproStudio.Tests.ProjectFilesTests;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// The gen-one hotel host's HVAC item, door-open alarm, UV-switch scenes and floor-heating delays,
+    /// and the RS232 58060's third-party curtains: edited on the page, written with Write, reset, and
+    /// back with Read from the bus stand-in.
+    /// </summary>
+    [Collection("Bus")]
+    public class HotelHostHvacRs232CurtainTests : StandInPageTest
+    {
+        private UserHotelHostControl OpenOnTab(HotelHost hotelHost, string tab, out UserConfigControl config)
+        {
+            config = OpenPage(hotelHost);
+            UserHotelHostControl page = config.Controls.OfType<UserHotelHostControl>().Single();
+            ((TabControl)Field(page, "tabConfig")).SelectedTab = (TabPage)Field(page, tab);
+            return page;
+        }
+
+        private static void ClickStripItem(UserHotelHostControl page, int index)
+        {
+            ((ToolStrip)Field(page, "toolStrip1")).Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(index).PerformClick();
+        }
+
+        [Fact]
+        public void GenOneChannelTabOpensOnItsHvacItemAndTheHvacComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            hotelHost.SetHVACSubnetIDAndDeviceID();
+            HVACFunction hvac = new HVACFunction(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1, FunctionEnable = 1 };
+            foreach (byte b in new byte[5]) hvac.HotelHostACChannelConfig.Add(b);
+            hotelHost.myHVAC.myHVACFunction.Add(hvac);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
+            ClickStripItem(page, 0);
+            Control item = (Control)Field(page, "UserHotelHostHVACTmp");
+            Assert.True(item.Visible);
+            DataGridView grid = FindAll<HVACDataGridView>(item).Single();
+            grid[grid.Columns["clName"].Index, 0].Value = "Room AC";
+            grid[grid.Columns["clHeat"].Index, 0].Value = "3-Heater";
+            config.btnUpload.PerformClick();
+            Assert.False(hotelHost.UploaFail);
+            hvac.Name = "";
+            hvac.HotelHostACChannelConfig[0] = 0;
+            config.btnRead.PerformClick();
+
+            Assert.False(hotelHost.DownloadFail);
+            Assert.Equal("Room AC", hvac.Name);
+            Assert.Equal(3, hvac.HotelHostACChannelConfig[0]);
+        }
+
+        [Fact]
+        public void GenOneDoorAlarmAndUvSceneComeBackWithReadAndCardReadersAreReadUnopened()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            foreach (byte b in new byte[] { 1, 0, 0, 30, 0, 1, 0, 0, 1 }) hotelHost.DoorLongTimeOpenAlarm.Add(b);
+            foreach (byte b in new byte[18]) hotelHost.myUVTriggleSceneList.Add(b);
+            hotelHost.myUVTriggleSceneList[2] = 4;
+            UserConfigControl config;
+            OpenOnTab(hotelHost, "tabAdv", out config);
+            config.btnUpload.PerformClick();
+            Assert.False(hotelHost.UploaFail);
+            hotelHost.DoorLongTimeOpenAlarm.Clear();
+            hotelHost.myUVTriggleSceneList.Clear();
+            config.btnRead.PerformClick();
+
+            Assert.False(hotelHost.DownloadFail);
+            Assert.Equal(new byte[] { 1, 0, 0, 30, 0, 1, 0, 0, 1 }, hotelHost.DoorLongTimeOpenAlarm.ToArray());
+            Assert.Equal(18, hotelHost.myUVTriggleSceneList.Count);
+            Assert.Equal(4, hotelHost.myUVTriggleSceneList[2]);
+            Assert.Equal(new byte[] { 0, 1 }, hotelHost.myCardReaderInfo.Select(r => r.ID).ToArray());
+        }
+
+        [Fact]
+        public void GenOneFloorHeatingTypedDelayComesBackAsTyped()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            FHModuleChannel channel = new FHModuleChannel(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 2 };
+            hotelHost.myFHChannel.Add(channel);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
+            ClickStripItem(page, 2);
+            DataGridView grid = (DataGridView)Field(page, "HotelHostFHDataGirdViewTmp");
+            grid.CurrentCell = grid[grid.Columns["clFHModeDelay"].Index, 0];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = "4:30";
+            grid.EndEdit();
+            Assert.Equal(270, channel.StartTimeM);
+            config.btnUpload.PerformClick();
+            channel.StartTimeM = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal(270, channel.StartTimeM);
+            Assert.Equal("4:30", grid[grid.Columns["clFHModeDelay"].Index, 0].Value);
+        }
+
+        [Fact]
+        public void Rs232ThirdPartTabOf58060ListsItsCurtainsAndTheyComeBackWithRead()
+        {
+            RS232 written = AtStandIn<RS232>(58060);
+            // the module holds two third-party devices (the 58060's page has no count box)
+            byte[] count = new byte[] { 1, 2, 0 };
+            Assert.True(HDLUDP.AddBufToSndList(ref count, RS232.ReadThirdPartSettingCommand + 2, written.SubnetID, written.DeviceID, false, true, false, written.DeviceIP, written));
+            UserConfigControl config = OpenPage(written);
+            Control page = config.Controls.OfType<UserRS232Control>().Single();
+            ((TabControl)Field(page, "tabConfig")).SelectedTab = (TabPage)Field(page, "tabThirdPart");
+            config.btnRead.PerformClick();
+            CurtainDataGridView grid = FindAll<CurtainDataGridView>(config).Single();
+            Assert.Equal(2, grid.RowCount);
+            grid[grid.Columns["clName"].Index, 0].Value = "Living";
+            grid[grid.clDirection.Index, 1].Value = "1";
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            RS232 read = AtStandIn<RS232>(58060);
+            UserConfigControl fresh = OpenPage(read);
+            page = fresh.Controls.OfType<UserRS232Control>().Single();
+            ((TabControl)Field(page, "tabConfig")).SelectedTab = (TabPage)Field(page, "tabThirdPart");
+            fresh.btnRead.PerformClick();
+            Assert.False(read.DownloadFail);
+            grid = FindAll<CurtainDataGridView>(fresh).Single();
+            Assert.Equal(2, grid.RowCount);
+            Assert.Equal("Living", grid[grid.Columns["clName"].Index, 0].Value);
+            Assert.Equal("1", grid[grid.clDirection.Index, 1].Value);
+        }
+    }
+}
