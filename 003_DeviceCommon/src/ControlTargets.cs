@@ -339,6 +339,10 @@ namespace DeviceCommon
         public void SetTargetInfo(DeviceBasic DeviceTmp, DeviceBasic SourceDevice, FunctionBasic FunctionTmp, CommonEnum.InvalidFunctionAndTargetAddDefine PanelControEnumTmp,
             TargetValueEnum TargetValueEnumTmp, bool isSetParam, int bytParam, int bytParam2, CommonEnum.TargetControlType TargetControlTypeTmp, bool isSpecialChange = false)
         {
+            //按功能自身的控制方式：灯为单路调节，窗帘为窗帘开关，通用开关，场景
+            if (TargetControlTypeTmp == CommonEnum.TargetControlType.UseFunctionMode)
+                TargetControlTypeTmp = FunctionTmp is LightBasic ? CommonEnum.TargetControlType.SingleChannelControl : FunctionTmp is CurtainChannelBasic ? CommonEnum.TargetControlType.CurtainSwitch
+                    : FunctionTmp is UniversalFunction ? CommonEnum.TargetControlType.UniversalSwitch : FunctionTmp is LightSceneClass ? CommonEnum.TargetControlType.Scene : TargetControlTypeTmp;
             Type = (byte)TargetControlTypeTmp;
             if (DeviceTmp != null)
             {
@@ -360,13 +364,20 @@ namespace DeviceCommon
                 Param2 = (byte)bytParam;
                 Param3 = (byte)bytParam2;
             }
+            else if (TargetControlTypeTmp == CommonEnum.TargetControlType.Scene && FunctionTmp is LightSceneClass)
+            {
+                Param1 = (FunctionTmp as LightSceneClass).ZoneID;
+                Param2 = (byte)FunctionTmp.LoopID;
+            }
             else if (TargetValueEnumTmp == TargetValueEnum.ON || TargetValueEnumTmp == TargetValueEnum.SwitchOn || TargetValueEnumTmp == TargetValueEnum.FunctionOpen)
             {
-                Param2 = 100;
+                //窗帘 1 为开，通用开关 255 为开
+                Param2 = (byte)(TargetControlTypeTmp == CommonEnum.TargetControlType.CurtainSwitch ? 1 : TargetControlTypeTmp == CommonEnum.TargetControlType.UniversalSwitch ? 0xFF : 100);
             }
             else if (TargetValueEnumTmp == TargetValueEnum.OFF || TargetValueEnumTmp == TargetValueEnum.SwitchOff || TargetValueEnumTmp == TargetValueEnum.FunctionClose)
             {
-                Param2 = 0;
+                //窗帘 2 为关
+                Param2 = (byte)(TargetControlTypeTmp == CommonEnum.TargetControlType.CurtainSwitch ? 2 : 0);
             }
         }
 

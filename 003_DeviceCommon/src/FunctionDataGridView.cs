@@ -390,6 +390,16 @@ namespace DeviceCommon
             }
         }
 
+        /// <summary>
+        /// 单击勾选框后提交编辑，勾选在表格失去焦点（按下 ON/OFF）后仍保留
+        /// </summary>
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseClick(e);
+            if (e.ColumnIndex == clFunctionCheck.Index && IsCurrentCellInEditMode)
+                CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
         private void MainGrid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex == clFunctionCheck.Index)

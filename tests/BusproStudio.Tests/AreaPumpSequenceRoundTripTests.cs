@@ -123,6 +123,26 @@ namespace BusproStudio.Tests
             Assert.Equal("3", grid["clParam1", 1].Value.ToString());
         }
 
+        [Fact]
+        public void FloorHeatingTargetEnablesReadBack()
+        {
+            FHModule written = HeatingWithOneChannel();
+            UserConfigControl config = OpenOnTab<UserFH>(written, "tabTarget");
+            UserFH page = FindAll<UserFH>(config).First();
+            page.TargetPanelHeight = UserFH.ExtendPanelHeight.Target1;
+            Find<NumericUpDown>(page.UserFHChannelTargetTmp1, "numEnable").Value = 1;
+            page.TargetPanelHeight = UserFH.ExtendPanelHeight.Target2;
+            Find<NumericUpDown>(page.UserFHChannelTargetTmp2, "numEnable").Value = 1;
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            FHModule read = HeatingWithOneChannel();
+            page = FindAll<UserFH>(OpenOnTab<UserFH>(read, "tabTarget")).First();
+            page.TargetPanelHeight = UserFH.ExtendPanelHeight.Target1;
+            Assert.Equal(new byte[] { 1, 1 }, new[] { read.FHTargetEnable, read.RelayTargetEnable });
+            Assert.Equal(1, Find<NumericUpDown>(page.UserFHChannelTargetTmp1, "numEnable").Value);
+        }
+
         private static Dimmer DimmerWithOneZone()
         {
             Dimmer dimmer = AtStandIn<Dimmer>();

@@ -1,7 +1,8 @@
 /*
  * A target panel of the floor-heating page: for the channel chosen in its list, the channel's
  * first target list (ChannelTarget1) or its second, relay target list (RelayTarget1) in a target
- * grid. ShowInfo refills the channel list and shows the chosen channel's targets.
+ * grid, with the module's enable of that target kind (FHTargetEnable or RelayTargetEnable) in a
+ * number box. ShowInfo refills the channel list and shows the enable and the chosen channel's targets.
  */
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -22,6 +23,7 @@ namespace Buspro_Studio
         private CommonEnum.ChooseTargetDeviceOrChannel TargetType;
         private bool isLoad = false;
         private ComboBox cbChannel;
+        private NumericUpDown numEnable;
         private TargetDataGridView TargetDataGridViewTmp;
 
         public UserFHChannelTarget(FHModule temp, ProjectStruct project, UserMainControl main, CommonEnum.ChooseTargetDeviceOrChannel type)
@@ -48,6 +50,7 @@ namespace Buspro_Studio
             if (FHModuleTmp == null) return;
             isLoad = true;
             int index = cbChannel.SelectedIndex;
+            numEnable.Value = TargetType == CommonEnum.ChooseTargetDeviceOrChannel.RelayTarget1 ? FHModuleTmp.RelayTargetEnable : FHModuleTmp.FHTargetEnable;
             cbChannel.Items.Clear();
             foreach (FHModuleChannel channel in FHModuleTmp.myFHChannel)
                 cbChannel.Items.Add(channel.LoopID + " " + channel.Name);
@@ -70,6 +73,15 @@ namespace Buspro_Studio
             cbChannel = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(112, 12), Size = new Size(160, 21), Name = "cbChannel" };
             cbChannel.SelectedIndexChanged += (s, e) => { if (!isLoad) ShowTargets(); };
             this.Controls.Add(cbChannel);
+            this.Controls.Add(new Label { Text = "Enable", Location = new Point(292, 15), AutoSize = true });
+            numEnable = new NumericUpDown { Location = new Point(352, 12), Size = new Size(60, 21), Maximum = 255, Name = "numEnable" };
+            numEnable.ValueChanged += (s, e) =>
+            {
+                if (isLoad || FHModuleTmp == null) return;
+                if (TargetType == CommonEnum.ChooseTargetDeviceOrChannel.RelayTarget1) FHModuleTmp.RelayTargetEnable = (byte)numEnable.Value;
+                else FHModuleTmp.FHTargetEnable = (byte)numEnable.Value;
+            };
+            this.Controls.Add(numEnable);
             TargetDataGridViewTmp = new TargetDataGridView(FHModuleTmp != null ? FHModuleTmp.DeviceType : 0);
             TargetDataGridViewTmp.Location = new Point(12, 44);
             TargetDataGridViewTmp.Size = new Size(700, 280);

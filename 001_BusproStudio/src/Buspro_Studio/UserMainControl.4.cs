@@ -272,7 +272,7 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// 功能选择器选中的功能交给当前显示的设备页面作为目标（各页面的 UserFunctionControlTmp_AddTargets）；
+        /// 功能选择器选中的功能交给当前显示的设备页面作为目标（各页面的 UserFunctionControlTmp_AddTargets，能耗与门锁页面的 AddTargetToFunction）；
         /// 情景模式页面直接在 pnlConfig3 中，其 ON/OFF 为 FunctionOpen/FunctionClose
         /// </summary>
         private void AddTargetsToShownPage(FunctionDataGridView dgvTmp, ControlTargets.TargetValueEnum TargetValueEnumTmp)
@@ -281,11 +281,12 @@ namespace Buspro_Studio
             UserConfigControl shown = pnlConfig3.Controls.OfType<UserConfigControl>().FirstOrDefault(p => p.Visible);
             if (shown == null) return;
             foreach (Control page in shown.Controls)
-            {
-                System.Reflection.MethodInfo add = page.GetType().GetMethod("UserFunctionControlTmp_AddTargets", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
-                    null, new Type[] { typeof(FunctionDataGridView), typeof(ControlTargets.TargetValueEnum) }, null);
-                if (add != null) { add.Invoke(page, new object[] { dgvTmp, TargetValueEnumTmp }); return; }
-            }
+                foreach (string name in new[] { "UserFunctionControlTmp_AddTargets", "AddTargetToFunction" })
+                {
+                    System.Reflection.MethodInfo add = page.GetType().GetMethod(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
+                        null, new Type[] { typeof(FunctionDataGridView), typeof(ControlTargets.TargetValueEnum) }, null);
+                    if (add != null) { add.Invoke(page, new object[] { dgvTmp, TargetValueEnumTmp }); return; }
+                }
         }
 
         public void ShowProjectPreferences()
