@@ -330,7 +330,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 读取每个干接点（1 至 DryContactCount）的备注与设置
+        /// 读取每个干接点（1 至 DryContactCount）的备注、设置与目标
         /// </summary>
         public bool ReadDryContactKeys()
         {
@@ -377,6 +377,10 @@ namespace DeviceCommon
                 key.isSaveONDelay = false;
                 key.isSaveOFFDelay = false;
                 CommonFunction.TimeBetwnNext(10, this);
+                // 按键目标同面板按键：读取已有的目标号
+                if (key.KeyTargets.Any(p => p != null) && !ControlTargets.ReadList(this, (int)PanelBasic.enumOPCode.WRITE_EX_EX, key.KeyTargets,
+                    key.KeyTargets.Where(p => p != null).Max(p => p.ID), i))
+                    return false;
                 OnProcess(i * 40 / Math.Max(1, count));
             }
             ClearKeyConfigFlags();
@@ -397,7 +401,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 写入改过的干接点备注与设置（AllInfo 时全部写入）
+        /// 写入改过的干接点备注、设置与目标（AllInfo 时全部写入）
         /// </summary>
         public bool SaveDryContactKeys(DeviceReadPageDefine PageIndex)
         {
@@ -430,6 +434,8 @@ namespace DeviceCommon
                     key.isSaveOFFDelay = false;
                     CommonFunction.TimeBetwnNext(20, this);
                 }
+                if (!ControlTargets.SaveList(this, (int)PanelBasic.enumOPCode.WRITE_EX_EX, key.KeyTargets, all, (byte)key.LoopID))
+                    return false;
             }
             ClearKeyConfigFlags();
             return true;

@@ -192,6 +192,27 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void ADryContactKeysTargetAddedOnItsPageIsWrittenAndReadBack()
+        {
+            DryContact module = AtStandIn<DryContact>(BusDeviceFixture.RelayID, 2);
+            module.DeviceType = DryContactDeviceType.MS04DryContactSpecial360[0];
+            UserConfigControl config = OpenPage(module);
+            config.btnRead.PerformClick();
+            // as the function picker's ON adds it (CommonFunction.AddFunctionToKey marks it for saving)
+            module.myDryContactKey.Single(p => p.LoopID == 2).KeyTargets.Add(new ControlTargets(module.ProjectGuid, Guid.Empty)
+                { ID = 1, Type = 0x59, SubnetID = 1, DeviceID = 30, Param1 = 3, Param2 = 100, isSaveTargets = true });
+            config.btnUpload.PerformClick();
+
+            DryContact read = AtStandIn<DryContact>(BusDeviceFixture.RelayID, 2);
+            DryContactKey key = new DryContactKey(read.DeviceGuid, read.ProjectGuid) { LoopID = 2 };
+            key.KeyTargets.Add(new ControlTargets(read.ProjectGuid, Guid.Empty) { ID = 1 });
+            read.myDryContactKey.Add(key);
+            Assert.True(read.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.Page_DryContact));
+            ControlTargets target = key.KeyTargets.Single();
+            Assert.Equal(new byte[] { 0x59, 1, 30, 3, 100 }, new[] { target.Type, target.SubnetID, target.DeviceID, target.Param1, target.Param2 });
+        }
+
+        [Fact]
         public void AMetalPanelSavedInAProjectFileOpensAsAMetalPanel()
         {
             // Some classes mark themselves "<Class>JsonMark" rather than "<Class>".
