@@ -50,9 +50,9 @@ namespace DeviceCommon
             // pnlTitle
             //
             this.pnlTitle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(245)))), ((int)(((byte)(245)))), ((int)(((byte)(245)))));
-            this.pnlTitle.Controls.Add(this.lbHint);
             this.pnlTitle.Controls.Add(this.btnMax);
             this.pnlTitle.Controls.Add(this.btnMin);
+            this.pnlTitle.Controls.Add(this.lbHint);
             this.pnlTitle.Controls.Add(this.picTmp);
             this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTitle.Location = new System.Drawing.Point(0, 0);

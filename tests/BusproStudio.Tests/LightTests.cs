@@ -98,6 +98,9 @@ namespace BusproStudio.Tests
             using (CommonFunctionControl picker = new CommonFunctionControl())
             {
                 picker.Height = 500;
+                picker.Width = 800;
+                // the title's hint, stretched along the bar, leaves its fold button reachable
+                Assert.Same(picker.btnMin, picker.btnMin.Parent.GetChildAtPoint(new System.Drawing.Point(picker.btnMin.Left + 4, picker.btnMin.Top + 4)));
                 picker.btnMin_Click(picker.btnMin, EventArgs.Empty);
                 Assert.True(picker.Height < 100);
                 picker.SetCurrentDeviceType(CommonFunctionControl.AddTargetType.HotelHost);
