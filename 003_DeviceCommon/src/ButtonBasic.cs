@@ -1,5 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
 
 namespace DeviceCommon
 {
@@ -19,12 +21,24 @@ namespace DeviceCommon
 
         public ButtonBasic()
         {
+            KeyTargets.CollectionChanged += KeyTargets_CollectionChanged;
         }
 
         public ButtonBasic(Guid guid, Guid project)
             : base(guid, project)
         {
             Type = CommonEnum.FunctionList.Button;
+            KeyTargets.CollectionChanged += KeyTargets_CollectionChanged;
+        }
+
+        /// <summary>
+        /// 目标的修改以 "KeyTargets" 报告，改过的目标为 propervalue（面板页面据此标记写入）
+        /// </summary>
+        private void KeyTargets_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems == null) return;
+            foreach (ControlTargets target in e.NewItems.OfType<ControlTargets>())
+                target.PropertyChanged += (s, args) => NotifyPropertyChanged(target, "KeyTargets");
         }
 
         public string ButtonBasicJsonMark

@@ -31,11 +31,13 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 面板公共设置与触摸灵敏度（面板触摸灵敏度帧的第一个字节）
+        /// 面板公共设置、房间信息（基本页）与触摸灵敏度（面板触摸灵敏度帧的第一个字节）
         /// </summary>
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
             if (!ReadPanelCommonConfig(PageIndex)) return false;
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.PanelBasic) && !DoorbellDeviceTypeList.minDoorBellDeviceTypeWithoutHotel.Contains(DeviceType)
+                && !ReadRoomInfo(myHotelConfigBasicInfo)) return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.PanelBasic) && !DoorbellDeviceTypeList.minDoorBellDeviceTypeWithoutTouchSensitivity.Contains(DeviceType))
             {
                 byte[] data = ReadPanelData(ReadTouchPanelSensitivityCommand);
@@ -49,6 +51,8 @@ namespace DeviceCommon
         public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
             if (!SavePanelCommonConfig(PageIndex)) return false;
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || myHotelConfigBasicInfo.isSaveInfo) && !DoorbellDeviceTypeList.minDoorBellDeviceTypeWithoutHotel.Contains(DeviceType)
+                && !SaveRoomInfo(myHotelConfigBasicInfo)) return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || isSaveDoorBellTouchSensitivity) && !DoorbellDeviceTypeList.minDoorBellDeviceTypeWithoutTouchSensitivity.Contains(DeviceType))
             {
                 if (!SavePanelData(ReadTouchPanelSensitivityCommand + 2, DoorBellTouchSensitivity)) return false;

@@ -175,6 +175,7 @@ namespace DeviceCommon
                 {
                     if (this.isHasLEDWorkState == true)
                     {
+                        myRcvBuf = null;
                         if (HDLUDP.AddBufToSndList(ref myRcvBuf, 0xDB3E, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), this.DeviceIP, this))
                         {
                             if (Sensor_MiniDeviceTypeList.SensorsHasMicrowaveDeviceTypeList.Contains(this.DeviceType))

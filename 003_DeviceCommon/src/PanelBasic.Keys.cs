@@ -41,11 +41,11 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 保存按键页：全部保存或写入按键页时写入页面所示的全部按键，否则只写有修改标记的设置
+        /// 保存按键页：全部保存时写入全部按键，否则只写有修改标记的设置
         /// </summary>
         protected bool SavePanelKeys(DeviceReadPageDefine PageIndex)
         {
-            bool all = PageIndex == DeviceReadPageDefine.AllInfo || IsKeyPage(PageIndex);
+            bool all = PageIndex == DeviceReadPageDefine.AllInfo;
             if (myButtonList.Count == 0) return true;
             if (all || isSaveButtonMode)
             {
@@ -62,7 +62,7 @@ namespace DeviceCommon
             foreach (ButtonBasic button in myButtonList)
             {
                 if ((all || button.isSaveName) && !button.SaveRemark(this)) return false;
-                if (!button.SaveTargets(this, all ? DeviceReadPageDefine.AllInfo : PageIndex)) return false;
+                if (!button.SaveTargets(this, PageIndex)) return false;
             }
             return true;
         }

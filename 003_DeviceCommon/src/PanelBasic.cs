@@ -34,6 +34,8 @@ namespace DeviceCommon
         public const int ReadTouchPanelSensitivityCommand = 0x1A10;
         public const int ReadPanelButtonColorCommand = 0x1A14;
         public const int ReadSleepGroupCommand = 0x1A18;
+        // 房间信息（插卡取电、门铃）：读取无负载，回复（楼栋，楼层，房号高字节，房号低字节）；写入为读取 + 2，负载同回复
+        public const int ReadRoomInfoCommand = 0x1A68;
         // 模拟量信息：负载由调用者给出，回复（负载，模拟量数据）
         public const int ReadAnalogInfoCommand = 0x1A1C;
         #endregion
@@ -83,32 +85,27 @@ namespace DeviceCommon
 
         public PanelBasic()
         {
-            myButtonList.CollectionChanged += FunctionList_CollectionChanged;
-            myPanelACList.CollectionChanged += FunctionList_CollectionChanged;
-            myPanleFHList.CollectionChanged += FunctionList_CollectionChanged;
-            myPanelMusic.CollectionChanged += FunctionList_CollectionChanged;
-            myPanelFreshAir.CollectionChanged += FunctionList_CollectionChanged;
+            myButtonList.CollectionChanged += (s, e) => FunctionList_CollectionChanged(e, "MyButtonList");
+            myPanelACList.CollectionChanged += (s, e) => FunctionList_CollectionChanged(e, "MyPanelACList");
+            myPanleFHList.CollectionChanged += (s, e) => FunctionList_CollectionChanged(e, "myPanleFHList");
+            myPanelMusic.CollectionChanged += (s, e) => FunctionList_CollectionChanged(e, "myPanelMusic");
+            myPanelFreshAir.CollectionChanged += (s, e) => FunctionList_CollectionChanged(e, "myPanelFreshAir");
         }
 
         /// <summary>
-        /// 新加入的回路的变化以 "回路类名_属性名" 报告
+        /// 新加入的回路的变化以 "列表名_属性名" 报告（列表名即页面所听的名称，如 MyButtonList_Mode）
         /// </summary>
-        private void FunctionList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        private void FunctionList_CollectionChanged(NotifyCollectionChangedEventArgs e, string list)
         {
             if (e.NewItems != null)
             {
                 foreach (var item in e.NewItems)
                 {
                     if (item is FunctionBasic)
-                        (item as FunctionBasic).PropertyChanged += Function_PropertyChanged;
+                        (item as FunctionBasic).PropertyChanged += (obj, propervalue, propertyname) => NotifyPropertyChanged(obj, propervalue, list + "_" + propertyname);
                 }
             }
             NotifyPropertyChanged(this, "");
-        }
-
-        private void Function_PropertyChanged(object obj, object propervalue, string propertyname)
-        {
-            NotifyPropertyChanged(obj, propervalue, obj.GetType().Name + "_" + propertyname);
         }
 
         public string PanelBasicJsonMark
@@ -487,6 +484,28 @@ namespace DeviceCommon
             if (PageIndex != DeviceReadPageDefine.AllInfo && !isSaveSleepGroup) return true;
             if (!SavePanelData(ReadSleepGroupCommand + 2, SleepGroupList.ToArray())) return false;
             isSaveSleepGroup = false;
+            return true;
+        }
+
+        /// <summary>
+        /// 房间信息（楼栋、楼层、房号）
+        /// </summary>
+        public bool ReadRoomInfo(HotelConfigBasicInfo info)
+        {
+            byte[] data = ReadPanelData(ReadRoomInfoCommand);
+            if (data == null) return false;
+            info.BuildingID = data.Length > 0 ? data[0] : (byte)0;
+            info.FloorID = data.Length > 1 ? data[1] : (byte)0;
+            info.RoomID = data.Length > 3 ? data[2] * 256 + data[3] : 0;
+            info.isSaveInfo = false;
+            return true;
+        }
+
+        public bool SaveRoomInfo(HotelConfigBasicInfo info)
+        {
+            if (!SavePanelData(ReadRoomInfoCommand + 2, info.BuildingID, info.FloorID,
+                (byte)(info.RoomID / 256), (byte)(info.RoomID % 256))) return false;
+            info.isSaveInfo = false;
             return true;
         }
 

@@ -406,6 +406,7 @@ namespace DeviceCommon
                 byte TotalCount = 0;
                 byte CurrentLoopID = 0;
                 byte LastDiff = 0;
+                ReVal = null;
                 if(HDLUDP.AddBufToSndList(ref ReVal, 5770, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     TotalCount = ReVal[26];

@@ -138,6 +138,7 @@ namespace Buspro_Studio
                 if (e.ColumnIndex == clName.Index && obj is FunctionBasic)
                 {
                     (obj as FunctionBasic).Name = value == null ? "" : value.ToString();
+                    (obj as FunctionBasic).isSaveName = true;
                 }
                 else if (obj is ButtonBasic)
                 {
