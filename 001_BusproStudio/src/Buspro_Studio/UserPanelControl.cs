@@ -77,10 +77,13 @@ namespace Buspro_Studio
 									pnlButton1.Visible = true;
 									if (!MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceSatinTemperaturePanle.Contains(PanelBasicTmp.DeviceType) && !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceMPL40E_TILE_Panle.Contains(PanelBasicTmp.DeviceType) && !MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceFangZhi.Contains(PanelBasicTmp.DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorMusicDeviceType.Contains(PanelBasicTmp.DeviceType) && !MatalMultiFunctionDeviceTypeList.intDraleLorDimmerDeviceType.Contains(PanelBasicTmp.DeviceType) && !MatalMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
 									{
+										pnlPanelView.Visible = false;
 										if (MetalPanelOverviewTmp == null)
 										{
 											MetalPanelOverviewTmp = new MetalPanelOverview((MatalMultiFunction)PanelBasicTmp);
 											MetalPanelOverviewTmp.ItemCheckEvent += PageEnableList_CollectionChanged;
+											MetalPanelOverviewTmp.Top = pnlPage.Height;
+											MetalPanelOverviewTmp.Left = 0;
 											pnlButton1.Controls.Add(MetalPanelOverviewTmp);
 										}
 										else
