@@ -93,7 +93,7 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// 新加入的回路的变化以 "列表名_属性名" 报告（列表名即页面所听的名称，如 MyButtonList_Mode）
+        /// 新加入的回路的变化以 "列表名_属性名" 报告（列表名即页面所听的名称，如 MyButtonList_Name）
         /// </summary>
         private void FunctionList_CollectionChanged(NotifyCollectionChangedEventArgs e, string list)
         {
