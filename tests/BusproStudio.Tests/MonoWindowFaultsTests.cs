@@ -47,8 +47,8 @@ namespace BusproStudio.Tests
 
     /// <summary>
     /// The program's start makes the time-out message form, so a device that does not answer
-    /// shows the message and the program stays up. The test's main window is disposed at the end
-    /// (closing it would end the process).
+    /// shows the message and the program stays up. The program's windows are disposed at the end
+    /// (closing the main window would end the process).
     /// </summary>
     [Collection("LocalDatabase")]
     public class MonoWindowStartTests
@@ -92,8 +92,8 @@ namespace BusproStudio.Tests
                 main.Invoke(new Action(() =>
                 {
                     foreach (UserLogin login in Application.OpenForms.OfType<UserLogin>().ToList()) login.Close();
-                    main.Dispose();
                 }));
+                ProgramStartTests.EndProgram(main);
             }
         }
     }

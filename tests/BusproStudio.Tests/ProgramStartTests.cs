@@ -16,12 +16,29 @@ namespace BusproStudio.Tests
     /// The program's start: Program.Main (the start-up loads, then Application.Run(new FrmMain()))
     /// runs on its own thread with no saved account. The start reads the account list beside the
     /// program, which under the test host is the host's folder (shared by every run, and written by
-    /// any sign-in), so the test saves an empty list there first. The main window is left open: its
-    /// close path ends the process (FrmMain_FormClosed calls Environment.Exit).
+    /// any sign-in), so the test saves an empty list there first. The program's windows are disposed
+    /// at the end (EndProgram), not closed: the main window's close path ends the process
+    /// (FrmMain_FormClosed calls Environment.Exit).
     /// </summary>
     [Collection("LocalDatabase")]
     public class ProgramStartTests
     {
+        /// <summary>
+        /// Disposes every window of the program's thread, the time-out message form with them. Mono's
+        /// Form.ShowDialog disables and repaints every open window of the process on the thread that
+        /// shows the dialog, so a window left open here was painted by two threads at once in a later
+        /// test, which corrupted the native heap.
+        /// </summary>
+        internal static void EndProgram(FrmMain main)
+        {
+            main.Invoke(new Action(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+                    if (!form.IsDisposed) form.Dispose();
+            }));
+            BusproConst.frmProgramTmp = null;
+        }
+
         private static T WaitForForm<T>(int timeout = 30000) where T : Form
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -88,6 +105,7 @@ namespace BusproStudio.Tests
             FrmHint hint = WaitForForm<FrmHint>();
             Assert.NotNull(hint);
             main.Invoke(new Action(() => hint.Close()));
+            EndProgram(main);
         }
     }
 }
