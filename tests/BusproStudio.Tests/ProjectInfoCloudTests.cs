@@ -30,6 +30,13 @@ namespace BusproStudio.Tests
             CompanyProject project = new CompanyProject { communityName = "Villa", projectType = "Home", protocolType = "BUSPRO" };
             Assert.Equal(0, UploadProjectInfoToClound.AddNewCompanyProject(project, account).code);
             string name = "Villa " + Guid.NewGuid().ToString("N");
+            // the page lists the regions of Region beside the program, under the test host the host's
+            // folder, where the build does not put the shipped files
+            string region = System.IO.Path.Combine(Application.StartupPath, "Region");
+            System.IO.Directory.CreateDirectory(region);
+            foreach (string file in System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Region")))
+                if (!System.IO.File.Exists(System.IO.Path.Combine(region, System.IO.Path.GetFileName(file))))
+                    System.IO.File.Copy(file, System.IO.Path.Combine(region, System.IO.Path.GetFileName(file)));
 
             using (FrmProjectInfo info = new FrmProjectInfo(project))
             {
