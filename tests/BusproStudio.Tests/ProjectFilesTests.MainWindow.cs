@@ -31,16 +31,23 @@ namespace BusproStudio.Tests
         /// Under Mono every WindowsFormsSynchronizationContext posts to one control, made on the thread
         /// that makes the first control. Made on a window thread, which ends, every later post (a
         /// background worker's end, an await of the test runner) was lost and the run hung; it is made
-        /// here on a thread that keeps its message loop.
+        /// here, as the test assembly loads and so before any test makes a control, on a thread that
+        /// keeps its message loop.
         /// </summary>
-        static ProjectFilesTests()
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void StartMessageLoop()
         {
             System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false);
             new System.Threading.Thread(() =>
             {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
                 made.Set();
-                Application.Run();
+                // Mono handles every window's X events on whichever thread waits for messages, and this
+                // loop's handling of another thread's window can throw (that thread changed the window's
+                // lists meanwhile); the loop is then started again, as is one a stray quit message ended
+                while (true)
+                    try { Application.Run(); }
+                    catch (Exception) { }
             }) { IsBackground = true }.Start();
             made.WaitOne();
         }
@@ -363,4 +370,11 @@ namespace BusproStudio.Tests
             }
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module initializer mark, which net48 lacks.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }
