@@ -42,12 +42,16 @@ namespace BusproStudio.Tests
             {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
                 made.Set();
-                // Mono handles every window's X events on whichever thread waits for messages, and this
-                // loop's handling of another thread's window can throw (that thread changed the window's
-                // lists meanwhile); the loop is then started again, as is one a stray quit message ended
+                // Mono handles every window's X events on whichever thread waits for messages: a thread
+                // waiting in Application.Run took most of the tests' windows' events, racing their own
+                // threads (it threw, Collection was modified in Hwnd.AddInvalidArea, and its loop ended,
+                // as a stray quit also ended it). This thread only looks for its work now and then.
                 while (true)
-                    try { Application.Run(); }
+                {
+                    System.Threading.Thread.Sleep(50);
+                    try { Application.DoEvents(); }
                     catch (Exception) { }
+                }
             }) { IsBackground = true }.Start();
             made.WaitOne();
         }
