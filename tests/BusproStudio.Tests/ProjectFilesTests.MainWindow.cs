@@ -31,16 +31,27 @@ namespace BusproStudio.Tests
         /// Under Mono every WindowsFormsSynchronizationContext posts to one control, made on the thread
         /// that makes the first control. Made on a window thread, which ends, every later post (a
         /// background worker's end, an await of the test runner) was lost and the run hung; it is made
-        /// here on a thread that keeps its message loop.
+        /// here, as the test assembly loads and so before any test makes a control, on a thread that
+        /// keeps its message loop.
         /// </summary>
-        static ProjectFilesTests()
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void StartMessageLoop()
         {
             System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false);
             new System.Threading.Thread(() =>
             {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
                 made.Set();
-                Application.Run();
+                // Mono handles every window's X events on whichever thread waits for messages: a thread
+                // waiting in Application.Run took most of the tests' windows' events, racing their own
+                // threads (it threw, Collection was modified in Hwnd.AddInvalidArea, and its loop ended,
+                // as a stray quit also ended it). This thread only looks for its work now and then.
+                while (true)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    try { Application.DoEvents(); }
+                    catch (Exception) { }
+                }
             }) { IsBackground = true }.Start();
             made.WaitOne();
         }
@@ -363,4 +374,11 @@ namespace BusproStudio.Tests
             }
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module initializer mark, which net48 lacks.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }
