@@ -33,10 +33,16 @@ namespace BusproStudio.Tests
         /// background worker's end, an await of the test runner) was lost and the run hung; it is made
         /// here, as the test assembly loads and so before any test makes a control, on a thread that
         /// keeps its message loop.
+        /// Mono's X driver opens an input method for the display unless MONO_WINFORMS_XIM_STYLE is
+        /// "disabled", and makes a window's input context when the window takes the focus, outside the
+        /// driver's X lock: a test's thread did so while this thread read events (XFilterEvent walks the
+        /// same input-method filter list) and the test host crashed (SIGSEGV in XFilterEvent). The
+        /// tests' windows take no typed text, so the test host runs without an input method.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void StartMessageLoop()
         {
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
             System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false);
             new System.Threading.Thread(() =>
             {
