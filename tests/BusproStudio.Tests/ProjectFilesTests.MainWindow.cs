@@ -38,11 +38,17 @@ namespace BusproStudio.Tests
         /// driver's X lock: a test's thread did so while this thread read events (XFilterEvent walks the
         /// same input-method filter list) and the test host crashed (SIGSEGV in XFilterEvent). The
         /// tests' windows take no typed text, so the test host runs without an input method.
+        /// The test host is not interactive, and there Mono answers an exception thrown while a window
+        /// handles a message (seen: Mono's DataGridView of the search results, hovered or painted as its
+        /// rows were removed) with Application.Exit, which disposed every open window of the process
+        /// from that thread and hung the run; in use it shows the exception dialog and goes on, so here
+        /// the exception is written out and the test goes on.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void StartMessageLoop()
         {
             Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+            Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
             System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false);
             new System.Threading.Thread(() =>
             {
