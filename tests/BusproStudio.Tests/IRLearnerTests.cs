@@ -57,8 +57,10 @@ namespace BusproStudio.Tests
             Sensor_8In1 sensor = new Sensor_8In1() { DeviceType = 305, SubnetID = 1, DeviceID = 40, DeviceIP = "127.0.0.1", Remark = "Hall sensor" };
             house.myDeviceList.Add(sensor);
             Exception error = null;
+            Thread caller = Thread.CurrentThread;
             Thread thread = new Thread(() =>
             {
+                ProjectFilesTests.SendPostsTo(Thread.CurrentThread);
                 Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) };
                 window.Shown += (s, e) =>
                 {
@@ -89,6 +91,7 @@ namespace BusproStudio.Tests
                     window.Close();
                 };
                 Application.Run(window);
+                ProjectFilesTests.SendPostsTo(caller);
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

@@ -72,6 +72,7 @@ namespace BusproStudio.Tests
                 main = Application.OpenForms.OfType<FrmMain>().Except(before).FirstOrDefault(f => f.Visible);
             }
             Assert.NotNull(main);
+            ProjectFilesTests.SendPostsTo(program);
             try
             {
                 // the white balance reads its device as it opens; nothing answers at 1-222

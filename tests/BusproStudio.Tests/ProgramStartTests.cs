@@ -79,6 +79,7 @@ namespace BusproStudio.Tests
             UserLogin login = WaitForForm<UserLogin>();
             Assert.NotNull(login);
             FrmMain main = Application.OpenForms.OfType<FrmMain>().Single();
+            ProjectFilesTests.SendPostsTo(program);
             main.Invoke(new Action(() =>
             {
                 Assert.IsType<CustomMenuStripControl>(main.MainMenuStrip);

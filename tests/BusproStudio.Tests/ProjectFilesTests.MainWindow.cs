@@ -9,8 +9,28 @@ using CommonUserControl;
 using DeviceCommon;
 using Xunit;
 
+[assembly: BusproStudio.Tests.PostsToTheTestThread]
+
 namespace BusproStudio.Tests
 {
+    /// <summary>
+    /// Sends the posted window work to the thread that runs the test (ProjectFilesTests.SendPostsTo)
+    /// while it runs, and back to the message-loop thread after it.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly)]
+    internal sealed class PostsToTheTestThreadAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            ProjectFilesTests.SendPostsTo(System.Threading.Thread.CurrentThread);
+        }
+
+        public override void After(MethodInfo methodUnderTest)
+        {
+            ProjectFilesTests.SendPostsTo(ProjectFilesTests.messageLoop);
+        }
+    }
+
     /// <summary>
     /// The main window's own file paths (File › Save As writes the selected project, File › Open reads it back,
     /// plain or encrypted) and the floor tree's edits on a project page, as the menu and context-menu handlers run them.
@@ -50,7 +70,7 @@ namespace BusproStudio.Tests
             Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
             Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
             System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false);
-            new System.Threading.Thread(() =>
+            messageLoop = new System.Threading.Thread(() =>
             {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
                 made.Set();
@@ -64,8 +84,30 @@ namespace BusproStudio.Tests
                     try { Application.DoEvents(); }
                     catch (Exception) { }
                 }
-            }) { IsBackground = true }.Start();
+            }) { IsBackground = true };
+            messageLoop.Start();
             made.WaitOne();
+        }
+
+        internal static System.Threading.Thread messageLoop;
+
+        /// <summary>
+        /// Sends the work posted to every WindowsFormsSynchronizationContext (a background worker's
+        /// end, a page's work after the bus answered) to the queue of the given thread, which runs it
+        /// when it handles its messages. In the program that is its one window thread; in the tests the
+        /// message-loop thread above ran it while the test's thread used the same windows (a grid's
+        /// rows cleared under its paint; Pango's text layout, not made for two threads, crashed the test
+        /// host in free), so each test sends it to the thread that shows the test's windows
+        /// (PostsToTheTestThreadAttribute, OnWindowThread, the program-start tests).
+        /// </summary>
+        internal static void SendPostsTo(System.Threading.Thread thread)
+        {
+            Assembly forms = typeof(Control).Assembly;
+            Control invoke = (Control)typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            object hwnd = forms.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, new object[] { invoke.Handle });
+            object driver = forms.GetType("System.Windows.Forms.XplatUI").GetField("driver", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            object queue = driver.GetType().GetMethod("ThreadQueue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(driver, new object[] { thread });
+            hwnd.GetType().GetProperty("Queue", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(hwnd, queue);
         }
 
         /// <summary>
@@ -74,8 +116,10 @@ namespace BusproStudio.Tests
         internal static void OnWindowThread(Action body)
         {
             Exception error = null;
+            System.Threading.Thread caller = System.Threading.Thread.CurrentThread;
             System.Threading.Thread thread = new System.Threading.Thread(() =>
             {
+                SendPostsTo(System.Threading.Thread.CurrentThread);
                 Form host = new Form() { ShowInTaskbar = false };
                 host.Shown += (s, e) =>
                 {
@@ -84,6 +128,7 @@ namespace BusproStudio.Tests
                     host.Close();
                 };
                 Application.Run(host);
+                SendPostsTo(caller);
             });
             thread.SetApartmentState(System.Threading.ApartmentState.STA);
             thread.Start();
