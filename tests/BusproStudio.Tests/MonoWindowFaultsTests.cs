@@ -124,5 +124,29 @@ namespace BusproStudio.Tests
                 Assert.InRange(raised, 1, 100);
             });
         }
+
+        /// <summary>
+        /// While the scroll panel is still taller than the room under the floor header (Mono had
+        /// not yet sized it to the tree), the tree's height settles instead of swinging between the
+        /// two until the stack overflowed.
+        /// </summary>
+        [Fact]
+        public void TheDeviceTreeSettlesWhileItsScrollPanelIsStillTallerThanItsRoom()
+        {
+            CompanyProject company = ProjectFilesTests.NewProject();
+            company.projectType = "Home";
+            ProjectFilesTests.OnWindowThread(() =>
+            {
+                FrmMain main;
+                UserMainControl page = ProjectFilesTests.ShowProject(company, out main);
+                Control floor = (Control)ProjectFilesTests.Field(page, "pnlFloor");
+                Control back = (Control)ProjectFilesTests.Field(page, "pnlBack");
+                Control header = (Control)ProjectFilesTests.Field(page, "pnlFloor2");
+                ((Control)ProjectFilesTests.Field(page, "pnlFloorTmp")).Visible = true;
+                ((Control)ProjectFilesTests.Field(page, "pnlFloorScroll")).Height = back.Height + 100;
+                floor.Height = back.Height + 50;
+                Assert.Equal(back.Height - header.Height - 1, floor.Height);
+            });
+        }
     }
 }

@@ -208,9 +208,9 @@ namespace Buspro_Studio
             {
                 pnlFloor.Height = pnlBack.Height - pnlFloor2.Height - 1;
             }
-            else if (pnlFloor.Height < pnlFloorScroll.Height - 1)
+            else if (pnlFloor.Height < pnlBack.Height - pnlFloor2.Height - 2)
             {
-                pnlFloor.Height = pnlFloorScroll.Height - 1;
+                pnlFloor.Height = pnlBack.Height - pnlFloor2.Height - 2;
             }
         }
 
