@@ -51,8 +51,9 @@ namespace BusproStudio.Tests
         /// Under Mono every WindowsFormsSynchronizationContext posts to one control, made on the thread
         /// that makes the first control. Made on a window thread, which ends, every later post (a
         /// background worker's end, an await of the test runner) was lost and the run hung; it is made
-        /// here, as the test assembly loads and so before any test makes a control, on a thread that
-        /// keeps its message loop.
+        /// on a thread started here, as the test assembly loads, which keeps its message loop. The
+        /// initializer does not wait for it (it may run while the test runner reads the assembly's
+        /// attributes, and a run hung there at the start); SendPostsTo, before each test, does.
         /// Mono's X driver opens an input method for the display unless MONO_WINFORMS_XIM_STYLE is
         /// "disabled", and makes a window's input context when the window takes the focus, outside the
         /// driver's X lock: a test's thread did so while this thread read events (XFilterEvent walks the
@@ -69,7 +70,6 @@ namespace BusproStudio.Tests
         {
             Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
             Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
-            System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false);
             messageLoop = new System.Threading.Thread(() =>
             {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
@@ -86,10 +86,10 @@ namespace BusproStudio.Tests
                 }
             }) { IsBackground = true };
             messageLoop.Start();
-            made.WaitOne();
         }
 
         internal static System.Threading.Thread messageLoop;
+        private static readonly System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false);
 
         /// <summary>
         /// Sends the work posted to every WindowsFormsSynchronizationContext (a background worker's
@@ -102,6 +102,7 @@ namespace BusproStudio.Tests
         /// </summary>
         internal static void SendPostsTo(System.Threading.Thread thread)
         {
+            made.WaitOne();
             Assembly forms = typeof(Control).Assembly;
             Control invoke = (Control)typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             object hwnd = forms.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, new object[] { invoke.Handle });
