@@ -106,8 +106,11 @@ namespace BusproStudio.Tests
     [Collection("LocalDatabase")]
     public class MonoWindowResizeTests : LocalDatabaseTest
     {
-        [Fact]
-        public void TheDeviceTreeFollowsAWindowThatShrinksWithoutSizingItselfOverAndOver()
+        /// <summary>
+        /// Shows a new project's page on a window thread, with its device tree shown as the device
+        /// overview shows it, and hands the page's named panel to the body.
+        /// </summary>
+        private static void OnTree(Action<Func<string, Control>> body)
         {
             CompanyProject company = ProjectFilesTests.NewProject();
             company.projectType = "Home";
@@ -115,9 +118,19 @@ namespace BusproStudio.Tests
             {
                 FrmMain main;
                 UserMainControl page = ProjectFilesTests.ShowProject(company, out main);
-                Control floor = (Control)ProjectFilesTests.Field(page, "pnlFloor");
-                Control tree = (Control)ProjectFilesTests.Field(page, "pnlFloorTmp");
-                tree.Visible = true;   // as the device overview shows it
+                Func<string, Control> panel = name => (Control)ProjectFilesTests.Field(page, name);
+                panel("pnlFloorTmp").Visible = true;
+                body(panel);
+            });
+        }
+
+        [Fact]
+        public void TheDeviceTreeFollowsAWindowThatShrinksWithoutSizingItselfOverAndOver()
+        {
+            OnTree(panel =>
+            {
+                Control floor = panel("pnlFloor");
+                Control tree = panel("pnlFloorTmp");
                 int raised = 0;
                 floor.SizeChanged += (s, e) => { if (++raised > 100) throw new InvalidOperationException("pnlFloor keeps resizing"); };
                 tree.Size = new System.Drawing.Size(tree.Width - 50, tree.Height - 300);
@@ -133,19 +146,12 @@ namespace BusproStudio.Tests
         [Fact]
         public void TheDeviceTreeSettlesWhileItsScrollPanelIsStillTallerThanItsRoom()
         {
-            CompanyProject company = ProjectFilesTests.NewProject();
-            company.projectType = "Home";
-            ProjectFilesTests.OnWindowThread(() =>
+            OnTree(panel =>
             {
-                FrmMain main;
-                UserMainControl page = ProjectFilesTests.ShowProject(company, out main);
-                Control floor = (Control)ProjectFilesTests.Field(page, "pnlFloor");
-                Control back = (Control)ProjectFilesTests.Field(page, "pnlBack");
-                Control header = (Control)ProjectFilesTests.Field(page, "pnlFloor2");
-                ((Control)ProjectFilesTests.Field(page, "pnlFloorTmp")).Visible = true;
-                ((Control)ProjectFilesTests.Field(page, "pnlFloorScroll")).Height = back.Height + 100;
-                floor.Height = back.Height + 50;
-                Assert.Equal(back.Height - header.Height - 1, floor.Height);
+                Control back = panel("pnlBack");
+                panel("pnlFloorScroll").Height = back.Height + 100;
+                panel("pnlFloor").Height = back.Height + 50;
+                Assert.Equal(back.Height - panel("pnlFloor2").Height - 1, panel("pnlFloor").Height);
             });
         }
     }
