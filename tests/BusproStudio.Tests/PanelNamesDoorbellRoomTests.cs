@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Buspro_Studio;
 using DeviceCommon;
@@ -20,11 +19,6 @@ namespace BusproStudio.Tests
             TargetControlType.LoadTargetControlType();
         }
 
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private static NormalPanle PanelWithTwoKeys()
         {
             NormalPanle panel = AtStandIn<NormalPanle>();
@@ -43,16 +37,16 @@ namespace BusproStudio.Tests
             NormalPanle written = PanelWithTwoKeys();
             UserConfigControl config = OpenPage(written);
             UserPanelControl page = config.Controls.OfType<UserPanelControl>().Single();
-            TabControl tabs = (TabControl)Field(page, "tabConfig");
-            tabs.SelectedTab = (TabPage)Field(page, "tabButton");
+            TabControl tabs = (TabControl)ProjectFilesTests.Field(page, "tabConfig");
+            tabs.SelectedTab = (TabPage)ProjectFilesTests.Field(page, "tabButton");
             page.ShowInfo();
-            ButtonDataGridView keys = (ButtonDataGridView)Field(page, "ButtonDataGridViewTmp");
+            ButtonDataGridView keys = (ButtonDataGridView)ProjectFilesTests.Field(page, "ButtonDataGridViewTmp");
             keys.CurrentCell = keys[keys.clName.Index, 1];
             keys[keys.clName.Index, 1].Value = "Hall";
             keys[keys.clMode.Index, 1].Value = keys.clMode.Items[2];
-            TargetDataGridView targets = (TargetDataGridView)Field(page, "TargetDataGridViewTmp");
+            TargetDataGridView targets = (TargetDataGridView)ProjectFilesTests.Field(page, "TargetDataGridViewTmp");
             targets[targets.clSubnetID.Index, 0].Value = "3";
-            tabs.SelectedTab = (TabPage)Field(page, "tabSleepGroup");
+            tabs.SelectedTab = (TabPage)ProjectFilesTests.Field(page, "tabSleepGroup");
             config.btnUpload.PerformClick();
             Assert.False(written.UploaFail);
 
