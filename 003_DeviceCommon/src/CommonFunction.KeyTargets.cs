@@ -1,8 +1,9 @@
 /*
  * Writing a target into a key: the key's target IDs TargetID … TargetID2 (both inclusive, as
  * ButtonBasic.GetTargetIDRange1/2 give them for the key's mode) are its slots. A blank target
- * (Type 0xff, as TargetTemplate leaves a cleared one) or an unused ID in the range takes the new
- * target; when the range is full nothing is written.
+ * (Type 0xff, as TargetTemplate leaves a cleared one, or 0, as an empty slot is read from the
+ * device) or an unused ID in the range takes the new target; when the range is full nothing is
+ * written.
  */
 using System.Linq;
 
@@ -22,7 +23,7 @@ namespace DeviceCommon
                 && !DryContactDeviceType.MS04DryContactWithE000PublicCMD.Contains(PanelBasicTmp.DeviceType);
             var inRange = temp.KeyTargets.Where(p => p.ID >= TargetID && p.ID <= TargetID2 && (!byMode || p.FunctionID == TargetModeType)).ToList();
 
-            ControlTargets itemByte = inRange.Where(p => p.Type == 0xff).OrderBy(p => p.ID).FirstOrDefault();
+            ControlTargets itemByte = inRange.Where(p => !p.isValidTarget).OrderBy(p => p.ID).FirstOrDefault();
             int id = itemByte == null ? -1 : itemByte.ID;
             if (itemByte == null)
             {

@@ -82,7 +82,7 @@ namespace DeviceCommon
 
         public void btnMax_Click(object sender, EventArgs e)
         {
-            if (Height > pnlTitle.Height) MaxHeight = Height;
+            if (Height > pnlTitle.Height + 2) MaxHeight = Height;
             Height = Math.Max(MaxHeight, pnlTitle.Height);
             pnlFilter.Visible = pnlFunction2.Visible = pnlBottom.Visible = true;
             LoadDeviceInfo();
@@ -92,7 +92,7 @@ namespace DeviceCommon
 
         public void btnMin_Click(object sender, EventArgs e)
         {
-            if (Height > pnlTitle.Height) MaxHeight = Height;
+            if (Height > pnlTitle.Height + 2) MaxHeight = Height;
             pnlFilter.Visible = pnlFunction2.Visible = pnlBottom.Visible = false;
             Height = pnlTitle.Height + 2;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using Buspro_Studio;
 using DeviceCommon;
 using Xunit;
@@ -71,6 +72,32 @@ namespace BusproStudio.Tests
 
             ControlTargets target = doorLock.myControlTargets.Single(t => t.FunctionID == 2);
             Assert.Equal(new byte[] { 30, 2 }, new[] { target.DeviceID, target.Param1 });
+        }
+
+        [Fact]
+        public void OnPutsTheTargetIntoTheKeysSlotReadEmpty()
+        {
+            TargetControlType.LoadTargetControlType();
+            NormalPanle panel = AtStandIn<NormalPanle>();
+            // key 3 holds target 1 as a project file gives it; no other test writes key 3 to the stand-in, so target 1 reads empty (type 0)
+            ButtonBasic key = new ButtonBasic(panel.DeviceGuid, panel.ProjectGuid) { LoopID = 3 };
+            key.KeyTargets.Add(new ControlTargets(panel.ProjectGuid, key.FunctionGuid) { ID = 1, Type = 0x59, DeviceID = 44 });
+            panel.myButtonList.Add(key);
+            UserPanelControl page = OpenPage(panel).Controls.OfType<UserPanelControl>().Single();
+            ((TabControl)Field(page, "tabConfig")).SelectedTab = (TabPage)Field(page, "tabButton");
+            page.ShowInfo();
+            ButtonDataGridView keys = (ButtonDataGridView)Field(page, "ButtonDataGridViewTmp");
+            keys.CurrentCell = keys[keys.clName.Index, 0];
+            ((Button)Field(page, "btnRead")).PerformClick();
+            Assert.Equal(0, key.KeyTargets.Single().Type);
+            Relay relay = new Relay { SubnetID = 1, DeviceID = 30 };
+            LightRelay channel = new LightRelay(relay.DeviceGuid, Guid.Empty) { LoopID = 4 };
+            relay.myLightDimmerList.Add(channel);
+
+            page.UserFunctionControlTmp_AddTargets(Ticked(relay, channel), ControlTargets.TargetValueEnum.SwitchOn);
+
+            ControlTargets target = key.KeyTargets.Single();
+            Assert.Equal(new byte[] { 1, 0x59, 30, 4 }, new[] { (byte)target.ID, target.Type, target.DeviceID, target.Param1 });
         }
     }
 }
