@@ -91,6 +91,19 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void TheKeyTargetPanelLiesBelowThePanelViewAndTheButtonInformation()
+        {
+            foreach (int width in new[] { 1600, 1220 })
+            {
+                host.Width = width;
+                UserPanelControl page = Tab(OpenPage(WithKeys<NormalPanle>()), "tabButton");
+                Control view = (Control)Field(page, "pnlPanelView"), keys = (Control)Field(page, "pnlButton"), target = (Control)Field(page, "pnlTarget");
+                Assert.False(target.Bounds.IntersectsWith(keys.Bounds) || target.Bounds.IntersectsWith(view.Bounds) || keys.Bounds.IntersectsWith(view.Bounds),
+                    width + ": " + view.Bounds + " " + keys.Bounds + " " + target.Bounds);
+            }
+        }
+
+        [Fact]
         public void CardReaderRoomInformationAndKeysReadBack()
         {
             int type = HotelCardReaderDeviceTypeList.CardReaderSpecialDevice3072[0];

@@ -194,6 +194,14 @@ namespace Buspro_Studio
         {
             isLoad = true;
             CommonUserControl.LoadControlsText.DisplayTextToFormWhenFirstShow(this);
+            // 面板视图、按键信息、目标面板按 Tag 放置：宽:高:左:上，宽、高为 0 时由尺寸函数设定
+            foreach (Control c in new Control[] { pnlPanelView, pnlButton, pnlTarget })
+            {
+                string[] v = c.Tag.ToString().Split(':');
+                c.Location = new System.Drawing.Point(Convert.ToInt32(v[2]), Convert.ToInt32(v[3]));
+                if (v[0] != "0") c.Width = Convert.ToInt32(v[0]);
+                if (v[1] != "0") c.Height = Convert.ToInt32(v[1]);
+            }
             if (DeviceCommon.MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
             {
                 tabButton.Text = CommonUserControl.ControlCommonCscont.myLanguageList[277].CurrentDisplay;
