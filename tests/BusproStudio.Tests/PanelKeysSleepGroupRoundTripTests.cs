@@ -91,7 +91,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void TheKeyTargetPanelLiesBelowThePanelViewAndTheButtonInformation()
+        public void TheKeyTargetPanelLiesBelowThePanelViewAndTheButtonInformationWithItsReadAboveItsTargetList()
         {
             foreach (int width in new[] { 1600, 1220 })
             {
@@ -100,6 +100,8 @@ namespace BusproStudio.Tests
                 Control view = (Control)Field(page, "pnlPanelView"), keys = (Control)Field(page, "pnlButton"), target = (Control)Field(page, "pnlTarget");
                 Assert.False(target.Bounds.IntersectsWith(keys.Bounds) || target.Bounds.IntersectsWith(view.Bounds) || keys.Bounds.IntersectsWith(view.Bounds),
                     width + ": " + view.Bounds + " " + keys.Bounds + " " + target.Bounds);
+                Control read = (Control)Field(page, "btnRead"), list = (Control)Field(page, "TargetDataGridViewTmp");
+                Assert.True(read.Bottom <= list.Top, width + ": " + read.Bounds + " " + list.Bounds);
             }
         }
 

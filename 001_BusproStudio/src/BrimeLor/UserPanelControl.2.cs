@@ -194,11 +194,12 @@ namespace Buspro_Studio
         {
             isLoad = true;
             CommonUserControl.LoadControlsText.DisplayTextToFormWhenFirstShow(this);
-            // 面板视图、按键信息、目标面板按 Tag 放置：宽:高:左:上，宽、高为 0 时由尺寸函数设定
-            foreach (Control c in new Control[] { pnlPanelView, pnlButton, pnlTarget })
+            // 面板视图、按键信息、目标面板及目标面板内各控件按 Tag 放置：宽:高:左:上，为 0 的项由尺寸与位置函数设定
+            foreach (Control c in new Control[] { pnlPanelView, pnlButton, pnlTarget }.Concat(pnlTarget.Controls.Cast<Control>()))
             {
                 string[] v = c.Tag.ToString().Split(':');
-                c.Location = new System.Drawing.Point(Convert.ToInt32(v[2]), Convert.ToInt32(v[3]));
+                if (v[2] != "0") c.Left = Convert.ToInt32(v[2]);
+                if (v[3] != "0") c.Top = Convert.ToInt32(v[3]);
                 if (v[0] != "0") c.Width = Convert.ToInt32(v[0]);
                 if (v[1] != "0") c.Height = Convert.ToInt32(v[1]);
             }
