@@ -210,7 +210,10 @@ namespace DeviceCommon
         public static bool isClickedCloseSoftware;
         public static bool isUploadProjectHint = true;
         public static string LastNewPath = "";
-        public static int MainConfigWidth = 600;
+        /// <summary>
+        /// 设置页面的最小宽度（设备页面设计器的 MinimumSize）：主界面设置区比它窄时，页面取此宽度，设置区横向滚动
+        /// </summary>
+        public static int MainConfigWidth = 1304;
         #endregion
 
         #region 单位与文字列表

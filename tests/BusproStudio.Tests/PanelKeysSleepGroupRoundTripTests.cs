@@ -105,6 +105,30 @@ namespace BusproStudio.Tests
             }
         }
 
+        /// <summary>
+        /// In a main window narrower than the page, the page keeps its width and the config area
+        /// scrolls to the key target panel's Add instead of cutting it off.
+        /// </summary>
+        [Fact]
+        public void ANarrowMainWindowScrollsToTheKeyTargetPanelsAdd()
+        {
+            CompanyProject company = ProjectFilesTests.NewProject();
+            NormalPanle panel = WithKeys<NormalPanle>();
+            company.ProjectStructList[0].myDeviceList.Add(panel);
+            ProjectFilesTests.OnWindowThread(() =>
+            {
+                FrmMain main;
+                UserMainControl window = ProjectFilesTests.ShowProject(company, out main);
+                window.CurrentSelectedProject = company.ProjectStructList[0];
+                window.ShowDeviceConfig(panel);
+                ScrollableControl area = (ScrollableControl)Field(window, "pnlConfig3");
+                UserConfigControl config = area.Controls.OfType<UserConfigControl>().Single();
+                Control add = (Control)Field(Tab(config, "tabButton"), "btnAdd");
+                int right = area.PointToClient(add.PointToScreen(new System.Drawing.Point(add.Width, 0))).X - area.AutoScrollPosition.X;
+                Assert.True(area.AutoScroll && right <= area.DisplayRectangle.Width, right + " " + area.DisplayRectangle);
+            });
+        }
+
         [Fact]
         public void CardReaderRoomInformationAndKeysReadBack()
         {
