@@ -15,7 +15,7 @@ namespace DeviceCommon
         public static readonly int[] RS232CurtainRefreshWithAngleDeviceTypeList = new int[] { };
         public static readonly int[] RS232DeviceListCurtaiReadConfigWithNormal = new int[] { };
         public static readonly int[] RS232DeviceListHasCurtain = new int[] { 58060 };
-        public static readonly int[] RS232DeviceListHasCurtainCount = new int[] { };
+        public static readonly int[] RS232DeviceListHasCurtainCount = new int[] { 58060 };
         public static readonly int[] RS232DeviceTypeHasBusToRS232DeviceTypeList = new int[] { };
         public static readonly int[] RS232DeviceTypeSpecial58060 = new int[] { 58060 };
         public static readonly int[] RS232Generation4StandardModule = new int[] { };

@@ -10,7 +10,7 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// The gen-one hotel host's HVAC item, door-open alarm, UV-switch scenes and floor-heating delays,
-    /// and the RS232 58060's third-party curtains: edited on the page, written with Write, reset, and
+    /// and the RS232 58060's third-party count and curtains: edited on the page, written with Write, reset, and
     /// back with Read from the bus stand-in.
     /// </summary>
     [Collection("Bus")]
@@ -101,16 +101,44 @@ namespace BusproStudio.Tests
             Assert.Equal("4:30", grid[grid.Columns["clFHModeDelay"].Index, 0].Value);
         }
 
+        private UserConfigControl OpenOnThirdPart(RS232 rs232)
+        {
+            UserConfigControl config = OpenPage(rs232);
+            Control page = config.Controls.OfType<UserRS232Control>().Single();
+            ((TabControl)Field(page, "tabConfig")).SelectedTab = (TabPage)Field(page, "tabThirdPart");
+            return config;
+        }
+
+        [Fact]
+        public void Rs232ThirdPartCountOf58060ListsItsCurtainsAndComesBackWithRead()
+        {
+            RS232 written = AtStandIn<RS232>(58060);
+            UserConfigControl config = OpenOnThirdPart(written);
+            Find<TextBox>(FindAll<UserRS232ThirdPartConfigCount>(config).Single(), "txtValue").Text = "3";
+            CurtainDataGridView grid = FindAll<CurtainDataGridView>(config).Single();
+            Assert.Equal(3, grid.RowCount);
+            grid[grid.Columns["clName"].Index, 2].Value = "Study";
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            RS232 read = AtStandIn<RS232>(58060);
+            UserConfigControl fresh = OpenOnThirdPart(read);
+            fresh.btnRead.PerformClick();
+            Assert.False(read.DownloadFail);
+            Assert.Equal("3", Find<TextBox>(FindAll<UserRS232ThirdPartConfigCount>(fresh).Single(), "txtValue").Text);
+            grid = FindAll<CurtainDataGridView>(fresh).Single();
+            Assert.Equal(3, grid.RowCount);
+            Assert.Equal("Study", grid[grid.Columns["clName"].Index, 2].Value);
+        }
+
         [Fact]
         public void Rs232ThirdPartTabOf58060ListsItsCurtainsAndTheyComeBackWithRead()
         {
             RS232 written = AtStandIn<RS232>(58060);
-            // the module holds two third-party devices (the 58060's page has no count box)
+            // the module already holds two third-party devices
             byte[] count = new byte[] { 1, 2, 0 };
             Assert.True(HDLUDP.AddBufToSndList(ref count, RS232.ReadThirdPartSettingCommand + 2, written.SubnetID, written.DeviceID, false, true, false, written.DeviceIP, written));
-            UserConfigControl config = OpenPage(written);
-            Control page = config.Controls.OfType<UserRS232Control>().Single();
-            ((TabControl)Field(page, "tabConfig")).SelectedTab = (TabPage)Field(page, "tabThirdPart");
+            UserConfigControl config = OpenOnThirdPart(written);
             config.btnRead.PerformClick();
             CurtainDataGridView grid = FindAll<CurtainDataGridView>(config).Single();
             Assert.Equal(2, grid.RowCount);
@@ -120,9 +148,7 @@ namespace BusproStudio.Tests
             Assert.False(written.UploaFail);
 
             RS232 read = AtStandIn<RS232>(58060);
-            UserConfigControl fresh = OpenPage(read);
-            page = fresh.Controls.OfType<UserRS232Control>().Single();
-            ((TabControl)Field(page, "tabConfig")).SelectedTab = (TabPage)Field(page, "tabThirdPart");
+            UserConfigControl fresh = OpenOnThirdPart(read);
             fresh.btnRead.PerformClick();
             Assert.False(read.DownloadFail);
             grid = FindAll<CurtainDataGridView>(fresh).Single();
