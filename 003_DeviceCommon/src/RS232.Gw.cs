@@ -241,7 +241,7 @@ namespace DeviceCommon
         private bool ReadThirdPartCurtains()
         {
             myCurtainList.ToList().ForEach(t => t.FunctionEnable = 0);
-            for (byte i = 1; i <= ThirdPardConfigCount; i++)
+            for (int i = 1; i <= ThirdPardConfigCount; i++)
             {
                 CurtainChannelBasic curtain = myCurtainList.FirstOrDefault(p => p.LoopID == i);
                 if (curtain == null)
@@ -250,8 +250,8 @@ namespace DeviceCommon
                     myCurtainList.Add(curtain);
                 }
                 curtain.FunctionEnable = 1;
-                byte[] buf = new byte[] { i };
-                if (!HDLUDP.AddBufToSndList(ref buf, ReadThirdPartCurtainCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, i))
+                byte[] buf = new byte[] { (byte)i };
+                if (!HDLUDP.AddBufToSndList(ref buf, ReadThirdPartCurtainCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, (byte)i))
                     return false;
                 while (curtain.ThirdPartConfig.Count < 4)
                     curtain.ThirdPartConfig.Add(0);
