@@ -50,10 +50,17 @@ namespace CommonUserControl
         private bool isSyncing = false;
 
         /// <summary>
-        /// The value each cell last raised CellValueChanged with; Mono raises it for every write
-        /// of a new object, an equal value raises it no more (as on .NET).
+        /// The value each cell last raised CellValueChanged with, or held when its edit began; Mono
+        /// raises it for every write of a new object, and commits an unchanged edit when the current
+        /// cell moves; an equal value raises it no more (as on .NET).
         /// </summary>
         private readonly Dictionary<DataGridViewCell, object> raisedValues = new Dictionary<DataGridViewCell, object>();
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            raisedValues[this[e.ColumnIndex, e.RowIndex]] = this[e.ColumnIndex, e.RowIndex].Value;
+            base.OnCellBeginEdit(e);
+        }
 
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
         {

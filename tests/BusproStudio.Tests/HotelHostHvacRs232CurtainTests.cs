@@ -57,6 +57,36 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void GenOneHvacItemEnableAndLowChannelComeBackWithReadWhenTheEnableCellIsCurrent()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
+            hotelHost.SetHVACSubnetIDAndDeviceID();
+            HVACFunction hvac = new HVACFunction(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1, FunctionEnable = 0 };
+            foreach (byte b in new byte[5]) hvac.HotelHostACChannelConfig.Add(b);
+            hotelHost.myHVAC.myHVACFunction.Add(hvac);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
+            ClickStripItem(page, 0);
+            HVACDataGridView grid = FindAll<HVACDataGridView>((Control)Field(page, "UserHotelHostHVACTmp")).Single();
+            Assert.Equal(new[] { "clEnable", "clChn", "clName", "clLow", "clMidium", "clHigh", "clHeat", "clCool" },
+                grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+            grid[grid.clEnable.Index, 0].Value = true;
+            grid[grid.clLow.Index, 0].Value = "2-Fan low";
+            config.btnUpload.PerformClick();
+            Assert.False(hotelHost.UploaFail);
+            hvac.FunctionEnable = 0;
+            hvac.HotelHostACChannelConfig[4] = 0;
+            ClickStripItem(page, 0);
+            // the grid's first cell is current and in edit, as the page leaves it on screen
+            grid.CurrentCell = grid[grid.clEnable.Index, 0];
+            config.btnRead.PerformClick();
+
+            Assert.False(hotelHost.DownloadFail);
+            Assert.Equal(1, hvac.FunctionEnable);
+            Assert.Equal(2, hvac.HotelHostACChannelConfig[4]);
+        }
+
+        [Fact]
         public void GenOneDoorAlarmAndUvSceneComeBackWithReadAndCardReadersAreReadUnopened()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3500);

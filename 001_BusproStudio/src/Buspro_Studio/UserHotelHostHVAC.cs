@@ -30,6 +30,22 @@ namespace Buspro_Studio
             {
                 HVACDataGridViewTmp = new HVACDataGridView(HVACTmp, ProjectStructTmp, false);
                 HVACDataGridViewTmp.HotelHostTmp = HotelHostTmp;
+                HVACDataGridViewTmp.isHotelHVACChannelDisplay = true;
+                for (int zkp = 0; zkp < HVACDataGridViewTmp.ColumnCount; zkp++)
+                {
+                    if (zkp == HVACDataGridViewTmp.clLow.Index
+                        || zkp == HVACDataGridViewTmp.clMidium.Index
+                        || zkp == HVACDataGridViewTmp.clHigh.Index
+                        || zkp == HVACDataGridViewTmp.clCool.Index
+                        || zkp == HVACDataGridViewTmp.clHeat.Index
+                        || zkp == HVACDataGridViewTmp.clEnable.Index
+                        || zkp == HVACDataGridViewTmp.clChn.Index
+                        || zkp == HVACDataGridViewTmp.clName.Index
+                        )
+                        HVACDataGridViewTmp.Columns[zkp].Visible = true;
+                    else
+                        HVACDataGridViewTmp.Columns[zkp].Visible = false;
+                }
                 HVACDataGridViewTmp.Dock = DockStyle.Fill;
                 Controls.Add(HVACDataGridViewTmp);
             }
