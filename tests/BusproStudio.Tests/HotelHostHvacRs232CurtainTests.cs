@@ -30,34 +30,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void GenOneChannelTabOpensOnItsHvacItemAndTheHvacComesBackWithRead()
-        {
-            HotelHost hotelHost = AtStandIn<HotelHost>(3500);
-            hotelHost.SetHVACSubnetIDAndDeviceID();
-            HVACFunction hvac = new HVACFunction(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1, FunctionEnable = 1 };
-            foreach (byte b in new byte[5]) hvac.HotelHostACChannelConfig.Add(b);
-            hotelHost.myHVAC.myHVACFunction.Add(hvac);
-            UserConfigControl config;
-            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
-            ClickStripItem(page, 0);
-            Control item = (Control)Field(page, "UserHotelHostHVACTmp");
-            Assert.True(item.Visible);
-            DataGridView grid = FindAll<HVACDataGridView>(item).Single();
-            grid[grid.Columns["clName"].Index, 0].Value = "Room AC";
-            grid[grid.Columns["clHeat"].Index, 0].Value = "3-Heater";
-            config.btnUpload.PerformClick();
-            Assert.False(hotelHost.UploaFail);
-            hvac.Name = "";
-            hvac.HotelHostACChannelConfig[0] = 0;
-            config.btnRead.PerformClick();
-
-            Assert.False(hotelHost.DownloadFail);
-            Assert.Equal("Room AC", hvac.Name);
-            Assert.Equal(3, hvac.HotelHostACChannelConfig[0]);
-        }
-
-        [Fact]
-        public void GenOneHvacItemEnableAndLowChannelComeBackWithReadWhenTheEnableCellIsCurrent()
+        public void GenOneChannelTabOpensOnItsHvacItemAndTheHvacsEnableChannelsAndNameComeBackWithRead()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3500);
             hotelHost.SetHVACSubnetIDAndDeviceID();
@@ -67,22 +40,29 @@ namespace BusproStudio.Tests
             UserConfigControl config;
             UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
             ClickStripItem(page, 0);
-            HVACDataGridView grid = FindAll<HVACDataGridView>((Control)Field(page, "UserHotelHostHVACTmp")).Single();
+            Control item = (Control)Field(page, "UserHotelHostHVACTmp");
+            Assert.True(item.Visible);
+            HVACDataGridView grid = FindAll<HVACDataGridView>(item).Single();
             Assert.Equal(new[] { "clEnable", "clChn", "clName", "clLow", "clMidium", "clHigh", "clHeat", "clCool" },
                 grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
             grid[grid.clEnable.Index, 0].Value = true;
+            grid[grid.clName.Index, 0].Value = "Room AC";
             grid[grid.clLow.Index, 0].Value = "2-Fan low";
+            grid[grid.clHeat.Index, 0].Value = "3-Heater";
             config.btnUpload.PerformClick();
             Assert.False(hotelHost.UploaFail);
+            hvac.Name = "";
             hvac.FunctionEnable = 0;
-            hvac.HotelHostACChannelConfig[4] = 0;
+            hvac.HotelHostACChannelConfig[0] = hvac.HotelHostACChannelConfig[4] = 0;
             ClickStripItem(page, 0);
             // the grid's first cell is current and in edit, as the page leaves it on screen
             grid.CurrentCell = grid[grid.clEnable.Index, 0];
             config.btnRead.PerformClick();
 
             Assert.False(hotelHost.DownloadFail);
+            Assert.Equal("Room AC", hvac.Name);
             Assert.Equal(1, hvac.FunctionEnable);
+            Assert.Equal(3, hvac.HotelHostACChannelConfig[0]);
             Assert.Equal(2, hvac.HotelHostACChannelConfig[4]);
         }
 
@@ -140,7 +120,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void Rs232ThirdPartCountOf58060ListsItsCurtainsAndComesBackWithRead()
+        public void Rs232ThirdPartTabOf58060CountListsItsCurtainsAndTheyComeBackWithRead()
         {
             RS232 written = AtStandIn<RS232>(58060);
             UserConfigControl config = OpenOnThirdPart(written);
@@ -148,6 +128,7 @@ namespace BusproStudio.Tests
             CurtainDataGridView grid = FindAll<CurtainDataGridView>(config).Single();
             Assert.Equal(3, grid.RowCount);
             grid[grid.Columns["clName"].Index, 2].Value = "Study";
+            grid[grid.clDirection.Index, 1].Value = "1";
             config.btnUpload.PerformClick();
             Assert.False(written.UploaFail);
 
@@ -159,31 +140,6 @@ namespace BusproStudio.Tests
             grid = FindAll<CurtainDataGridView>(fresh).Single();
             Assert.Equal(3, grid.RowCount);
             Assert.Equal("Study", grid[grid.Columns["clName"].Index, 2].Value);
-        }
-
-        [Fact]
-        public void Rs232ThirdPartTabOf58060ListsItsCurtainsAndTheyComeBackWithRead()
-        {
-            RS232 written = AtStandIn<RS232>(58060);
-            // the module already holds two third-party devices
-            byte[] count = new byte[] { 1, 2, 0 };
-            Assert.True(HDLUDP.AddBufToSndList(ref count, RS232.ReadThirdPartSettingCommand + 2, written.SubnetID, written.DeviceID, false, true, false, written.DeviceIP, written));
-            UserConfigControl config = OpenOnThirdPart(written);
-            config.btnRead.PerformClick();
-            CurtainDataGridView grid = FindAll<CurtainDataGridView>(config).Single();
-            Assert.Equal(2, grid.RowCount);
-            grid[grid.Columns["clName"].Index, 0].Value = "Living";
-            grid[grid.clDirection.Index, 1].Value = "1";
-            config.btnUpload.PerformClick();
-            Assert.False(written.UploaFail);
-
-            RS232 read = AtStandIn<RS232>(58060);
-            UserConfigControl fresh = OpenOnThirdPart(read);
-            fresh.btnRead.PerformClick();
-            Assert.False(read.DownloadFail);
-            grid = FindAll<CurtainDataGridView>(fresh).Single();
-            Assert.Equal(2, grid.RowCount);
-            Assert.Equal("Living", grid[grid.Columns["clName"].Index, 0].Value);
             Assert.Equal("1", grid[grid.clDirection.Index, 1].Value);
         }
     }

@@ -31,21 +31,11 @@ namespace Buspro_Studio
                 HVACDataGridViewTmp = new HVACDataGridView(HVACTmp, ProjectStructTmp, false);
                 HVACDataGridViewTmp.HotelHostTmp = HotelHostTmp;
                 HVACDataGridViewTmp.isHotelHVACChannelDisplay = true;
-                for (int zkp = 0; zkp < HVACDataGridViewTmp.ColumnCount; zkp++)
-                {
-                    if (zkp == HVACDataGridViewTmp.clLow.Index
-                        || zkp == HVACDataGridViewTmp.clMidium.Index
-                        || zkp == HVACDataGridViewTmp.clHigh.Index
-                        || zkp == HVACDataGridViewTmp.clCool.Index
-                        || zkp == HVACDataGridViewTmp.clHeat.Index
-                        || zkp == HVACDataGridViewTmp.clEnable.Index
-                        || zkp == HVACDataGridViewTmp.clChn.Index
-                        || zkp == HVACDataGridViewTmp.clName.Index
-                        )
-                        HVACDataGridViewTmp.Columns[zkp].Visible = true;
-                    else
-                        HVACDataGridViewTmp.Columns[zkp].Visible = false;
-                }
+                //如主机的空调列表：只显示使能、回路号、名称及各档与冷热所绑定的通道
+                DataGridViewColumn[] shown = { HVACDataGridViewTmp.clLow, HVACDataGridViewTmp.clMidium, HVACDataGridViewTmp.clHigh, HVACDataGridViewTmp.clCool,
+                    HVACDataGridViewTmp.clHeat, HVACDataGridViewTmp.clEnable, HVACDataGridViewTmp.clChn, HVACDataGridViewTmp.clName };
+                foreach (DataGridViewColumn column in HVACDataGridViewTmp.Columns)
+                    column.Visible = shown.Contains(column);
                 HVACDataGridViewTmp.Dock = DockStyle.Fill;
                 Controls.Add(HVACDataGridViewTmp);
             }
