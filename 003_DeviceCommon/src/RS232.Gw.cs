@@ -236,19 +236,25 @@ namespace DeviceCommon
         }
 
         /// <summary>
+        /// 数量内没有的第三方窗帘建上（读取时与页面改变数量时）
+        /// </summary>
+        public void MakeThirdPartCurtainsToCount()
+        {
+            for (int i = 1; i <= ThirdPardConfigCount; i++)
+                if (!myCurtainList.Any(p => p.LoopID == i))
+                    myCurtainList.Add(new CurtainChannelBasic(DeviceGuid, ProjectGuid) { LoopID = i });
+        }
+
+        /// <summary>
         /// 读取数量内的第三方窗帘（没有的回路建上），数量内的启用、其余不启用，如数量改变时页面所做
         /// </summary>
         private bool ReadThirdPartCurtains()
         {
             myCurtainList.ToList().ForEach(t => t.FunctionEnable = 0);
+            MakeThirdPartCurtainsToCount();
             for (int i = 1; i <= ThirdPardConfigCount; i++)
             {
-                CurtainChannelBasic curtain = myCurtainList.FirstOrDefault(p => p.LoopID == i);
-                if (curtain == null)
-                {
-                    curtain = new CurtainChannelBasic(DeviceGuid, ProjectGuid) { LoopID = i };
-                    myCurtainList.Add(curtain);
-                }
+                CurtainChannelBasic curtain = myCurtainList.First(p => p.LoopID == i);
                 curtain.FunctionEnable = 1;
                 byte[] buf = new byte[] { (byte)i };
                 if (!HDLUDP.AddBufToSndList(ref buf, ReadThirdPartCurtainCommand, SubnetID, DeviceID, false, true, isWirelessDevice, DeviceIP, this, true, (byte)i))

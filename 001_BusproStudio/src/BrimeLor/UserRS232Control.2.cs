@@ -208,10 +208,7 @@ namespace Buspro_Studio
             if(this.CurtainDataGridViewTmp != null && UserRS232ThirdPartConfigCountTmp.Visible)
             {
                 RS232Tmp.myCurtainList.ToList().ForEach(t => t.FunctionEnable = 0);
-                //数量内没有的窗帘建上
-                for (int i = 1; i <= RS232Tmp.ThirdPardConfigCount; i++)
-                    if (!RS232Tmp.myCurtainList.Any(p => p.LoopID == i))
-                        RS232Tmp.myCurtainList.Add(new CurtainChannelBasic(RS232Tmp.DeviceGuid, RS232Tmp.ProjectGuid) { LoopID = i });
+                RS232Tmp.MakeThirdPartCurtainsToCount();
                 List<CurtainChannelBasic> temp = RS232Tmp.myCurtainList.Where(p => p.LoopID <= RS232Tmp.ThirdPardConfigCount).ToList();
                 temp.ForEach(t => t.FunctionEnable = 1);
                 this.CurtainDataGridViewTmp.ShowChannelInfo();
