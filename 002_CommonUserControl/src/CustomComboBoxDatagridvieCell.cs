@@ -872,7 +872,9 @@ namespace CommonUserControl
                 else initialFormattedValue = strRange2.ToString();
             }
 
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text-box cell puts its own text box in the grid's editor's place: a drop-down keeps its list
+            if (!(isDropDown && DataGridView.EditingControl is CustomComboBoxDatagridvieControl))
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
             if (isDropDown)
             {
