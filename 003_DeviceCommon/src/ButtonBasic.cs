@@ -80,11 +80,11 @@ namespace DeviceCommon
         public int OFFDelay { get; set; }
 
         /// <summary>
-        /// 按键在该型号、该类型下最多可设的目标数：即按键持有的目标条数
+        /// 按键在该型号、该类型下最多可设的目标数：即该类型下目标号的个数
         /// </summary>
         public int GetMaxCount(int deviceType, int typeIndex)
         {
-            return KeyTargets.Count;
+            return GetTargetIDRange2(deviceType, typeIndex) - GetTargetIDRange1(deviceType, typeIndex) + 1;
         }
         #region 按键目标的写入
 

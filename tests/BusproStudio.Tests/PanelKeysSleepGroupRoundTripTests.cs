@@ -90,6 +90,31 @@ namespace BusproStudio.Tests
             AssertSecondKeyReadBack(read, fresh);
         }
 
+        /// <summary>
+        /// A key holding no targets, as a project file gives it, while the device holds its targets
+        /// 1 and 2 (key 4: no other test writes it to the stand-in): the target Read brings them back.
+        /// </summary>
+        [Fact]
+        public void TheTargetReadOfAKeyWithNoTargetsReadsTheTargetsTheDeviceHolds()
+        {
+            NormalPanle panel = AtStandIn<NormalPanle>();
+            ButtonBasic key = new ButtonBasic(panel.DeviceGuid, panel.ProjectGuid) { LoopID = 4 };
+            for (int id = 1; id <= 2; id++)
+                key.KeyTargets.Add(new ControlTargets(panel.ProjectGuid, key.FunctionGuid) { ID = id, Type = 0x59, SubnetID = 1, DeviceID = 30, Param1 = (byte)id, Param2 = 100 });
+            Assert.True(key.SaveTargets(panel, DeviceBasic.DeviceReadPageDefine.AllInfo));
+            key.KeyTargets.Clear();
+            panel.myButtonList.Add(key);
+
+            UserPanelControl page = Tab(OpenPage(panel), "tabButton");
+            page.ShowInfo();
+            ButtonDataGridView keys = (ButtonDataGridView)Field(page, "ButtonDataGridViewTmp");
+            keys.CurrentCell = keys[keys.clName.Index, 0];
+            ((IPAddressControlLib.NumberUpDown)Field(page, "num2")).Value = 2;
+            ((Button)Field(page, "btnRead")).PerformClick();
+
+            Assert.Equal(new[] { "1:89:30:1:100", "2:89:30:2:100" }, key.KeyTargets.OrderBy(t => t.ID).Select(t => t.ID + ":" + t.Type + ":" + t.DeviceID + ":" + t.Param1 + ":" + t.Param2));
+        }
+
         [Fact]
         public void TheKeyTargetPanelLiesBelowThePanelViewAndTheButtonInformationWithItsReadAboveItsTargetList()
         {
