@@ -836,15 +836,17 @@ namespace CommonUserControl
                     CustomComboBoxDatagridvieControl tbComboBox = this.DataGridView.EditingControl as CustomComboBoxDatagridvieControl;
                     if (tbComboBox != null)
                     {
+                        // Mono puts the list on the grid itself at the cell, not in an editing panel at the cell
+                        Point cell = tbComboBox.Parent == DataGridView ? cellBounds.Location : Point.Empty;
                         if (isAutoMiddleHeight)
                         {
-                            tbComboBox.Top = cellStyle.Padding.Top;
+                            tbComboBox.Top = cell.Y + cellStyle.Padding.Top;
                         }
                         else
                         {
-                            tbComboBox.Top = 7;
+                            tbComboBox.Top = cell.Y + 7;
                         }
-                        tbComboBox.Left = 0;
+                        tbComboBox.Left = cell.X;
                         tbComboBox.Width = cellBounds.Width - 2 * cellStyle.Padding.Left;
                         tbComboBox.Font = DataGridView.RowTemplate.DefaultCellStyle.Font;
                     }

@@ -29,6 +29,7 @@ namespace DeviceCommon
         {
             myDeviceList.CollectionChanged += MyDeviceList_CollectionChanged;
             myBuildingList.CollectionChanged += MyBuildingList_CollectionChanged;
+            DeviceChildNodeList.CollectionChanged += DeviceChildNodeList_CollectionChanged;
             InitTemplateAndGateway();
         }
 
@@ -164,6 +165,15 @@ namespace DeviceCommon
             }
             LastModifyTime = DateTime.Now;
             NotifyPropertyChanged(this, null, null, myBuildingList, "myBuildingList", ProjectPropertieEnum.DefloorAndRoom);
+        }
+
+        /// <summary>
+        /// 设备分区增删报告给公司项目（写入本地数据库）；新增的分区随 "Device_Node_Add" 报告（设备列表的分区列加上它）
+        /// </summary>
+        private void DeviceChildNodeList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            LastModifyTime = DateTime.Now;
+            NotifyPropertyChanged(this, null, e.NewItems?[0], DeviceChildNodeList, "Device_Node_" + e.Action, ProjectPropertieEnum.Device_Node);
         }
 
         /// <summary>

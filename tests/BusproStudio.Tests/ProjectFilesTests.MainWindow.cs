@@ -343,6 +343,38 @@ namespace BusproStudio.Tests
             });
         }
 
+        [Fact]
+        public void APickInTheDeviceListsBoxCellPutsTheDeviceInThatBox()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = NewProject();
+            ProjectStruct house = company.ProjectStructList[0];
+            Dimmer dimmer = new Dimmer() { SubnetID = 1, DeviceID = 20, Remark = "Dimmer" };
+            house.myDeviceList.Add(dimmer);
+            OnWindowThread(() =>
+            {
+                FrmMain main;
+                UserMainControl page = ShowProject(company, out main);
+                page.CurrentSelectedProject = house;
+                page.SelectedType = PublicEnum.DeviceBoxAndZone.DeviceBox;
+                // a box made on the page: its name typed above the device tree, then its add button
+                ((UserStringComboBox)Field(page, "txtFloor")).Text = "Box 1";
+                Call(page, "btnFloor_Click", Field(page, "btnFloor"), EventArgs.Empty);
+                Call(page, "ProjectSelected");
+                DeviceMainGrid grid = page.DeviceListGrid.MainGrid;
+                for (int i = 0; i < 100 && grid.RowCount == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+
+                // the Box cell, entered, opens its list in the cell (the grid edits on enter), and the box picked in it is the device's
+                grid.CurrentCell = grid[grid.clDeviceBox.Index, 0];
+                CustomComboBoxDatagridvieControl list = Assert.IsType<CustomComboBoxDatagridvieControl>(grid.EditingControl);
+                Assert.True(grid.GetCellDisplayRectangle(grid.clDeviceBox.Index, 0, false).Contains(list.Location));
+                list.SelectedIndex = list.Items.IndexOf("Box 1");
+                Assert.Equal(house.DeviceChildNodeList.Single().DeviceChildNodeGuid, dimmer.DeviceChildNodeGuid);
+            });
+            // the box and the device are written to this test's database, as the program's exit waits for them
+            for (int i = 0; i < 200 && (DataModule.LocalDataOperateList.Count > 0 || CsConst.UpdateListForUpdateInAceess.Count > 0); i++) System.Threading.Thread.Sleep(50);
+        }
+
         /// <summary>
         /// Posts to the window thread through one of its controls, so that a background worker started
         /// there ends there (Mono's own context posts to the process's first window thread, gone when
