@@ -836,15 +836,17 @@ namespace CommonUserControl
                     CustomComboBoxDatagridvieControl tbComboBox = this.DataGridView.EditingControl as CustomComboBoxDatagridvieControl;
                     if (tbComboBox != null)
                     {
+                        // Mono puts the editor on the grid itself, not on an editing panel at the cell
+                        Point origin = tbComboBox.Parent == DataGridView ? cellBounds.Location : Point.Empty;
                         if (isAutoMiddleHeight)
                         {
-                            tbComboBox.Top = cellStyle.Padding.Top;
+                            tbComboBox.Top = origin.Y + cellStyle.Padding.Top;
                         }
                         else
                         {
-                            tbComboBox.Top = 7;
+                            tbComboBox.Top = origin.Y + 7;
                         }
-                        tbComboBox.Left = 0;
+                        tbComboBox.Left = origin.X;
                         tbComboBox.Width = cellBounds.Width - 2 * cellStyle.Padding.Left;
                         tbComboBox.Font = DataGridView.RowTemplate.DefaultCellStyle.Font;
                     }

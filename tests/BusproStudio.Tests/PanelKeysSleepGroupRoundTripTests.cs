@@ -90,6 +90,25 @@ namespace BusproStudio.Tests
             AssertSecondKeyReadBack(read, fresh);
         }
 
+        /// <summary>
+        /// Editing key 1's Mode opens the mode list in its cell, and the mode picked there is the key's.
+        /// </summary>
+        [Fact]
+        public void AKeysModeCellEditsWithTheModeListInTheCell()
+        {
+            NormalPanle panel = WithKeys<NormalPanle>();
+            UserPanelControl page = Tab(OpenPage(panel), "tabButton");
+            page.ShowInfo();
+            ButtonDataGridView keys = (ButtonDataGridView)Field(page, "ButtonDataGridViewTmp");
+            keys.CurrentCell = keys[keys.clMode.Index, 0];
+            Assert.True(keys.BeginEdit(true));
+            CustomComboBoxDatagridvieControl list = Assert.IsType<CustomComboBoxDatagridvieControl>(keys.EditingControl);
+            System.Drawing.Rectangle cell = keys.GetCellDisplayRectangle(keys.clMode.Index, 0, false);
+            Assert.True(cell.Contains(list.Location), list.Bounds + " " + cell);
+            list.SelectedIndex = 2;
+            Assert.Equal(2, panel.myButtonList[0].Mode);
+        }
+
         [Fact]
         public void TheKeyTargetPanelLiesBelowThePanelViewAndTheButtonInformationWithItsReadAboveItsTargetList()
         {

@@ -254,6 +254,7 @@ namespace Buspro_Studio
             // 
             this.clMode.HeaderText = "Mode";
             this.clMode.Name = "clMode";
+            this.clMode.isDropDown = true;
             this.clMode.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.clMode.Width = 160;
             // 
