@@ -115,6 +115,23 @@ namespace BusproStudio.Tests
             Assert.Equal(new[] { "1:89:30:1:100", "2:89:30:2:100" }, key.KeyTargets.OrderBy(t => t.ID).Select(t => t.ID + ":" + t.Type + ":" + t.DeviceID + ":" + t.Param1 + ":" + t.Param2));
         }
 
+        /// <summary>
+        /// Editing key 1's Mode opens the mode list, and the mode picked there is the key's.
+        /// </summary>
+        [Fact]
+        public void AKeysModeCellEditsWithTheModeListInTheCell()
+        {
+            NormalPanle panel = WithKeys<NormalPanle>();
+            UserPanelControl page = Tab(OpenPage(panel), "tabButton");
+            page.ShowInfo();
+            ButtonDataGridView keys = (ButtonDataGridView)Field(page, "ButtonDataGridViewTmp");
+            keys.CurrentCell = keys[keys.clMode.Index, 0];
+            Assert.True(keys.BeginEdit(true));
+            CustomComboBoxDatagridvieControl list = Assert.IsType<CustomComboBoxDatagridvieControl>(keys.EditingControl);
+            list.SelectedIndex = 2;
+            Assert.Equal(2, panel.myButtonList[0].Mode);
+        }
+
         [Fact]
         public void TheKeyTargetPanelLiesBelowThePanelViewAndTheButtonInformationWithItsReadAboveItsTargetList()
         {
