@@ -836,7 +836,7 @@ namespace CommonUserControl
                     CustomComboBoxDatagridvieControl tbComboBox = this.DataGridView.EditingControl as CustomComboBoxDatagridvieControl;
                     if (tbComboBox != null)
                     {
-                        // Mono puts the list on the grid itself at the cell, not in an editing panel at the cell
+                        // Mono puts the list on the grid itself, not in an editing panel at the cell: it is placed from the cell's corner
                         Point cell = tbComboBox.Parent == DataGridView ? cellBounds.Location : Point.Empty;
                         if (isAutoMiddleHeight)
                         {
