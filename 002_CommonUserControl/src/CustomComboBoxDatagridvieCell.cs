@@ -874,8 +874,8 @@ namespace CommonUserControl
                 else initialFormattedValue = strRange2.ToString();
             }
 
-            // Mono's text-box cell puts its own text box in the grid's editor's place: a drop-down keeps its list
-            if (!(isDropDown && DataGridView.EditingControl is CustomComboBoxDatagridvieControl))
+            // Mono's text-box cell puts its own text box in the grid's editor's place: a drop-down keeps its list (EditType)
+            if (!isDropDown)
                 base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
             if (isDropDown)
