@@ -6,7 +6,9 @@
  * (minimise); the window's content goes in pnlContent below it.
  * UserWidth and UserHeight are the window's normal size, to which it returns from maximised.
  * Controls whose Tag is a number list "width:height:left:top:font..." follow the window's size:
- * each non-zero one of those values is scaled by the window's size over its normal size.
+ * each non-zero one of the first four is the control's width, height, left or top at the window's
+ * normal size (a 0 leaves that value to the page's own size handlers), and those values and, with a
+ * non-zero fifth, the font size are scaled by the window's size over its normal size.
  * SetControls registers a control and its children that way; the window's own controls are
  * registered when it loads, and a control added later is registered by the code that adds it.
  */
@@ -201,7 +203,8 @@ namespace myCustonForm
                 {
                     float rx = GetRatioX(), ry = GetRatioY();
                     ControlLayout layout = new ControlLayout();
-                    layout.Bounds = new Rectangle((int)(c.Left / rx), (int)(c.Top / ry), (int)(c.Width / rx), (int)(c.Height / ry));
+                    layout.Bounds = new Rectangle(values[2] != 0 ? values[2] : (int)(c.Left / rx), values[3] != 0 ? values[3] : (int)(c.Top / ry),
+                        values[0] != 0 ? values[0] : (int)(c.Width / rx), values[1] != 0 ? values[1] : (int)(c.Height / ry));
                     layout.FontSize = c.Font.Size / Math.Min(rx, ry);
                     layout.TagValues = values;
                     myControlLayouts.Add(c, layout);
