@@ -685,6 +685,8 @@ namespace Buspro_Studio
                 {
                     key.Mode = CsConst.myDryContactMode.Where(p =>
                         p.ModeName == strValue).FirstOrDefault().ID;
+                    // a key's Mode reports no change, so the edit marks the modes to be written itself
+                    this.DryContactTmp.isSaveDryContactMode = true;
                 }
                 else if (e.ColumnIndex == this.clName.Index)
                 {
