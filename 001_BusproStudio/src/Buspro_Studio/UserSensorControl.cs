@@ -663,11 +663,15 @@ namespace Buspro_Studio
             SetAntiTamperTargetWidth();
         }
         /// <summary>
-        /// Same 12-pixel right-margin rule, applied to the security grid inside pnlSecurity.
+        /// Same 12-pixel right and bottom margins, applied to the security grid inside pnlSecurity.
         /// </summary>
         private void SetSensorSecurityDataGridViewTmpWidth()
         {
-            if (SensorSecurityDataGridViewTmp != null) SensorSecurityDataGridViewTmp.Width = pnlSecurity.Width - SensorSecurityDataGridViewTmp.Left - 12;
+            if (SensorSecurityDataGridViewTmp != null)
+            {
+                SensorSecurityDataGridViewTmp.Width = pnlSecurity.Width - SensorSecurityDataGridViewTmp.Left - 12;
+                SensorSecurityDataGridViewTmp.Height = pnlSecurity.Height - SensorSecurityDataGridViewTmp.Top - 12;
+            }
         }
         /// <summary>
         /// The UV mode panel follows the control's width; with the control 1304 wide and the panel
