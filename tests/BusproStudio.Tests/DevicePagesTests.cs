@@ -192,6 +192,24 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void ADryContactKeysModePickedOnItsPageIsWrittenAndReadBack()
+        {
+            DryContact module = AtStandIn<DryContact>(BusDeviceFixture.RelayID, 2);
+            module.DeviceType = DryContactDeviceType.MS04DryContactSpecial360[0];
+            UserConfigControl config = OpenPage(module);
+            DryContactDataGridView grid = Find<DryContactDataGridView>(Page<UserDryContactControl>(config));
+
+            config.btnRead.PerformClick();
+            string mode = grid.clMode.Items[3].ToString();
+            grid[grid.clMode.Index, 0].Value = mode;
+            config.btnUpload.PerformClick();
+
+            DryContact read = AtStandIn<DryContact>(BusDeviceFixture.RelayID, 2);
+            Assert.True(read.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.Page_DryContact));
+            Assert.Equal(CsConst.myDryContactMode.Single(p => p.ModeName == mode).ID, read.myDryContactKey.Single(p => p.LoopID == 1).Mode);
+        }
+
+        [Fact]
         public void ADryContactKeysTargetAddedOnItsPageIsWrittenAndReadBack()
         {
             DryContact module = AtStandIn<DryContact>(BusDeviceFixture.RelayID, 2);
