@@ -112,6 +112,7 @@ namespace Buspro_Studio
             SetP2Width();
             SetP3Width();
             SetpnlTestWidth();
+            SetpnlGroupWidth();
         }
 
         private void SetP2Width()
