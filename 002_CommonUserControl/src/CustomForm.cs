@@ -5,12 +5,13 @@
  * close button whose Click the window handles itself), picMax (maximise/restore) and picMin
  * (minimise); the window's content goes in pnlContent below it.
  * UserWidth and UserHeight are the window's normal size, to which it returns from maximised.
- * Controls whose Tag is a number list "width:height:left:top:font..." follow the window's size:
- * each non-zero one of the first four is the control's width, height, left or top at the window's
- * normal size (a 0 leaves that value to the page's own size handlers), and those values and, with a
- * non-zero fifth, the font size are scaled by the window's size over its normal size.
- * SetControls registers a control and its children that way; the window's own controls are
- * registered when it loads, and a control added later is registered by the code that adds it.
+ * Controls whose Tag is a number list "width:height:left:top:font..." are placed by it: each
+ * non-zero one of the first four is the control's width, height, left or top (a 0 leaves that value
+ * to the designer and the page's own size handlers). The numbers are pixels of the pages as they are
+ * laid out at their least width (CsConst.MainConfigWidth, 1304), at any size of the window; a page
+ * narrower than that scrolls, and a wider one grows the controls its size handlers size.
+ * SetControls places a control and its children that way; the window's own controls are placed
+ * when it loads, and a control added later is placed by the code that adds it.
  */
 using System;
 using System.Collections.Generic;
@@ -38,16 +39,9 @@ namespace myCustonForm
         private bool isMaximized = false;
 
         /// <summary>
-        /// 注册的控件及其原始位置、大小和字号 (at the normal size)
+        /// 注册的控件: each is placed by its Tag once
         /// </summary>
-        private readonly Dictionary<Control, ControlLayout> myControlLayouts = new Dictionary<Control, ControlLayout>();
-
-        private class ControlLayout
-        {
-            public Rectangle Bounds;
-            public float FontSize;
-            public int[] TagValues;
-        }
+        private readonly HashSet<Control> myControls = new HashSet<Control>();
 
         public CustomForm()
         {
@@ -178,70 +172,34 @@ namespace myCustonForm
             SetControls(this);
         }
 
-        protected override void OnSizeChanged(EventArgs e)
-        {
-            base.OnSizeChanged(e);
-            if (this.WindowState == FormWindowState.Minimized) return;
-            foreach (KeyValuePair<Control, ControlLayout> item in new List<KeyValuePair<Control, ControlLayout>>(myControlLayouts))
-            {
-                if (item.Key.IsDisposed) myControlLayouts.Remove(item.Key);
-                else ApplyLayout(item.Key, item.Value);
-            }
-        }
-
         /// <summary>
-        /// 注册控件: the control and its children whose Tag is a number list follow the window's
-        /// size from now on, starting at once with its current size
+        /// 注册控件: the control and its children whose Tag is a number list are placed by it
         /// </summary>
         public void SetControls(Control c)
         {
             if (c == null) return;
-            if (c != this && !myControlLayouts.ContainsKey(c))
+            if (c != this && !myControls.Contains(c))
             {
-                int[] values = GetTagValues(c.Tag);
-                if (values != null)
+                int[] v = GetTagValues(c.Tag);
+                if (v != null)
                 {
-                    float rx = GetRatioX(), ry = GetRatioY();
-                    ControlLayout layout = new ControlLayout();
-                    layout.Bounds = new Rectangle(values[2] != 0 ? values[2] : (int)(c.Left / rx), values[3] != 0 ? values[3] : (int)(c.Top / ry),
-                        values[0] != 0 ? values[0] : (int)(c.Width / rx), values[1] != 0 ? values[1] : (int)(c.Height / ry));
-                    layout.FontSize = c.Font.Size / Math.Min(rx, ry);
-                    layout.TagValues = values;
-                    myControlLayouts.Add(c, layout);
-                    c.Disposed += (s, e) => myControlLayouts.Remove(c);
-                    ApplyLayout(c, layout);
+                    myControls.Add(c);
+                    c.Disposed += (s, e) => myControls.Remove(c);
+                    // The place first, then the size: under Mono a size that a LocationChanged
+                    // handler sets is lost when the place and the size change at once.
+                    Point p = c.Location;
+                    if (v[2] != 0 && c.Dock == DockStyle.None) p.X = v[2];
+                    if (v[3] != 0 && c.Dock == DockStyle.None) p.Y = v[3];
+                    if (p != c.Location) c.Location = p;
+                    Size z = c.Size;
+                    if (v[0] != 0) z.Width = v[0];
+                    if (v[1] != 0) z.Height = v[1];
+                    if (z != c.Size) c.Size = z;
                 }
             }
             foreach (Control child in c.Controls)
             {
                 SetControls(child);
-            }
-        }
-
-        private float GetRatioX()
-        {
-            return _UserWidth > 0 && this.Width > 0 ? (float)this.Width / _UserWidth : 1f;
-        }
-
-        private float GetRatioY()
-        {
-            return _UserHeight > 0 && this.Height > 0 ? (float)this.Height / _UserHeight : 1f;
-        }
-
-        private void ApplyLayout(Control c, ControlLayout layout)
-        {
-            float rx = GetRatioX(), ry = GetRatioY();
-            int[] v = layout.TagValues;
-            Rectangle b = c.Bounds;
-            if (v[0] != 0) b.Width = (int)Math.Round(layout.Bounds.Width * rx);
-            if (v[1] != 0) b.Height = (int)Math.Round(layout.Bounds.Height * ry);
-            if (v[2] != 0 && c.Dock == DockStyle.None) b.X = (int)Math.Round(layout.Bounds.Left * rx);
-            if (v[3] != 0 && c.Dock == DockStyle.None) b.Y = (int)Math.Round(layout.Bounds.Top * ry);
-            if (b != c.Bounds) c.Bounds = b;
-            if (v[4] != 0 && layout.FontSize > 0)
-            {
-                float size = layout.FontSize * Math.Min(rx, ry);
-                if (Math.Abs(size - c.Font.Size) > 0.01f) c.Font = new Font(c.Font.FontFamily, size, c.Font.Style, c.Font.Unit);
             }
         }
 
