@@ -167,15 +167,17 @@ namespace BusproStudio.Tests
             }
         }
 
-        private class ScaledForm : myCustonForm.CustomForm
+        private class TaggedForm : myCustonForm.CustomForm
         {
-            public Label lbName = new Label { Tag = "100:20:10:10:0", Bounds = new System.Drawing.Rectangle(10, 10, 100, 20) };
-            public Label lbFixed = new Label { Tag = "0:20:0:40:0", Bounds = new System.Drawing.Rectangle(10, 40, 100, 20) };
+            public Label lbName = new Label { Tag = "100:20:10:10:0", Bounds = new System.Drawing.Rectangle(0, 0, 50, 10) };
+            public Panel pnlFollow = new Panel { Tag = "0:20:30:40:0", Bounds = new System.Drawing.Rectangle(200, 80, 50, 10) };
 
-            public ScaledForm()
+            public TaggedForm()
             {
                 pnlContent.Controls.Add(lbName);
-                pnlContent.Controls.Add(lbFixed);
+                pnlContent.Controls.Add(pnlFollow);
+                // As the pages' size handlers do, the width follows the place.
+                pnlFollow.LocationChanged += (s, e) => pnlFollow.Width = pnlContent.Width - pnlFollow.Left - 12;
                 ShowInTaskbar = false;
                 UserWidth = 400;
                 UserHeight = 300;
@@ -183,19 +185,17 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void CustomFormScalesTaggedControlsWithTheWindowAndBack()
+        public void CustomFormPlacesTaggedControlsByTheirTagsAtAnyWindowSize()
         {
-            using (ScaledForm form = new ScaledForm())
+            using (TaggedForm form = new TaggedForm())
             {
                 form.Show();
+                Application.DoEvents();
                 Assert.Equal(new System.Drawing.Rectangle(10, 10, 100, 20), form.lbName.Bounds);
+                // Zero fields of the Tag leave that value to the size handlers.
+                Assert.Equal(new System.Drawing.Rectangle(30, 40, form.pnlFollow.Parent.Width - 42, 20), form.pnlFollow.Bounds);
                 form.Size = new System.Drawing.Size(800, 600);
-                Assert.Equal(new System.Drawing.Rectangle(20, 20, 200, 40), form.lbName.Bounds);
-                // Zero fields of the Tag keep that value as it is.
-                Assert.Equal(10, form.lbFixed.Left);
-                Assert.Equal(100, form.lbFixed.Width);
-                Assert.Equal(80, form.lbFixed.Top);
-                form.Size = new System.Drawing.Size(400, 300);
+                Application.DoEvents();
                 Assert.Equal(new System.Drawing.Rectangle(10, 10, 100, 20), form.lbName.Bounds);
                 form.Close();
             }
