@@ -68,7 +68,7 @@ namespace Buspro_Studio
         private void AddField(string text, int x, int y, int max, Func<FHModuleChannel, byte> get, Action<FHModuleChannel, byte> set)
         {
             Label lb = new Label { Text = text, Location = new Point(x, y + 3), AutoSize = true };
-            NumericUpDown num = new NumericUpDown { Location = new Point(x + 100, y), Size = new Size(60, 21), Minimum = 0, Maximum = max };
+            NumericUpDown num = new NumericUpDown { Location = new Point(x + 100, y), Size = new Size(50, 21), Minimum = 0, Maximum = max };
             num.ValueChanged += (s, e) => { if (!isLoad && CurrentChannel != null) set(CurrentChannel, (byte)num.Value); };
             ShowActions.Add(() => num.Value = Math.Min(max, (int)get(CurrentChannel)));
             this.Controls.Add(lb);
@@ -88,13 +88,13 @@ namespace Buspro_Studio
             cbChannel.SelectedIndexChanged += (s, e) => { if (!isLoad) ShowChannel(); };
             this.Controls.Add(cbChannel);
             AddField("Source type", 12, 44, 255, c => c.TemperatureSourceType, (c, v) => c.TemperatureSourceType = v);
-            AddField("Internal", 192, 44, 255, c => c.InternalSourceEnable, (c, v) => c.InternalSourceEnable = v);
-            AddField("External", 372, 44, 255, c => c.ExternalSourceEnable, (c, v) => c.ExternalSourceEnable = v);
+            AddField("Internal", 170, 44, 255, c => c.InternalSourceEnable, (c, v) => c.InternalSourceEnable = v);
+            AddField("External", 328, 44, 255, c => c.ExternalSourceEnable, (c, v) => c.ExternalSourceEnable = v);
             AddField("Probe 1", 12, 76, 255, c => c.InternalSourceSensorID1, (c, v) => c.InternalSourceSensorID1 = v);
-            AddField("Probe 2", 192, 76, 255, c => c.InternalSourceSensorID2, (c, v) => c.InternalSourceSensorID2 = v);
-            AddField("Probe 3", 372, 76, 255, c => c.InternalSourceSensorID3, (c, v) => c.InternalSourceSensorID3 = v);
+            AddField("Probe 2", 170, 76, 255, c => c.InternalSourceSensorID2, (c, v) => c.InternalSourceSensorID2 = v);
+            AddField("Probe 3", 328, 76, 255, c => c.InternalSourceSensorID3, (c, v) => c.InternalSourceSensorID3 = v);
             AddField("Probe 4", 12, 108, 255, c => c.InternalSourceSensorID4, (c, v) => c.InternalSourceSensorID4 = v);
-            AddField("Compensation", 192, 108, 255, c => c.TemperatureCompensation, (c, v) => c.TemperatureCompensation = v);
+            AddField("Compensation", 170, 108, 255, c => c.TemperatureCompensation, (c, v) => c.TemperatureCompensation = v);
             dgvSource = new DataGridView
             {
                 AutoGenerateColumns = false,
