@@ -94,6 +94,20 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void IRLearnerAndDoorbellBlockAtTheirHoldersSizeHoldTheirGridsWithinThem()
+        {
+            UserConfigControl config;
+            UserHotelHostControl page = OpenPage(GenTwoHostAtStandIn(), out config);
+            Field<TabControl>(page, "tabConfig").SelectedTab = Field<TabPage>(page, "tabAdv");
+            Field<ToolStrip>(page, "tsAdv").Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(1).PerformClick();
+            foreach (Control block in new[] { Field<Control>(page, "LearnerIRControlTmp"), Field<Control>(page, "userIOUDoorbellControlTmp") })
+            {
+                Control grid = block.Controls.OfType<DataGridView>().Single();
+                Assert.True(block.ClientRectangle.Contains(grid.Bounds), block.Name + " " + block.ClientRectangle + " holds " + grid.Bounds);
+            }
+        }
+
+        [Fact]
         public void RoomStatusSceneChosenOnThePageIsSavedWithTheHost()
         {
             HotelHost host = new HotelHost();

@@ -49,9 +49,9 @@ namespace Buspro_Studio
             cbDevice.SelectedIndexChanged += cbDevice_SelectedIndexChanged;
             btnStart.Click += btnStart_Click;
             btnClose.Click += btnClose_Click;
-            Controls.AddRange(new Control[] { cbDevice, btnStart, btnClose, pnlCodes });
             Name = "FrmIRTest";
             Size = new Size(780, 482);
+            Controls.AddRange(new Control[] { cbDevice, btnStart, btnClose, pnlCodes });
             ParentChanged += (s, e) => LoadDevices();
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }

@@ -70,10 +70,10 @@ namespace Buspro_Studio
             dgvCode.CellContentClick += dgvCode_CellContentClick;
             btnDelete = new CustomButton { Name = "btnDelete", Text = "Delete", Location = new Point(12, 12), Size = new Size(90, 28) };
             btnDelete.Click += btnDelete_Click;
-            Controls.Add(btnDelete);
-            Controls.Add(dgvCode);
             Name = "LearnerIRControl";
             Size = new Size(764, 424);
+            Controls.Add(btnDelete);
+            Controls.Add(dgvCode);
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 

@@ -49,9 +49,9 @@ namespace Buspro_Studio
             TargetDataGridViewTmp.Location = new Point(12, 44);
             TargetDataGridViewTmp.Size = new Size(740, 200);
             TargetDataGridViewTmp.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
-            Controls.AddRange(new Control[] { chbEnable, lbRunTime, numRunTime, TargetDataGridViewTmp });
             Name = "userIOUDoorbellControl";
             Size = new Size(764, 256);
+            Controls.AddRange(new Control[] { chbEnable, lbRunTime, numRunTime, TargetDataGridViewTmp });
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 
