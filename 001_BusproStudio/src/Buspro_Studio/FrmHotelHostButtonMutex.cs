@@ -53,9 +53,9 @@ namespace Buspro_Studio
             dgvKey.DataError += (s, e) => e.ThrowException = false;
             btnOK = new CustomButton { Name = "btnOK", Text = "OK", Size = new Size(90, 28), Location = new Point(382, 384), Anchor = AnchorStyles.Right | AnchorStyles.Bottom };
             btnOK.Click += (s, e) => Close();
+            ClientSize = new Size(484, 424);
             Controls.Add(dgvKey);
             Controls.Add(btnOK);
-            ClientSize = new Size(484, 424);
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
             Name = "FrmHotelHostButtonMutex";

@@ -59,9 +59,9 @@ namespace Buspro_Studio
             dgvPanel.CellValueChanged += dgvPanel_CellValueChanged;
             btnOK = new CustomButton { Name = "btnOK", Text = "OK", Size = new Size(90, 28), Location = new Point(482, 324), Anchor = AnchorStyles.Right | AnchorStyles.Bottom };
             btnOK.Click += (s, e) => Close();
+            ClientSize = new Size(584, 364);
             Controls.Add(dgvPanel);
             Controls.Add(btnOK);
-            ClientSize = new Size(584, 364);
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
             Name = "FrmHotelHostThirdPartPanel";

@@ -75,10 +75,10 @@ namespace Buspro_Studio
             pnlSetting.FlowDirection = FlowDirection.TopDown;
             pnlSetting.WrapContents = false;
             pnlSetting.AutoScroll = true;
+            Size = new Size(776, 424);
             Controls.Add(lstLogic);
             Controls.Add(pnlSetting);
             Name = "HotelHostHotelOwnerLogic";
-            Size = new Size(776, 424);
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 

@@ -60,9 +60,9 @@ namespace Buspro_Studio
             dgvPanel.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
             dgvPanel.CurrentCellDirtyStateChanged += (s, e) => { if (dgvPanel.IsCurrentCellDirty && dgvPanel.CurrentCell is DataGridViewCheckBoxCell) dgvPanel.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             dgvPanel.CellValueChanged += dgvPanel_CellValueChanged;
+            Size = new Size(764, 424);
             Controls.Add(dgvPanel);
             Name = "HotelHostPanelFilterSettingControl";
-            Size = new Size(764, 424);
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 

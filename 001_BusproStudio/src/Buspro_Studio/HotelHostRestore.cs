@@ -62,9 +62,9 @@ namespace Buspro_Studio
             dgvHost.Location = new Point(12, 52);
             dgvHost.Size = new Size(826, 360);
             dgvHost.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
+            Size = new Size(850, 424);
             Controls.AddRange(new Control[] { btnRestore, btnClose, dgvHost });
             Name = "HotelHostRestore";
-            Size = new Size(850, 424);
             Load += HotelHostRestore_Load;
         }
 

@@ -70,9 +70,9 @@ namespace Buspro_Studio
             {
                 if (!isLoad && dgvScene.CurrentRow != null) HotelSceneInfoTmp = dgvScene[clObject.Index, dgvScene.CurrentRow.Index].Value as HotelHost.HotelSceneInfo;
             };
+            Size = new Size(764, 424);
             Controls.Add(dgvScene);
             Name = "HotelHostSceneControl";
-            Size = new Size(764, 424);
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 

@@ -62,9 +62,9 @@ namespace Buspro_Studio
             dgvSensor.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
             dgvSensor.CurrentCellDirtyStateChanged += (s, e) => { if (dgvSensor.IsCurrentCellDirty && dgvSensor.CurrentCell is DataGridViewCheckBoxCell) dgvSensor.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             dgvSensor.CellValueChanged += dgvSensor_CellValueChanged;
+            Size = new Size(764, 424);
             Controls.Add(dgvSensor);
             Name = "HotelHostSensorListForNoCardGetPower";
-            Size = new Size(764, 424);
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 

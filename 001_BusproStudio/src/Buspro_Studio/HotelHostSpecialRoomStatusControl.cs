@@ -60,9 +60,9 @@ namespace Buspro_Studio
             dgvStatus.CurrentCellDirtyStateChanged += (s, e) => { if (dgvStatus.IsCurrentCellDirty) dgvStatus.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             dgvStatus.CellValueChanged += dgvStatus_CellValueChanged;
             dgvStatus.DataError += (s, e) => e.ThrowException = false;
+            Size = new Size(764, 424);
             Controls.Add(dgvStatus);
             Name = "HotelHostSpecialRoomStatusControl";
-            Size = new Size(764, 424);
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 

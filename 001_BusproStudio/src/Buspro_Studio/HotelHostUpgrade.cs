@@ -73,9 +73,9 @@ namespace Buspro_Studio
             dgvHost.Location = new Point(12, 52);
             dgvHost.Size = new Size(826, 360);
             dgvHost.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
+            Size = new Size(850, 424);
             Controls.AddRange(new Control[] { txtFile, btnFile, btnUpgrade, btnClose, dgvHost });
             Name = "HotelHostUpgrade";
-            Size = new Size(850, 424);
             Load += HotelHostUpgrade_Load;
         }
 

@@ -65,9 +65,9 @@ namespace Buspro_Studio
             lbTargets.LinkClicked += (s, e) => { if (TargetShowEvent != null) TargetShowEvent(this, e); };
             numDelay.ValueChanged += (s, e) => { if (!isLoad && HotelLEDIndicatorStatusTmp != null) HotelLEDIndicatorStatusTmp.PleaseWaitDelay = (byte)numDelay.Value; };
             P1.Controls.AddRange(new Control[] { lbIndicator, cbIndicator, rbON, rbOFF, lbTargets, lbDelay, numDelay });
+            Size = new Size(764, 48);
             Controls.Add(P1);
             Name = "userDryContactLEDControl";
-            Size = new Size(764, 48);
             Load += (s, e) => LoadControlsText.DisplayTextToFormWhenFirstShow(this);
         }
 
