@@ -418,6 +418,7 @@ namespace Buspro_Studio
         private void UserGatewayControl_SizeChanged(object sender, EventArgs e)
         {
             SetPnlLogSize();
+            Pnl2_LocationChanged(sender, e);
         }
 
         private void SetPnlLogSize()
