@@ -62,7 +62,6 @@ namespace CommonUserControl
             GateWayBusPro,
             GateWayScene,
             HotelOwnerLogic,
-            IOUControlsetup,
             Music,
             MusicSetup,
             Page011,
@@ -79,7 +78,6 @@ namespace CommonUserControl
             PageDimmer,
             PageDoor,
             PageElectricalCurtainSwitch,
-            PageFHALLChannelControlType,
             PageFHSwitchInfo,
             PageFHSwitchInfo2,
             PageFreshAirSwitch,
@@ -92,10 +90,8 @@ namespace CommonUserControl
             PageOtherPage,
             PageOverview,
             PagePanelLogic2Page,
-            PageScene,
             PageSceneOrOverview,
             PageScenePanelSceneCenter,
-            PageSpeciallockStatus,
             Port232DeviceThirdPath2,
             Port232DeviceThirdPath3,
             RS232PageSettings11,
@@ -150,6 +146,10 @@ namespace CommonUserControl
             PageFH = AdvancedFloorHeating,
             PageFan = AdvancedFan,
             PageHVAC = AdvancedAirConditioner,
+            PageScene = AdvancedFeedback,
+            PageSpeciallockStatus = AdvancedDoorbell,
+            PageFHALLChannelControlType = AdvancedTrigger,
+            IOUControlsetup = AdvancedDoorbell,
         }
 
         #region 语言

@@ -75,7 +75,8 @@ namespace BusproStudio.Tests
             var strips = new[]
             {
                 new { Tab = "tabChn", Strip = "toolStrip1", Pages = new[] { "HotelHostGenerationTwoElmentBindTmp",
-                    "HotelHostCurtainDataGirdViewTmp", "HotelHostFHDataGirdViewTmp", "HotelHostFanDataGirdViewTmp" } },
+                    "HotelHostCurtainDataGirdViewTmp", "HotelHostFHDataGirdViewTmp", "HotelHostFanDataGirdViewTmp",
+                    "IOUDataGridViewTmp", "userIOUDoorbellControlTmp" } },
                 new { Tab = "tabScenes", Strip = "tsSence", Pages = new[] { "HotelHostSceneControlTmp", "HotelHostSpecialRoomStatusControlTmp" } },
                 new { Tab = "tabAdv", Strip = "tsAdv", Pages = new[] { "UserLogicSettingControlTmp", "LearnerIRControlTmp", "IRDeviceLibraryTmp",
                     "HotelHostHotelOwnerLogicTmp", "HotelHostAdvanceOtherSettingControlTmp" } },
