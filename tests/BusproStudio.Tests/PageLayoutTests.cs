@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Buspro_Studio;
+using DeviceCommon;
+using Xunit;
+
+namespace BusproStudio.Tests
+{
+    /// <summary>
+    /// Device pages as the program opens them: a project's device shown from the main window at
+    /// 1600 wide, where the window's scaler places the page's controls by their Tags.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class PageLayoutTests : LocalDatabaseTest
+    {
+        private static bool EditableOrButton(Control c)
+        {
+            return c is ButtonBase || c is TextBoxBase || c is ListControl || c is DataGridView || c is UpDownBase
+                || c is IPAddressControlLib.NumberUpDown || c is IPAddressControlLib.FieldsControl;
+        }
+
+        /// <summary>
+        /// The visible editable controls and buttons under the control that reach past a parent
+        /// that does not scroll, with that parent
+        /// </summary>
+        private static IEnumerable<string> OutOfReach(Control control)
+        {
+            foreach (Control c in control.Controls)
+            {
+                if (!c.Visible) continue;
+                if (EditableOrButton(c))
+                {
+                    Rectangle bounds = c.RectangleToScreen(c.ClientRectangle);
+                    for (Control p = c.Parent; p != null && !(p is Form) && !(p is ScrollableControl && ((ScrollableControl)p).AutoScroll); p = p.Parent)
+                        if (!p.RectangleToScreen(p.ClientRectangle).Contains(bounds)) { yield return (c.Name != "" ? c.Name : c.GetType().Name) + " " + c.Bounds + " past " + p.Name + " " + p.ClientSize; break; }
+                }
+                else foreach (string s in OutOfReach(c)) yield return s;
+            }
+        }
+
+        [Fact]
+        public void NoVisibleEditableControlOrButtonOfTheIssuesPagesReachesPastAParentThatDoesNotScroll()
+        {
+            CompanyProject company = ProjectFilesTests.NewProject();
+            DeviceBasic dryContact = DeviceBasic.SetDeviceCatalog(360), floorHeating = DeviceBasic.SetDeviceCatalog(207),
+                security = new SecurityModule { DeviceType = 900 }, energy = new EnergyModule(), sensor = DeviceBasic.SetDeviceCatalog(312), music = new Music();
+            // page › tab
+            var pages = new[]
+            {
+                new { Device = dryContact, Tab = "tabDryContact" },
+                new { Device = floorHeating, Tab = "tabFH" },
+                new { Device = security, Tab = "tabBypass" },
+                new { Device = security, Tab = "tabBasic" },
+                new { Device = energy, Tab = "tabBasic" },
+                new { Device = sensor, Tab = "tabSecurity" },
+                new { Device = music, Tab = "tabKNX" },
+            };
+            ProjectStruct house = company.ProjectStructList[0];
+            foreach (DeviceBasic device in pages.Select(p => p.Device).Distinct()) house.myDeviceList.Add(device);
+            List<string> outOfReach = new List<string>();
+            ProjectFilesTests.OnWindowThread(() =>
+            {
+                using (FrmMain main = new FrmMain())
+                {
+                    // without the start's sign-in and its close path, which ends the process
+                    main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FrmMain_Shown");
+                    main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "FrmMain_FormClosing");
+                    main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "FrmMain_FormClosed");
+                    main.Show();
+                    main.Bounds = new Rectangle(0, 0, 1600, 990);
+                    company.isLoadedFileFromLocal = true;
+                    main.LoadProjectLabel(company, true, true);
+                    UserMainControl window = main.CurrentShowUserMainControl;
+                    window.CurrentSelectedProject = house;
+                    foreach (var page in pages)
+                    {
+                        window.ShowDeviceConfig(page.Device);
+                        Control config = ((Control)ProjectFilesTests.Field(window, "pnlConfig3")).Controls.OfType<UserConfigControl>().Single(c => c.Visible);
+                        Control view = (Control)ProjectFilesTests.Field(config, "ConfigPage");
+                        ((TabControl)ProjectFilesTests.Field(view, "tabConfig")).SelectedTab = (TabPage)ProjectFilesTests.Field(view, page.Tab);
+                        Application.DoEvents();
+                        outOfReach.AddRange(OutOfReach(config).Select(s => view.GetType().Name + " " + page.Tab + ": " + s));
+                    }
+                }
+            });
+            Assert.True(outOfReach.Count == 0, string.Join("\n", outOfReach));
+        }
+    }
+}
