@@ -52,6 +52,7 @@ namespace BusproStudio.Tests
             var pages = new[]
             {
                 new { Device = dryContact, Tab = "tabDryContact" },
+                new { Device = DeviceBasic.SetDeviceCatalog(3500), Tab = "tabDryContact" },
                 new { Device = floorHeating, Tab = "tabFH" },
                 new { Device = security, Tab = "tabBypass" },
                 new { Device = security, Tab = "tabBasic" },

@@ -52,7 +52,8 @@ namespace Buspro_Studio
         private SimpleThReadLock SimpleHybirdLockTmp = new SimpleThReadLock();
         private CommonUserControl.ControlCommonCscont.PanelPageDefine myPanelPageDefine = CommonUserControl.ControlCommonCscont.PanelPageDefine.DryContactSetup;
         private bool isLoad = false;
-        private int NormalHeight = 905;
+        // The config control's 905 less its Read/Write bar (40) above the page, as the pages that fill it
+        private int NormalHeight = 865;
         private CommonUserControl.ControlCommonCscont.PanelPageDefine CurrentSelectedPage = CommonUserControl.ControlCommonCscont.PanelPageDefine.BasicInformation;
 
 
