@@ -48,16 +48,17 @@ namespace BusproStudio.Tests
             CompanyProject company = ProjectFilesTests.NewProject();
             DeviceBasic dryContact = DeviceBasic.SetDeviceCatalog(360), floorHeating = DeviceBasic.SetDeviceCatalog(207),
                 security = new SecurityModule { DeviceType = 900 }, energy = new EnergyModule(), sensor = DeviceBasic.SetDeviceCatalog(312), music = new Music();
-            // page › tab
+            // page › tab, and the section of the tab that is opened from its title (picP4 opens P4) and looked at instead of the whole page
             var pages = new[]
             {
-                new { Device = dryContact, Tab = "tabDryContact" },
-                new { Device = floorHeating, Tab = "tabFH" },
-                new { Device = security, Tab = "tabBypass" },
-                new { Device = security, Tab = "tabBasic" },
-                new { Device = energy, Tab = "tabBasic" },
-                new { Device = sensor, Tab = "tabSecurity" },
-                new { Device = music, Tab = "tabKNX" },
+                new { Device = dryContact, Tab = "tabDryContact", Section = (string)null },
+                new { Device = floorHeating, Tab = "tabFH", Section = (string)null },
+                new { Device = floorHeating, Tab = "tabOperation", Section = "P4" },
+                new { Device = security, Tab = "tabBypass", Section = (string)null },
+                new { Device = security, Tab = "tabBasic", Section = (string)null },
+                new { Device = energy, Tab = "tabBasic", Section = (string)null },
+                new { Device = sensor, Tab = "tabSecurity", Section = (string)null },
+                new { Device = music, Tab = "tabKNX", Section = (string)null },
             };
             ProjectStruct house = company.ProjectStructList[0];
             foreach (DeviceBasic device in pages.Select(p => p.Device).Distinct()) house.myDeviceList.Add(device);
@@ -82,8 +83,10 @@ namespace BusproStudio.Tests
                         Control config = ((Control)ProjectFilesTests.Field(window, "pnlConfig3")).Controls.OfType<UserConfigControl>().Single(c => c.Visible);
                         Control view = (Control)ProjectFilesTests.Field(config, "ConfigPage");
                         ((TabControl)ProjectFilesTests.Field(view, "tabConfig")).SelectedTab = (TabPage)ProjectFilesTests.Field(view, page.Tab);
+                        if (page.Section != null) ProjectFilesTests.Call(view, "pic" + page.Section + "_Click", null, EventArgs.Empty);
                         Application.DoEvents();
-                        outOfReach.AddRange(OutOfReach(config).Select(s => view.GetType().Name + " " + page.Tab + ": " + s));
+                        Control looked = page.Section != null ? (Control)ProjectFilesTests.Field(view, page.Section) : config;
+                        outOfReach.AddRange(OutOfReach(looked).Select(s => view.GetType().Name + " " + page.Tab + ": " + s));
                     }
                 }
             });

@@ -90,6 +90,7 @@ namespace Buspro_Studio
             {
                 this.Controls.Add(ConfigPage);
                 ConfigPage.BringToFront();
+                ConfigPage.SizeChanged += ConfigPage_SizeChanged;
             }
             else
             {
@@ -99,12 +100,20 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// 页面先加载（其 Load 建立的子控件随后随尺寸调整），再填满本控件；酒店主机页面按标签自定高度（SetThisHeight），只随本控件的宽度
+        /// 页面先加载（其 Load 建立的子控件随后随尺寸调整），再填满本控件；酒店主机和地暖页面按标签自定高度（SetThisHeight），只随本控件的宽度
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            if (ConfigPage != null) ConfigPage.Dock = ConfigPage is UserHotelHostControl ? DockStyle.Top : DockStyle.Fill;
+            if (ConfigPage != null) ConfigPage.Dock = ConfigPage is UserHotelHostControl || ConfigPage is UserFH ? DockStyle.Top : DockStyle.Fill;
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// 自定高度的页面：本控件随页面变高（不低于设置区），由设置区（pnlConfig3）滚动
+        /// </summary>
+        private void ConfigPage_SizeChanged(object sender, EventArgs e)
+        {
+            if (ConfigPage.Dock == DockStyle.Top && Parent != null) Height = Math.Max(ConfigPage.Bottom, Parent.Height);
         }
 
         /// <summary>

@@ -457,6 +457,8 @@ namespace Buspro_Studio
                 numAway.MaxLength = 4;
             }
             #endregion
+            // The page opens on the channel tab, which always uses NormalHeigt.
+            Height = NormalHeigt;
         }
 
         /// <summary>
