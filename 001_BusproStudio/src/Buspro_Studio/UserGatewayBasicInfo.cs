@@ -49,6 +49,7 @@ namespace Buspro_Studio
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             pnlBacNet.Visible = NetworkDeviceBasicTmp is BacNet;
+            Pnl2.Visible = !(NetworkDeviceBasicTmp is BacNet);
             ShowInfo();
         }
 
