@@ -116,6 +116,8 @@ namespace Buspro_Studio
             UserDeviceListTmp.MainGrid.CellValueChanged += MainGrid_CellValueChanged;
             UserDeviceListTmp.Dock = DockStyle.Fill;
             UserDeviceListTmp.MainGrid.Tag = "0:0:12:12:12:26:26";
+            // The grid follows the list by its anchors; placed at the Tag's 12,12 it keeps 12 px to the right and bottom too.
+            UserDeviceListTmp.MainGrid.Size = new Size(UserDeviceListTmp.Width - 24, UserDeviceListTmp.Height - 24);
             P2.Controls.Add(UserDeviceListTmp);
             UserDeviceListTmp.SendToBack();
             SetUpradeList();
