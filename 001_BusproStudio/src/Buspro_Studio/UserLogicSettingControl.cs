@@ -781,10 +781,12 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// The target grid fills pnlTarget, leaving 12 px on the right and bottom.
+        /// The target grid fills pnlTarget, leaving 12 px on the right and bottom; before Load has made the grid
+        /// (the hotel host's logic page, hidden, is placed by the main window's scaler first) there is none to size.
         /// </summary>
         private void SetTargetDataGridViewWidth()
         {
+            if (TargetDataGridViewTmp == null) return;
             TargetDataGridViewTmp.Width = pnlTarget.Width - TargetDataGridViewTmp.Left - 12;
             TargetDataGridViewTmp.Height = pnlTarget.Height - TargetDataGridViewTmp.Top - 12;
         }
