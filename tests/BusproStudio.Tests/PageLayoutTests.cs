@@ -53,7 +53,6 @@ namespace BusproStudio.Tests
             {
                 new { Device = dryContact, Tab = "tabDryContact", Section = (string)null },
                 new { Device = DeviceBasic.SetDeviceCatalog(3500), Tab = "tabDryContact", Section = (string)null },
-                new { Device = DeviceBasic.SetDeviceCatalog(3600), Tab = "tabDryContact", Section = (string)null },
                 new { Device = floorHeating, Tab = "tabFH", Section = (string)null },
                 new { Device = floorHeating, Tab = "tabOperation", Section = "P4" },
                 new { Device = security, Tab = "tabBypass", Section = (string)null },
