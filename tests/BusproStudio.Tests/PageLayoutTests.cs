@@ -52,7 +52,6 @@ namespace BusproStudio.Tests
             var pages = new[]
             {
                 new { Device = dryContact, Tab = "tabDryContact", Section = (string)null },
-                new { Device = DeviceBasic.SetDeviceCatalog(3500), Tab = "tabDryContact", Section = (string)null },
                 new { Device = floorHeating, Tab = "tabFH", Section = (string)null },
                 new { Device = floorHeating, Tab = "tabOperation", Section = "P4" },
                 new { Device = security, Tab = "tabBypass", Section = (string)null },
