@@ -48,7 +48,7 @@ namespace BusproStudio.Tests
             CompanyProject company = ProjectFilesTests.NewProject();
             DeviceBasic dryContact = DeviceBasic.SetDeviceCatalog(360), floorHeating = DeviceBasic.SetDeviceCatalog(207),
                 security = new SecurityModule { DeviceType = 900 }, energy = new EnergyModule(), sensor = DeviceBasic.SetDeviceCatalog(312), music = new Music();
-            // page › tab, and the section of the tab that is opened from its title (picP4 opens P4) and looked at instead of the whole page
+            // page › tab, and the section of the tab that is opened from the title picture it holds (picP4 opens P4) and looked at instead of the whole page
             var pages = new[]
             {
                 new { Device = dryContact, Tab = "tabDryContact", Section = (string)null },
@@ -56,6 +56,7 @@ namespace BusproStudio.Tests
                 new { Device = floorHeating, Tab = "tabOperation", Section = "P4" },
                 new { Device = security, Tab = "tabBypass", Section = (string)null },
                 new { Device = security, Tab = "tabBasic", Section = (string)null },
+                new { Device = security, Tab = "tabArmingAndDisarming", Section = "pnlArmingAndDisarming2" },
                 new { Device = energy, Tab = "tabBasic", Section = (string)null },
                 new { Device = sensor, Tab = "tabSecurity", Section = (string)null },
                 new { Device = music, Tab = "tabKNX", Section = (string)null },
@@ -83,7 +84,7 @@ namespace BusproStudio.Tests
                         Control config = ((Control)ProjectFilesTests.Field(window, "pnlConfig3")).Controls.OfType<UserConfigControl>().Single(c => c.Visible);
                         Control view = (Control)ProjectFilesTests.Field(config, "ConfigPage");
                         ((TabControl)ProjectFilesTests.Field(view, "tabConfig")).SelectedTab = (TabPage)ProjectFilesTests.Field(view, page.Tab);
-                        if (page.Section != null) ProjectFilesTests.Call(view, "pic" + page.Section + "_Click", null, EventArgs.Empty);
+                        if (page.Section != null) ProjectFilesTests.Call(view, ((Control)ProjectFilesTests.Field(view, page.Section)).Controls.OfType<PictureBox>().Single().Name + "_Click", null, EventArgs.Empty);
                         Application.DoEvents();
                         Control looked = page.Section != null ? (Control)ProjectFilesTests.Field(view, page.Section) : config;
                         outOfReach.AddRange(OutOfReach(looked).Select(s => view.GetType().Name + " " + page.Tab + ": " + s));

@@ -100,11 +100,11 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// 页面先加载（其 Load 建立的子控件随后随尺寸调整），再填满本控件；酒店主机、地暖和逻辑页面按标签自定高度（SetThisHeight），只随本控件的宽度
+        /// 页面先加载（其 Load 建立的子控件随后随尺寸调整），再填满本控件；酒店主机、地暖、逻辑和安防页面按标签自定高度（SetThisHeight），只随本控件的宽度
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            if (ConfigPage != null) ConfigPage.Dock = ConfigPage is UserHotelHostControl || ConfigPage is UserFH || ConfigPage is UserLogicSettingControl ? DockStyle.Top : DockStyle.Fill;
+            if (ConfigPage != null) ConfigPage.Dock = ConfigPage is UserHotelHostControl || ConfigPage is UserFH || ConfigPage is UserLogicSettingControl || ConfigPage is UserSecurityControl ? DockStyle.Top : DockStyle.Fill;
             base.OnLoad(e);
         }
 
