@@ -109,6 +109,23 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void AdvanceItemsLieBelowTheItemStrip()
+        {
+            UserConfigControl config;
+            UserHotelHostControl page = OpenPage(GenTwoHostAtStandIn(), out config);
+            Field<TabControl>(page, "tabConfig").SelectedTab = Field<TabPage>(page, "tabAdv");
+            ToolStrip strip = Field<ToolStrip>(page, "tsAdv");
+            // strip entry -> the item it shows and the item's topmost control
+            foreach (var shown in new[] { new { Entry = 1, Item = "LearnerIRControlTmp", Top = "btnDelete" },
+                new { Entry = 2, Item = "IRDeviceLibraryTmp", Top = "numCompen" }, new { Entry = 3, Item = "HotelHostHotelOwnerLogicTmp", Top = "lstLogic" } })
+            {
+                strip.Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(shown.Entry).PerformClick();
+                Control item = Field<Control>(page, shown.Item);
+                Assert.True(item.Top + Field<Control>(item, shown.Top).Top >= strip.Bottom, shown.Item + " " + item.Bounds);
+            }
+        }
+
+        [Fact]
         public void RoomStatusSceneChosenOnThePageIsSavedWithTheHost()
         {
             HotelHost host = new HotelHost();

@@ -64,18 +64,19 @@ namespace Buspro_Studio
         {
             lstLogic = new ListBox();
             pnlSetting = new FlowLayoutPanel();
-            lstLogic.Location = new Point(12, 12);
+            // The list and the settings stand under the Advance tab's item strip, at its pages' block top 78
+            lstLogic.Location = new Point(12, 78);
             lstLogic.Size = new Size(220, 400);
             lstLogic.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Bottom;
             lstLogic.IntegralHeight = false;
             lstLogic.SelectedIndexChanged += lstLogic_SelectedIndexChanged;
-            pnlSetting.Location = new Point(244, 12);
+            pnlSetting.Location = new Point(244, 78);
             pnlSetting.Size = new Size(520, 400);
             pnlSetting.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
             pnlSetting.FlowDirection = FlowDirection.TopDown;
             pnlSetting.WrapContents = false;
             pnlSetting.AutoScroll = true;
-            Size = new Size(776, 424);
+            Size = new Size(776, 490);
             Controls.Add(lstLogic);
             Controls.Add(pnlSetting);
             Name = "HotelHostHotelOwnerLogic";

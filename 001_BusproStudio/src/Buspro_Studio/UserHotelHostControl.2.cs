@@ -325,6 +325,9 @@ namespace Buspro_Studio
                 LearnerIRControlTmp = new LearnerIRControl(HotelHostTmp.myIRSender, ProjectStructTmp, UserConfigControlTmp, UserMainControlTmp);
                 LearnerIRControlTmp.Dock = DockStyle.Fill;
                 tabAdv.Controls.Add(LearnerIRControlTmp);
+                // In front of the strip, so they are docked after it and fill the tab below it
+                LearnerIRControlTmp.BringToFront();
+                IRDeviceLibraryTmp.BringToFront();
 
                 #region HotelOwnerLogicTmp
                 HotelHostHotelOwnerLogicTmp = new HotelHostHotelOwnerLogic(HotelHostTmp, ProjectStructTmp);
