@@ -126,6 +126,16 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void DoorbellLedRowOnOffAndTargetsLieSideBySide()
+        {
+            UserConfigControl config;
+            userDryContactLEDControl led = Field<userDryContactLEDControl>(OpenPage(GenTwoHostAtStandIn(), out config), "userDryContactLEDControlTmp");
+            Control targets = Field<Control>(led, "lbTargets");
+            Assert.True(led.rbON.PreferredSize.Width <= led.rbON.Width && led.rbOFF.PreferredSize.Width <= led.rbOFF.Width);
+            Assert.True(led.rbON.Right <= led.rbOFF.Left && led.rbOFF.Right <= targets.Left, led.rbON.Bounds + " " + led.rbOFF.Bounds + " " + targets.Bounds);
+        }
+
+        [Fact]
         public void RoomStatusSceneChosenOnThePageIsSavedWithTheHost()
         {
             HotelHost host = new HotelHost();

@@ -54,8 +54,9 @@ namespace Buspro_Studio
             P1 = new Panel { Name = "P1", Location = new Point(0, 0), Size = new Size(764, 48), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
             lbIndicator = new Label { Name = "lbIndicator", Text = "Indicator:", AutoSize = true, Location = new Point(12, 14) };
             cbIndicator = new ComboBox { Name = "cbIndicator", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(100, 10), Size = new Size(120, 24) };
-            rbON = new RadioButton { Name = "rbON", Text = "ON", AutoSize = true, Location = new Point(240, 12), Checked = true };
-            rbOFF = new RadioButton { Name = "rbOFF", Text = "OFF", AutoSize = true, Location = new Point(310, 12) };
+            // Each ends 6 px before the next control: Mono leaves an AutoSize radio button at its default 104 px
+            rbON = new RadioButton { Name = "rbON", Text = "ON", Size = new Size(64, 24), Location = new Point(240, 12), Checked = true };
+            rbOFF = new RadioButton { Name = "rbOFF", Text = "OFF", Size = new Size(64, 24), Location = new Point(310, 12) };
             lbTargets = new LinkLabel { Name = "lbTargets", Text = "Targets", AutoSize = true, Location = new Point(380, 14) };
             lbDelay = new Label { Name = "lbDelay", Text = "Please wait delay(s):", AutoSize = true, Location = new Point(480, 14) };
             numDelay = new NumericUpDown { Name = "numDelay", Minimum = 0, Maximum = 255, Location = new Point(640, 10), Size = new Size(70, 24) };
