@@ -143,6 +143,14 @@ namespace DeviceCommon
         public override bool ReadDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
             ReadDeviceBasciCommonConfig(PageIndex);
+            return ReadChannelRemarksAndBroadcastTarget() && ReadDeviceRemarkAddSetReadPages(PageIndex);
+        }
+
+        /// <summary>
+        /// 读取各通道备注与温度广播来源（酒店主机的高级设置也由此读取其码库页）
+        /// </summary>
+        public bool ReadChannelRemarksAndBroadcastTarget()
+        {
             for (byte i = 1; i <= intMaxValue; i++)
             {
                 FunctionBasic remark = ChannelRemark.FirstOrDefault(p => p.LoopID == i);
@@ -173,7 +181,7 @@ namespace DeviceCommon
             info.Inversion = data[29];
             CommonFunction.TimeBetwnNext(10, this);
             OnProcess(80);
-            return ReadDeviceRemarkAddSetReadPages(PageIndex);
+            return true;
         }
 
         /// <summary>
@@ -181,8 +189,14 @@ namespace DeviceCommon
         /// </summary>
         public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
-            if (!SaveDeviceBasciCommonConfig(PageIndex))
-                return false;
+            return SaveDeviceBasciCommonConfig(PageIndex) && SaveChannelRemarksAndBroadcastTarget(PageIndex, PageIndex == DeviceReadPageDefine.AllInfo);
+        }
+
+        /// <summary>
+        /// 写入通道备注（全部保存或有修改标记时）与温度广播来源（withBroadcastTarget 时）
+        /// </summary>
+        public bool SaveChannelRemarksAndBroadcastTarget(DeviceReadPageDefine PageIndex, bool withBroadcastTarget)
+        {
             foreach (FunctionBasic remark in ChannelRemark.Where(p => PageIndex == DeviceReadPageDefine.AllInfo || p.isSaveName))
             {
                 byte[] buf = new byte[21];
@@ -195,7 +209,7 @@ namespace DeviceCommon
                 CommonFunction.TimeBetwnNext(20, this);
             }
             OnProcess(60);
-            if (PageIndex == DeviceReadPageDefine.AllInfo && myBroadcastTempTarget.Count > 0)
+            if (withBroadcastTarget && myBroadcastTempTarget.Count > 0)
             {
                 PanelAC.SensorInfo info = myBroadcastTempTarget[0];
                 byte[] buf = new byte[] { info.Enable, info.SubnetID, info.DeviceID, info.ChannelID, (byte)info.Inversion };

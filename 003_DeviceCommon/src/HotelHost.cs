@@ -646,8 +646,8 @@ namespace DeviceCommon
             // 场景标签的酒店场景与房态
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !ReadHotelScenesAndRoomStatus())
                 return false;
-            // 高级设置的其他设置、（第一代）锁面板过滤、（第二代）红外学习码与主人逻辑
-            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !(ReadOtherSettings() && (isGenerationTwo || ReadFilterPanels()) && (!hasIRItems || ReadIRCodes()) && (!isGenerationTwo || ReadOwnerLogics())))
+            // 高级设置的其他设置、（第一代）锁面板过滤、（第二代）红外学习码、码库页的通道备注与温度广播来源和主人逻辑
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !(ReadOtherSettings() && (isGenerationTwo || ReadFilterPanels()) && (!hasIRItems || ReadIRCodes() && myIRSender.ReadChannelRemarksAndBroadcastTarget()) && (!isGenerationTwo || ReadOwnerLogics())))
                 return false;
             return base.ReadDeviceConfig(PageIndex);
         }
@@ -660,7 +660,7 @@ namespace DeviceCommon
                 return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !SaveHotelScenesAndRoomStatus(PageIndex))
                 return false;
-            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !(SaveOtherSettings() && (isGenerationTwo || SaveFilterPanels(PageIndex)) && (!hasIRItems || SaveIRCodes(PageIndex)) && (!isGenerationTwo || SaveOwnerLogics(PageIndex))))
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !(SaveOtherSettings() && (isGenerationTwo || SaveFilterPanels(PageIndex)) && (!hasIRItems || SaveIRCodes(PageIndex) && myIRSender.SaveChannelRemarksAndBroadcastTarget(PageIndex, true)) && (!isGenerationTwo || SaveOwnerLogics(PageIndex))))
                 return false;
             return base.SaveDeviceConfig(PageIndex);
         }

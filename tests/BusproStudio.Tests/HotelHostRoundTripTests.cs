@@ -292,6 +292,24 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void GenTwoIRLibraryCompensationComesBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 2);
+            config.btnRead.PerformClick();
+            PanelAC.SensorInfo target = hotelHost.myIRSender.myBroadcastTempTarget.Single();
+            target.Enable = 1;
+            target.ChannelID = 13;
+            config.btnUpload.PerformClick();
+            target.ChannelID = 0;
+            config.btnRead.PerformClick();
+
+            Assert.Equal(13, hotelHost.myIRSender.myBroadcastTempTarget[0].ChannelID);
+        }
+
+        [Fact]
         public void GenTwoOwnerLogicComesBackWithRead()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3600);
