@@ -25,7 +25,7 @@ namespace BusproStudio.Tests
 
         /// <summary>
         /// The visible editable controls and buttons under the control that reach past a parent
-        /// that does not scroll, with that parent
+        /// that does not scroll, with that parent, or whose middle another control lies over
         /// </summary>
         private static IEnumerable<string> OutOfReach(Control control)
         {
@@ -35,15 +35,20 @@ namespace BusproStudio.Tests
                 if (EditableOrButton(c))
                 {
                     Rectangle bounds = c.RectangleToScreen(c.ClientRectangle);
-                    for (Control p = c.Parent; p != null && !(p is Form) && !(p is ScrollableControl && ((ScrollableControl)p).AutoScroll); p = p.Parent)
+                    Point middle = c.PointToScreen(new Point(c.Width / 2, c.Height / 2));
+                    for (Control a = c, p = c.Parent; p != null && !(p is Form) && !(p is ScrollableControl && ((ScrollableControl)p).AutoScroll); a = p, p = p.Parent)
+                    {
                         if (!p.RectangleToScreen(p.ClientRectangle).Contains(bounds)) { yield return (c.Name != "" ? c.Name : c.GetType().Name) + " " + c.Bounds + " past " + p.Name + " " + p.ClientSize; break; }
+                        Control top = p.GetChildAtPoint(p.PointToClient(middle), GetChildAtPointSkip.Invisible);
+                        if (top != a) { yield return (c.Name != "" ? c.Name : c.GetType().Name) + " " + c.Bounds + " under " + (top == null ? "nothing" : top.Name != "" ? top.Name : top.GetType().Name); break; }
+                    }
                 }
                 else foreach (string s in OutOfReach(c)) yield return s;
             }
         }
 
         [Fact]
-        public void NoVisibleEditableControlOrButtonOfTheIssuesPagesReachesPastAParentThatDoesNotScroll()
+        public void NoVisibleEditableControlOrButtonOfTheIssuesPagesReachesPastAParentThatDoesNotScrollOrLiesUnderAnother()
         {
             CompanyProject company = ProjectFilesTests.NewProject();
             DeviceBasic dryContact = DeviceBasic.SetDeviceCatalog(360), floorHeating = DeviceBasic.SetDeviceCatalog(207),

@@ -60,6 +60,8 @@ namespace Buspro_Studio
             this.BackColor = Color.White;
             this.Name = "UserFHDaylightSetting";
             this.Size = new Size(720, 80);
+            // Placed by the window's scaler in the page's test block P2, under the time panel.
+            this.Tag = "0:0:520:100:0";
             this.ResumeLayout(false);
         }
     }

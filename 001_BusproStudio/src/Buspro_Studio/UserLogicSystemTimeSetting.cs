@@ -150,6 +150,9 @@ namespace Buspro_Studio
             this.Controls.Add(this.btnRead);
             this.Name = "UserLogicSystemTimeSetting";
             this.Size = new Size(460, 76);
+            // Where a page adds the panel undocked (the floor-heating test block P2), the window's
+            // scaler places it by its Tag, right of that block's controls; a docked one stays.
+            this.Tag = "0:0:520:12:0";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
