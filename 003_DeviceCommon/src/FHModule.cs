@@ -334,7 +334,8 @@ namespace DeviceCommon
                     OnProcess(channel.LoopID * 60 / Math.Max(1, myFHChannel.Count));
                 }
             }
-            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.FloorHeatingSetting)
+            // the system time and daylight saving are shown on the FH setting tab, whose page is FloorHeatingChannel
+            if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.FloorHeatingChannel)
             {
                 if (!mySystemTime.ReaSystemTime(this))
                     return false;

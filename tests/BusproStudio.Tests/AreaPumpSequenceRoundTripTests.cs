@@ -8,9 +8,9 @@ using Xunit;
 namespace BusproStudio.Tests
 {
     /// <summary>
-    /// What the security module's tabs, the floor-heating Target tab and the dimmer's sequence tab
-    /// edit: changed on the page, written with Write, and shown again on a fresh page read from the
-    /// bus stand-in on that tab.
+    /// What the security module's tabs, the floor-heating FH setting and Target tabs and the dimmer's
+    /// sequence tab edit: changed on the page, written with Write, and shown again on a fresh page
+    /// read from the bus stand-in on that tab.
     /// </summary>
     [Collection("Bus")]
     public class AreaPumpSequenceRoundTripTests : StandInPageTest
@@ -141,6 +141,23 @@ namespace BusproStudio.Tests
             page.TargetPanelHeight = UserFH.ExtendPanelHeight.Target1;
             Assert.Equal(new byte[] { 1, 1 }, new[] { read.FHTargetEnable, read.RelayTargetEnable });
             Assert.Equal(1, Find<NumericUpDown>(page.UserFHChannelTargetTmp1, "numEnable").Value);
+        }
+
+        [Fact]
+        public void FloorHeatingDaylightMonthsReadBackOnTheFHSettingTab()
+        {
+            // the daylight setting's boxes: start enable, month, day, week, hour, then the same for the end
+            FHModule written = HeatingWithOneChannel();
+            UserConfigControl config = OpenOnTab<UserFH>(written, "tabFH");
+            NumericUpDown[] boxes = FindAll<NumericUpDown>(FindAll<UserFHDaylightSetting>(config).First()).ToArray();
+            boxes[1].Value = 3;
+            boxes[6].Value = 10;
+            config.btnUpload.PerformClick();
+            Assert.False(written.UploaFail);
+
+            FHModule read = HeatingWithOneChannel();
+            boxes = FindAll<NumericUpDown>(FindAll<UserFHDaylightSetting>(OpenOnTab<UserFH>(read, "tabFH")).First()).ToArray();
+            Assert.Equal(new[] { 3m, 10m }, new[] { boxes[1].Value, boxes[6].Value });
         }
 
         private static Dimmer DimmerWithOneZone()
