@@ -92,5 +92,39 @@ namespace BusproStudio.Tests
             });
             Assert.True(outOfReach.Count == 0, string.Join("\n", outOfReach));
         }
+
+        /// <summary>
+        /// The visible editable controls and buttons under the control
+        /// </summary>
+        private static IEnumerable<Control> Editables(Control control)
+        {
+            foreach (Control c in control.Controls)
+                if (c.Visible)
+                    foreach (Control e in EditableOrButton(c) ? new[] { c } : Editables(c)) yield return e;
+        }
+
+        [Fact]
+        public void NoVisibleEditableControlOrButtonOfTheLinkGatewayMqttDialogReachesPastAParentThatDoesNotScrollOrCoversAnother()
+        {
+            List<string> outOfReach = new List<string>();
+            ProjectFilesTests.OnWindowThread(() =>
+            {
+                using (FrmStandarMqttSetting dialog = new FrmStandarMqttSetting(new CompanyProject(), new ProjectStruct(), new GateWayCommon(), null))
+                {
+                    // without the read it starts when shown
+                    dialog.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), dialog, "FrmStandarMqttSetting_Shown");
+                    dialog.Show();
+                    Application.DoEvents();
+                    outOfReach.AddRange(OutOfReach(dialog));
+                    // the boxes of the panel, which scrolls in the dialog, cover none of each other
+                    Control[] boxes = Editables((Control)ProjectFilesTests.Field(dialog, "UserGatewayBasicInfoTmp")).ToArray();
+                    for (int i = 0; i < boxes.Length; i++)
+                        for (int j = i + 1; j < boxes.Length; j++)
+                            if (boxes[i].RectangleToScreen(boxes[i].ClientRectangle).IntersectsWith(boxes[j].RectangleToScreen(boxes[j].ClientRectangle)))
+                                outOfReach.Add(boxes[i].Name + " " + boxes[i].Bounds + " and " + boxes[j].Name + " " + boxes[j].Bounds + " overlap");
+                }
+            });
+            Assert.True(outOfReach.Count == 0, string.Join("\n", outOfReach));
+        }
     }
 }

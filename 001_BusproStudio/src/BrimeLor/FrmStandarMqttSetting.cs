@@ -70,6 +70,10 @@ namespace Buspro_Studio
             // The panel gets the same NetworkDeviceBasicTmp that the read and save chains use, so
             // both sides work on one shared object.
             UserGatewayBasicInfoTmp = new UserGatewayBasicInfo(CompanyProjectTmp, ProjectStructTmp, GateWayCommonTmp.NetworkDeviceBasicTmp, UserConfigControlTmp);
+            // The panel keeps its own size (1187 x 866) and the 900 x 430 holder scrolls, as the main
+            // window's config area scrolls a page narrower than the page's least width.
+            pnlMain.AutoScrollMinSize = UserGatewayBasicInfoTmp.Size;
+            pnlMain.AutoScroll = true;
             UserGatewayBasicInfoTmp.Dock = DockStyle.Fill;
             pnlMain.Controls.Add(UserGatewayBasicInfoTmp);
         }

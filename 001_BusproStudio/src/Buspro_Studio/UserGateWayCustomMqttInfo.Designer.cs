@@ -58,8 +58,8 @@ namespace Buspro_Studio
             // 
             this.txtServer.Location = new System.Drawing.Point(141, 12);
             this.txtServer.Name = "txtServer";
-            this.txtServer.Size = new System.Drawing.Size(300, 26);
-            this.txtServer.Tag = "300:26:141:12:0";
+            this.txtServer.Size = new System.Drawing.Size(170, 26);
+            this.txtServer.Tag = "170:26:141:12:0";
             this.txtServer.TextChanged += new System.EventHandler(this.txtServer_TextChanged);
             this.Controls.Add(this.lbServer);
             this.Controls.Add(this.txtServer);
@@ -67,17 +67,17 @@ namespace Buspro_Studio
             // lbPort
             // 
             this.lbPort.AutoSize = true;
-            this.lbPort.Location = new System.Drawing.Point(12, 50);
+            this.lbPort.Location = new System.Drawing.Point(335, 16);
             this.lbPort.Name = "lbPort";
-            this.lbPort.Tag = "0:0:12:50:0";
+            this.lbPort.Tag = "0:0:335:16:0";
             this.lbPort.Text = "Port:";
             // 
             // txtPort
             // 
-            this.txtPort.Location = new System.Drawing.Point(141, 46);
+            this.txtPort.Location = new System.Drawing.Point(464, 12);
             this.txtPort.Name = "txtPort";
-            this.txtPort.Size = new System.Drawing.Size(300, 26);
-            this.txtPort.Tag = "300:26:141:46:0";
+            this.txtPort.Size = new System.Drawing.Size(170, 26);
+            this.txtPort.Tag = "170:26:464:12:0";
             this.txtPort.TextChanged += new System.EventHandler(this.txtPort_TextChanged);
             this.Controls.Add(this.lbPort);
             this.Controls.Add(this.txtPort);
@@ -85,17 +85,17 @@ namespace Buspro_Studio
             // lbClientID
             // 
             this.lbClientID.AutoSize = true;
-            this.lbClientID.Location = new System.Drawing.Point(12, 84);
+            this.lbClientID.Location = new System.Drawing.Point(12, 50);
             this.lbClientID.Name = "lbClientID";
-            this.lbClientID.Tag = "0:0:12:84:0";
+            this.lbClientID.Tag = "0:0:12:50:0";
             this.lbClientID.Text = "Client id:";
             // 
             // txtClientID
             // 
-            this.txtClientID.Location = new System.Drawing.Point(141, 80);
+            this.txtClientID.Location = new System.Drawing.Point(141, 46);
             this.txtClientID.Name = "txtClientID";
-            this.txtClientID.Size = new System.Drawing.Size(300, 26);
-            this.txtClientID.Tag = "300:26:141:80:0";
+            this.txtClientID.Size = new System.Drawing.Size(170, 26);
+            this.txtClientID.Tag = "170:26:141:46:0";
             this.txtClientID.TextChanged += new System.EventHandler(this.txtClientID_TextChanged);
             this.Controls.Add(this.lbClientID);
             this.Controls.Add(this.txtClientID);
@@ -103,17 +103,17 @@ namespace Buspro_Studio
             // lbUserName
             // 
             this.lbUserName.AutoSize = true;
-            this.lbUserName.Location = new System.Drawing.Point(12, 118);
+            this.lbUserName.Location = new System.Drawing.Point(335, 50);
             this.lbUserName.Name = "lbUserName";
-            this.lbUserName.Tag = "0:0:12:118:0";
+            this.lbUserName.Tag = "0:0:335:50:0";
             this.lbUserName.Text = "User name:";
             // 
             // txtUserName
             // 
-            this.txtUserName.Location = new System.Drawing.Point(141, 114);
+            this.txtUserName.Location = new System.Drawing.Point(464, 46);
             this.txtUserName.Name = "txtUserName";
-            this.txtUserName.Size = new System.Drawing.Size(300, 26);
-            this.txtUserName.Tag = "300:26:141:114:0";
+            this.txtUserName.Size = new System.Drawing.Size(170, 26);
+            this.txtUserName.Tag = "170:26:464:46:0";
             this.txtUserName.TextChanged += new System.EventHandler(this.txtUserName_TextChanged);
             this.Controls.Add(this.lbUserName);
             this.Controls.Add(this.txtUserName);
@@ -121,17 +121,17 @@ namespace Buspro_Studio
             // lbPassword
             // 
             this.lbPassword.AutoSize = true;
-            this.lbPassword.Location = new System.Drawing.Point(12, 152);
+            this.lbPassword.Location = new System.Drawing.Point(12, 84);
             this.lbPassword.Name = "lbPassword";
-            this.lbPassword.Tag = "0:0:12:152:0";
+            this.lbPassword.Tag = "0:0:12:84:0";
             this.lbPassword.Text = "Password:";
             // 
             // txtPassword
             // 
-            this.txtPassword.Location = new System.Drawing.Point(141, 148);
+            this.txtPassword.Location = new System.Drawing.Point(141, 80);
             this.txtPassword.Name = "txtPassword";
-            this.txtPassword.Size = new System.Drawing.Size(300, 26);
-            this.txtPassword.Tag = "300:26:141:148:0";
+            this.txtPassword.Size = new System.Drawing.Size(170, 26);
+            this.txtPassword.Tag = "170:26:141:80:0";
             this.txtPassword.TextChanged += new System.EventHandler(this.txtPassword_TextChanged);
             this.Controls.Add(this.lbPassword);
             this.Controls.Add(this.txtPassword);
@@ -139,18 +139,18 @@ namespace Buspro_Studio
             // chbSecretKey
             // 
             this.chbSecretKey.AutoSize = true;
-            this.chbSecretKey.Location = new System.Drawing.Point(12, 186);
+            this.chbSecretKey.Location = new System.Drawing.Point(335, 84);
             this.chbSecretKey.Name = "chbSecretKey";
-            this.chbSecretKey.Tag = "0:0:12:186:0";
+            this.chbSecretKey.Tag = "0:0:335:84:0";
             this.chbSecretKey.Text = "Secret key";
             this.chbSecretKey.CheckedChanged += new System.EventHandler(this.chbSecretKey_CheckedChanged);
             // 
             // txtSecretKey
             // 
-            this.txtSecretKey.Location = new System.Drawing.Point(141, 182);
+            this.txtSecretKey.Location = new System.Drawing.Point(464, 80);
             this.txtSecretKey.Name = "txtSecretKey";
-            this.txtSecretKey.Size = new System.Drawing.Size(300, 26);
-            this.txtSecretKey.Tag = "300:26:141:182:0";
+            this.txtSecretKey.Size = new System.Drawing.Size(170, 26);
+            this.txtSecretKey.Tag = "170:26:464:80:0";
             this.txtSecretKey.TextChanged += new System.EventHandler(this.txtSecretKey_TextChanged);
             this.Controls.Add(this.chbSecretKey);
             this.Controls.Add(this.txtSecretKey);
@@ -158,17 +158,17 @@ namespace Buspro_Studio
             // lbSubscription
             // 
             this.lbSubscription.AutoSize = true;
-            this.lbSubscription.Location = new System.Drawing.Point(12, 220);
+            this.lbSubscription.Location = new System.Drawing.Point(12, 118);
             this.lbSubscription.Name = "lbSubscription";
-            this.lbSubscription.Tag = "0:0:12:220:0";
+            this.lbSubscription.Tag = "0:0:12:118:0";
             this.lbSubscription.Text = "Subscribe topic:";
             // 
             // txtSubscription
             // 
-            this.txtSubscription.Location = new System.Drawing.Point(141, 216);
+            this.txtSubscription.Location = new System.Drawing.Point(141, 114);
             this.txtSubscription.Name = "txtSubscription";
-            this.txtSubscription.Size = new System.Drawing.Size(300, 26);
-            this.txtSubscription.Tag = "300:26:141:216:0";
+            this.txtSubscription.Size = new System.Drawing.Size(170, 26);
+            this.txtSubscription.Tag = "170:26:141:114:0";
             this.txtSubscription.TextChanged += new System.EventHandler(this.txtSubscription_TextChanged);
             this.Controls.Add(this.lbSubscription);
             this.Controls.Add(this.txtSubscription);
@@ -176,17 +176,17 @@ namespace Buspro_Studio
             // lbPublishing
             // 
             this.lbPublishing.AutoSize = true;
-            this.lbPublishing.Location = new System.Drawing.Point(12, 254);
+            this.lbPublishing.Location = new System.Drawing.Point(335, 118);
             this.lbPublishing.Name = "lbPublishing";
-            this.lbPublishing.Tag = "0:0:12:254:0";
+            this.lbPublishing.Tag = "0:0:335:118:0";
             this.lbPublishing.Text = "Publish topic:";
             // 
             // txtPublishing
             // 
-            this.txtPublishing.Location = new System.Drawing.Point(141, 250);
+            this.txtPublishing.Location = new System.Drawing.Point(464, 114);
             this.txtPublishing.Name = "txtPublishing";
-            this.txtPublishing.Size = new System.Drawing.Size(300, 26);
-            this.txtPublishing.Tag = "300:26:141:250:0";
+            this.txtPublishing.Size = new System.Drawing.Size(170, 26);
+            this.txtPublishing.Tag = "170:26:464:114:0";
             this.txtPublishing.TextChanged += new System.EventHandler(this.txtPublishing_TextChanged);
             this.Controls.Add(this.lbPublishing);
             this.Controls.Add(this.txtPublishing);
@@ -198,7 +198,7 @@ namespace Buspro_Studio
             this.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
             this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             this.Name = "UserGateWayCustomMqttInfo";
-            this.Size = new System.Drawing.Size(470, 284);
+            this.Size = new System.Drawing.Size(646, 152);
             this.ResumeLayout(false);
             this.PerformLayout();
 

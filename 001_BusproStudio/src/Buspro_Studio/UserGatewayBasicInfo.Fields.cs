@@ -125,6 +125,5 @@ namespace Buspro_Studio
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn9;
         private System.Drawing.Font Font;
         private System.Windows.Forms.Padding Margin;
-        private System.Drawing.Size Size;
     }
 }

@@ -40,9 +40,10 @@ namespace Buspro_Studio
             UserConfigControlTmp = config;
             InitializeComponent();
             UserGateWayCustomMqttInfoTmp = new UserGateWayCustomMqttInfo(device);
-            UserGateWayCustomMqttInfoTmp.Location = new Point(Pnl2.Left, Pnl2.Bottom + 12);
             UserGateWayCustomMqttInfoTmp.Visible = !(device is BacNet);
             this.Controls.Add(UserGateWayCustomMqttInfoTmp);
+            // 放在连接参数下方（MQTT 设置窗口中本控件不改变大小，之后不再放置）
+            Pnl2_LocationChanged(Pnl2, EventArgs.Empty);
         }
 
         private void UserGatewayControl_Load(object sender, EventArgs e)
@@ -474,6 +475,10 @@ namespace Buspro_Studio
         private void Pnl2_LocationChanged(object sender, EventArgs e)
         {
             Pnl2.Width = this.Width - Pnl2.Left - 12;
+            UserGateWayCustomMqttInfoTmp.Location = new Point(Pnl2.Left, Pnl2.Bottom + 12);
+            // 位置与大小一起设（Mono 下 LocationChanged 中设的大小会被移动时的旧大小盖掉）
+            int top = UserGateWayCustomMqttInfoTmp.Bottom + 12;
+            pnlLog.SetBounds(pnlLog.Left, top, this.Width - pnlLog.Left - 12, this.Height - top - 12);
         }
 
         private void Pnl2_SizeChanged(object sender, EventArgs e)
