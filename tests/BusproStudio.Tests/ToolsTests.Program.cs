@@ -53,6 +53,18 @@ namespace BusproStudio.Tests
             }
         }
 
+        [Fact]
+        public void CommandWindowOnAScreen1220WideKeepsSendOnTheCommandRow()
+        {
+            // sized as Tool › CMD sizes it, to the screen's working area less 20
+            using (FrmDiagnosis frm = new FrmDiagnosis { UserWidth = 1200, UserHeight = 980 })
+            {
+                frm.Show();
+                Control send = (Control)Field(frm, "btnSend");
+                Assert.True(send.Parent.ClientRectangle.Contains(send.Bounds), send.Bounds + " in " + send.Parent.ClientSize);
+            }
+        }
+
         private static bool RunTask(DeviceUploadOrDownloadThRead task)
         {
             bool isOK = false;

@@ -105,7 +105,7 @@ namespace Buspro_Studio
             this.pnlContent.Controls.Add(this.pnlCommand);
             this.Name = "FrmDiagnosis";
             this.ClientSize = new Size(900, 600);
-            this.ResumeLayout(false);
+            this.ResumeLayout(true);
         }
     }
 }
