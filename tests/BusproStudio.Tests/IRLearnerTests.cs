@@ -14,7 +14,8 @@ namespace BusproStudio.Tests
     /// <summary>
     /// The IR learner (Tool › IR Learner on a project page) against a bus stand-in whose 8-in-1
     /// sensor has learned two codes on its own: Start lists the filled slots with their names, and
-    /// a slot's Test sends 0x1698 with that slot to the device.
+    /// a slot's Test sends 0x1698 with that slot to the device. A second 8-in-1 sensor there has
+    /// learned slot 1, read on its page's IR setting tab.
     /// </summary>
     [Collection("LocalDatabase")]
     public class IRLearnerTests : IDisposable
@@ -26,7 +27,8 @@ namespace BusproStudio.Tests
 
         public IRLearnerTests()
         {
-            standIn = ButtonAddressingTests.StartBusDevice("--port " + Port + " --ir-slot \"1:40:3:TV power\" --ir-slot \"1:40:12:Fan\" --device \"1:40:305:Hall sensor\"");
+            standIn = ButtonAddressingTests.StartBusDevice("--port " + Port + " --ir-slot \"1:40:3:TV power\" --ir-slot \"1:40:12:Fan\" --device \"1:40:305:Hall sensor\""
+                + " --ir-slot \"1:41:1:Lamp\" --device \"1:41:305:Porch sensor\"");
             CsConst.myDestIP = "127.0.0.1";
             CsConst.myDesPort = Port;
             CsConst.myRemoteConnecType = CsConst.RemoteConnecType.None;
@@ -103,6 +105,30 @@ namespace BusproStudio.Tests
             byte[] buf = null;
             Assert.True(HDLUDP.AddBufToSndList(ref buf, 0x1696, 1, 40, false, true, false, "127.0.0.1", null));
             Assert.Equal(2, buf[25]);
+        }
+
+        [Fact]
+        public void FirstClickInTheListAfterReadLeavesSlotOneTicked()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            Sensor_8In1 sensor = new Sensor_8In1() { DeviceType = 305, SubnetID = 1, DeviceID = 41, DeviceIP = "127.0.0.1" };
+            ProjectStruct project = new ProjectStruct();
+            project.myDeviceList.Add(sensor);
+            using (Form host = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 900) })
+            {
+                UserConfigControl config = new UserConfigControl(sensor, new CompanyProject(), project, null, null, false) { Dock = DockStyle.Fill };
+                host.Controls.Add(config);
+                host.Show();
+                UserSensorControl page = config.Controls.OfType<UserSensorControl>().Single();
+                page.tabConfig.SelectedTab = (TabPage)Field(page, "tabIR");
+                config.btnRead.PerformClick();
+                Assert.Equal(1, sensor.IRCodes.Single(p => p.LoopID == 1).FunctionEnable);
+
+                // the first click in the list, on slot 1's Test
+                DataGridView grid = (DataGridView)Field(Field(page, "LearnerIRControlTmp"), "dgvCode");
+                grid.CurrentCell = grid[4, 0];
+                Assert.Equal(1, sensor.IRCodes.Single(p => p.LoopID == 1).FunctionEnable);
+            }
         }
     }
 }

@@ -61,7 +61,6 @@ namespace Buspro_Studio
             dgvCode.BackgroundColor = Color.White;
             dgvCode.BorderStyle = BorderStyle.None;
             dgvCode.RowTemplate.Height = 26;
-            dgvCode.EditMode = DataGridViewEditMode.EditOnEnter;
             dgvCode.Location = new Point(12, 52);
             dgvCode.Size = new Size(740, 360);
             dgvCode.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
