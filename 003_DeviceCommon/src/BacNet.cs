@@ -264,6 +264,7 @@ namespace DeviceCommon
                     return false;
                 }
                 OnProcess(2);
+                backdata = null;
                 if (HDLUDP.AddBufToSndList(ref backdata, 47814, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     bacNetValidCount = backdata[25] * 256 + backdata[26];
@@ -279,7 +280,8 @@ namespace DeviceCommon
                     return false;
                 }
                 OnProcess(3);
-                if (HDLUDP.AddBufToSndList(ref backdata, 47822, SubnetID, DeviceID, false, true, false, DeviceIP, this))
+                backdata = null;
+                if (HDLUDP.AddBufToSndList(ref backdata, 47820, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     // Address is four bytes, most significant first: bytes 0, 1, 2, 3 give
                     // 65536+512+3 = 66051.

@@ -57,12 +57,13 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void BacNetPortChangedOnThePageReadsBackOnAFreshPage()
+        public void BacNetPortAndIdChangedOnThePageReadBackOnAFreshPage()
         {
             BacNet bacnet = AtStandIn<BacNet>(BacNetDeviceTypeList.RENVETOBacNetDeviceTypeList[0]);
             UserConfigControl config = OpenAndRead(bacnet);
             Find<CheckBox>(config, "chbBacNetPortEnable").Checked = true;
             Find<TextBox>(config, "txtBacNetPort").Text = "47808";
+            Find<TextBox>(config, "txtBacNetDeviceID").Text = "30001";
             Assert.True(bacnet.isSaveBacNetPort);
             config.btnUpload.PerformClick();
 
@@ -76,6 +77,7 @@ namespace BusproStudio.Tests
             Assert.Equal(47808, read.bacNetPort);
             Assert.True(Find<CheckBox>(fresh, "chbBacNetPortEnable").Checked);
             Assert.Equal("47808", Find<TextBox>(fresh, "txtBacNetPort").Text);
+            Assert.Equal("30001", Find<TextBox>(fresh, "txtBacNetDeviceID").Text);
         }
 
         [Fact]
