@@ -419,7 +419,7 @@ namespace Buspro_Studio
 
         private void UserGatewayControl_SizeChanged(object sender, EventArgs e)
         {
-            SetPnlLogSize();
+            // 连接参数、MQTT 与访问记录（其大小也在此设）
             Pnl2_LocationChanged(sender, e);
         }
 
