@@ -58,6 +58,7 @@ namespace Buspro_Studio
             dgvCode.AllowUserToDeleteRows = false;
             dgvCode.AllowUserToResizeRows = false;
             dgvCode.RowHeadersVisible = false;
+            dgvCode.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvCode.BackgroundColor = Color.White;
             dgvCode.BorderStyle = BorderStyle.None;
             dgvCode.RowTemplate.Height = 26;
@@ -85,7 +86,7 @@ namespace Buspro_Studio
             dgvCode.Rows.Clear();
             if (IRSenderBasicTmp != null)
             {
-                foreach (IRCode code in IRSenderBasicTmp.IRCodes.OrderBy(p => p.LoopID))
+                foreach (IRCode code in IRSenderBasicTmp.IRCodes.Where(p => !p.isDeleteCodes).OrderBy(p => p.LoopID))
                     dgvCode.Rows.Add(code.FunctionEnable == 1, code.LoopID.ToString(), code.Name, string.IsNullOrEmpty(code.Codes) ? "N/A" : code.Codes.Length.ToString(), null, code);
             }
             isLoad = false;
