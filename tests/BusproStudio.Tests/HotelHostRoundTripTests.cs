@@ -292,6 +292,40 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void GenTwoLearnedIRDeleteOfAClickedRowIsWrittenToTheHost()
+        {
+            System.Diagnostics.Process standIn = ButtonAddressingTests.StartBusDevice("--port 16353 --ir-slot \"1:20:3:TV power\" --ir-slot \"1:20:12:Fan\""
+                + " --device \"1:20:3600:Host\"");
+            int port = CsConst.myDesPort;
+            CsConst.myDesPort = 16353;
+            try
+            {
+                HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+                UserConfigControl config;
+                UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+                ShowStripItem(page, "tsAdv", 1);
+                config.btnRead.PerformClick();
+                Control learner = (Control)ProjectFilesTests.Field(page, "LearnerIRControlTmp");
+                DataGridView grid = FindAll<DataGridView>(learner).First();
+                // a click on slot 12's row, then Delete
+                grid.CurrentCell = grid[grid.Columns["clID"].Index, 11];
+                Find<Button>(learner, "btnDelete").PerformClick();
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["clID"].Value == "12");
+                config.btnUpload.PerformClick();
+                hotelHost.myIRSender.IRCodes.Clear();
+                config.btnRead.PerformClick();
+
+                Assert.Equal(new[] { 3 }, hotelHost.myIRSender.IRCodes.Where(c => c.FunctionEnable == 1).Select(c => c.LoopID).ToArray());
+            }
+            finally
+            {
+                CsConst.myDesPort = port;
+                standIn.StandardInput.Close();
+                if (!standIn.WaitForExit(2000)) standIn.Kill();
+            }
+        }
+
+        [Fact]
         public void GenTwoIRLibraryCompensationComesBackWithRead()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3600);
