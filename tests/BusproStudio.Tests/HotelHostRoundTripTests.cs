@@ -310,6 +310,27 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void GenTwoIRLibraryChannelNamesComeBackWithRead()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 2);
+            config.btnRead.PerformClick();
+            IRDeviceLibrary library = (IRDeviceLibrary)ProjectFilesTests.Field(page, "IRDeviceLibraryTmp");
+            TextBox chn1 = Find<TextBox>(library, "txtChn1"), chn3 = Find<TextBox>(library, "txtChn3");
+            chn1.Text = "Bed TV";
+            chn3.Text = "Hall AC";
+            config.btnUpload.PerformClick();
+            chn1.Text = "";
+            chn3.Text = "";
+            config.btnRead.PerformClick();
+
+            Assert.Equal("Bed TV", chn1.Text);
+            Assert.Equal("Hall AC", chn3.Text);
+        }
+
+        [Fact]
         public void GenTwoOwnerLogicComesBackWithRead()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3600);
