@@ -273,40 +273,9 @@ namespace BusproStudio.Tests
                 UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
                 ShowStripItem(page, "tsAdv", 1);
                 config.btnRead.PerformClick();
-                DataGridView grid = FindAll<DataGridView>((Control)ProjectFilesTests.Field(page, "LearnerIRControlTmp")).First();
-                grid[grid.Columns["clName"].Index, 2].Value = "Bedroom TV";
-                hotelHost.myIRSender.IRCodes.Single(c => c.LoopID == 12).isDeleteCodes = true;
-                config.btnUpload.PerformClick();
-                hotelHost.myIRSender.IRCodes.Clear();
-                config.btnRead.PerformClick();
-
-                Assert.Equal(new[] { 3 }, hotelHost.myIRSender.IRCodes.Where(c => c.FunctionEnable == 1).Select(c => c.LoopID).ToArray());
-                Assert.Equal("Bedroom TV", hotelHost.myIRSender.IRCodes.Single(c => c.LoopID == 3).Name);
-            }
-            finally
-            {
-                CsConst.myDesPort = port;
-                standIn.StandardInput.Close();
-                if (!standIn.WaitForExit(2000)) standIn.Kill();
-            }
-        }
-
-        [Fact]
-        public void GenTwoLearnedIRDeleteOfAClickedRowIsWrittenToTheHost()
-        {
-            System.Diagnostics.Process standIn = ButtonAddressingTests.StartBusDevice("--port 16353 --ir-slot \"1:20:3:TV power\" --ir-slot \"1:20:12:Fan\""
-                + " --device \"1:20:3600:Host\"");
-            int port = CsConst.myDesPort;
-            CsConst.myDesPort = 16353;
-            try
-            {
-                HotelHost hotelHost = AtStandIn<HotelHost>(3600);
-                UserConfigControl config;
-                UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
-                ShowStripItem(page, "tsAdv", 1);
-                config.btnRead.PerformClick();
                 Control learner = (Control)ProjectFilesTests.Field(page, "LearnerIRControlTmp");
                 DataGridView grid = FindAll<DataGridView>(learner).First();
+                grid[grid.Columns["clName"].Index, 2].Value = "Bedroom TV";
                 // a click on slot 12's row, then Delete
                 grid.CurrentCell = grid[grid.Columns["clID"].Index, 11];
                 Find<Button>(learner, "btnDelete").PerformClick();
@@ -316,6 +285,7 @@ namespace BusproStudio.Tests
                 config.btnRead.PerformClick();
 
                 Assert.Equal(new[] { 3 }, hotelHost.myIRSender.IRCodes.Where(c => c.FunctionEnable == 1).Select(c => c.LoopID).ToArray());
+                Assert.Equal("Bedroom TV", hotelHost.myIRSender.IRCodes.Single(c => c.LoopID == 3).Name);
             }
             finally
             {
