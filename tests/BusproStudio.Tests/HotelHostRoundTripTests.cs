@@ -296,25 +296,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void GenTwoIRLibraryCompensationComesBackWithRead()
-        {
-            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
-            UserConfigControl config;
-            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
-            ShowStripItem(page, "tsAdv", 2);
-            config.btnRead.PerformClick();
-            PanelAC.SensorInfo target = hotelHost.myIRSender.myBroadcastTempTarget.Single();
-            target.Enable = 1;
-            target.ChannelID = 13;
-            config.btnUpload.PerformClick();
-            target.ChannelID = 0;
-            config.btnRead.PerformClick();
-
-            Assert.Equal(13, hotelHost.myIRSender.myBroadcastTempTarget[0].ChannelID);
-        }
-
-        [Fact]
-        public void GenTwoIRLibraryChannelNamesComeBackWithRead()
+        public void GenTwoIRLibraryChannelNamesAndCompensationComeBackWithRead()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3600);
             UserConfigControl config;
@@ -325,13 +307,18 @@ namespace BusproStudio.Tests
             TextBox chn1 = Find<TextBox>(library, "txtChn1"), chn3 = Find<TextBox>(library, "txtChn3");
             chn1.Text = "Bed TV";
             chn3.Text = "Hall AC";
+            PanelAC.SensorInfo target = hotelHost.myIRSender.myBroadcastTempTarget.Single();
+            target.Enable = 1;
+            target.ChannelID = 13;
             config.btnUpload.PerformClick();
             chn1.Text = "";
             chn3.Text = "";
+            target.ChannelID = 0;
             config.btnRead.PerformClick();
 
             Assert.Equal("Bed TV", chn1.Text);
             Assert.Equal("Hall AC", chn3.Text);
+            Assert.Equal(13, hotelHost.myIRSender.myBroadcastTempTarget[0].ChannelID);
         }
 
         [Fact]
