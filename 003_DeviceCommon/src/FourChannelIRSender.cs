@@ -189,13 +189,13 @@ namespace DeviceCommon
         /// </summary>
         public override bool SaveDeviceConfig(DeviceReadPageDefine PageIndex = DeviceReadPageDefine.AllInfo)
         {
-            return SaveDeviceBasciCommonConfig(PageIndex) && SaveChannelRemarksAndBroadcastTarget(PageIndex, PageIndex == DeviceReadPageDefine.AllInfo);
+            return SaveDeviceBasciCommonConfig(PageIndex) && SaveChannelRemarksAndBroadcastTarget(PageIndex);
         }
 
         /// <summary>
-        /// 写入通道备注（全部保存或有修改标记时）与温度广播来源（withBroadcastTarget 时）
+        /// 写入通道备注（全部保存或有修改标记时）与温度广播来源（全部保存时）
         /// </summary>
-        public bool SaveChannelRemarksAndBroadcastTarget(DeviceReadPageDefine PageIndex, bool withBroadcastTarget)
+        public bool SaveChannelRemarksAndBroadcastTarget(DeviceReadPageDefine PageIndex)
         {
             foreach (FunctionBasic remark in ChannelRemark.Where(p => PageIndex == DeviceReadPageDefine.AllInfo || p.isSaveName))
             {
@@ -209,7 +209,7 @@ namespace DeviceCommon
                 CommonFunction.TimeBetwnNext(20, this);
             }
             OnProcess(60);
-            if (withBroadcastTarget && myBroadcastTempTarget.Count > 0)
+            if (PageIndex == DeviceReadPageDefine.AllInfo && myBroadcastTempTarget.Count > 0)
             {
                 PanelAC.SensorInfo info = myBroadcastTempTarget[0];
                 byte[] buf = new byte[] { info.Enable, info.SubnetID, info.DeviceID, info.ChannelID, (byte)info.Inversion };

@@ -660,7 +660,7 @@ namespace DeviceCommon
                 return false;
             if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_SceneInfo) && !SaveHotelScenesAndRoomStatus(PageIndex))
                 return false;
-            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !(SaveOtherSettings() && (isGenerationTwo || SaveFilterPanels(PageIndex)) && (!hasIRItems || SaveIRCodes(PageIndex) && myIRSender.SaveChannelRemarksAndBroadcastTarget(DeviceReadPageDefine.AllInfo, true)) && (!isGenerationTwo || SaveOwnerLogics(PageIndex))))
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.Page_LogicAndAuotoPro) && !(SaveOtherSettings() && (isGenerationTwo || SaveFilterPanels(PageIndex)) && (!hasIRItems || SaveIRCodes(PageIndex) && myIRSender.SaveChannelRemarksAndBroadcastTarget(DeviceReadPageDefine.AllInfo)) && (!isGenerationTwo || SaveOwnerLogics(PageIndex))))
                 return false;
             return base.SaveDeviceConfig(PageIndex);
         }
