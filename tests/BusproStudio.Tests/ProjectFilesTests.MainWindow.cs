@@ -288,7 +288,7 @@ namespace BusproStudio.Tests
             Assert.DoesNotContain("Exception", log.Text.ToString());
         }
         [Fact]
-        public void AFileOpenedClosedAndOpenedAgainHoldsItsDevicesOnce()
+        public void AFileOpenedClosedAndOpenedAgainHoldsItsDevicesOnceAndIsKeptWholeForTheNextStart()
         {
             LoadControlsText.LoadLanguageListFormDatabase();
             CompanyProject company = NewProject();
@@ -307,7 +307,20 @@ namespace BusproStudio.Tests
 
                 // File › Open of the same file again: the house shows the file's one device
                 Call(main, "Frm_TaskEventWithObject1", path, null);
-                Assert.Single(main.CurrentShowUserMainControl.CurrentSelectedProject.myDeviceList);
+                ProjectStruct house = main.CurrentShowUserMainControl.CurrentSelectedProject;
+                Assert.Single(house.myDeviceList);
+
+                // a device added as Search's Add writes it; the next start lists the project once, with both devices,
+                // and File › Open of the file then refuses it
+                Relay relay = new Relay() { SubnetID = 1, DeviceID = 30, Remark = "Relay" };
+                house.myDeviceList.Add(relay);
+                CommonFunction.InsertDeviceList(main.CurrentShowUserMainControl.CompanyProjectTmp, house, relay, true);
+                CsConst.myCompanyProject = new List<CompanyProject>();
+                CommonFunction.GetProjectListFromDataBasic();
+                CompanyProject opened = CommonFunction.GetCompanyProject(CsConst.myCompanyProject.Single(), 0, 0, false);
+                Assert.Equal(new[] { "Dimmer", "Relay" }, opened.ProjectStructList.Single().myDeviceList.Select(d => d.Remark).OrderBy(r => r));
+                Call(main, "Frm_TaskEventWithObject1", path, null);
+                Assert.True((bool)Field(main, "isHintExit"));
             });
         }
         [Fact]

@@ -572,7 +572,6 @@ namespace Buspro_Studio
                 if (temp != null)   //编码处理
                 {
                     temp.isLoadedFileFromLocal = true;
-                    foreach (ProjectStruct house in temp.ProjectStructList) house.isLoadedFileFromLocal = true;  //住宅的设备已从文件读入
 
                     if (CsConst.myCompanyProject.Where(P => P.CompanyProjectGuid == temp.CompanyProjectGuid
                                                          || (P.communityId != 0 && P.communityId == temp.communityId)).Count() > 0)  //添加打开单个文件，
@@ -580,6 +579,16 @@ namespace Buspro_Studio
                         this.isHintExit = true;         //直接退出，不覆盖处理。
                         return;
                     }
+                    foreach (ProjectStruct house in temp.ProjectStructList)  //住宅的设备已从文件读入，整个写入本地数据库
+                    {
+                        house.isLoadedFileFromLocal = true;
+                        CommonFunction.DeleteDeviceBasic(temp, house);
+                        CommonFunction.DeleteTemplate(temp, house);
+                        CommonFunction.InsertDeviceList(temp, house, true);
+                        CommonFunction.InsertTemplate(temp, house, true);
+                        CommonFunction.InsertHouse(temp, house, true, true);
+                    }
+                    CommonFunction.InsertProjectInfo(false, temp);
 
                     this.Invoke(new Action(() =>  //锁定线程运行，不能直接使用2个线程同时调用，导致出现BUG，需要锁定
                     {
