@@ -288,7 +288,7 @@ namespace BusproStudio.Tests
             Assert.DoesNotContain("Exception", log.Text.ToString());
         }
         [Fact]
-        public void AFileOpenedClosedAndOpenedAgainHoldsItsDevicesOnceAndIsKeptWholeForTheNextStart()
+        public void AnOpenedFileIsKeptWholeForTheSignedInAccountAndNotOpenedTwiceWhileAnotherAccountsFileIsNotKept()
         {
             LoadControlsText.LoadLanguageListFormDatabase();
             CompanyProject company = NewProject();
@@ -296,29 +296,45 @@ namespace BusproStudio.Tests
             company.ProjectStructList[0].myDeviceList.Add(new Dimmer() { SubnetID = 1, DeviceID = 20, Remark = "Dimmer" });
             string path = Path.Combine(strFolder, "twice.studioproj");
             CommonFunction.SaveAsCompanyProject(company, path);
+            company.CompanyProjectGuid = Guid.NewGuid();
+            company.userId = 8;
+            string other = Path.Combine(strFolder, "other.studioproj");
+            CommonFunction.SaveAsCompanyProject(company, other);
             CsConst.myCompanyProject = new List<CompanyProject>();
             OnWindowThread(() =>
             {
                 FrmMain main = new FrmMain();
                 IntPtr handle = main.Handle;
-                Call(main, "Frm_TaskEventWithObject1", path, null);
-                UserZoneItem tab = ((Panel)Field(main, "pnlProjectList")).Controls.OfType<UserZoneItem>().Single();
-                main.temp_UserControlRemove(tab, EventArgs.Empty);
+                main.AccountUserId = 7;
+                Panel tabs = (Panel)Field(main, "pnlProjectList");
 
-                // File › Open of the same file again: the house shows the file's one device
+                // File › Open of another account's file: its hint (answered OK), no tab, and nothing kept
+                using (Timer ok = new Timer() { Interval = 100 })
+                {
+                    ok.Tick += (s, e) => { foreach (FrmHint hint in Application.OpenForms.OfType<FrmHint>().Where(f => f.Visible).ToList()) hint.DialogResult = DialogResult.OK; };
+                    ok.Start();
+                    Call(main, "Frm_TaskEventWithObject1", other, null);
+                }
+                Assert.Empty(tabs.Controls.OfType<UserZoneItem>());
+                Assert.Empty(DataModule.SearchResultsSQLDB("select projectGuid from projectTable union all select deviceGuid from deviceTable").Tables[0].Rows);
+
+                // the file opened, a device added as Search's Add writes it, its tab closed: File › Open of the file is refused
                 Call(main, "Frm_TaskEventWithObject1", path, null);
                 ProjectStruct house = main.CurrentShowUserMainControl.CurrentSelectedProject;
-                Assert.Single(house.myDeviceList);
-
-                // a device added as Search's Add writes it; the next start lists the project once, with both devices,
-                // and File › Open of the file then refuses it
                 Relay relay = new Relay() { SubnetID = 1, DeviceID = 30, Remark = "Relay" };
                 house.myDeviceList.Add(relay);
                 CommonFunction.InsertDeviceList(main.CurrentShowUserMainControl.CompanyProjectTmp, house, relay, true);
+                main.temp_UserControlRemove(tabs.Controls.OfType<UserZoneItem>().Single(), EventArgs.Empty);
+                Call(main, "Frm_TaskEventWithObject1", path, null);
+                Assert.True((bool)Field(main, "isHintExit"));
+
+                // the next start: the account's Project List lists the project once, with both devices, and File › Open of the file is refused
                 CsConst.myCompanyProject = new List<CompanyProject>();
                 CommonFunction.GetProjectListFromDataBasic();
-                CompanyProject opened = CommonFunction.GetCompanyProject(CsConst.myCompanyProject.Single(), 0, 0, false);
+                CompanyProject listed = CsConst.myCompanyProject.Single(p => p.userId == main.AccountUserId);
+                CompanyProject opened = CommonFunction.GetCompanyProject(listed, main.AccountUserId, 0, false);
                 Assert.Equal(new[] { "Dimmer", "Relay" }, opened.ProjectStructList.Single().myDeviceList.Select(d => d.Remark).OrderBy(r => r));
+                main.GetType().GetField("isHintExit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
                 Call(main, "Frm_TaskEventWithObject1", path, null);
                 Assert.True((bool)Field(main, "isHintExit"));
             });

@@ -579,20 +579,22 @@ namespace Buspro_Studio
                         this.isHintExit = true;         //直接退出，不覆盖处理。
                         return;
                     }
-                    foreach (ProjectStruct house in temp.ProjectStructList)  //住宅的设备已从文件读入，整个写入本地数据库
-                    {
-                        house.isLoadedFileFromLocal = true;
-                        CommonFunction.DeleteDeviceBasic(temp, house);
-                        CommonFunction.DeleteTemplate(temp, house);
-                        CommonFunction.InsertDeviceList(temp, house, true);
-                        CommonFunction.InsertTemplate(temp, house, true);
-                        CommonFunction.InsertHouse(temp, house, true, true);
-                    }
-                    CommonFunction.InsertProjectInfo(false, temp);
+                    foreach (ProjectStruct house in temp.ProjectStructList) house.isLoadedFileFromLocal = true;  //住宅的设备已从文件读入
 
                     this.Invoke(new Action(() =>  //锁定线程运行，不能直接使用2个线程同时调用，导致出现BUG，需要锁定
                     {
                         LoadProjectLabel(temp, true, true);  //尝试打开工程文件
+                        if (!CheckProjectOpened(temp)) return;  //没有打开（别的账户的工程），不写入
+                        CsConst.myCompanyProject.Add(temp);     //打开后工程已存在，再次打开时提示
+                        foreach (ProjectStruct house in temp.ProjectStructList)  //整个写入本地数据库
+                        {
+                            CommonFunction.DeleteDeviceBasic(temp, house);
+                            CommonFunction.DeleteTemplate(temp, house);
+                            CommonFunction.InsertDeviceList(temp, house, true);
+                            CommonFunction.InsertTemplate(temp, house, true);
+                            CommonFunction.InsertHouse(temp, house, true, true);
+                        }
+                        CommonFunction.InsertProjectInfo(false, temp);
                     }));
                 }
             }
