@@ -41,9 +41,9 @@ namespace Buspro_Studio
         public static string Base64Decode(Encoding encodeType, String result)
         {
             string decode = string.Empty;
-            byte[] bytes = Convert.FromBase64String(result);
             try
             {
+                byte[] bytes = Convert.FromBase64String(result);
                 decode = encodeType.GetString(bytes);
             }
             catch (Exception e)
@@ -97,7 +97,6 @@ namespace Buspro_Studio
                 Byte[] bytes = Convert.FromBase64String(strbase64);
                 MemoryStream memoryStream = new MemoryStream(bytes);
                 Image img = Image.FromStream(memoryStream);
-                memoryStream.Close();
                 return img;
 
             }
