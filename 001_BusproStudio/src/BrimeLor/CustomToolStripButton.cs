@@ -35,7 +35,8 @@ namespace Buspro_Studio
 					e.Graphics.DrawImage(base.Image, (Bounds.Width - xwidth) / 2, -10 ); 
 					if(Text.Trim()!="")
 					{
-					e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), 
+					using (Brush textBrush = new SolidBrush(this.ForeColor))
+					e.Graphics.DrawString(this.Text, this.Font, textBrush, 
 						new Point((this.Width-(int)(e.Graphics.MeasureString(this.Text,this.Font).Width+1))/2, xheight-10 ));
 					}
 				}
@@ -56,7 +57,8 @@ namespace Buspro_Studio
 				{
 					if(Text.Trim()!="")
 					{
-						e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), 
+						using (Brush textBrush = new SolidBrush(this.ForeColor))
+						e.Graphics.DrawString(this.Text, this.Font, textBrush, 
 							new Point((this.Width-(int)(e.Graphics.MeasureString(this.Text,this.Font).Width+1))/2, (this.Height-(int)(e.Graphics.MeasureString(this.Text,this.Font).Height+1))/2 ));
 					}
 
