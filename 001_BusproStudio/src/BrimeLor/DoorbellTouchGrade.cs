@@ -63,7 +63,7 @@ namespace Buspro_Studio
         /// </summary>
         private void numMinDimming_ValueChangedEvent(object sender, float value)
         {
-            if (isLoad)
+            if (isLoad || DoorbellTmp == null)
                 return;
             DoorbellTmp.DoorBellTouchSensitivity = Convert.ToByte(value);
         }
