@@ -127,6 +127,7 @@ namespace Buspro_Studio
                 {
                     onFailed(ControlCommonCscont.myLanguageList[142].CurrentDisplay);
                     Debug.WriteLine(e.ToString());
+                    ProjectTmp.isDownloading = false;
                 }
             }
         }
@@ -487,7 +488,16 @@ namespace Buspro_Studio
 
                             HttpWebRequest hwp = WebRequest.Create(DownloadUrlList[i]) as HttpWebRequest;
                             hwp.Timeout = 200000;
-                            HttpWebResponse hp = hwp.GetResponse() as HttpWebResponse;
+                            HttpWebResponse hp;
+                            try
+                            {
+                                hp = hwp.GetResponse() as HttpWebResponse;
+                            }
+                            catch
+                            {
+                                fileWrite.Close();
+                                throw;
+                            }
                             FileLength = hp.ContentLength;
 
                             try
@@ -534,6 +544,7 @@ namespace Buspro_Studio
                                 Debug.WriteLine(e.ToString());
                                 if (fileWrite != null)
                                     fileWrite.Close();
+                                hp.Close();
                             }
 
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
@@ -576,11 +587,21 @@ namespace Buspro_Studio
                         fileWrite.Close();
                         fileWrite = new FileStream(path1, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
 
+                        bool isPartFailed = false;
                         for (int i = 0; i < DownloadUrlList.Length; i++)
                         {
                             HttpWebRequest hwp = WebRequest.Create(DownloadUrlList[i]) as HttpWebRequest;
                             hwp.Timeout = 200000;
-                            HttpWebResponse hp = hwp.GetResponse() as HttpWebResponse;
+                            HttpWebResponse hp;
+                            try
+                            {
+                                hp = hwp.GetResponse() as HttpWebResponse;
+                            }
+                            catch
+                            {
+                                fileWrite.Close();
+                                throw;
+                            }
                             FileLength = hp.ContentLength;
 
                             try
@@ -601,11 +622,13 @@ namespace Buspro_Studio
                             catch (Exception e)
                             {
                                 Debug.WriteLine(e.ToString());
+                                isPartFailed = true;
                             }
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
                                 OnProgress(i * 50 / DownloadUrlList.Length);
                         }
                         fileWrite.Close();
+                        if (!isPartFailed)
                         using (StreamReader file = new StreamReader(path1))
                         using (JsonReader reader = new JsonTextReader(file))
                         {
@@ -672,6 +695,7 @@ namespace Buspro_Studio
                             FileStream fileRead = new FileStream(path1, FileMode.Open);
                             Byte[] bytes1 = new Byte[fileRead.Length];
                             fileRead.Read(bytes1, 0, bytes1.Length);
+                            fileRead.Close();
                             string decStr = Encoding.UTF8.GetString(bytes1);
                             bool isNoDec = true;
                             if (decStr.Contains("myBuildingList") && decStr.Contains("DeviceChildNodeList") && decStr.Contains("GateWayCommonForMQTTGateway"))
@@ -685,7 +709,6 @@ namespace Buspro_Studio
                                 tmp = JsonConvert.DeserializeObject<ProjectStruct>(decStr, new DeviceBasicConverter(temp.ProjectGuid), new FunctionBasicConverter(temp.ProjectGuid), new ControlTargetsConverter(temp.ProjectGuid), new SensorInfoConverter(temp.ProjectGuid), new ACSlaveInfoConverter(temp.ProjectGuid), new TemperatureSensorConverter(temp.ProjectGuid), new LinkGatewayGroupAddressConverter());
                             }
                             decStr = string.Empty;
-                            fileRead.Close();
 
                             if (tmp != null)
                             {
@@ -772,6 +795,8 @@ namespace Buspro_Studio
                 {
                     onFailed(ControlCommonCscont.myLanguageList[142].CurrentDisplay);
                     Debug.WriteLine(e.ToString());
+                    ProjectTmp.isDownloading = false;
+                    return;
                 }
 
                 ProjectTmp.isDownloading = false;
