@@ -20,6 +20,9 @@ namespace Buspro_Studio {
         }
 
         protected override void PerformTask(object obj) {
+            FileStream fileStream = null;
+            HttpWebResponse response = null;
+            System.IO.Stream stream = null;
             try {
                 string fileFolder = Application.StartupPath + "\\ModbusCommon";
                 if( !Directory.Exists( fileFolder)) {
@@ -31,12 +34,12 @@ namespace Buspro_Studio {
                 }
                 FileStream fs = new FileStream(fileName, FileMode.Create);
                 fs.Close();
-                FileStream fileStream = new FileStream(fileName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                fileStream = new FileStream(fileName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 HttpWebRequest rq1 = WebRequest.Create( ModbusCommonDriverTmp.acDriveTemplateFileUrl) as HttpWebRequest;
                 rq1.Timeout = 200000;
-                HttpWebResponse response = rq1.GetResponse() as HttpWebResponse;
+                response = rq1.GetResponse() as HttpWebResponse;
                 long num = response.ContentLength;
-                System.IO.Stream stream = response.GetResponseStream();
+                stream = response.GetResponseStream();
                 byte[] bufData = new byte[10485760];
                 int num2 = stream.Read(bufData, 0, bufData.Length);
                 long downloadBytes = num2;
@@ -44,12 +47,14 @@ namespace Buspro_Studio {
                     fileStream.Write(bufData, 0, num2);
                     num2 = stream.Read(bufData, 0, bufData.Length);
                     downloadBytes += num2;
-                    OnProgress((int)((downloadBytes * 80) / num));
+                    if( num > 0) {
+                        OnProgress((int)((downloadBytes * 80) / num));
+                    }
                 }
                 bufData = null;
                 fileStream.Close();
                 stream.Close();
-                if( downloadBytes == num) {
+                if( num < 0 || downloadBytes == num) {
                     AccountInfo accountInfo = CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault();
                     UploadProjectInfoToClound.SetModbusCommonDriverDownloadTime( ModbusCommonDriverTmp, accountInfo);
                     FileStream GetStreamData = new FileStream( fileName, FileMode.Open);
@@ -74,7 +79,6 @@ namespace Buspro_Studio {
                         GetModbusCommonDriverTmp.applicableModel = ModbusCommonDriverTmp.applicableModel;
                         GetModbusCommonDriverTmp.auditDesc = ModbusCommonDriverTmp.auditDesc;
                         GetModbusCommonDriverTmp.auditStatus = ModbusCommonDriverTmp.auditStatus;
-                        GetModbusCommonDriverTmp.downloadCount = ModbusCommonDriverTmp.downloadCount;
                         GetModbusCommonDriverTmp.userId = CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault().userId;
                         CsConst.ModbusCommonDriverList.Add( GetModbusCommonDriverTmp);
                         GetStreamData = new FileStream( fileName, FileMode.Create);
@@ -89,6 +93,16 @@ namespace Buspro_Studio {
                 }
             } catch( Exception ex) {
                 Debug.WriteLine(ex.ToString());
+            } finally {
+                if( fileStream != null) {
+                    fileStream.Close();
+                }
+                if( stream != null) {
+                    stream.Close();
+                }
+                if( response != null) {
+                    response.Close();
+                }
             }
         }
     }
