@@ -66,6 +66,7 @@ namespace Buspro_Studio
             this.Tag = "0:290:12:66:12:26:26";
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             this.DeviceBasicTmp.PropertyChanged += RelayTmp_PropertyChanged;
+            this.Disposed += (s, e) => this.DeviceBasicTmp.PropertyChanged -= RelayTmp_PropertyChanged;
 
             clType.Items.Add(ControlCommonCscont.myLanguageList[59].CurrentDisplay);
             if (Rs232DeviceTypeList.RS232SpecialDeviceTypeAs1146.Contains(this.DeviceBasicTmp.DeviceType))
@@ -128,6 +129,7 @@ namespace Buspro_Studio
                 for (int i = 0; i < list.Count; i++)
                 {
                     FHModuleChannel fchannel = list[i];
+                    empty = empty2 = empty3 = empty4 = empty5 = empty6 = empty7 = empty8 = "0";
                     string type = this.clType.Items[0].ToString();
                     if (this.clID1.Visible && this.clID2.Visible && this.clID3.Visible && fchannel.ThirdPartConfig.Count < 3)
                     {
@@ -546,7 +548,7 @@ namespace Buspro_Studio
             {
                 FrmChooseDeviceNew frmChoose = new FrmChooseDeviceNew(this.ProjectStructTmp, e.RowIndex);
                 int Y = this.Parent.PointToScreen(this.Location).Y;
-                int X = this.PointToScreen(this.Parent.Location).X;
+                int X = this.Parent.PointToScreen(this.Location).X;
                 if (X < 0)
                 {
                     X = 0;
@@ -581,7 +583,7 @@ namespace Buspro_Studio
         {
             try
             {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                if (isLoad || e.RowIndex < 0 || e.ColumnIndex < 0)
                     return;
                 if (this[e.ColumnIndex, e.RowIndex].Value == null)
                     return;
