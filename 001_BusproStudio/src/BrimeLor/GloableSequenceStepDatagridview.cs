@@ -60,6 +60,8 @@ namespace Buspro_Studio
             this.Rows.Clear();
             if (isLoad) return;
             isLoad = true;
+            try
+            {
             clSceneNo.Items.Clear();
             NameListTemp = LightDeviceBasicTmp.myLightSceneClass.Where(p => p.ZoneID == ZoneID).OrderBy(p => p.LoopID).ToList();
             myLightSceneClassCurrentShow.Clear();
@@ -113,7 +115,11 @@ namespace Buspro_Studio
                     }
                 }
             }
-            isLoad = false;
+            }
+            finally
+            {
+                isLoad = false;
+            }
         }
 
         private void AddObject(LightDeviceBasic LightDeviceBasicTmp, LightSequenceClass.SequenStepSetting tmp)
@@ -131,7 +137,8 @@ namespace Buspro_Studio
             }
             else
             {
-                strSceneDisplay = clSceneNo.Items[tmp.StepSenceID].ToString();
+                if (tmp.StepSenceID >= 0 && tmp.StepSenceID < clSceneNo.Items.Count)
+                    strSceneDisplay = clSceneNo.Items[tmp.StepSenceID].ToString();
             }
 
             object[] obj = new object[]
