@@ -126,7 +126,7 @@ namespace Buspro_Studio
                 // selection fires cbChannel_SelectedIndexChanged, which writes 1 into byte 5.
                 if (HotelHostTmp.DoorLongTimeOpenAlarm[5] >= 0x01 && HotelHostTmp.DoorLongTimeOpenAlarm[5] <= HotelHostTmp.myLightDimmerList.Count)
                     cbChannel.SelectedIndex = HotelHostTmp.DoorLongTimeOpenAlarm[5] - 1;
-                else cbChannel.SelectedIndex = 0;
+                else if (cbChannel.Items.Count > 0) cbChannel.SelectedIndex = 0;
             }
             else if (cbType.SelectedIndex == 2)//情景
             {
@@ -136,7 +136,7 @@ namespace Buspro_Studio
                 }
                 if (HotelHostTmp.DoorLongTimeOpenAlarm[8] >= 0x01 && HotelHostTmp.DoorLongTimeOpenAlarm[8] <= HotelHostTmp.myHotelSceneInfo.Count)
                     cbChannel.SelectedIndex = HotelHostTmp.DoorLongTimeOpenAlarm[8] - 1;
-                else cbChannel.SelectedIndex = 0;
+                else if (cbChannel.Items.Count > 0) cbChannel.SelectedIndex = 0;
             }
         }
 
