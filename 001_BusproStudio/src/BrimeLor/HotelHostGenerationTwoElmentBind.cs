@@ -209,7 +209,7 @@ namespace Buspro_Studio
 					type = clType.Items[light.LoadType - 1].ToString();
 					if (light.LoadType == 1 || light.LoadType == 3)
 					{
-						List<int> arr = IOUTmp.myLightDimmerList.Where(p => (p.LoadType == 1 || p.LoadType == 3) && p.FunctionEnable == 1 && p.BindFunctionChannelID != 0).Select(p => p.BindFunctionChannelID).ToList();
+						List<int> arr = IOUTmp.myLightDimmerList.Where(p => !ReferenceEquals(p, light) && (p.LoadType == 1 || p.LoadType == 3) && p.FunctionEnable == 1 && p.BindFunctionChannelID != 0).Select(p => p.BindFunctionChannelID).ToList();
 						if (!arr.Contains(light.LoopID))
 							light.BindFunctionChannelID = light.LoopID;
 						else
