@@ -143,7 +143,8 @@ namespace Buspro_Studio
         {
             if (temp is LightBasic)
             {
-                // Writes only the night list, using the same byte and bit mapping as ShowInfo. A
+                // Writes the night list or the shield function list, as chosen by the night flag,
+                // using the same byte and bit mapping as ShowInfo. A
                 // LoopID whose byte lies past the end of the list leaves the list unchanged.
                 if (isRoomOccupiedNightShildList)
                 {
@@ -153,6 +154,16 @@ namespace Buspro_Studio
                             HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8] = (byte)CommonFunction.SetBit(HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
                         else
                             HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8] = (byte)CommonFunction.ClearBit(HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
+                    }
+                }
+                else
+                {
+                    if (HotelHostOwnerLogicTmp.ShildFunctionList.Count > (temp.LoopID - 1) / 8)
+                    {
+                        if (bl)
+                            HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8] = (byte)CommonFunction.SetBit(HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
+                        else
+                            HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8] = (byte)CommonFunction.ClearBit(HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
                     }
                 }
             }
