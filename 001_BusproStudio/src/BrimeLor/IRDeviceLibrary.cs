@@ -137,6 +137,7 @@ namespace Buspro_Studio
                         if (codes.Length > 62)
                         {
                             var num9 = codes.Length / 62;
+                            var allChunksSent = true;
                             if ((codes.Length % 62) != 0)
                                 num9++;
                             for (var i = 0; i < num9; i++)
@@ -234,7 +235,28 @@ namespace Buspro_Studio
                                 if (HDLUDP.AddBufToSndList(ref buf, 4986, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, (CsConst.minAllWirelessDeviceType.Contains(IRSenderBasicTmp.DeviceType)), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp))
                                     CommonFunction.TimeBetwnNext(20, IRSenderBasicTmp);
                                 else
+                                {
+                                    allChunksSent = false;
                                     break;
+                                }
+                            }
+                            if (allChunksSent)
+                            {
+                                var ircode = ((FourChannelIRSender)(object)IRSenderBasicTmp).NewIRCodes[IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index];
+                                ircode.Name = node.Parent.Text.Trim() + "-" + node.Text.Trim();
+                                ircode.IRDeviceID = (byte)(node.ID - 1);
+                                ircode.IRDeviceCodeIndex = node.DIndex;
+                                var strbuf = "";
+                                for (var j = 0; j < codes.Length; j++)
+                                {
+                                    strbuf += codes[j].Trim() + " ";
+                                }
+                                ircode.Codes = strbuf;
+                                if (IRSenderBasicTmp.DeviceAddType == CommonEnum.DeviceAddType.Static)
+                                {
+                                    ircode.isSaveCodes = false;
+                                }
+                                IRDeviceLibraryDataGirdViewTmp.RefreshValue(IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index, ircode);
                             }
                         }
                         else
@@ -290,6 +312,8 @@ namespace Buspro_Studio
                 catch (Exception ex)
                 {
                     Debug.WriteLine(ex.ToString());
+                    var errorHint = new CommonUserControl.FrmHint(ex.Message, System.Windows.Forms.DialogResult.OK);
+                    errorHint.ShowDialog(ParentForm);
                 }
             }
         }
