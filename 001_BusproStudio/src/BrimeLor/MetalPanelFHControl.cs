@@ -557,6 +557,16 @@ namespace Buspro_Studio
                         }
 
 
+                        if (buf[34] == 1)
+                        {
+                            rbSwitch1.Checked = true;
+                            str2 = ControlCommonCscont.myLanguageList[114].CurrentDisplay;
+                        }
+                        else
+                        {
+                            rbSwitch2.Checked = true;
+                            str2 = ControlCommonCscont.myLanguageList[115].CurrentDisplay;
+                        }
                         // As in the whole-degree branch, the shown temperature follows the
                         // reported mode, now with its tenths, such as 22.5 plus the unit.
                         string str = "0" + CsConst.TemperatureUnitC;
