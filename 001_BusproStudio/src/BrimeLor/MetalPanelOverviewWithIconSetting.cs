@@ -184,6 +184,37 @@ namespace Buspro_Studio
             System.Windows.Forms.MessageBox.Show("14");
         }
 
+        private System.Windows.Forms.Cursor dragCursor;
+        private IntPtr dragIconHandle = IntPtr.Zero;
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
+        private void SetDragCursor(System.Drawing.Image img)
+        {
+            IntPtr hIcon = ((System.Drawing.Bitmap)img).GetHicon();
+            img.Dispose();
+            System.Windows.Forms.Cursor cursor = new System.Windows.Forms.Cursor(hIcon);
+            System.Windows.Forms.Cursor.Current = cursor;
+            ReleaseDragCursor();
+            dragCursor = cursor;
+            dragIconHandle = hIcon;
+        }
+
+        private void ReleaseDragCursor()
+        {
+            if (dragCursor != null)
+            {
+                dragCursor.Dispose();
+                dragCursor = null;
+            }
+            if (dragIconHandle != IntPtr.Zero)
+            {
+                DestroyIcon(dragIconHandle);
+                dragIconHandle = IntPtr.Zero;
+            }
+        }
+
         private void pictureBox10_GiveFeedback(object sender, System.Windows.Forms.GiveFeedbackEventArgs e)
         {
             // Turning off default cursors lets the icon-based cursor set below be the one shown
@@ -196,12 +227,12 @@ namespace Buspro_Studio
                 // branches differ only in the 70 or 255 passed to ImgDeal, chosen by whether the
                 // current target accepts the drop.
                 System.Drawing.Image img = ImgDeal(picScene1.BackgroundImage, 70, picScene1.Width, picScene1.Height);
-                System.Windows.Forms.Cursor.Current = new System.Windows.Forms.Cursor(((System.Drawing.Bitmap)img).GetHicon());
+                SetDragCursor(img);
             }
             else
             {
                 System.Drawing.Image img = ImgDeal(picScene1.BackgroundImage, 255, picScene1.Width, picScene1.Height);
-                System.Windows.Forms.Cursor.Current = new System.Windows.Forms.Cursor(((System.Drawing.Bitmap)img).GetHicon());
+                SetDragCursor(img);
             }
         }
 
@@ -235,6 +266,8 @@ namespace Buspro_Studio
                     // 告诉编辑器开始拖仅事件.DoDragDrop的第一个参数为拖拽源指定的参数, 供目标mouse down接收.代表你的对象.
                     // 第二个参数规定了允许拖拽执行的操作,同时决定用户所使用的光标
                     System.Windows.Forms.DragDropEffects dropEffect = picScene1.DoDragDrop(picScene1.BackgroundImage, System.Windows.Forms.DragDropEffects.Copy | System.Windows.Forms.DragDropEffects.Move | System.Windows.Forms.DragDropEffects.Link | System.Windows.Forms.DragDropEffects.Scroll);
+                    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                    ReleaseDragCursor();
 
                     // 如果拖拽操作为移动, 则清除图片
                     if (dropEffect == System.Windows.Forms.DragDropEffects.Move)
