@@ -522,6 +522,7 @@ namespace Buspro_Studio
                                 }
                             }
                         }
+                        break;
                     }
                 }
             }
