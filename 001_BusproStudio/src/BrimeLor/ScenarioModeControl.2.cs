@@ -168,7 +168,8 @@ namespace Buspro_Studio
                 string serializedObject = reader.ReadToEnd();
                 reader.Dispose();
                 ms.Dispose();
-                ClipboardHealthScoreCollection coll = Newtonsoft.Json.JsonConvert.DeserializeObject<ClipboardHealthScoreCollection>(serializedObject);
+                ClipboardHealthScoreCollection coll = Newtonsoft.Json.JsonConvert.DeserializeObject<ClipboardHealthScoreCollection>(serializedObject,
+                    new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Error });
                 if (coll != null && coll.Count > 0)
                 {
                     foreach (var item in coll)
@@ -251,7 +252,8 @@ namespace Buspro_Studio
                     if (serializedObject != null && serializedObject != "" && serializedObject.Contains("AdvanceGatewaySensorEnumTmp")
                         && serializedObject.Contains("TargetChooseBitEnable"))
                     {
-                        List<DeviceCommon.BindFunctionInTargetTemplate> coll = Newtonsoft.Json.JsonConvert.DeserializeObject<List<DeviceCommon.BindFunctionInTargetTemplate>>(serializedObject);
+                        List<DeviceCommon.BindFunctionInTargetTemplate> coll = Newtonsoft.Json.JsonConvert.DeserializeObject<List<DeviceCommon.BindFunctionInTargetTemplate>>(serializedObject,
+                            new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Error });
                         if (coll != null && coll.Count > 0)
                         {
                             // Bindings are added to the template in the current row of the
