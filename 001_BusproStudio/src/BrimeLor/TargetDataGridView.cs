@@ -18,19 +18,22 @@ namespace Buspro_Studio
     {
         private void TargetDataGridView_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            // Keeps the check cell white when its row is selected.
-            this.Rows[e.RowIndex].Cells[clCheck.Index].Style.SelectionBackColor = Color.White;
-
-            // Only odd indices are shaded, so rows 1 and 3 turn grey while rows 0 and 2 keep the
-            // default back color.
-            if (e.RowIndex % 2 != 0)
+            for (int rowIndex = e.RowIndex; rowIndex < e.RowIndex + e.RowCount; rowIndex++)
             {
-                Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.FromArgb(241, 241, 241);
-            }
+                // Keeps the check cell white when its row is selected.
+                this.Rows[rowIndex].Cells[clCheck.Index].Style.SelectionBackColor = Color.White;
 
-            // The cast expects the clControlTarget cell to hold a ControlTargets object.
-            ControlTargets dinfo = (ControlTargets)this[clControlTarget.Index, e.RowIndex].Value;
-            SetParamDisplay(dinfo, e.RowIndex);
+                // Only odd indices are shaded, so rows 1 and 3 turn grey while rows 0 and 2 keep the
+                // default back color.
+                if (rowIndex % 2 != 0)
+                {
+                    Rows[rowIndex].DefaultCellStyle.BackColor = Color.FromArgb(241, 241, 241);
+                }
+
+                // The cast expects the clControlTarget cell to hold a ControlTargets object.
+                ControlTargets dinfo = (ControlTargets)this[clControlTarget.Index, rowIndex].Value;
+                SetParamDisplay(dinfo, rowIndex);
+            }
         }
 
         private void CheckCellInvalid(int Rowindex, int CoumnIndex)
