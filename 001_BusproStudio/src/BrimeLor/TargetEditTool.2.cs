@@ -236,6 +236,7 @@ namespace Buspro_Studio
                 FrmLoading FrmTest = new FrmLoading();
                 FrmTest.TaskEventWithoutParam += new ControlCommonCscont.TaskDelegate(FrmTest_TaskEventWithoutParam);
                 FrmTest.ShowDialog(ParentForm);
+                FrmTest.Dispose();
             }
         }
 
@@ -321,7 +322,7 @@ namespace Buspro_Studio
                                         Level = System.Convert.ToByte(ControlCommonFunction.IsNumStringMode(StrTmp, 0, 100));
                                     }
                                     ChannelAndTargetBind temp1 = (ChannelAndTargetBind)dgvChannel[clChnObj.Index, k].Value;
-                                    if (temp1.LightSceneList.Count > 0 && temp1.LightSceneList.Contains(ltmp.LightSceneClassTmp))
+                                    if (temp1.LightSceneList != null && temp1.LightSceneList.Count > 0 && temp1.LightSceneList.Contains(ltmp.LightSceneClassTmp))
                                     {
                                         for (int i1 = 0; i1 < temp1.LightSceneList.Count; i1++)
                                         {
@@ -477,6 +478,7 @@ namespace Buspro_Studio
                     FrmLoading frmLoading = new FrmLoading();
                     frmLoading.TaskEventWithoutParam += new ControlCommonCscont.TaskDelegate(Frm_TaskEventWithoutParam);
                     frmLoading.ShowDialog(ParentForm);
+                    frmLoading.Dispose();
                 }
                 for (int i = 0; i < TargetDataGridViewTmp.RowCount; i++)
                 {
@@ -509,6 +511,7 @@ namespace Buspro_Studio
             }
             FrmSceneRuntime frm = new FrmSceneRuntime(ProjectStructTmp, HotelTargetDictionary);
             frm.ShowDialog(ParentForm);
+            frm.Dispose();
         }
     }
 }
