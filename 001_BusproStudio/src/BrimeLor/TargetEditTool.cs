@@ -219,6 +219,7 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.ToString());
+                MessageBox.Show(this.ParentForm, ex.Message);
             }
         }
 
