@@ -244,6 +244,8 @@ namespace Buspro_Studio
         private void UserDimmerControl_Disposed(object sender, EventArgs e)
         {
             UserConfigControlTmp.UploadClick -= new System.EventHandler(UserConfigControlTmp_UploadClick);
+            if (DimmerTmp != null)
+                DimmerTmp.PropertyChanged -= new DeviceBasic.PropertyChangeDelegate(DimmerTmp_PropertyChanged);
         }
 
         /// <summary>
@@ -634,7 +636,7 @@ namespace Buspro_Studio
             {
                 if (DMXDeviceTypeList.DMXWith512DeviceType.Contains(DimmerTmp.DeviceType))
                 {
-                    int Length = DimmerTmp.myLightDimmerList.Select(p => p.ZoneID == temp.ZoneID).Count();
+                    int Length = DimmerTmp.myLightDimmerList.Where(p => p.ZoneID == temp.ZoneID).Count();
                     Byte[] buffer = new Byte[3 + Length];
                     // DMX frame: [0] zone, [1..2] scene number high byte first, then brightness
                     // values. For example, scene 300 gives bytes 1 and 44.
@@ -676,7 +678,7 @@ namespace Buspro_Studio
                     //应该就是非DALINew2的设场景和创建支线
                     if (!DimmerDeviceType.DALINew2DimmerDeviceTypeLists.Contains(DimmerTmp.DeviceType))
                     {
-                        int Length = DimmerTmp.myLightDimmerList.Select(p => p.ZoneID == temp.ZoneID).Count();
+                        int Length = DimmerTmp.myLightDimmerList.Where(p => p.ZoneID == temp.ZoneID).Count();
                         // Non-DMX frame: [0] zone, [1] scene number as one byte, then the zone's
                         // brightness values packed as in the DMX case.
                         Byte[] buffer = new Byte[2 + Length];
@@ -827,12 +829,13 @@ namespace Buspro_Studio
         /// </summary>
         private void AllNotFilter()
         {
+            bool wasLoad = isLoad;
             isLoad = true;
             txtSearch.Text = "";
             cbFunction1.SelectedIndex = 0;
             lbFoorAndRoom.Text = ControlCommonCscont.myLanguageList[1997].CurrentDisplay;
             DimmerTmp.FileterProjectSelected = true;
-            isLoad = false;
+            isLoad = wasLoad;
         }
         
         /// <summary>
@@ -1543,7 +1546,10 @@ namespace Buspro_Studio
         {
             if (ProjectStructTmp != null)
             {
-                Guid roomGuid = ((FunctionBasic)DgvBallasts[clDaliChannelExtend.Index, rowindex].Value).RoomGuid;
+                FunctionBasic funTmp = DgvBallasts[clDaliChannelExtend.Index, rowindex].Value as FunctionBasic;
+                if (funTmp == null)
+                    return;
+                Guid roomGuid = funTmp.RoomGuid;
                 var FrmzoneTmp = new FrmNewChooseZone(ProjectStructTmp, roomGuid, rowindex, 0, false);
                 FrmzoneTmp.Owner = DgvBallasts.FindForm();
                 FrmzoneTmp.Deactivate += new EventHandler(FrmZone_Deactivate);
@@ -1585,7 +1591,7 @@ namespace Buspro_Studio
                 for (int i = 0; i < DgvBallasts.RowCount; i++)
                 {
                     LightBasic LightBasicTmp = (LightBasic)DgvBallasts[clDaliChannelExtend.Index, i].Value;
-                    if (LightBasicTmp.Equals(obj))
+                    if (LightBasicTmp != null && LightBasicTmp.Equals(obj))
                         DgvBallasts[clZoneZone.Index, i].Value = (obj as LightBasic).strRegion;
                 }
             }
@@ -1614,6 +1620,8 @@ namespace Buspro_Studio
         /// </summary>
         private void DgvBallasts_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             if (e.ColumnIndex == clZoneZone.Index)
             {
                 if (!DgvBallasts.Rows[e.RowIndex].Selected)
