@@ -76,9 +76,9 @@ namespace Buspro_Studio
                 {
                     // For example, a stored byte of FrmLink+3 selects index 3, shown as page 4.
                     int linktmp = pageinfotmp.IConList[IconIndex] - EnviroPanelTmp.FrmLink;
-                    // A value past the list selects page 1 and rewrites the stored byte to
+                    // A value outside the list selects page 1 and rewrites the stored byte to
                     // FrmLink, so the data matches the display.
-                    if (cbLink.Items.Count > linktmp)
+                    if (linktmp >= 0 && cbLink.Items.Count > linktmp)
                         cbLink.SelectedIndex = linktmp;
                     else
                     {
