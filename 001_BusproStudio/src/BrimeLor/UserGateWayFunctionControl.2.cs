@@ -2,8 +2,8 @@
  * Keeps the hint label beside the switch control and exports the function grid to an Excel file.
  * The export runs in one handler: after the save dialog is confirmed, it gathers the header texts
  * of the eight exported columns and each row's cell values, turns them into a table through
- * ExcelHelp, writes that table and opens the written file. Any exception along that path is only
- * traced to debug output.
+ * ExcelHelp, writes that table and opens the written file. Any exception along that path is
+ * traced to debug output and shown to the user.
  */
 using System;
 using System.Collections.Generic;
@@ -82,8 +82,9 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 // Failures in the dialog, the export or the launch all end here, and the user sees
-                // no message.
+                // the error message.
                 Debug.WriteLine(ex.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
