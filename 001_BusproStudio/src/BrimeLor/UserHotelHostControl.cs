@@ -438,8 +438,10 @@ namespace Buspro_Studio
 
         private void lbStatus_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FrmDryContactStatus frm = new FrmDryContactStatus(this.HotelHostTmp, this.ProjectStructTmp);
-            frm.ShowDialog(this.ParentForm);
+            using (FrmDryContactStatus frm = new FrmDryContactStatus(this.HotelHostTmp, this.ProjectStructTmp))
+            {
+                frm.ShowDialog(this.ParentForm);
+            }
             this.ShowInfo();
         }
 
