@@ -91,7 +91,9 @@ namespace Buspro_Studio
                                 FrmHint FrmHintTmp = new FrmHint(ControlCommonCscont.myLanguageList[423].CurrentDisplay);
                                 FrmHintTmp.FormClosed += new FormClosedEventHandler(FrmHintTmp_FormClosed);
                                 FrmHintTmp.CheckChangeEvent += FrmHintDeleteAllDevice_CheckChangeEvent;
-                                if (FrmHintTmp.ShowDialog(FrmDisableParantTmp) == DialogResult.Cancel)
+                                DialogResult hintResult = FrmHintTmp.ShowDialog(FrmDisableParantTmp);
+                                FrmHintTmp.Dispose();
+                                if (hintResult == DialogResult.Cancel)
                                 {
                                     IsNeedDeleteData = false;
                                 }
@@ -119,8 +121,9 @@ namespace Buspro_Studio
                                 {
                                     if (pnlConfig3.Controls[i] is UserConfigControl)
                                     {
+                                        Control configCon = pnlConfig3.Controls[i];
                                         pnlConfig3.Controls.RemoveAt(i);
-                                        break;
+                                        configCon.Dispose();
                                     }
                                 }
                             }
