@@ -101,8 +101,7 @@ namespace Buspro_Studio
                             if (CurrentSelectedProject.myBuildingList.Where(p => p.isSelected).Count() > 0)
                             {
                                 BuildingStruct tmp = CurrentSelectedProject.myBuildingList.Where(p => p.isSelected).FirstOrDefault();
-                                if (tmp.roomType == RoomType.Building)
-                                    tsmChild.Visible = true;
+                                tsmChild.Visible = tmp.roomType == RoomType.Building;
 
                                 tsmChangedUploadStatus.Visible = true;
                                 if (tmp.isLocalZoneForDevice)
@@ -212,8 +211,8 @@ namespace Buspro_Studio
                                         return;
                                     if (UserFunctionControlTmp != null)
                                         UserFunctionControlTmp.btnMin_Click(UserFunctionControlTmp.btnMin, e);
-                                    FrmSetDeviceRemark frm = new FrmSetDeviceRemark(CurrentSelectedProject, tmpDevice);
-                                    frm.ShowDialog(this.ParentForm);
+                                    using (FrmSetDeviceRemark frm = new FrmSetDeviceRemark(CurrentSelectedProject, tmpDevice))
+                                        frm.ShowDialog(this.ParentForm);
                                     haveeventimeout = true;
                                 }
                             }
