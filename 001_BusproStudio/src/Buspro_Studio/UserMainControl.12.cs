@@ -117,7 +117,7 @@ namespace Buspro_Studio
                                     {
                                         userRawMultiUpgradeControlTmpp_CloseEvent(userRawMultiUpgradeControlTmpp, e);
                                     }
-                                    else if (AdditionOrder[i].ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.SmartSpeaker)
+                                    else if (AdditionOrder[i].ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.HotelSmartSpeaker)
                                     {
                                         UserHotelSmartSpeakerListTmp_CloseEvent(UserHotelSmartSpeakerListTmp, e);
                                     }

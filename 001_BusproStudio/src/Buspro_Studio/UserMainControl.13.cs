@@ -377,7 +377,7 @@ namespace Buspro_Studio
                         }
                     }
                     //酒店智能音箱
-                    else if (AdditionOrder[i].ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.HotelSpeaker && isShowHotelSmartSpeaker)
+                    else if (AdditionOrder[i].ConfigAndFunctionTmp == BusproConfigAndFunction.ConfigAndFunction.HotelSmartSpeaker && isShowHotelSmartSpeaker)
                     {
                         int tmpStringLength9 = (int)ControlCommonFunction.MeasureString(strHotelSpeaker, pnlConfig1.Font).Width;
                         //在X轴上没有超出范围
