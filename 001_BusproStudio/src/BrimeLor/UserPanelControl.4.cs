@@ -347,7 +347,10 @@ namespace Buspro_Studio
                                 if (NormalPanelDeviceTypeList.minPanelDeviceTypeWithLightTypeChange
                                     .Contains(PanelBasicTmp.DeviceType))
                                 {
-                                    intColoeTypeIndex = clLightType.Items[temp.ColorType];
+                                    if (temp.ColorType < clLightType.Items.Count)
+                                        intColoeTypeIndex = clLightType.Items[temp.ColorType];
+                                    else
+                                        temp.ColorType = 0;
                                 }
 
                                 object[] rowData = new object[] { bindTemp, icon, statusTitle, sensitivity, colorModeTemp, intColoeTypeIndex, temp };
