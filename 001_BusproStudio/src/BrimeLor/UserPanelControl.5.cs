@@ -49,7 +49,7 @@ namespace Buspro_Studio {
         /// </summary>
         private void SysButtonColor(int ColumnIndex, Color color, int RowIndex) {
             if (CsConst.isHintSysColorToOtherButoton) {
-                FrmHint f = new FrmHint(ControlCommonCscont.myLanguageList[(int)EnumLanguageIndex.Sys_ButCol].CurrentDisplay);
+                using (FrmHint f = new FrmHint(ControlCommonCscont.myLanguageList[(int)EnumLanguageIndex.Sys_ButCol].CurrentDisplay))
                 if (f.ShowDialog(ParentForm) == System.Windows.Forms.DialogResult.OK) {
                     for (int i = 0; i < dgvColor.RowCount; i++) {
                         if (i != RowIndex) {
@@ -98,11 +98,13 @@ namespace Buspro_Studio {
                             using (Pen p = new Pen(Color.FromArgb(112, 112, 112))) {
                                 e.Graphics.DrawPath(p, path);
                             }
+                            path.Dispose();
                             rectbk.Offset(1, 1);
                             rectbk.Width -= 1;
                             rectbk.Height -= 1;
                             path = ControlCommonFunction.GetRoundRectPath(rectbk, 4);
                             e.Graphics.FillPath(brush, path);
+                            path.Dispose();
                         }
                         e.Graphics.SmoothingMode = SmoothingMode.None;
                     }
@@ -113,8 +115,8 @@ namespace Buspro_Studio {
         }
 
         private void lbStatus_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            FrmButtonStatus fm = new FrmButtonStatus(PanelBasicTmp, CurrentSelectedPage);
-            fm.ShowDialog(ParentForm);
+            using (FrmButtonStatus fm = new FrmButtonStatus(PanelBasicTmp, CurrentSelectedPage))
+                fm.ShowDialog(ParentForm);
             if ((DLPPanelDeviceTypeList.min8ButtonDLPDeviceType.Contains(PanelBasicTmp.DeviceType) ||
                 DLPPanelDeviceTypeList.min14ButtonDLPDeviceType.Contains(PanelBasicTmp.DeviceType)) ||
                 NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceType.Contains(PanelBasicTmp.DeviceType)) {
