@@ -83,6 +83,7 @@ namespace Buspro_Studio
             catch (Exception err)
             {
                 Debug.WriteLine(err.ToString());
+                MessageBox.Show(err.Message);
             }
         }
         #endregion
