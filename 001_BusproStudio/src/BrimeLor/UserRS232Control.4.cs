@@ -217,6 +217,7 @@ namespace Buspro_Studio
             {
                 FrmACIRFunction tempFrm = new FrmACIRFunction(ProjectStructTmp, RS232Tmp, RS232Tmp.myHVACFunction[0]);
                 tempFrm.ShowDialog(this.ParentForm);
+                tempFrm.Dispose();
             }
         }
 
@@ -347,6 +348,7 @@ namespace Buspro_Studio
         {
             FrmModifyThirdPartAddress frm = new FrmModifyThirdPartAddress(RS232Tmp);
             frm.ShowDialog(this);
+            frm.Dispose();
 
             if (Rs232DeviceTypeList.RS232CurtainLEWUDeviceTypeList.Contains(RS232Tmp.DeviceType))
             {
