@@ -137,6 +137,8 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                using (FrmHint hint = new FrmHint(ex.Message, DialogResult.OK))
+                    hint.ShowDialog(this.ParentForm);
             }
         }
 
@@ -187,6 +189,8 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                using (FrmHint hint = new FrmHint(ex.Message, DialogResult.OK))
+                    hint.ShowDialog(this.ParentForm);
             }
         }
 
