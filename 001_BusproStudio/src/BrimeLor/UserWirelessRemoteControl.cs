@@ -286,7 +286,8 @@ namespace Buspro_Studio
 
 			// Hint text is built from the row's mode and the button's GetMaxCount for this
 			// gateway's device type.
-			lbHint.Text = string.Format(ControlCommonCscont.myLanguageList[349].CurrentDisplay, ButtonDataGridViewTmp[ButtonDataGridViewTmp.clMode.Index, rowindex].Value.ToString(), btnTmp.GetMaxCount(GatewayStructTmp.DeviceType, 0).ToString());
+			if (btnTmp != null)
+				lbHint.Text = string.Format(ControlCommonCscont.myLanguageList[349].CurrentDisplay, ButtonDataGridViewTmp[ButtonDataGridViewTmp.clMode.Index, rowindex].Value.ToString(), btnTmp.GetMaxCount(GatewayStructTmp.DeviceType, 0).ToString());
 			ShowSelectedButtonTarget(btnTmp, rowindex);
 		}
 
@@ -574,10 +575,10 @@ namespace Buspro_Studio
 		{
 			try
 			{
-				ButtonBasic btnTmp = (ButtonBasic)buttonview[buttonview.clObject.Index, buttonview.CurrentRow.Index].Value;
-				string SimpleModeStrTips = string.Format(ControlCommonCscont.myLanguageList[349].CurrentDisplay, ButtonDataGridViewTmp[ButtonDataGridViewTmp.clMode.Index, buttonview.CurrentRow.Index].Value.ToString(), btnTmp.GetMaxCount(GatewayStructTmp.DeviceType, 0).ToString());
+				ButtonBasic btnTmp = buttonview[buttonview.clObject.Index, buttonview.CurrentRow.Index].Value as ButtonBasic;
 				if (btnTmp != null)
 				{
+					string SimpleModeStrTips = string.Format(ControlCommonCscont.myLanguageList[349].CurrentDisplay, ButtonDataGridViewTmp[ButtonDataGridViewTmp.clMode.Index, buttonview.CurrentRow.Index].Value.ToString(), btnTmp.GetMaxCount(GatewayStructTmp.DeviceType, 0).ToString());
 					int SimpleMode_CurrentAddTargetCount = 0;
 					// For simple-mode buttons the checked rows are counted first, so the loop
 					// below can stop after one add.
