@@ -274,6 +274,7 @@ namespace Buspro_Studio
             {
                 // Started before the upload, so the three minutes cover the copy, the MQTT connect
                 // and the device's own upgrade.
+                timer1.Enabled = false;
                 timer1.Enabled = true;
                 UpgradeTypeTmp = UpgradeType.Coordinator_upgrade;
                 lbProcess.Text = "";
@@ -290,7 +291,8 @@ namespace Buspro_Studio
                     {
                         // Connects as root on SSH port 22 of the gateway's DeviceIP; the client is
                         // used only for this one upload.
-                        ScpClient scp = new ScpClient(ZigbeeMiniGatewayTmp.DeviceIP,22,"root", "<device-ssh-password>");
+                        using (ScpClient scp = new ScpClient(ZigbeeMiniGatewayTmp.DeviceIP,22,"root", "<device-ssh-password>"))
+                        {
                         FileInfo f = new FileInfo(dialog.FileName);
                         scp.Connect();
                         // The file keeps its own name under /tmp/; C:\fw\coord.gbl, for example,
@@ -298,6 +300,7 @@ namespace Buspro_Studio
                         // to.
                         scp.Upload(f, "/tmp/" + dialog.SafeFileName);
                         scp.Disconnect();
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -410,6 +413,7 @@ namespace Buspro_Studio
             //选取文件后点击“确定”按钮         
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                timer1.Enabled = false;
                 timer1.Enabled = true;
                 UpgradeTypeTmp = UpgradeType.Openwrt_upgrade;
                 lbOpenwrtProcess.Text = "";
@@ -420,12 +424,14 @@ namespace Buspro_Studio
                 {
                     try
                     {
-                        ScpClient scp = new ScpClient(ZigbeeMiniGatewayTmp.DeviceIP, 22, "root", "<device-ssh-password>");
+                        using (ScpClient scp = new ScpClient(ZigbeeMiniGatewayTmp.DeviceIP, 22, "root", "<device-ssh-password>"))
+                        {
                         FileInfo f = new FileInfo(dialog.FileName);
                         scp.Connect();
 
                         scp.Upload(f, "/tmp/" + dialog.SafeFileName);
                         scp.Disconnect();
+                        }
                     }
                     catch (Exception ex)
                     {
