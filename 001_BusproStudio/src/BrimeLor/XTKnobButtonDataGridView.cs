@@ -326,7 +326,7 @@ namespace Buspro_Studio
                     string MachinSwichDelay = GetMachinSwitchDelay(button);
 
                     object[] objects = { button.DeviceGuid.ToString(), button.FunctionEnable == 1, buttonId, buttonName, button.Name, mode, FunctionType, ControlType,
-                       isChecked ,false, buttonIcon,button}; //最后的button 是绑定对象 为了方便从界面直接读取而已
+                       isChecked ,imgStatus, buttonIcon,button}; //最后的button 是绑定对象 为了方便从界面直接读取而已
                     this.Rows.Add(objects);
                     if (ControlType == "N/A")
                     {
