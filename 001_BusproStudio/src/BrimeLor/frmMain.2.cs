@@ -43,9 +43,11 @@ namespace Buspro_Studio
                 using (Brush brush = new SolidBrush(Color.FromArgb(153, 153, 153)))
                 {
                     string sHintOpen = ControlCommonCscont.myLanguageList[1220].CurrentDisplay;
-                    Font font = new Font(pnlMainControl.Font.FontFamily, 18, FontStyle.Regular);
-                    SizeF sizeF = e.Graphics.MeasureString(sHintOpen, font);
-                    e.Graphics.DrawString(sHintOpen, font, brush, (pnlMainControl.Width - sizeF.Width) / 2, (pnlMainControl.Height - sizeF.Height + 162) / 2 - 50);
+                    using (Font font = new Font(pnlMainControl.Font.FontFamily, 18, FontStyle.Regular))
+                    {
+                        SizeF sizeF = e.Graphics.MeasureString(sHintOpen, font);
+                        e.Graphics.DrawString(sHintOpen, font, brush, (pnlMainControl.Width - sizeF.Width) / 2, (pnlMainControl.Height - sizeF.Height + 162) / 2 - 50);
+                    }
                 }
 
                 string sAddProject = ControlCommonCscont.myLanguageList[2215].CurrentDisplay;
@@ -184,8 +186,10 @@ namespace Buspro_Studio
             {
                 isNeedLoginAgain = false;
 
-                FrmHint frmHint = new FrmHint(ControlCommonCscont.myLanguageList[2431].CurrentDisplay, DialogResult.OK);
-                frmHint.ShowDialog(this);
+                using (FrmHint frmHint = new FrmHint(ControlCommonCscont.myLanguageList[2431].CurrentDisplay, DialogResult.OK))
+                {
+                    frmHint.ShowDialog(this);
+                }
                 SetUnLogicStatus();
             }
         }
