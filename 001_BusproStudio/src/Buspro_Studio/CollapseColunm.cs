@@ -74,7 +74,7 @@ namespace Buspro_Studio
         /// Re-declaring SortMode only adds a designer default attribute; reads and writes go
         /// straight to the base property.
         /// </summary>
-        [System.ComponentModel.DefaultValue(DataGridViewColumnSortMode.Automatic)]
+        [System.ComponentModel.DefaultValue(DataGridViewColumnSortMode.NotSortable)]
         public new DataGridViewColumnSortMode SortMode
         {
             get
@@ -100,6 +100,7 @@ namespace Buspro_Studio
             : base(new CollapseCell())
         {
             SortMode = DataGridViewColumnSortMode.NotSortable;
+            isCollapse = iscollapse;
         }
 
         public override string ToString()
