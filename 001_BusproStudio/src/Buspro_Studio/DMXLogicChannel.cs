@@ -87,8 +87,8 @@ namespace Buspro_Studio
 
         private void ShowHint()
         {
-            FrmHint Tiphint = new FrmHint(ControlCommonCscont.myLanguageList[548].CurrentDisplay, DialogResult.OK);
-            Tiphint.ShowDialog(this.FindForm());
+            using (FrmHint Tiphint = new FrmHint(ControlCommonCscont.myLanguageList[548].CurrentDisplay, DialogResult.OK))
+                Tiphint.ShowDialog(this.FindForm());
         }
 
         private void UpdateLogicChannel()
@@ -141,7 +141,6 @@ namespace Buspro_Studio
                     {
                         if (strCellValue.ToLower() == "true")
                         {
-                            SetEnable(e.RowIndex, true);
                             if (DMXTmp.myLogicLight.Select(p => p.LogicType).Sum(p => p) >= 48)
                             {
                                 isLoad = true;
@@ -151,6 +150,7 @@ namespace Buspro_Studio
                             }
                             else
                             {
+                                SetEnable(e.RowIndex, true);
                                 int ItemCount = 1;
                                 if (DMXTmp.myLogicLight.Count > 0)
                                     ItemCount = DMXTmp.myLogicLight.Select(p => p.LoopID).Max();
@@ -180,9 +180,10 @@ namespace Buspro_Studio
                     }
                     else if (e.ColumnIndex == clLogicType.Index)
                     {
-                        if (DMXTmp.myLogicLight.Select(p => p.LogicType).Sum(p => p) >= 48)
+                        LogicLight logictmp = DMXTmp.myLogicLight.Where(p => p.LoopID == LoopID).FirstOrDefault();
+                        int newType = clLogicType.Items.IndexOf(strCellValue) + 1;
+                        if (logictmp != null && DMXTmp.myLogicLight.Select(p => p.LogicType).Sum(p => p) - logictmp.LogicType + newType > 48)
                         {
-                            LogicLight logictmp = DMXTmp.myLogicLight.Where(p => p.LoopID == LoopID).FirstOrDefault();
                             isLoad = true;
                             this[e.ColumnIndex, e.RowIndex].Value = logictmp.strLogicType;
                             RefreshEdit();
@@ -190,9 +191,8 @@ namespace Buspro_Studio
                         }
                         else
                         {
-                            LogicLight logictmp = DMXTmp.myLogicLight.Where(p => p.LoopID == LoopID).FirstOrDefault();
                             if (logictmp != null)
-                                logictmp.LogicType = (byte)(clLogicType.Items.IndexOf(strCellValue) + 1);
+                                logictmp.LogicType = (byte)newType;
                             UpdateLogicChannel();
                         }
                     }
@@ -229,6 +229,8 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.ToString());
+                using (FrmHint errhint = new FrmHint(ex.Message, DialogResult.OK))
+                    errhint.ShowDialog(this.FindForm());
             }
             isLoad = false;
         }
