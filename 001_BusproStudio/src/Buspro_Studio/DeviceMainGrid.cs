@@ -229,12 +229,16 @@ namespace Buspro_Studio
                 if (e.RowIndex < 0) return;
                 if (e.ColumnIndex == clExtend.Index || e.ColumnIndex == clModify.Index)
                 {
-                    Graphics g = this.CreateGraphics();
-                    string strTemp = strAddress;
-                    if (((DeviceBasic)this[clDeviceObject.Index, e.RowIndex].Value).isSearchByGroupBroadcast)
+                    DeviceBasic deviceClick = (DeviceBasic)this[clDeviceObject.Index, e.RowIndex].Value;
+                    string strTemp = strPoint;
+                    if (deviceClick.isSearchByGroupBroadcast && deviceClick is GateWayCommon == false && deviceClick is SpeechControlPanel == false || deviceClick is GateWayCommon)
                         strTemp = strNewWorkInfo;
-                    SizeF size = g.MeasureString(strPoint, this.Font);
-                    SizeF size1 = g.MeasureString(strTemp, this.Font);
+                    SizeF size, size1;
+                    using (Graphics g = this.CreateGraphics())
+                    {
+                        size = g.MeasureString(strTemp, this.Font);
+                        size1 = g.MeasureString(strAddress, this.Font);
+                    }
                     Rectangle Ellipsele = new Rectangle(clExtend.DefaultCellStyle.Padding.Left, 8, (int)size.Width + 20, 24);
 
                     if (e.ColumnIndex == clModify.Index)
@@ -253,6 +257,7 @@ namespace Buspro_Studio
                                 {
                                         FrmModifyNetWorkInfo FrmModifyGateWaySettingTmp = new FrmModifyNetWorkInfo(device);
                                         FrmModifyGateWaySettingTmp.ShowDialog(this.FindForm());
+                                        FrmModifyGateWaySettingTmp.Dispose();
                                         CommonFunction.ActiveForm(BusproConst.FrmMainTmp);
                                         this.Invalidate();
                                 }
@@ -260,6 +265,7 @@ namespace Buspro_Studio
                                 {
                                     FrmModifyNetWorkInfo FrmModifyGateWaySettingTmp = new FrmModifyNetWorkInfo(device);
                                     FrmModifyGateWaySettingTmp.ShowDialog(this.FindForm());
+                                    FrmModifyGateWaySettingTmp.Dispose();
                                     CommonFunction.ActiveForm(BusproConst.FrmMainTmp);
                                     this.Invalidate();
                                 }
@@ -285,13 +291,13 @@ namespace Buspro_Studio
 
                                 FrmModifyAddress FrmModifyAddress = new FrmModifyAddress(device, ProjectStructTmp);
                                 FrmModifyAddress.ShowDialog(this.FindForm());
+                                FrmModifyAddress.Dispose();
                                 CommonFunction.ActiveForm(BusproConst.FrmMainTmp);
                                 this[clSubID.Index, e.RowIndex].Value = device.OldSubnetID.ToString();
                                 this[clDevID.Index, e.RowIndex].Value = device.OldDeviceID.ToString();
                             }
                         }
                     }
-                    g.Dispose();
                 }
             }
             catch (Exception e1)
@@ -314,6 +320,7 @@ namespace Buspro_Studio
                         FrmLoading FrmReadFirmware = new FrmLoading(device);
                         FrmReadFirmware.TaskEventWithObject += FrmReadFirmware_TaskEventWithObject;
                         FrmReadFirmware.ShowDialog(this.FindForm());
+                        FrmReadFirmware.Dispose();
                         this[e.ColumnIndex, e.RowIndex].Value = device.FirmwareVersion;
                     }
                 }
@@ -336,6 +343,7 @@ namespace Buspro_Studio
 
                         FrmSetDeviceRemark FrmSetChannelNameTmp = new FrmSetDeviceRemark(this.ProjectStructTmp, device);
                         FrmSetChannelNameTmp.ShowDialog(this.FindForm());
+                        FrmSetChannelNameTmp.Dispose();
                         this[clName.Index, e.RowIndex].Value = device.Remark;
                     }
                 }
@@ -350,6 +358,7 @@ namespace Buspro_Studio
                         FrmLoading FrmReadFirmware = new FrmLoading(device);
                         FrmReadFirmware.TaskEventWithObject += FrmReadMac_TaskEventWithObject;
                         FrmReadFirmware.ShowDialog(this.FindForm());
+                        FrmReadFirmware.Dispose();
                         this[e.ColumnIndex, e.RowIndex].Value = device.MAC;
                     }
                 }
@@ -374,6 +383,7 @@ namespace Buspro_Studio
                         }
                         FrmModifyAddress FrmModifyAddress = new FrmModifyAddress(device, ProjectStructTmp);
                         FrmModifyAddress.ShowDialog(this.FindForm());
+                        FrmModifyAddress.Dispose();
                         CommonFunction.ActiveForm(BusproConst.FrmMainTmp);
                         this[clSubID.Index, e.RowIndex].Value = device.SubnetID.ToString();
                         this[clDevID.Index, e.RowIndex].Value = device.DeviceID.ToString();
