@@ -1062,11 +1062,25 @@ namespace Buspro_Studio
                     gp.Dispose();
                     e.Graphics.SmoothingMode = SmoothingMode.None;
                     RectangleF rectF = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20, 20);
-                    e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Drop1, rectF.X, rectF.Y);
+                    using (Image dropImg = Buspro_Studio.Properties.Resources.Drop1)
+                    {
+                        e.Graphics.DrawImage(dropImg, rectF.X, rectF.Y);
+                    }
                 }
             }
             e.PaintContent(e.CellBounds);
             e.Handled = true; 
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && DimmerTmp != null)
+            {
+                DimmerTmp.PropertyChanged -= DimmerTmp_PropertyChanged;
+                foreach (LightBasic temp in DimmerTmp.myLightDimmerList)
+                    temp.PropertyChanged -= new FunctionBasic.PropertyChangeDelegate(Function_PropertyChanged);
+            }
+            base.Dispose(disposing);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
