@@ -262,8 +262,11 @@ namespace Buspro_Studio
             {
                 if (obj is FunctionBasic function)
                 {
-                    if (this.RowCount > function.LoopID - 1)
-                        this[clZone.Index, function.LoopID - 1].Value = function.strRegion;
+                    for (int i = 0; i < this.RowCount; i++)
+                    {
+                        if (ReferenceEquals(this[clObject.Index, i].Value, function))
+                            this[clZone.Index, i].Value = function.strRegion;
+                    }
                 }
             }
         }
@@ -304,7 +307,8 @@ namespace Buspro_Studio
 
                 string strDimmingWays = this.clDimmingWays.Items[0].ToString();
                 string strMode = this.clMode.Items[0].ToString();
-                string strInputOutputType = ControlCommonCscont.myLanguageList[695 + key.InputOutputType].CurrentDisplay;
+                string strInputOutputType = ControlCommonCscont.myLanguageList[
+                    key.InputOutputType == (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.DryContactTmp.DeviceType) ? 2 : 1) ? 696 : 695].CurrentDisplay;
                 string strMinOutputInputLevel = key.MinOutputInputLevel.ToString();
                 string strMaxOutputInputLevel = key.MaxOutputInputLevel.ToString();
                 string chn = key.LoopID.ToString();
