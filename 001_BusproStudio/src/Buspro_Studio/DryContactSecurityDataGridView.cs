@@ -180,7 +180,7 @@ namespace Buspro_Studio
 		void DryContactSecurityDataGridView_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
 		    if (e.RowIndex < 0) return;
-		    FrmChooseDeviceNew frmChoose = new FrmChooseDeviceNew(ProjectStructTmp);
+		    FrmChooseDeviceNew frmChoose = new FrmChooseDeviceNew(ProjectStructTmp, e.RowIndex);
 		    int y = Parent.PointToScreen(Location).Y;
 		    int x = UserMainControlTmp.pnlConfig1.PointToScreen(UserMainControlTmp.pnlConfig1.Location).X - frmChoose.Width;
 		    if (x < 0)
@@ -197,12 +197,20 @@ namespace Buspro_Studio
 		}
         void FrmChoose_SureEvent(DeviceBasic roomGuid, int RowIndex)
 	    {
-	        DryContactTmp.mySensorSecuritySetting[CurrentRow.Index].Remark = roomGuid.Remark;
-	        DryContactTmp.mySensorSecuritySetting[CurrentRow.Index].DeviceGuid = roomGuid.DeviceGuid;
-            DryContactTmp.mySensorSecuritySetting[CurrentRow.Index].SubnetID = roomGuid.SubnetID;
-            DryContactTmp.mySensorSecuritySetting[CurrentRow.Index].DeviceID = roomGuid.DeviceID;
+	        DryContactTmp.mySensorSecuritySetting[RowIndex].Remark = roomGuid.Remark;
+	        DryContactTmp.mySensorSecuritySetting[RowIndex].DeviceGuid = roomGuid.DeviceGuid;
+            DryContactTmp.mySensorSecuritySetting[RowIndex].SubnetID = roomGuid.SubnetID;
+            DryContactTmp.mySensorSecuritySetting[RowIndex].DeviceID = roomGuid.DeviceID;
             ShowDryContactlInfo();
 	    }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && DryContactTmp != null)
+            {
+                DryContactTmp.PropertyChanged -= RelayTmp_PropertyChanged;
+            }
+            base.Dispose(disposing);
+        }
 		#region Component Designer generated code
 
         private DataGridViewTextBoxColumn clGuid;
