@@ -50,6 +50,7 @@ namespace Buspro_Studio
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
 
             DryContactTmp.PropertyChanged += RelayTmp_PropertyChanged;
+            Disposed += (sender, args) => DryContactTmp.PropertyChanged -= RelayTmp_PropertyChanged;
 
             ShowDryContactlInfo();
         }
@@ -227,7 +228,7 @@ namespace Buspro_Studio
                     else if (e.ColumnIndex == clLowLimit.Index)
                     {
                         int lowLimitTmp = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(val, -127, 127, this[e.ColumnIndex, e.RowIndex], false, false));
-                        if (lowLimitTmp > 0)
+                        if (lowLimitTmp >= 0)
                             s.AlarmLowLimit = (byte)lowLimitTmp;
                         else
                             s.AlarmLowLimit = Convert.ToByte(0x80 | System.Math.Abs(lowLimitTmp));
@@ -235,7 +236,7 @@ namespace Buspro_Studio
                     else if (e.ColumnIndex == clHintLimit.Index)
                     {
                         int highLimitTmp = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(val, -127, 127, this[e.ColumnIndex, e.RowIndex], false, false));
-                        if (highLimitTmp > 0)
+                        if (highLimitTmp >= 0)
                             s.AlarmHighLimit = (byte)highLimitTmp;
                         else
                             s.AlarmHighLimit = Convert.ToByte(0x80 | System.Math.Abs(highLimitTmp));
@@ -478,7 +479,7 @@ namespace Buspro_Studio
             //点击目标ID单元格时弹出界面
             if (e.RowIndex >= 0 && e.ColumnIndex == clDeviceRemark.Index)
             {
-                FrmChooseDeviceNew frmChoose = new FrmChooseDeviceNew(projectStructTmp);
+                FrmChooseDeviceNew frmChoose = new FrmChooseDeviceNew(projectStructTmp, e.RowIndex);
                 frmChoose.SureEvent += new FrmChooseDeviceNew.SureDelegate(FrmChoose_SureEvent);
 
                 frmChoose.Show();
@@ -487,10 +488,10 @@ namespace Buspro_Studio
 
         private void FrmChoose_SureEvent(DeviceCommon.DeviceBasic roomGuid, int RowIndex)
         {
-            DryContactTmp.myTemperatureSensor[CurrentRow.Index].DeviceGuid = roomGuid.DeviceGuid;
+            DryContactTmp.myTemperatureSensor[RowIndex].DeviceGuid = roomGuid.DeviceGuid;
 
-            DryContactTmp.myTemperatureSensor[CurrentRow.Index].BroadcastSubnetID = roomGuid.SubnetID;
-            DryContactTmp.myTemperatureSensor[CurrentRow.Index].BroadcastDeviceID = roomGuid.DeviceID;
+            DryContactTmp.myTemperatureSensor[RowIndex].BroadcastSubnetID = roomGuid.SubnetID;
+            DryContactTmp.myTemperatureSensor[RowIndex].BroadcastDeviceID = roomGuid.DeviceID;
 
             ShowDryContactlInfo();
         }
