@@ -51,6 +51,7 @@ namespace Buspro_Studio
             clType.Items.Add(ControlCommonCscont.myLanguageList[64].CurrentDisplay);
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             ((DeviceBasic)FanControlModuleTmp).PropertyChanged += new DeviceBasic.PropertyChangeDelegate(RelayTmp_PropertyChanged);
+            this.Disposed += delegate { ((DeviceBasic)FanControlModuleTmp).PropertyChanged -= new DeviceBasic.PropertyChangeDelegate(RelayTmp_PropertyChanged); };
             // The power-off memory column is shown only for device types listed in
             // HDLFanModuleWithPowerRestoreDeviceTypeList.
             if (FanModuleDeviceTypeList.RENVETOFanModuleWithPowerRestoreDeviceTypeList.Contains(((DeviceBasic)FanControlModuleTmp).DeviceType))
