@@ -602,8 +602,8 @@ namespace Buspro_Studio
                                 var ss = DeviceCommon.CommonFunction.isFloatType(strTxt, 0, 250, null);
                                 if (this[e.ColumnIndex, e.RowIndex].Value.ToString() != ss) this[e.ColumnIndex, e.RowIndex].Value = ss;
                                 float temp9 = 0;
-                                float.TryParse(strTxt, out temp9);
-                                temp.FourChannelIRUVConfig[9] = Convert.ToByte(temp9 * 10);
+                                float.TryParse(ss, out temp9);
+                                temp.FourChannelIRUVConfig[9] = Convert.ToByte(Math.Min(temp9 * 10, byte.MaxValue));
                             }
                         }
                     }
@@ -687,6 +687,7 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         private void SetInvalidReonly(int RowIndex, bool isSetValue = false)
