@@ -112,9 +112,8 @@ namespace Buspro_Studio
                             DeviceBasicTmp.DeviceType = DeviceType;
                             DeviceBasicTmp.DeviceIP = ReceiverAppSession.IPAddress;
                             // A port of 6006 or 6008 sets isHotelSend; any other port, or null,
-                            // leaves the flag unchanged.
-                            if (ReceiverAppSession.Port != null && (ReceiverAppSession.Port == "6006" || ReceiverAppSession.Port == "6008"))//如果端口不是广播端口
-                                DeviceBasicTmp.isHotelSend = true;
+                            // clears it.
+                            DeviceBasicTmp.isHotelSend = ReceiverAppSession.Port != null && (ReceiverAppSession.Port == "6006" || ReceiverAppSession.Port == "6008");//如果端口不是广播端口
                             bReceiveSucceed = true;
                         }
                     }
@@ -239,6 +238,9 @@ namespace Buspro_Studio
 
         private void btnAuto_Click(object sender, EventArgs e)
         {
+            // A new run waits until the previous worker has left its loop.
+            if (Convert.ToByte(btnAuto.Tag.ToString()) == 0 && AutoModifyAddress != null && AutoModifyAddress.IsBusy)
+                return;
             // The boxes are re-enabled first so that stopping leaves them editable. Starting
             // disables them again below.
             numAutoDev.Enabled = true;
@@ -320,7 +322,7 @@ namespace Buspro_Studio
                     {
                         // The sum is an int. Once it exceeds 255 (e.g. start 250 plus 6),
                         // Convert.ToByte throws OverflowException, the catch below logs it, and
-                        // the worker ends.
+                        // the run is stopped.
                         bool bModifySucceed = ModifyAddressWhenItsPressedMode(Convert.ToByte(numAutoSub.Value), Convert.ToByte(Convert.ToByte(numAutoDev.Value) + bAutoSum));
                         string msg = ControlCommonCscont.myLanguageList[1510].CurrentDisplay;
                         //如果修改失败了，记录显示
@@ -357,6 +359,8 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                if (bIsAutoModify)
+                    this.BeginInvoke(new Action(() => { if (bIsAutoModify) btnAuto_Click(btnAuto, EventArgs.Empty); }));
             }
         }
 
