@@ -68,10 +68,11 @@ namespace Buspro_Studio
             Image img = null;
             if (File.Exists(strPath))
             {
-                FileStream fs = new FileStream(strPath, FileMode.Open, FileAccess.Read);
-                img = Image.FromStream(fs);
-                fs.Close();
-                fs.Dispose();
+                using (FileStream fs = new FileStream(strPath, FileMode.Open, FileAccess.Read))
+                using (Image imgSrc = Image.FromStream(fs))
+                {
+                    img = new Bitmap(imgSrc);
+                }
             }
             return img;
 
@@ -327,6 +328,7 @@ namespace Buspro_Studio
                     gph.DrawImage(tmp.Image, rect, rect1, GraphicsUnit.Pixel); //将资源位图绘制到指定位置
                 }
 
+                gph.Dispose();
                 tmp.Image = bmp;
                 SaveColorDLPIcons(PageID, PanelKeyID, bmp, OnOff, false);
             }
@@ -354,13 +356,14 @@ namespace Buspro_Studio
                             Rectangle rect1 = new Rectangle(new Point(0, tmp1.Height * (i)),
                                 new Size(tmp1.Width, tmp1.Height));
                             gph.DrawImage(img, rect, rect1, GraphicsUnit.Pixel); //将资源位图绘制到指定位置
+                            gph.Dispose();
                             tmp1.Image = bmp;
                             SaveColorDLPIcons(i + 1, PanelKeyID, bmp, OnOff, false);
                         }
                     }
                     else
                     {
-                        for (int i = PageID; i < Y; i++)
+                        for (int i = PageID; i < PageID + Y; i++)
                         {
                             if (i <= 4)
                             {
@@ -371,9 +374,10 @@ namespace Buspro_Studio
                                 gph = Graphics.FromImage(bmp);
                                 Rectangle rect = new Rectangle(new Point(0, 0),
                                     new Size(tmp1.Width, tmp1.Height));
-                                Rectangle rect1 = new Rectangle(new Point(0, tmp1.Height * (i - 1)),
+                                Rectangle rect1 = new Rectangle(new Point(0, tmp1.Height * (i - PageID)),
                                     new Size(tmp1.Width, tmp1.Height));
                                 gph.DrawImage(img, rect, rect1, GraphicsUnit.Pixel); //将资源位图绘制到指定位置
+                                gph.Dispose();
 
                                 tmp1.Image = bmp;
                                 SaveColorDLPIcons(i, PanelKeyID, bmp, OnOff, false);
@@ -405,6 +409,8 @@ namespace Buspro_Studio
                         (tmp.ClientRectangle.Y + tmp.ClientRectangle.Height - 1));
                     Pen drawPen = new Pen(System.Drawing.Color.Black);
                     gph.DrawRectangle(drawPen, rectangle);
+                    drawPen.Dispose();
+                    gph.Dispose();
 
                     tmp.Image = bmp;
 
@@ -417,6 +423,8 @@ namespace Buspro_Studio
                         (tmp.ClientRectangle.Y + tmp.ClientRectangle.Height - 1));
                     drawPen = new Pen(System.Drawing.Color.Black);
                     gph.DrawRectangle(drawPen, rectangle);
+                    drawPen.Dispose();
+                    gph.Dispose();
 
                     tmp.Image = bmp;
                 }
