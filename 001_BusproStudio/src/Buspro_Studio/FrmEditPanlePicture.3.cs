@@ -83,7 +83,7 @@ namespace Buspro_Studio
                             data = PublicFunction.ColorfulImageToByte((Bitmap)img, true, false);
                             if (EnviroPanelDeviceTypeList.EnviroNewPanleBJYHVersionDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                             {
-                                Bitmap bm = new Bitmap(img);
+                                using (Bitmap bm = new Bitmap(img))
                                 data = PublicFunction.ColorfulImageToByte(bm, false, true);
                             }
                         }
@@ -93,7 +93,7 @@ namespace Buspro_Studio
                         data = PublicFunction.ColorfulImageToByte((Bitmap)img, true, false);
                         if (EnviroPanelDeviceTypeList.EnviroNewPanleBJYHVersionDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                         {
-                            Bitmap bm = new Bitmap(img);
+                            using (Bitmap bm = new Bitmap(img))
                             data = PublicFunction.ColorfulImageToByte(bm, false, true);
                         }
                     }
