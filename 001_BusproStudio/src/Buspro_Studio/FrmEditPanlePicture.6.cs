@@ -66,6 +66,7 @@ namespace Buspro_Studio
                                 System.Drawing.Rectangle destRect = new System.Drawing.Rectangle(new System.Drawing.Point(0, 0), new System.Drawing.Size(tmpPNL.Width, tmpPNL.Height));
                                 System.Drawing.Rectangle srcRect = new System.Drawing.Rectangle(new System.Drawing.Point(0, tmpPNL.Height * j), new System.Drawing.Size(tmpPNL.Width, tmpPNL.Height));
                                 g.DrawImage(image, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel);
+                                g.Dispose();
                                 tmpPNL.Image = newImage;
                                 tmpPNLTMP.Image = newImage;
                             }
@@ -324,6 +325,9 @@ namespace Buspro_Studio
         g.DrawString(txtColor.Text, MyColorFont, brush, pointF, drawFormat);
 
         g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+        g.Dispose();
+        brush.Dispose();
+        drawFormat.Dispose();
         picTxt.Image = img;
 
         Bitmap bitMap = new System.Drawing.Bitmap((int)numWidth.Value, (int)numHeight.Value);
@@ -345,6 +349,7 @@ namespace Buspro_Studio
         }
 
         picTxt.Image = bitMap;
+        img.Dispose();
 
         if (txtColor.Text.Trim() == "")
         {
@@ -408,6 +413,7 @@ namespace Buspro_Studio
                         System.Drawing.Rectangle srcRect = new System.Drawing.Rectangle(new System.Drawing.Point(0, 0), new System.Drawing.Size(pnlOFF.Width, pnlOFF.Height));
 
                         g.DrawImage(pnlOFF.Image, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel);
+                        g.Dispose();
                     }
                     myCopyImage.Add(img);
                 }
@@ -423,6 +429,7 @@ namespace Buspro_Studio
                         System.Drawing.Rectangle srcRect = new System.Drawing.Rectangle(new System.Drawing.Point(0, 0), new System.Drawing.Size(pnlON.Width, pnlON.Height));
 
                         g.DrawImage(pnlON.Image, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel);
+                        g.Dispose();
                     }
                     myCopyImage.Add(img);
                 }
@@ -460,6 +467,7 @@ namespace Buspro_Studio
                         System.Drawing.Rectangle srcRect = new System.Drawing.Rectangle(new System.Drawing.Point(0, pnlOFF.Height * j),
                             new System.Drawing.Size(pnlOFF.Width, pnlOFF.Height));
                         g.DrawImage(image, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel); //(【图片源】，【目的矩形】，【原始矩形】，【图片所在单位】)
+                        g.Dispose();
 
                         pnlOFF.Image = newImage;
                         SaveColorDLPIcons(j + 1, i, newImage, 0, false, false, "");
@@ -485,6 +493,7 @@ namespace Buspro_Studio
                         System.Drawing.Rectangle srcRect = new System.Drawing.Rectangle(new System.Drawing.Point(0, pnlON.Height * j),
                             new System.Drawing.Size(pnlON.Width, pnlON.Height));
                         g.DrawImage(image, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel); //(【图片源】，【目的矩形】，【原始矩形】，【图片所在单位】)
+                        g.Dispose();
 
                         pnlON.Image = newImage;
                         SaveColorDLPIcons(j + 1, i, newImage, 1, false, false, "");
@@ -534,6 +543,7 @@ namespace Buspro_Studio
                         System.Drawing.Rectangle srcRect = new System.Drawing.Rectangle(new System.Drawing.Point(0, pnlOFF.Height * j),
                             new System.Drawing.Size(pnlOFF.Width, pnlOFF.Height));
                         g.DrawImage(imgOFF, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel); //(【图片源】，【目的矩形】，【原始矩形】，【图片所在单位】)
+                        g.Dispose();
 
                         pnlOFF.Image = newImage;
                         SaveColorDLPIcons(j + 1, i, newImage, 0, false, false, "");
@@ -552,11 +562,14 @@ namespace Buspro_Studio
                         System.Drawing.Rectangle srcRect = new System.Drawing.Rectangle(new System.Drawing.Point(0, pnlON.Height * j),
                             new System.Drawing.Size(pnlON.Width, pnlON.Height));
                         g.DrawImage(imgON, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel); //(【图片源】，【目的矩形】，【原始矩形】，【图片所在单位】)
+                        g.Dispose();
 
                         pnlON.Image = newImage;
                         SaveColorDLPIcons(j + 1, i, newImage, 1, false, false, "");
                     }
                 }
+                if (imgOFF != null) imgOFF.Dispose();
+                if (imgON != null) imgON.Dispose();
             }
         }
     }
@@ -599,6 +612,8 @@ namespace Buspro_Studio
             Point pointImg2 = new Point(tmpPNL.ClientRectangle.Width / 2, tmpPNL.ClientRectangle.Height);
             Pen pen = new Pen(System.Drawing.Color.Black, 2);
             g.DrawLine(pen, pointImg, pointImg2);
+            g.Dispose();
+            pen.Dispose();
             tmpPNL.Image = bitmap;
 
             var tmpPNLTmp = this.Controls.Find("pnlDIYTmp" + i.ToString(), true)[0] as PictureBox;
@@ -610,6 +625,8 @@ namespace Buspro_Studio
             pointImg2 = new Point(tmpPNLTmp.ClientRectangle.Width / 2, tmpPNLTmp.ClientRectangle.Height);
             pen = new Pen(System.Drawing.Color.Black, 2);
             g.DrawLine(pen, pointImg, pointImg2);
+            g.Dispose();
+            pen.Dispose();
             tmpPNLTmp.Image = bitmap;
         }
     }
