@@ -78,6 +78,7 @@ namespace Buspro_Studio
             if (dgvTable.CurrentRow == null) return;
             lbSceneRemarkValue.Text = "";
             byte zoneNo = Convert.ToByte(value);
+            value = numSceneID.Value;
             if (dgvTable.CurrentRow.Index == 0)
             {
                 DeviceBasic deviceBasic = TableInfo.BindDevice1(ProjectStructTmp);
@@ -157,6 +158,7 @@ namespace Buspro_Studio
             lbSequenceRemarkValue.Text = "";
             int begin = 18 + dgvTable.CurrentRow.Index * 8;
             byte zoneNo = Convert.ToByte(value);
+            value = numSequence.Value;
             if (dgvTable.CurrentRow.Index == 0)
             {
                 DeviceBasic deviceBasic = TableInfo.BindDevice1(ProjectStructTmp);
