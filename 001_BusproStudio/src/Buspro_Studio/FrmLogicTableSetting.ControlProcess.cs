@@ -146,6 +146,8 @@ namespace Buspro_Studio
                                     TableInfo.TableInfo[tmpIndex + 3] = 0x01;
                                     tmpDay = 1;
                                 }
+                                if (tmpMonth == 2 && tmpDay == 29)
+                                    while (!DateTime.IsLeapYear(tmpYear)) tmpYear++;
                                 FixedMonthAndDay.CurrentDateTime = new DateTime(tmpYear, tmpMonth, tmpDay);
                             } else if (TableInfo.TableInfo[tmpIndex + 1] == 0x02) {
                                 rdMonthAndDay2.Checked = true;
@@ -171,6 +173,8 @@ namespace Buspro_Studio
                                     TableInfo.TableInfo[tmpIndex + 5] = 0x01;
                                     tmpDay1 = 1;
                                 }
+                                if ((tmpMonth == 2 && tmpDay == 29) || (tmpMonth1 == 2 && tmpDay1 == 29))
+                                    while (!DateTime.IsLeapYear(tmpYear)) tmpYear++;
                                 MonthAndDayRange1.CurrentDateTime = new DateTime(tmpYear, tmpMonth, tmpDay);
                                 MonthAndDayRange2.CurrentDateTime = new DateTime(tmpYear, tmpMonth1, tmpDay1);
 
