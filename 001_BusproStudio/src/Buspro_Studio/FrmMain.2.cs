@@ -23,7 +23,7 @@ namespace Buspro_Studio
         /// </summary>
         public void CheckCloundProjectAfterDownload(DeviceCommon.CompanyProject temp)
         {
-            for (int j = pnlMainControl.Controls.Count - 1; j > 0; j--)
+            for (int j = pnlMainControl.Controls.Count - 1; j >= 0; j--)
             {
                 //检查communityId
                 if (pnlMainControl.Controls[j] is UserMainControl
