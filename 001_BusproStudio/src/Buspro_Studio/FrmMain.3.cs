@@ -141,7 +141,7 @@ namespace Buspro_Studio
         /// <param name="strMAC"></param>
         private void StartGetGatewayBindStatus(string strMAC)
         {
-            if (myToolBar.CurrentSelectedProject != null && myToolBar.CurrentSelectedProject.CheckGatewayBindList.Where(p=>p.Value.status!=2).Count() <= 0)
+            if (myToolBar.CurrentSelectedProject != null && !myToolBar.CurrentSelectedProject.CheckGatewayBindList.ContainsKey(strMAC))
             {
                 if (DeviceCommon.CommonHelper.myAccountInfo.Where(p => p.isSignIned == true).Count() > 0)
                 {
@@ -151,9 +151,11 @@ namespace Buspro_Studio
                     myToolBar.CurrentSelectedProject.CheckGatewayBindList.Add(strMAC, CheckGatewayBindTmp);
                     System.Threading.Thread th = new System.Threading.Thread(delegate ()
                     {
+                        try
+                        {
                         string Gateway_List = HddCommon.GetCheckGatewayBind(strMAC, account.userId, "");
                         JObject o = Newtonsoft.Json.Linq.JObject.Parse(Gateway_List.ToString(System.Globalization.CultureInfo.InvariantCulture));
-                        CsConst.myGatewayBindList.Clear();
+                        lock (CsConst.myGatewayBindList) CsConst.myGatewayBindList.Clear();
                         System.Collections.Generic.List<JToken> BindedList = null;
                         if (int.Parse(o["ErrorCode"].ToString()) == 0)
                         {
@@ -165,7 +167,7 @@ namespace Buspro_Studio
                                 {
                                     int BindedCount = 0;
                                     System.Collections.Generic.List<JToken> BindedTmpList = null;
-                                    myToolBar.CurrentSelectedProject.CheckGatewayBindList[strMAC].isBindedDisplayWarming = true;
+                                    CheckGatewayBindTmp.isBindedDisplayWarming = true;
                                     foreach (JToken gatewayInfo in BindList)
                                     {
                                         DeviceCommon.CsConst.GatewayBind GatewayBind = new DeviceCommon.CsConst.GatewayBind();
@@ -189,13 +191,13 @@ namespace Buspro_Studio
                                         GatewayBind.isBindedUserMac = gatewayInfo["isBindedUserMac"].ToString();
                                         GatewayBind.isBindedNickName = ((gatewayInfo["isBindedNickName"] != null&&gatewayInfo["isBindedNickName"].ToString()!="") ? gatewayInfo["isBindedNickName"].ToString() : "-");
                                         GatewayBind.isBindedAccount = gatewayInfo["isBindedAccount"] != null && gatewayInfo["isBindedAccount"].ToString() != "" ? gatewayInfo["isBindedAccount"].ToString() : "-";
-                                        DeviceCommon.CsConst.myGatewayBindList.Add(GatewayBind);
+                                        lock (CsConst.myGatewayBindList) DeviceCommon.CsConst.myGatewayBindList.Add(GatewayBind);
                                         if (GatewayBind.isBinded == 1)
                                         {
                                             if (BindedTmpList == null) BindedTmpList = new List<JToken>();
                                             BindedTmpList.Add(gatewayInfo);
-                                            myToolBar.CurrentSelectedProject.CheckGatewayBindList[strMAC].isBindedDisplayWarming = false;
-                                            myToolBar.CurrentSelectedProject.CheckGatewayBindList[strMAC].isBinded = true;
+                                            CheckGatewayBindTmp.isBindedDisplayWarming = false;
+                                            CheckGatewayBindTmp.isBinded = true;
                                             BindedCount = BindedCount + 1;
                                         }
                                     }
@@ -209,14 +211,22 @@ namespace Buspro_Studio
                             {
                                     if (int.Parse(BindedList[0]["gateway_id"].ToString()) > 0)
                                     {
-                                        myToolBar.CurrentSelectedProject.CheckGatewayBindList[strMAC].isBindedDisplayWarming = false;
-                                        myToolBar.CurrentSelectedProject.CheckGatewayBindList[strMAC].isBinded = true;
-                                        myToolBar.CurrentSelectedProject.CheckGatewayBindList[strMAC].gateway_id = int.Parse(BindedList[0]["gateway_id"].ToString());
-                                        myToolBar.CurrentSelectedProject.CheckGatewayBindList[strMAC].isBindedNickName = ((BindedList[0]["isBindedNickName"] != null) ? BindedList[0]["isBindedNickName"].ToString() : "-");
+                                        CheckGatewayBindTmp.isBindedDisplayWarming = false;
+                                        CheckGatewayBindTmp.isBinded = true;
+                                        CheckGatewayBindTmp.gateway_id = int.Parse(BindedList[0]["gateway_id"].ToString());
+                                        CheckGatewayBindTmp.isBindedNickName = ((BindedList[0]["isBindedNickName"] != null) ? BindedList[0]["isBindedNickName"].ToString() : "-");
                                     }
                             });
                         }
-                        myToolBar.CurrentSelectedProject.CheckGatewayBindList[strMAC].status = 2;
+                        }
+                        catch (Exception ex)
+                        {
+                            Debug.WriteLine(ex.ToString());
+                        }
+                        finally
+                        {
+                            CheckGatewayBindTmp.status = 2;
+                        }
                     });
                     th.IsBackground = true;
                     th.Start();
