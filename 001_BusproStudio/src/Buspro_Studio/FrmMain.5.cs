@@ -38,7 +38,7 @@ namespace Buspro_Studio
                     }
                     else
                     {
-                        myToolBar.CurrentSelectedProject.CheckGatewayBindList.Add(item.BaseSubnetID + item.BaseDeviceID, null);
+                        myToolBar.CurrentSelectedProject.CheckGatewayBindList.Add(item.BaseSubnetID + item.BaseDeviceID, new CheckGatewayBind());
                     }
 
                     machinelist.Add(item.BaseSubnetID + item.BaseDeviceID);
