@@ -190,6 +190,7 @@ namespace Buspro_Studio
                         {
                             var temp = pnlMainControl.Controls[i];
                             pnlMainControl.Controls.Remove(temp);
+                            temp.Dispose();
                             temp = null;
                         }));
                     }
@@ -399,7 +400,9 @@ namespace Buspro_Studio
                 {
                     if (!pnlMainControl.Controls[i].Equals(CloundProjectAndTemplateUserControlTmp))
                     {
+                        var removed = pnlMainControl.Controls[i];
                         pnlMainControl.Controls.RemoveAt(i);
+                        removed.Dispose();
                         break;
                     }
                 }
