@@ -262,8 +262,8 @@ namespace Buspro_Studio {
             Graphics g = e.Graphics;
             Color ColorFrom = Color.FromArgb(64, 21, 206);
             Color ColorTo = Color.FromArgb(58, 133, 255);
-            Brush brush = new LinearGradientBrush(pnlTitle.ClientRectangle, ColorFrom, ColorTo, LinearGradientMode.Horizontal);
-            g.FillRectangle(brush, pnlTitle.ClientRectangle);
+            using ( Brush brush = new LinearGradientBrush(pnlTitle.ClientRectangle, ColorFrom, ColorTo, LinearGradientMode.Horizontal) )
+                g.FillRectangle(brush, pnlTitle.ClientRectangle);
         }
 
         /// <summary>
