@@ -77,7 +77,7 @@ namespace Buspro_Studio {
                                                     string ipstr = appSession.BytesData[0].ToString() + "." + appSession.BytesData[1].ToString() + "." + appSession.BytesData[2].ToString() + "." + appSession.BytesData[3].ToString();
                                                     if (dis is GateWayCommon && dis.DeviceIP != null && appSession.IPAddress != null && dis.DeviceIP == ipstr) {
                                                         if (appSession.BytesData[21] == 0xE5 && appSession.BytesData[22] == 0x49) {
-                                                            if (((dis as GateWayCommon).objects.device_model != null && ((dis as GateWayCommon).objects.device_model.Contains("MGWSIPD-LK") || (dis as GateWayCommon).objects.device_model.Contains("MGWSIPD10-LK.18") || (dis as GateWayCommon).objects.device_model.Contains("MPTL4C-D-ZB.18") || (dis as GateWayCommon).objects.device_model.Contains("MPTL4C-D-KT.18") || (dis as GateWayCommon).objects.device_model.Contains("MPTL4C-D-BP.18"))) || (dis as GateWayCommon).objects.device_model.Contains("MPTL4C-D-X.18"))
+                                                            if ((dis as GateWayCommon).objects.device_model != null && ((dis as GateWayCommon).objects.device_model.Contains("MGWSIPD-LK") || (dis as GateWayCommon).objects.device_model.Contains("MGWSIPD10-LK.18") || (dis as GateWayCommon).objects.device_model.Contains("MPTL4C-D-ZB.18") || (dis as GateWayCommon).objects.device_model.Contains("MPTL4C-D-KT.18") || (dis as GateWayCommon).objects.device_model.Contains("MPTL4C-D-BP.18") || (dis as GateWayCommon).objects.device_model.Contains("MPTL4C-D-X.18")))
                                                                 (dis as GateWayCommon).CheckMGWSIPDBaseInfo(appSession.BytesData);
                                                         }
                                                         break;
@@ -543,8 +543,7 @@ namespace Buspro_Studio {
                                                         (dis as GateWayCommon).objects.isLocalEncrypt = GateWayCommonJson.objects.isLocalEncrypt;
                                                         if (GateWayCommonJson.objects.spkType != null) (dis as GateWayCommon).objects.spkType = GateWayCommonJson.objects.spkType;
                                                         else if (SetNewSpkType) (dis as GateWayCommon).objects.spkType = "new";
-                                                        (dis as GateWayCommon).objects.spkType = GateWayCommonJson.objects.spkType;
-                                                        if (appSession.IPAddress != "" && appSession.IPAddress != dis.DeviceIP) {
+                                                        if (!string.IsNullOrEmpty(appSession.IPAddress) && appSession.IPAddress != dis.DeviceIP) {
                                                             List<DeviceBasic> NetList = CurrentShowUserMainControl.CurrentSelectedProject.myDeviceList.Where(p => p.DeviceAddType == CommonEnum.DeviceAddType.IP && p.DeviceIP == dis.DeviceIP).ToList();
                                                             if (NetList != null) {
                                                                 foreach (DeviceBasic p in NetList) {
@@ -553,7 +552,7 @@ namespace Buspro_Studio {
                                                             }
                                                         }
                                                     }
-                                                    dis.DeviceIP = appSession.IPAddress;
+                                                    if (!string.IsNullOrEmpty(appSession.IPAddress)) dis.DeviceIP = appSession.IPAddress;
                                                     dis.DeviceOnlineStatus = true;
                                                     break;
                                                 }
@@ -638,7 +637,6 @@ namespace Buspro_Studio {
                                             GateWayCommonTmp.objects.tls_enable = GateWayCommonJson.objects.tls_enable;
                                             if (GateWayCommonJson.objects.spkType != null) GateWayCommonTmp.objects.spkType = GateWayCommonJson.objects.spkType;
                                             else if (SetNewSpkType) GateWayCommonTmp.objects.spkType = "new";
-                                            GateWayCommonTmp.objects.spkType = GateWayCommonJson.objects.spkType;
                                             GateWayCommonTmp.objects.master = GateWayCommonJson.objects.master;
 
                                             if (CsConst.myRemoteConnecType == CsConst.RemoteConnecType.MQTTCloud) {
