@@ -27,6 +27,8 @@ namespace Buspro_Studio
                 int intSeachType = Convert.ToInt32(e.Argument);
                 if (intSeachType == 4) //Remote Project list
                 {
+                    DestIPBeforeSearch = CsConst.myDestIP;
+                    DesPortBeforeSearch = CsConst.myDesPort;
                     AccountInfo info = CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault();
                     CloundStruct.CloundReceiveDataNew cloundReceiveData = UploadProjectInfoToClound.GetAccountDeliveProject(info);
                     if (cloundReceiveData != null && cloundReceiveData.code == 0)
@@ -164,7 +166,7 @@ namespace Buspro_Studio
                             if (bytMin > 59) bytMin = 0;
                             if (bytSec > 59) bytSec = 0;
                             if (bytMon > 12 || bytMon < 1) bytMon = 1;
-                            if (bytDay > 31 || bytDay < 1) bytDay = 1;
+                            if (bytDay > DateTime.DaysInMonth(intYear, bytMon) || bytDay < 1) bytDay = 1;
                             DateTime TimeValue = new DateTime(intYear, Convert.ToInt32(bytMon), Convert.ToInt32(bytDay), bytHour, bytMin, bytSec);
                             string strModifiedTimeValue = TimeValue.ToString();
                             object[] objs = { (MainGrid.RowCount + 1).ToString(), strProjectName, strEidter_r_name, strProjectIPValue, strPortValue, strModifiedTimeValue, "", "", strStatus,null };
