@@ -209,7 +209,7 @@ namespace Buspro_Studio
                             {
                                 bytTag = 0;
                                 // Next(255) gives each byte a value in 0..254.
-                                byte[] buff = new byte[2] { Convert.ToByte(new Random().Next(255)), Convert.ToByte(new Random().Next(255)) };
+                                byte[] buff = new byte[2] { Convert.ToByte(r.Next(255)), Convert.ToByte(r.Next(255)) };
                                 HDLUDP.AddBufToSndList(buff, 58696, 255, 255, false, BusproConst.HotelHostDeviceBasicTmp.DeviceIP, true);
                             }
                         }
