@@ -138,6 +138,7 @@ namespace Buspro_Studio
                 this.btnAddLight.Visible = true;
               this.btnAddAC.Visible=true;
               this.btnAddFan.Visible=true;
+                this.btnAddCurtain.Visible = true;
                 
                 this.btnAddDrycontact.Visible = true;
             }
@@ -326,6 +327,7 @@ namespace Buspro_Studio
         {
             FrmChooseItemToHotelScene tmpFrm = new FrmChooseItemToHotelScene(HotelHostTmp, HotelSceneInfoTmp, FrmChooseItemToHotelScene.ChooseItemToSceneEnum.Light);
             tmpFrm.ShowDialog(this);
+            tmpFrm.Dispose();
             if (HotelHostSceneLightControlTmp != null)
                 HotelHostSceneLightControlTmp.ShowInfo(HotelSceneInfoTmp);
         }
@@ -334,6 +336,7 @@ namespace Buspro_Studio
         {
              FrmChooseItemToHotelScene tmpFrm = new FrmChooseItemToHotelScene(HotelHostTmp, HotelSceneInfoTmp, FrmChooseItemToHotelScene.ChooseItemToSceneEnum.AC);
              tmpFrm.ShowDialog(this);
+             tmpFrm.Dispose();
              if (HotelHostSceneACControlTmp != null)
                  HotelHostSceneACControlTmp.ShowInfo(HotelSceneInfoTmp);
         }
@@ -342,6 +345,7 @@ namespace Buspro_Studio
         {
             FrmChooseItemToHotelScene tmpFrm = new FrmChooseItemToHotelScene(HotelHostTmp, HotelSceneInfoTmp, FrmChooseItemToHotelScene.ChooseItemToSceneEnum.Curtain);
             tmpFrm.ShowDialog(this);
+            tmpFrm.Dispose();
             if (HotelHostSceneCurtainControlTmp != null)
                 HotelHostSceneCurtainControlTmp.ShowInfo(HotelSceneInfoTmp);
         }
@@ -351,6 +355,7 @@ namespace Buspro_Studio
         {
              FrmChooseItemToHotelScene tmpFrm = new FrmChooseItemToHotelScene(HotelHostTmp, HotelSceneInfoTmp, FrmChooseItemToHotelScene.ChooseItemToSceneEnum.DryContact);
              tmpFrm.ShowDialog(this);
+             tmpFrm.Dispose();
              if (HotelHostSceneDryContactControlTmp != null)
                  HotelHostSceneDryContactControlTmp.ShowInfo(HotelSceneInfoTmp);
         }
@@ -393,6 +398,7 @@ namespace Buspro_Studio
         {
              FrmChooseItemToHotelScene tmpFrm = new FrmChooseItemToHotelScene(HotelHostTmp, HotelSceneInfoTmp, FrmChooseItemToHotelScene.ChooseItemToSceneEnum.Fan);
              tmpFrm.ShowDialog(this);
+             tmpFrm.Dispose();
              if (HotelHostSceneFanControlTmp != null)
                  HotelHostSceneFanControlTmp.ShowInfo(HotelSceneInfoTmp);
         }
