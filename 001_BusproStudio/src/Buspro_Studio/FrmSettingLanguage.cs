@@ -119,6 +119,7 @@ namespace Buspro_Studio
 
             bool isSuccess = true;
             string msg = "";
+            HashSet<string> insertedTexts = new HashSet<string>();
             try
             {
 
@@ -209,7 +210,7 @@ namespace Buspro_Studio
                                                         // The comparison with the existing list ignores
                                                         // case, so "Save" is not inserted when "SAVE" is
                                                         // already present.
-                                                        if (ControlCommonCscont.WholeTextsList.Where(P => P.English.ToLower() == strtxt.ToLower()).Count() > 0)
+                                                        if (ControlCommonCscont.WholeTextsList.Where(P => P.English.ToLower() == strtxt.ToLower()).Count() > 0 || insertedTexts.Contains(strtxt.ToLower()))
                                                         {
                                                             isadd = false;
                                                         }
@@ -230,6 +231,7 @@ namespace Buspro_Studio
                                                                     string sql = string.Format("insert into dbControlLanguage(TextLength,English,Chinese) values ({0},'{1}','{2}')", strtxt.Length, strtxt.Replace("'", "''"), "");
 
                                                                     DataModule.ExecuteSQLDatabase(sql);
+                                                                    insertedTexts.Add(strtxt.ToLower());
                                                                 }
                                                             }
                                                         }
@@ -242,6 +244,8 @@ namespace Buspro_Studio
                                 }
                             }
                         }
+
+                        ((IDisposable)cont).Dispose();
                     }
                 }
 
