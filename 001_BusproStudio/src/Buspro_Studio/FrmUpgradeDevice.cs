@@ -395,6 +395,8 @@ namespace Buspro_Studio
                         // activation-info read then fails.
                         isReadHardWareTimeout = true;
                         isReadFWIDTimeOut = true;
+                        CloundReceiveDataNewTmp = null;
+                        isSaveActiveTimeOut = false;
                         FrmLoading frmload = new FrmLoading(temp);
                         frmload.TaskEventWithObject += new ControlCommonCscont.TaskDelegateWithobject(FrmloadReadFirmWare_TaskEventWithObject);
                         frmload.ShowDialog(this.ParentForm);
@@ -995,7 +997,7 @@ namespace Buspro_Studio
             else
             {
                 Pen linecolor = new Pen(Color.FromArgb(153, 153, 153));
-                if (txtSearch.Focused) linecolor = new Pen(ControlCommonCscont.SelectedColorBlue);
+                if (txtSearch.Focused) { linecolor.Dispose(); linecolor = new Pen(ControlCommonCscont.SelectedColorBlue); }
                 e.Graphics.DrawLine(linecolor, lineRect.X, lineRect.Y, lineRect.X + lineRect.Width, lineRect.Y);
                 linecolor.Dispose();
             }
