@@ -91,6 +91,10 @@ namespace Buspro_Studio
                         dgvWhiteBalance.Rows.Add(obj);
                     }
                 }
+                else
+                {
+                    BusproConst.frmProgramTmp.ShowTimeoutMessage("");
+                }
             }
             Cursor.Current = Cursors.Default;
         }
