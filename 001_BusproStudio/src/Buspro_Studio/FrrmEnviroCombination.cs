@@ -209,28 +209,30 @@ namespace Buspro_Studio
                         // The choice is identified by its display text, so these comparisons must
                         // build strings exactly as Load built the items.
                         string strCom = dgvCombination.Rows[e.RowIndex].Cells[cl2.Index].Value.ToString();
-                        // Indexes 2 and 3 are written for every device type. Any text other than
-                        // "…2" or "…3" resets both to 0, so choosing "…7" on a 0x0B panel also
-                        // clears them.
-                        if (strCom == ControlCommonCscont.myLanguageList[2944].CurrentDisplay + "2")// 键2关联键3
+                        // Indexes 2 and 3 are written here only for device types without a style
+                        // pair. Any text other than "…2" or "…3" resets both to 0.
+                        if (!EnviroPanelDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(TmpEnviro.DeviceType))
                         {
-                            page.ButtonCombinationList[2] = 0x02;
-                            page.ButtonCombinationList[3] = 0x02;
-                        }
-                        else if (strCom == ControlCommonCscont.myLanguageList[2944].CurrentDisplay + "3")// 键3关联键2
-                        {
-                            page.ButtonCombinationList[2] = 0x03;
-                            page.ButtonCombinationList[3] = 0x03;
-                        }
-                        else
-                        {
-                            page.ButtonCombinationList[2] = 0x00;
-                            page.ButtonCombinationList[3] = 0x00;
+                            if (strCom == ControlCommonCscont.myLanguageList[2944].CurrentDisplay + "2")// 键2关联键3
+                            {
+                                page.ButtonCombinationList[2] = 0x02;
+                                page.ButtonCombinationList[3] = 0x02;
+                            }
+                            else if (strCom == ControlCommonCscont.myLanguageList[2944].CurrentDisplay + "3")// 键3关联键2
+                            {
+                                page.ButtonCombinationList[2] = 0x03;
+                                page.ButtonCombinationList[3] = 0x03;
+                            }
+                            else
+                            {
+                                page.ButtonCombinationList[2] = 0x00;
+                                page.ButtonCombinationList[3] = 0x00;
+                            }
                         }
 
                         // Second pass for the style's own pair. Example: on style 0x3A, choosing
                         // "…10" sets list[10]=10 and list[11]=10. For style 0x6E the pair is 2,3,
-                        // so the same slots are rewritten with the same values.
+                        // so this pass writes those slots.
                         if (EnviroPanelDeviceTypeList.EnviroPanelWithButtonCombinationEnable.Contains(TmpEnviro.DeviceType))
                         // 需要显示键值组合
                         {
