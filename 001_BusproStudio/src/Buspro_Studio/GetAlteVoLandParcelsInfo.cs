@@ -104,7 +104,7 @@ namespace Buspro_Studio
                                                 string strTmp = strHouseNo;
                                                 if (strTmp.Length == 3)
                                                 {
-                                                    strTmp = strTmp.Substring(2, 1);
+                                                    strTmp = Convert.ToInt32(strTmp.Substring(1, 2)).ToString();
                                                 }
                                                 else if (strTmp.Length == 4)
                                                 {
@@ -145,7 +145,8 @@ namespace Buspro_Studio
                                                 if (i < 100)
                                                     OnProgress(i, AlteVoRoomsStruct.name);
 
-                                                i++;
+                                                if (i < 100)
+                                                    i++;
                                             }
                                         }
                                     }
