@@ -298,6 +298,10 @@ namespace Buspro_Studio
                                             {
                                                 strColorRGB = strColorRGB + "," + obj.colorRGBList[3].ToString();//RGBW
                                             }
+                                            else if (temp.CurrentChannelType == 5)
+                                            {
+                                                strColorRGB = strColorRGB + "," + obj.colorRGBList[3].ToString() + "," + obj.colorRGBList[4].ToString();//RGBCW
+                                            }
                                         }
                                         else
                                         {
@@ -309,6 +313,10 @@ namespace Buspro_Studio
                                             else if (temp.CurrentChannelType == 4)
                                             {
                                                 strColorRGB = strColorRGB + ",255";
+                                            }
+                                            else if (temp.CurrentChannelType == 5)
+                                            {
+                                                strColorRGB = strColorRGB + ",255,255";
                                             }
                                         }
                                         this[clColorTemperature.Index, e.RowIndex].ReadOnly = true;
@@ -331,7 +339,7 @@ namespace Buspro_Studio
                                     (this[clChannelRGBValue.Index, e.RowIndex] as CustomComboBoxDatagridvieCell).G = Convert.ToByte(strColorRGB.Split(',')[1]);
                                     (this[clChannelRGBValue.Index, e.RowIndex] as CustomComboBoxDatagridvieCell).isDrawXYValue = true;
                                 }
-                                if (strColorRGB.Split(',').Length == 3)
+                                if (strColorRGB.Split(',').Length >= 3)
                                 {
                                     (this[clChannelRGBValue.Index, e.RowIndex] as CustomComboBoxDatagridvieCell).R = Convert.ToByte(strColorRGB.Split(',')[0]);
                                     (this[clChannelRGBValue.Index, e.RowIndex] as CustomComboBoxDatagridvieCell).G = Convert.ToByte(strColorRGB.Split(',')[1]);
@@ -579,9 +587,11 @@ namespace Buspro_Studio
                         string strColorRGB = this[clChannelRGBValue.Index, e.RowIndex].Value.ToString();
                         if (strColorRGB.Contains(","))
                         {
-                            FrmRGBWAF frm = new FrmRGBWAF(strColorRGB, e.RowIndex, bytType);
-                            frm.SelectedEven += new System.EventHandler(FrmRGBWAFTmp_SelectedEven);
-                            frm.ShowDialog((this.Parent.Parent as UserLightSceneControl).ParentForm);
+                            using (FrmRGBWAF frm = new FrmRGBWAF(strColorRGB, e.RowIndex, bytType))
+                            {
+                                frm.SelectedEven += new System.EventHandler(FrmRGBWAFTmp_SelectedEven);
+                                frm.ShowDialog((this.Parent.Parent as UserLightSceneControl).ParentForm);
+                            }
                         }
                     }
 
