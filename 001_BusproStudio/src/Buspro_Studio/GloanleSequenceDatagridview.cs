@@ -119,6 +119,13 @@ namespace Buspro_Studio
             isLoad = false;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && LightDeviceBasicTmp != null)
+                LightDeviceBasicTmp.PropertyChanged -= new LightDeviceBasic.PropertyChangeDelegate(DimmerTmp_PropertyChanged);
+            base.Dispose(disposing);
+        }
+
         void AddObject(LightSequenceClass tmp)
         {
             string strmode = ControlCommonCscont.myLanguageList[570].CurrentDisplay;
