@@ -179,7 +179,7 @@ namespace Buspro_Studio
             // isLoad is set, updating the text boxes doesn't also route the address through
             // SetSubnetIDAndDeviceIDManual.
             isLoad = true;
-            if (HotelHostTmp.myCardReaderInfo.Count > cbType.SelectedIndex)
+            if (cbType.SelectedIndex >= 0 && HotelHostTmp.myCardReaderInfo.Count > cbType.SelectedIndex)
             {
                 HotelHostTmp.myCardReaderInfo[cbType.SelectedIndex].DeviceGuid = guid.DeviceGuid;
                 HotelHostTmp.myCardReaderInfo[cbType.SelectedIndex].SubnetID = guid.SubnetID;
