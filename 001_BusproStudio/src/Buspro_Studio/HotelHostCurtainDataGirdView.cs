@@ -312,6 +312,8 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                isLoad = false;
+                this.BeginInvoke(new Action(() => ShowChannelInfo()));
             }
         }
 
