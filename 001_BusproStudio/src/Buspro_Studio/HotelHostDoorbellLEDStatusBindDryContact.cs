@@ -217,6 +217,8 @@ namespace Buspro_Studio
                     {
                         if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoWith51DrycontactDeviceTypeLists.Contains(DeviceBasicTmp.DeviceType))
                             DeviceBasicTmp.DoorbellStatusTriggleDryContact[e.RowIndex] = Convert.ToByte(51 + (Convert.ToByte(StringTmp.Split('-')[0]) - 1) * 8 + Convert.ToByte(StringTmp.Split('-')[1]));
+                        else if (HotelHostDeviceTypeList.RENVETOHotelHostMiniRCUDeviceTypeList.Contains(DeviceBasicTmp.DeviceType))
+                            DeviceBasicTmp.DoorbellStatusTriggleDryContact[e.RowIndex] = Convert.ToByte(16 + (Convert.ToByte(StringTmp.Split('-')[0]) - 1) * 8 + Convert.ToByte(StringTmp.Split('-')[1]));
                         else
                             DeviceBasicTmp.DoorbellStatusTriggleDryContact[e.RowIndex] = Convert.ToByte(48 + (Convert.ToByte(StringTmp.Split('-')[0]) - 1) * 8 + Convert.ToByte(StringTmp.Split('-')[1]));
                     }
