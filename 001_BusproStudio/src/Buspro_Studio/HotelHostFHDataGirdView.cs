@@ -1067,7 +1067,10 @@ namespace Buspro_Studio
                     e.Graphics.SmoothingMode = SmoothingMode.None;
 
                     var r2 = new RectangleF(r.X + r.Width - 20 , r.Y + 4, 20 , 20 );
-                    e.Graphics.DrawImage(Properties.Resources.Drop1, r2.X, r2.Y);
+                    using (Image dropImage = Properties.Resources.Drop1)
+                    {
+                        e.Graphics.DrawImage(dropImage, r2.X, r2.Y);
+                    }
                 }
             }
             e.PaintContent(e.CellBounds);
