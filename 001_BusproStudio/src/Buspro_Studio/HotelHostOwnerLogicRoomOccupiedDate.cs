@@ -57,7 +57,7 @@ namespace Buspro_Studio
         {
             if (isLoad)
                 return;
-            // The box limits of 0 to 255 keep the byte cast in range, so an entry of 7 is stored
+            // The box limits of 0 to 23 keep the byte cast in range, so an entry of 7 is stored
             // as 7.
             HotelHostOwnerLogicTmp.StarHour = (byte)value;
         }
@@ -111,7 +111,7 @@ namespace Buspro_Studio
             this.numStart.isFloadInput = false;
             this.numStart.Location = new Point(168, 5);
             this.numStart.MaxLength = 3;
-            this.numStart.MaxNum = 255F;
+            this.numStart.MaxNum = 23F;
             this.numStart.MinNum = 0F;
             this.numStart.Name = "numStart";
             this.numStart.ParameterIndex = 0;
@@ -132,7 +132,7 @@ namespace Buspro_Studio
             this.numEnd.isFloadInput = false;
             this.numEnd.Location = new Point(279, 5);
             this.numEnd.MaxLength = 3;
-            this.numEnd.MaxNum = 255F;
+            this.numEnd.MaxNum = 23F;
             this.numEnd.MinNum = 0F;
             this.numEnd.Name = "numEnd";
             this.numEnd.ParameterIndex = 0;
