@@ -403,7 +403,6 @@ namespace Buspro_Studio
                 if(isStopAutoReadFirmware)
                 {
                     isStopAutoReadFirmware = false;
-                    backgroundWorker2.RunWorkerAsync();
                 }
             }
             catch (Exception ex)
@@ -484,7 +483,6 @@ namespace Buspro_Studio
                 if (isStopAutoReadHardware)
                 {
                     isStopAutoReadHardware = false;
-                    backgroundWorker3.RunWorkerAsync();
                 }
             }
             catch (Exception ex)
