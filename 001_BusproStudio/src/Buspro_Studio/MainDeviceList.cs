@@ -316,8 +316,8 @@ namespace Buspro_Studio
         //********************************
         private void btnBuilding_Click(object sender, EventArgs e)
         {
-            FrmChooseHouseAndAddHouse frm = new FrmChooseHouseAndAddHouse(this.CompanyProjectTmp, this.UserMainControlTmp);
-            frm.ShowDialog(this.ParentForm);
+            using (FrmChooseHouseAndAddHouse frm = new FrmChooseHouseAndAddHouse(this.CompanyProjectTmp, this.UserMainControlTmp))
+                frm.ShowDialog(this.ParentForm);
             this.UserMainControlTmp.GetDeviceCatalogList();//加载区域
         }
 
@@ -621,9 +621,11 @@ namespace Buspro_Studio
                     using (Brush blackBrush = new SolidBrush(System.Drawing.Color.FromArgb(153, 153, 153)))
                     {
                         string strString = ControlCommonCscont.myLanguageList[1448].CurrentDisplay;//添加房间提示语
-                        Font drawFontNormal = new System.Drawing.Font(this.tabBasic.Font.FontFamily, 18, FontStyle.Regular);
-                        SizeF drawSizef = e.Graphics.MeasureString(strString, drawFontNormal);
-                        e.Graphics.DrawString(strString, drawFontNormal, blackBrush, (this.tabBasic.Width - drawSizef.Width) / 2, (this.tabBasic.Height - drawSizef.Height + 162) / 2 - 50);
+                        using (Font drawFontNormal = new System.Drawing.Font(this.tabBasic.Font.FontFamily, 18, FontStyle.Regular))
+                        {
+                            SizeF drawSizef = e.Graphics.MeasureString(strString, drawFontNormal);
+                            e.Graphics.DrawString(strString, drawFontNormal, blackBrush, (this.tabBasic.Width - drawSizef.Width) / 2, (this.tabBasic.Height - drawSizef.Height + 162) / 2 - 50);
+                        }
                     }
 
                     string strAdd = ControlCommonCscont.myLanguageList[2226].CurrentDisplay;
