@@ -105,7 +105,7 @@ namespace Buspro_Studio
             if (e.RowIndex < 0) { return; }
             FrmChooseDeviceNew frm = new FrmChooseDeviceNew(ProjectStructTmp, e.RowIndex);
             int location_y = P1.PointToScreen(dgvSource.Location).Y;
-            int location_x = dgvSource.PointToScreen(P1.Location).X;
+            int location_x = P1.PointToScreen(dgvSource.Location).X;
             // Clamps the picker so it never starts left of the screen, and so its bottom edge
             // stays inside the primary screen's working area.
             if (location_x < 0)
