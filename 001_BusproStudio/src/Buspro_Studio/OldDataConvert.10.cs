@@ -179,7 +179,7 @@ namespace Buspro_Studio
                         if (item.OutDoorParam != null && item.OutDoorParam.Length > 0)
                         {
                             PanelACTmp.SensorType = item.OutDoorParam[0];
-                            for (int i = 0; i < 2; i++)
+                            for (int i = 0; i < 2 && item.OutDoorParam.Length > i * 4 + 4; i++)
                             {
                                 PanelAC.SensorInfo SensorInfoTmp = new PanelAC.SensorInfo(project.ProjectGuid);
                                 SensorInfoTmp.ID = Convert.ToByte(i + 1);
@@ -464,7 +464,7 @@ namespace Buspro_Studio
                         }
                         PanelFHTmp.Compensation = item.CompenValue;
                         PanelAC.SensorInfo SensorInfoTmp1 = new PanelAC.SensorInfo(project.ProjectGuid);
-                        item.ID = 1;
+                        SensorInfoTmp1.ID = 1;
                         byte subnetID = item.DesSubnetID;
                         byte devID = item.DesDeviceID;
                         SensorInfoTmp1.ChannelID = item.Channel;
