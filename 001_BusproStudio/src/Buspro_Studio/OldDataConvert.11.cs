@@ -144,7 +144,7 @@ namespace Buspro_Studio
                         {
                             newItem.TemperatureSensorEnable = lg.EnableSensors[0] == 1;
                             newItem.LuxSensorEnable = lg.EnableSensors[1] == 1;
-                            newItem.HumiditySensorEnable = lg.EnableSensors[10] == 1;
+                            newItem.HumiditySensorEnable = lg.EnableSensors.Length > 10 && lg.EnableSensors[10] == 1;
                             newItem.SetDryContact1SensorEnable(SensorBasicTmp.DeviceType, lg.EnableSensors[5] == 1);
                             newItem.SetDryContact2SensorEnable(SensorBasicTmp.DeviceType, lg.EnableSensors[6] == 1);
                             newItem.SetUV1SensorEnable(SensorBasicTmp.DeviceType, lg.EnableSensors[7] == 1);
@@ -154,7 +154,7 @@ namespace Buspro_Studio
                         else if (SensorMASLADeviceTypeList.Contains(SensorBasicTmp.DeviceType))
                         {
                             newItem.LuxSensorEnable = lg.EnableSensors[1] == 1;
-                            newItem.AirSensorEnable = lg.EnableSensors[11] == 1;
+                            newItem.AirSensorEnable = lg.EnableSensors.Length > 11 && lg.EnableSensors[11] == 1;
                             newItem.SetDryContact1SensorEnable(SensorBasicTmp.DeviceType, lg.EnableSensors[5] == 1);
                             newItem.SetDryContact2SensorEnable(SensorBasicTmp.DeviceType, lg.EnableSensors[6] == 1);
                             newItem.SetUV1SensorEnable(SensorBasicTmp.DeviceType, lg.EnableSensors[7] == 1);
