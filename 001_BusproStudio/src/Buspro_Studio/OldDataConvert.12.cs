@@ -35,7 +35,8 @@ namespace Buspro_Studio
             {
                 SensorBasicTmp.TemperatureCompensation = SonsorTmp.ParamSensors[0];
                 SensorBasicTmp.LuxCompensation = SonsorTmp.ParamSensors[1];
-                SensorBasicTmp.IRSensitivity = SonsorTmp.ParamSensors[12];
+                if (SonsorTmp.ParamSensors.Length > 12)
+                    SensorBasicTmp.IRSensitivity = SonsorTmp.ParamSensors[12];
             }
             if ((SonsorTmp.EnableBroads != null) && (SonsorTmp.EnableBroads.Length > 8))
             {
@@ -342,10 +343,10 @@ namespace Buspro_Studio
                     }
                     if (tmpSensorLogic.myLogicUVInfo2.ID == tmpSensorLogic.myLogicUVInfo1.ID)
                     {
-                        if (tmpSensorLogic.myLogicUVInfo1.ID <= 247)
+                        if (tmpSensorLogic.myLogicUVInfo1.ID <= 239)
                             tmpSensorLogic.myLogicUVInfo2.ID = (byte)(tmpSensorLogic.myLogicUVInfo1.ID + 1);
                         else
-                            tmpSensorLogic.myLogicUVInfo2.ID = 247;
+                            tmpSensorLogic.myLogicUVInfo2.ID = 239;
                     }
                     if (logic.SetUp != null && logic.SetUp.Count > 0)
                     {
