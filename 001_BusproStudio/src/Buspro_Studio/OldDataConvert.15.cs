@@ -359,20 +359,20 @@ namespace Buspro_Studio
             
             DeviceCommon.FunctionBasic Channel2 = new DeviceCommon.FunctionBasic(NewRelayTmp.DeviceGuid, project.ProjectGuid);
             Channel2.LoopID = 2;
-            if (RelayTmp.str1 != null)
-                Channel2.Name = RelayTmp.str1;
+            if (RelayTmp.str2 != null)
+                Channel2.Name = RelayTmp.str2;
             NewRelayTmp.ChannelRemark.Add(Channel2);
             
             DeviceCommon.FunctionBasic Channel3 = new DeviceCommon.FunctionBasic(NewRelayTmp.DeviceGuid, project.ProjectGuid);
             Channel3.LoopID = 3;
-            if (RelayTmp.str1 != null)
-                Channel3.Name = RelayTmp.str1;
+            if (RelayTmp.str3 != null)
+                Channel3.Name = RelayTmp.str3;
             NewRelayTmp.ChannelRemark.Add(Channel3);
 
             DeviceCommon.FunctionBasic Channel4 = new DeviceCommon.FunctionBasic(NewRelayTmp.DeviceGuid, project.ProjectGuid);
             Channel4.LoopID = 4;
-            if (RelayTmp.str1 != null)
-                Channel4.Name = RelayTmp.str1;
+            if (RelayTmp.str4 != null)
+                Channel4.Name = RelayTmp.str4;
             NewRelayTmp.ChannelRemark.Add(Channel4);
            
 

@@ -8,6 +8,9 @@ namespace RENVETO_Buspro_Setup_Tool
     public class NewIR
     {
         public string str1;
+        public string str2;
+        public string str3;
+        public string str4;
         public List<KeyStudy> IRCodes;
         public byte[] arayBrocast;
         public List<UVCMD.IRCode> IRKeys;
