@@ -126,7 +126,7 @@ namespace Buspro_Studio
             }
             if(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType737.Contains(NewRelayTmp.DeviceType))
             {
-                if (RelayTmp.AryHost.Length > 26)
+                if (RelayTmp.AryHost != null && RelayTmp.AryHost.Length > 26)
                 {
                     NewFunction.myHVACHostInfo.Enable = RelayTmp.AryHost[0];
                     NewFunction.myHVACHostInfo.HostChannel = RelayTmp.AryHost[1];
@@ -144,7 +144,7 @@ namespace Buspro_Studio
             else if (HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType728.Contains(NewRelayTmp.DeviceType) ||
                     HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType3809.Contains(NewRelayTmp.DeviceType))
             {
-                if (RelayTmp.AryHost.Length > 13)
+                if (RelayTmp.AryHost != null && RelayTmp.AryHost.Length > 13)
                 {
                     NewFunction.myHVACHostInfo.Enable = RelayTmp.AryHost[0];
                     NewFunction.myHVACHostInfo.SlaveEnable = RelayTmp.AryHost[1];
