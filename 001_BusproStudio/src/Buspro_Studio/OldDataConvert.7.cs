@@ -111,14 +111,14 @@ namespace Buspro_Studio
 					count = 4;
 				}
 				//面板按键
-				for (byte i = 1; i <= m; i++)
+				for (int i = 1; i <= m; i++)
 				{
 					for (byte j = 0; j <= count; j++)
 					{
 						if (PanelTmp.arayButtonColorForMPTL.Length > n + 5 + 54 * (i - 1) + j * 6)
 						{
 							ButtonColorInfo myColor = new ButtonColorInfo();
-							myColor.PageID = i;
+							myColor.PageID = (byte)i;
 							myColor.LoopID = j;
 							myColor.ONColor = Color.FromArgb(PanelTmp.arayButtonColorForMPTL[n + 0 + 54 * (i - 1) + j * 6], PanelTmp.arayButtonColorForMPTL[n + 1 + 54 * (i - 1) + j * 6], PanelTmp.arayButtonColorForMPTL[n + 2 + 54 * (i - 1) + j * 6]);
 							myColor.OFFColor = Color.FromArgb(PanelTmp.arayButtonColorForMPTL[n + 3 + 54 * (i - 1) + j * 6], PanelTmp.arayButtonColorForMPTL[n + 4 + 54 * (i - 1) + j * 6], PanelTmp.arayButtonColorForMPTL[n + 5 + 54 * (i - 1) + j * 6]);
