@@ -382,6 +382,8 @@ namespace Buspro_Studio
             catch(Exception ex)
             {
                 Debug.WriteLine(ex.ToString());
+                TargetTemplateListTmp_SelectionChanged(TargetTemplateListTmp, null);
+                MessageBox.Show(ex.Message);
             }
         }
 #endregion
