@@ -28,6 +28,7 @@ namespace Buspro_Studio
 
         private void TextList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (!IsHandleCreated) return;
             BeginInvoke(new Action(() =>
             {
                 Invalidate();
@@ -90,6 +91,7 @@ namespace Buspro_Studio
             GraphPath.CloseFigure();
             Pen _pen = new Pen(BorderColor); 
             e.Graphics.DrawPath(_pen, GraphPath);
+            GraphPath.Dispose();
             GraphPath = new GraphicsPath();
             GraphPath.AddArc(1, 1, CornerRadius * 2, CornerRadius * 2, 180, 90);
             GraphPath.AddArc(ClientRectangle.Width - CornerRadius * 2 - 2, 1, CornerRadius * 2, CornerRadius * 2, 270, 90);
@@ -97,7 +99,7 @@ namespace Buspro_Studio
             GraphPath.AddArc(1, ClientRectangle.Height - CornerRadius * 2 - 2, CornerRadius * 2, CornerRadius * 2, 90, 90);
             GraphPath.CloseFigure();
             Brush _brush = new SolidBrush(PathColor);
-            if(!Enabled) _brush = new SolidBrush(ControlCommonCscont.SelectedColorGray);
+            if(!Enabled) { _brush.Dispose(); _brush = new SolidBrush(ControlCommonCscont.SelectedColorGray); }
             e.Graphics.FillPath(_brush, GraphPath);
             
             if (TextList!=null&&TextList.Count>0)
@@ -105,6 +107,7 @@ namespace Buspro_Studio
                 if (CurrentSelectedIndex >= 0)
                 {
                     ClientRectangle = new Rectangle(1+Width / TextList.Count * CurrentSelectedIndex, 0,  Width / TextList.Count-1, Height);
+                    GraphPath.Dispose();
                     GraphPath = new GraphicsPath();
                     if (CurrentSelectedIndex == 0)
                     {
@@ -152,6 +155,7 @@ namespace Buspro_Studio
             }
             _pen.Dispose();
             _brush.Dispose();
+            GraphPath.Dispose();
             e.Graphics.SmoothingMode = SmoothingMode.None;
         }
 
