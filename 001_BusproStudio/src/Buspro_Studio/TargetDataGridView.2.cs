@@ -298,7 +298,7 @@ namespace Buspro_Studio
                 // bound and both range checks pass. It uses entry 0x826 as the label, entry 0x2e8
                 // followed by Param2, and the unmasked 16-bit value of Param3/Param4. For example,
                 // Param3 1 and Param4 44 show 300.
-                if ((temp.Param1 == 3) || (((temp.BindDevice != null) && (temp.BindDevice is LightDeviceBasic)) && ((temp.Param3 >= 1) && (temp.Param1 <= 3))))
+                if ((temp.Param1 == 3) || (((temp.BindDevice != null) && (temp.BindDevice is LightDeviceBasic)) && ((temp.Param1 >= 1) && (temp.Param1 <= 3))))
                 {
                     strType = ControlCommonCscont.myLanguageList[0x826].CurrentDisplay;
                     strParam1 = ControlCommonCscont.myLanguageList[0x2e8].CurrentDisplay + temp.Param2.ToString();
