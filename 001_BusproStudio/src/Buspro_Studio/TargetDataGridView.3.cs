@@ -299,8 +299,9 @@ namespace Buspro_Studio
             }
             catch (Exception ex)
             {
-                // A failure only reaches debug output; the user sees no message.
+                // A failure is written to debug output and shown to the user.
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         private void TsmSelectedModifyParam_Click(object sender, EventArgs e)
