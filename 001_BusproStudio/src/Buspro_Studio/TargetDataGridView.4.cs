@@ -251,11 +251,11 @@ namespace Buspro_Studio
                                     target.Param2 = 2;
                                 else if (cell == ControlCommonCscont.strDirectUp + "-" + ControlCommonCscont.strJog)
                                 {
-                                    target.Param2 = 0;  // 角度调整为Jog模式时,角度值默认为0或180
+                                    target.Param2 = 0;  // 角度调整为Jog模式时,角度值默认为0或0x80
                                 }
                                 else if (cell == ControlCommonCscont.strDirectDown + "-" + ControlCommonCscont.strJog)
                                 {
-                                    target.Param2 = 0x80;  // 角度调整为Jog模式时,角度值默认为0或180
+                                    target.Param2 = 0x80;  // 角度调整为Jog模式时,角度值默认为0或0x80
                                 }
                                 else
                                 {
@@ -294,8 +294,8 @@ namespace Buspro_Studio
                                 {
                                     target.Param3 = 5;
                                     // In Jog mode, Param2 is kept only when it is exactly 0 or
-                                    // 180, and any other value becomes 0.
-                                    if (target.Param2 != 0 && target.Param2 != 180)
+                                    // 0x80, and any other value becomes 0.
+                                    if (target.Param2 != 0 && target.Param2 != 0x80)
                                         target.Param2 = 0;
                                 }
                                 // After a mode change, the Param2 text depends on the new mode, so
