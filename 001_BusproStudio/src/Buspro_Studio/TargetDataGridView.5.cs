@@ -772,6 +772,7 @@ namespace Buspro_Studio
                         {
                             (this[clParam2.Index, rowindex] as CustomComboBoxDatagridvieCell).isSingleNumberInput = false;
                             this[clParam2.Index, rowindex].Value = ControlCommonCscont.myLanguageList[3077].CurrentDisplay;
+                            (this[clParam2.Index, rowindex] as CustomComboBoxDatagridvieCell).ReadOnly = true;
                             // The width path runs once the display text for value 254 is in place.
                             this.OnColumnWidthChanged(new DataGridViewColumnEventArgs(clParam2));
                         }
