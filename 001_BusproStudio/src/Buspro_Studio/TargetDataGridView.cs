@@ -339,10 +339,10 @@ namespace Buspro_Studio
                 if (bytONorOFF == 0) {
                     // The count is checked before building the sorted list, so nothing is listed
                     // when no target falls in the range.
-                    int OnCount = this.ButtonBasicTmp.KeyTargets.Where(p => p.ID <= (1 + 9) && p.ID >= 1).Count();
+                    int OnCount = this.ButtonBasicTmp.KeyTargets.Where(p => p != null && p.ID <= (1 + 9) && p.ID >= 1).Count();
                     if (OnCount > 0)
                     {
-                        List<DeviceCommon.ControlTargets> ControlTargetsList = this.ButtonBasicTmp.KeyTargets.Where(p => p.ID <= (1 + 9) && p.ID >= 1).OrderBy(p => p.ID).ToList();
+                        List<DeviceCommon.ControlTargets> ControlTargetsList = this.ButtonBasicTmp.KeyTargets.Where(p => p != null && p.ID <= (1 + 9) && p.ID >= 1).OrderBy(p => p.ID).ToList();
                         foreach (DeviceCommon.ControlTargets ControlTargetsTmp in ControlTargetsList)
                         {
                             CheckOneTarget(ControlTargetsTmp, TargetEnum.Button);
@@ -351,10 +351,10 @@ namespace Buspro_Studio
 
                     }
                 } else if (bytONorOFF == 1) {
-                    int OffCount = this.ButtonBasicTmp.KeyTargets.Where(p => p.ID <= (10 + 10) && p.ID >= 11).Count();
+                    int OffCount = this.ButtonBasicTmp.KeyTargets.Where(p => p != null && p.ID <= (10 + 10) && p.ID >= 11).Count();
                     if (OffCount > 0)
                     {
-                        List<DeviceCommon.ControlTargets> ControlTargetsList = this.ButtonBasicTmp.KeyTargets.Where(p => p.ID <= (10 + 10) && p.ID >= 11).OrderBy(p => p.ID).ToList();
+                        List<DeviceCommon.ControlTargets> ControlTargetsList = this.ButtonBasicTmp.KeyTargets.Where(p => p != null && p.ID <= (10 + 10) && p.ID >= 11).OrderBy(p => p.ID).ToList();
                         foreach (DeviceCommon.ControlTargets ControlTargetsTmp in ControlTargetsList)
                         {
                             CheckOneTarget(ControlTargetsTmp, TargetEnum.Button);
