@@ -352,7 +352,7 @@ namespace Buspro_Studio
         private bool UploadRoomInfoToClound(CompanyProject CompanyProjectTmp,ProjectStruct ProjectTmp, AccountInfo AccountInfoTmp, ref string strFail, bool isUploadOneRoom = false)
         {
             string strTmp = "";
-            if ((CompanyProjectTmp.projectType == "Home" || CompanyProjectTmp.projectType == "PublicBuilding") || ((ProjectTmp.LastModifyTime - ProjectTmp.LastSysCloudTime).TotalSeconds > 0) || isUploadOneRoom || (CompanyProjectTmp.isSecondaryCommissioning&& CompanyProjectTmp.houseIds.Contains(ProjectTmp.homeId)))
+            if ((CompanyProjectTmp.projectType == "Home" || CompanyProjectTmp.projectType == "PublicBuilding") || ((ProjectTmp.LastModifyTime - ProjectTmp.LastSysCloudTime).TotalSeconds > 0) || isUploadOneRoom || (CompanyProjectTmp.isSecondaryCommissioning&& CompanyProjectTmp.houseIds.Contains(ProjectTmp.houseId)))
             {
                 strFail = "";
                 if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
@@ -478,11 +478,11 @@ namespace Buspro_Studio
                         }
 
                         //上传门口机出来，先与对应的网关名称一致，而后单独更改门口机名称，类似于这个特殊的复式楼
-                        if (ProjectTmp.myDeviceList.Count(p => p.DeviceAddType == CommonEnum.DeviceAddType.Add && p is GateWayCommon && ((p as GateWayCommon).objects.device_model == "MKSDJXM-LK.10" || (p as GateWayCommon).objects.device_model == "MKSDJ-LK.10")) > 0)
+                        if (ProjectTmp.myDeviceList.Count(p => p.DeviceAddType == CommonEnum.DeviceAddType.Add && p is GateWayCommon && (p as GateWayCommon).objects != null && ((p as GateWayCommon).objects.device_model == "MKSDJXM-LK.10" || (p as GateWayCommon).objects.device_model == "MKSDJ-LK.10")) > 0)
                         {
                             List<UploadProjectInfoToClound.GetDoorStationListRespone> GatewayList = UploadProjectInfoToClound.GetGetDoorStationList(ProjectTmp, AccountInfoTmp);
 
-                            List<DeviceBasic> MKSDJXMLKGatewayl = ProjectTmp.myDeviceList.Where(p => p.DeviceAddType == CommonEnum.DeviceAddType.Add && p is GateWayCommon && ((p as GateWayCommon).objects.device_model == "MKSDJXM-LK.10" || (p as GateWayCommon).objects.device_model == "MKSDJ-LK.10")).ToList();
+                            List<DeviceBasic> MKSDJXMLKGatewayl = ProjectTmp.myDeviceList.Where(p => p.DeviceAddType == CommonEnum.DeviceAddType.Add && p is GateWayCommon && (p as GateWayCommon).objects != null && ((p as GateWayCommon).objects.device_model == "MKSDJXM-LK.10" || (p as GateWayCommon).objects.device_model == "MKSDJ-LK.10")).ToList();
                             foreach (var DoorGateway in MKSDJXMLKGatewayl)
                             {
                                 if (GatewayList.Where(p => p.mac.ToLower() ==(DoorGateway as GateWayCommon).objects.device_mac.ToLower()).Count() <= 0)
@@ -610,7 +610,7 @@ namespace Buspro_Studio
                                             }
                                             else
                                             {
-                                                DeviceBasic objTmp1 = objTmp.Where(p => p.MAC.ToUpper().Replace(".", "").Replace(",", "") == temp.mac).FirstOrDefault() as DeviceBasic;
+                                                DeviceBasic objTmp1 = objTmp.Where(p => p.MAC.ToUpper().Replace(".", "").Replace(",", "") == temp.mac.ToUpper()).FirstOrDefault() as DeviceBasic;
                                                 if (objTmp1 != null)
                                                 {
                                                     (objTmp1 as HotelHost).gatewayIdTmp = temp.gatewayId;
@@ -729,7 +729,7 @@ namespace Buspro_Studio
 
                             // 最后一次
                             if (idx_upl == count_upl - 1)
-                                fs.Write(imageBytes, idx_upl * 20 * 1024 * 1024, Convert.ToInt32(len1 % 20971520));
+                                fs.Write(imageBytes, idx_upl * 20 * 1024 * 1024, Convert.ToInt32(len1 - (long)idx_upl * 20971520));
                             else
                                 fs.Write(imageBytes, idx_upl * 20 * 1024 * 1024, 20971520);
 
@@ -1166,11 +1166,11 @@ namespace Buspro_Studio
                                 sceneObjTmp.group = tmp.group;
                                 sceneObjTmp.name = tmp.name;
                                 sceneObjTmp.sid = tmp.sid;
+                                if (tmp.localTarget != null && tmp.localTarget.Length == 8)
+                                    tmp.local = "true";
+
                                 sceneObjTmp.local = tmp.local;
                                 sceneObjTmp.localTarget = tmp.localTarget;
-
-                                if (sceneObjTmp.localTarget != null && sceneObjTmp.localTarget.Length == 8)
-                                    tmp.local = "true";
 
                                 if (tmp.can_delete != null && (tmp.can_delete == "true" || tmp.can_delete == "false"))
                                     sceneObjTmp.can_delete = tmp.can_delete;
@@ -1471,7 +1471,9 @@ namespace Buspro_Studio
                 if (AddDeviceStructResponeObj == null || AddDeviceStructResponeObj.code != 0)
                 {
                     strTmp = "";
-                    if (AddDeviceStructResponeObj.code == 403 && AddDeviceStructResponeObj.message != null)
+                    if (AddDeviceStructResponeObj == null)
+                        strTmp = "";
+                    else if (AddDeviceStructResponeObj.code == 403 && AddDeviceStructResponeObj.message != null)
                     {
                         strTmp = AddDeviceStructResponeObj.message;
                     }
@@ -1501,7 +1503,9 @@ namespace Buspro_Studio
                         if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                             strFail = ProjectTmp.buildNo + ControlCommonCscont.myLanguageList[MyControlLanguageDefine.栋].CurrentDisplay + ProjectTmp.houseNo + "-";
 
-                        if (AddRoomStructTmpResponeObj.code == 403 && AddRoomStructTmpResponeObj.message != null)
+                        if (AddRoomStructTmpResponeObj == null)
+                            strTmp = "";
+                        else if (AddRoomStructTmpResponeObj.code == 403 && AddRoomStructTmpResponeObj.message != null)
                         {
                             strTmp = AddRoomStructTmpResponeObj.message;
                         }
@@ -1535,7 +1539,9 @@ namespace Buspro_Studio
                     if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                         strFail = ProjectTmp.buildNo + ControlCommonCscont.myLanguageList[MyControlLanguageDefine.栋].CurrentDisplay + ProjectTmp.houseNo + "-";
 
-                    if (AddFunctionStructTmpResponObj.code == 403 && AddFunctionStructTmpResponObj.message != null)
+                    if (AddFunctionStructTmpResponObj == null)
+                        strTmp = "";
+                    else if (AddFunctionStructTmpResponObj.code == 403 && AddFunctionStructTmpResponObj.message != null)
                     {
                         strTmp = AddFunctionStructTmpResponObj.message;
                     }
@@ -1568,7 +1574,9 @@ namespace Buspro_Studio
                     if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                         strFail = ProjectTmp.buildNo + ControlCommonCscont.myLanguageList[MyControlLanguageDefine.栋].CurrentDisplay + ProjectTmp.houseNo + "-";
 
-                    if (AddSceneStructTmpResponObj.code == 403 && AddSceneStructTmpResponObj.message != null)
+                    if (AddSceneStructTmpResponObj == null)
+                        strTmp = "";
+                    else if (AddSceneStructTmpResponObj.code == 403 && AddSceneStructTmpResponObj.message != null)
                     {
                         strTmp = AddSceneStructTmpResponObj.message;
                     }
@@ -1604,7 +1612,9 @@ namespace Buspro_Studio
                         if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                             strFail = ProjectTmp.buildNo + ControlCommonCscont.myLanguageList[MyControlLanguageDefine.栋].CurrentDisplay + ProjectTmp.houseNo + "-";
 
-                        if (AddLogicStructTmpResponeObj.code == 403 && AddLogicStructTmpResponeObj.message != null)
+                        if (AddLogicStructTmpResponeObj == null)
+                            strTmp = "";
+                        else if (AddLogicStructTmpResponeObj.code == 403 && AddLogicStructTmpResponeObj.message != null)
                         {
                             strTmp = AddLogicStructTmpResponeObj.message;
                         }
@@ -1628,7 +1638,9 @@ namespace Buspro_Studio
                     if (AddSecurityTmpResponeObj == null || AddSecurityTmpResponeObj.code != 0)
                     {
                         strTmp = "";
-                        if (AddSecurityTmpResponeObj.code == 403 && AddSecurityTmpResponeObj.message != null)
+                        if (AddSecurityTmpResponeObj == null)
+                            strTmp = "";
+                        else if (AddSecurityTmpResponeObj.code == 403 && AddSecurityTmpResponeObj.message != null)
                         {
                             strTmp = AddSecurityTmpResponeObj.message;
                         }
@@ -1654,7 +1666,9 @@ namespace Buspro_Studio
                         if (SysGroupControlListTmpObj == null || SysGroupControlListTmpObj.code != 0)
                         {
                             strTmp = "";
-                            if (SysGroupControlListTmpObj.code == 403 && SysGroupControlListTmpObj.message != null)
+                            if (SysGroupControlListTmpObj == null)
+                                strTmp = "";
+                            else if (SysGroupControlListTmpObj.code == 403 && SysGroupControlListTmpObj.message != null)
                             {
                                 strTmp = SysGroupControlListTmpObj.message;
                             }
@@ -1788,11 +1802,13 @@ namespace Buspro_Studio
                     {
                         if ((CompanyProjectTmp.projectType == "Home" || CompanyProjectTmp.projectType == "PublicBuilding") && !CompanyProjectTmp.isSecondaryCommissioning)
                         {
-                            return;
+                            strFail = ControlCommonCscont.myLanguageList[MyControlLanguageDefine.房间已交付].CurrentDisplay;
+                            goto endwith;
                         }
                         else if ((CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel") && (CompanyProjectTmp.houseIds.Count == 0 || !CompanyProjectTmp.houseIds.Contains(ProjectTmp.houseId)))
                         {
-                            return;
+                            strFail = ControlCommonCscont.myLanguageList[MyControlLanguageDefine.房间已交付].CurrentDisplay;
+                            goto endwith;
                         }
                     }
 
