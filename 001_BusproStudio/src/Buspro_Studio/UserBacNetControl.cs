@@ -533,8 +533,8 @@ namespace Buspro_Studio
                     break;
             }
 
-            // Setting these values raises CellValueChanged. After a type change or a count change
-            // isLoad is false, so the new texts pass through SetParamValue back onto the target.
+            // Setting these values raises CellValueChanged. Both cells are still read-only here,
+            // so SetParamValue leaves the target as it is.
             dgvTarget[clParam1.Index, RowIndex].Value = param1;
             dgvTarget[clParam2.Index, RowIndex].Value = param2;
             // A cell is unlocked only if some input mode was set above. The drop-down counts for
@@ -578,6 +578,7 @@ namespace Buspro_Studio
         {
             BacNet.BacNetControlTargets target = (BacNet.BacNetControlTargets)dgvTarget[clObject.Index, RowIndex].Value;
             string strValue = dgvTarget[ColumIndex, RowIndex].Value.ToString();
+            if (dgvTarget[ColumIndex, RowIndex].ReadOnly) return;
             switch (target.BacNetControlType)
             {
                 case 12:
@@ -1002,7 +1003,7 @@ namespace Buspro_Studio
                     target.Param1 = 1;
                 }
                 // Refreshes the parameter cells for the new code. The values written there come
-                // back through this handler into SetParamValue.
+                // back through this handler into SetParamValue, which skips the read-only cells.
                 SetParamCellDisplay(e.RowIndex);
             }
             else if (e.ColumnIndex == clBacNexNo.Index || e.ColumnIndex == clBacNetNoSingle.Index)
@@ -1048,9 +1049,9 @@ namespace Buspro_Studio
                     default:
                         break;
                 }
-                // The number is passed to IsNumStringMode with the range 0–4194304 before it is
+                // The number is passed to IsNumStringMode with the range 0–4194303 before it is
                 // added.
-                iUIntNo += Convert.ToInt64(ControlCommonFunction.IsNumStringMode(dgvTarget[clBacNetNoSingle.Index, e.RowIndex].Value.ToString(), 0, 4194304));
+                iUIntNo += Convert.ToInt64(ControlCommonFunction.IsNumStringMode(dgvTarget[clBacNetNoSingle.Index, e.RowIndex].Value.ToString(), 0, 4194303));
                 // The address is not stored here. Setting the hex cell raises this handler again
                 // for the hex column, and that branch parses the text into BackNetTargetAddress.
                 dgvTarget[clBacNetNoHex.Index, e.RowIndex].Value = "0x" + iUIntNo.ToString("X8");
@@ -1185,7 +1186,7 @@ namespace Buspro_Studio
             txtCount.isNumInput = true;
             txtCount.ItemIndex = 0;
             txtCount.Location = new Point(8, 4);
-            txtCount.MaxLength = 2;
+            txtCount.MaxLength = 3;
             txtCount.Name = "txtCount";
             txtCount.Size = new Size(38, 15);
             txtCount.TabIndex = 12;
