@@ -498,11 +498,12 @@ namespace Buspro_Studio
 
         /// <summary>
         /// Shows the targets of the tamper row that has just become current. The paste path also
-        /// calls this handler to redraw the list. It reads CurrentRow without a null check, so it
-        /// depends on the tamper grid having a current row.
+        /// calls this handler to redraw the list. It does nothing while the tamper grid has no
+        /// current row.
         /// </summary>
         private void DryContactAntiTamperDataGridViewTmp_SelectionChanged(object sender, EventArgs e)
         {
+            if (DryContactAntiTamperDataGridViewTmp.CurrentRow == null) return;
             AntiDemolition temp = (AntiDemolition)DryContactAntiTamperDataGridViewTmp[DryContactAntiTamperDataGridViewTmp.clObject.Index, DryContactAntiTamperDataGridViewTmp.CurrentRow.Index].Value;
             if(temp != null)AntiTamperTarget.ShowAntiTamperTarget(temp);
         }
