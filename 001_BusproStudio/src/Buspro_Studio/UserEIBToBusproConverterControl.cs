@@ -101,7 +101,7 @@ namespace Buspro_Studio
 
         /// <summary>
         /// Parameterless form, used when the control is built with no model. The converter field
-        /// stays null here, but the Load handler reads the converter's DeviceType.
+        /// stays null here, so the Load handler skips everything that reads the converter.
         /// </summary>
         public UserEIBToBusproConverterControl()
         {
@@ -132,7 +132,7 @@ namespace Buspro_Studio
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
 
-            if (ZigbeeToBusproConverterDeviceTypeList.HDLZaveDeviceTypeList.Contains(
+            if (EIBToBusproConverterTmp != null && ZigbeeToBusproConverterDeviceTypeList.HDLZaveDeviceTypeList.Contains(
                     EIBToBusproConverterTmp.DeviceType)) pnlBand.Visible = false;
 
             CommonFunction.SetDataGridViewColumnHeader(MainGrid, 11);
@@ -158,18 +158,18 @@ namespace Buspro_Studio
             // Optional types are appended after the base fifteen, so their index depends on which
             // device lists contain the device type. For example, with the report types present,
             // the panel AC text lands at index 17.
-            if (EIBDeviceTypeList.HDLEIBDeviceTypeHasRespon.Contains(EIBToBusproConverterTmp.DeviceType))
+            if (EIBToBusproConverterTmp != null && EIBDeviceTypeList.HDLEIBDeviceTypeHasRespon.Contains(EIBToBusproConverterTmp.DeviceType))
             {
                 clType.Items.Add(ControlCommonCscont.myLanguageList[2338].CurrentDisplay);
                 clType.Items.Add(ControlCommonCscont.myLanguageList[2339].CurrentDisplay);
             }
 
-            if (EIBDeviceTypeList.HDLEIBDeviceTypeHasPanleAC.Contains(EIBToBusproConverterTmp.DeviceType))
+            if (EIBToBusproConverterTmp != null && EIBDeviceTypeList.HDLEIBDeviceTypeHasPanleAC.Contains(EIBToBusproConverterTmp.DeviceType))
                 clType.Items.Add(ControlCommonCscont.myLanguageList[2337].CurrentDisplay);
 
             // Fresh air, fresh air status, dry contact status and PM2.5 are appended last. Their
             // stored codes are fixed (28, 31, 34, 41) rather than taken from the list position.
-            if (EIBDeviceTypeList.HDLEIBDeviceTypeHasNullType.Contains(EIBToBusproConverterTmp.DeviceType))
+            if (EIBToBusproConverterTmp != null && EIBDeviceTypeList.HDLEIBDeviceTypeHasNullType.Contains(EIBToBusproConverterTmp.DeviceType))
             {
                 for (var i = 2340; i <= 2343; i++)
                 {
@@ -240,12 +240,12 @@ namespace Buspro_Studio
         /// </summary>
         private void ShowConverterListsToForm()
         {
-            isLoad = true;
-
             // With no object list or no address there is nothing to show, and the grid keeps its
             // previous rows.
             if (EIBToBusproConverterTmp.EIBConverterObjLists == null) return;
             if (EIBToBusproConverterTmp.Address == null) return;
+
+            isLoad = true;
 
             // Keeps only the first three slash-separated parts, so the address needs at least two
             // slashes. For example, "1/1/5/x" is shown as "1/1/5".
@@ -290,13 +290,13 @@ namespace Buspro_Studio
                 // the object itself, which keeps the lookup below in range.
                 if (oTmp.Type > 2) oTmp.Type = 0;
                 var type = strSceneText;
-                // A ControlType below the list length shows the item at that index. Otherwise,
-                // codes 18–27 show the panel AC text, and any other code keeps the scene text set
+                // Codes 18–27 show the panel AC text. Otherwise, a ControlType below the list
+                // length shows the item at that index, and any other code keeps the scene text set
                 // as the default.
-                if (oTmp.ControlType < clType.Items.Count)
-                    type = clType.Items[oTmp.ControlType].ToString();
-                else if(oTmp.ControlType >= 18 && oTmp.ControlType <= 27)
+                if (oTmp.ControlType >= 18 && oTmp.ControlType <= 27)
                     type = strPanelACText;
+                else if (oTmp.ControlType < clType.Items.Count)
+                    type = clType.Items[oTmp.ControlType].ToString();
 
                 // For devices with the extra types, these four fixed codes replace whatever text
                 // the index lookup gave.
@@ -838,7 +838,8 @@ namespace Buspro_Studio
                     if (oTmp.ControlType == 0 || oTmp.ControlType == 2 || oTmp.ControlType == 3 ||
                         oTmp.ControlType == 9 || oTmp.ControlType == 10 || oTmp.ControlType == 11 ||
                         oTmp.ControlType == 13 || oTmp.ControlType == 14 || oTmp.ControlType == 15 ||
-                        oTmp.ControlType == 16)
+                        oTmp.ControlType == 16 || oTmp.ControlType == 28 || oTmp.ControlType == 31 ||
+                        oTmp.ControlType == 34 || oTmp.ControlType == 41)
                     {
                         oTmp.Param1 = System.Convert.ToByte(ControlCommonFunction.IsNumStringMode(cmd, 0, 255,
                             MainGrid[e.ColumnIndex, e.RowIndex]));
@@ -1097,10 +1098,13 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// Disposes the designer components container, then the base control.
+        /// Detaches from the converter, disposes the designer components container, then the base
+        /// control.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && EIBToBusproConverterTmp != null)
+                EIBToBusproConverterTmp.PropertyChanged -= CurtainBasicTmp_PropertyChanged;
             if (disposing && components != null)
             {
                 components.Dispose();
