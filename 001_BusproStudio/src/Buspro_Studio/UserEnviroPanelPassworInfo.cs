@@ -142,6 +142,7 @@ namespace Buspro_Studio
                 // Cleared first so a timeout from an earlier attempt does not produce a false
                 // timeout message.
                 isSetTimout = false;
+                bytSetPassworkRespone = 0;
                 FrmLoading frmLoad = new FrmLoading();
                 frmLoad.TaskEventWithoutParam += new ControlCommonCscont.TaskDelegate(FrmLoad_TaskEventWithoutParam);
                 frmLoad.ShowDialog(ParentForm);
