@@ -518,8 +518,8 @@ namespace Buspro_Studio
         /// Points row 0 at the raw file for the current code. Panels in the 191 list use
         /// TestVersion plus the code, and all others use the bare code, both as .raw under
         /// StudioRawFile beside the executable: code 27 gives StudioRawFile\27.raw. The shown name
-        /// is the drop-down text plus .raw. If the file is missing, row 0 keeps its old values;
-        /// with no selection it is emptied. It always clears the device's isStartUploadRawFile
+        /// is the drop-down text plus .raw. If the file is missing or nothing is selected, row 0
+        /// is emptied. It always clears the device's isStartUploadRawFile
         /// flag.
         /// </summary>
         private void GetRawFilePath()
@@ -537,6 +537,11 @@ namespace Buspro_Studio
                             dgvRaw[clName.Index, 0].Value = cbStyle.Text + ".raw";
                             dgvRaw[clPath.Index, 0].Value = strPath;
                         }
+                        else
+                        {
+                            dgvRaw[clName.Index, 0].Value = "";
+                            dgvRaw[clPath.Index, 0].Value = "";
+                        }
                     }
                     else
                     {
@@ -545,6 +550,11 @@ namespace Buspro_Studio
                         {
                             dgvRaw[clName.Index, 0].Value = cbStyle.Text + ".raw";
                             dgvRaw[clPath.Index, 0].Value = strPath;
+                        }
+                        else
+                        {
+                            dgvRaw[clName.Index, 0].Value = "";
+                            dgvRaw[clPath.Index, 0].Value = "";
                         }
                     }
                 }
