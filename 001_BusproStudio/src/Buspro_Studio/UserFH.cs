@@ -775,6 +775,7 @@ namespace Buspro_Studio
                     // same span in Fahrenheit (5 °C = 41 °F, 35 °C = 95 °F). They are set before
                     // any Value is assigned, so the range checks below use the right unit.
                     string strTemp = CsConst.TemperatureUnitC;
+                    byte defaultTemp = 0x14;
                     numNormal.MinNum = 5;
                     numNormal.MaxNum = 35;
                     numDay.MinNum = 5;
@@ -795,6 +796,7 @@ namespace Buspro_Studio
                         numAway.MinNum = 41;
                         numAway.MaxNum = 95;
                         strTemp = CsConst.TemperatureUnitF;
+                        defaultTemp = 0x44;
                     }
                     // The current-temperature text is the model's string followed by the unit text
                     // chosen above.
@@ -806,8 +808,8 @@ namespace Buspro_Studio
                         lbCurrentValue.Text = temp.strCurrentTemperature + "." + temp.CurrentTempertureDecimal + strTemp;
                         // Each preset is rebuilt from its whole and tenths bytes and checked
                         // against the limits just set. An out-of-range value is overwritten in the
-                        // model with 20 (0x14) and a zero decimal, so selecting a row can change
-                        // the stored channel.
+                        // model with 20 (68 in Fahrenheit) and a zero decimal, so selecting a row
+                        // can change the stored channel.
                         float normalValue = ConvertBytesToTemperature(temp.NormalTemperature, temp.NormalTemperatureDecimal);
                         if (normalValue >= numNormal.MinNum && normalValue <= numNormal.MaxNum)
                         {
@@ -815,9 +817,9 @@ namespace Buspro_Studio
                         }
                         else
                         {
-                            temp.NormalTemperature = 0x14;
+                            temp.NormalTemperature = defaultTemp;
                             temp.NormalTemperatureDecimal = 0;
-                            numNormal.Value = 20;
+                            numNormal.Value = defaultTemp;
                         }
                         float dayValue = ConvertBytesToTemperature(temp.DayTemperature, temp.DayTemperatureDecimal);
                         if (dayValue >= numDay.MinNum && dayValue <= numDay.MaxNum)
@@ -826,9 +828,9 @@ namespace Buspro_Studio
                         }
                         else
                         {
-                            temp.DayTemperature = 0x14;
+                            temp.DayTemperature = defaultTemp;
                             temp.DayTemperatureDecimal = 0;
-                            numDay.Value = 20;
+                            numDay.Value = defaultTemp;
                         }
                         float nightValue = ConvertBytesToTemperature(temp.NightTemperature, temp.NightTemperatureDecimal);
                         if (nightValue >= numNight.MinNum && nightValue <= numNight.MaxNum)
@@ -837,9 +839,9 @@ namespace Buspro_Studio
                         }
                         else
                         {
-                            temp.NightTemperature = 0x14;
+                            temp.NightTemperature = defaultTemp;
                             temp.NightTemperatureDecimal = 0;
-                            numNight.Value = 20;
+                            numNight.Value = defaultTemp;
                         }
                         float awayValue = ConvertBytesToTemperature(temp.AwayTemperature, temp.AwayTemperatureDecimal);
                         if (awayValue >= numAway.MinNum && awayValue <= numAway.MaxNum)
@@ -848,24 +850,24 @@ namespace Buspro_Studio
                         }
                         else
                         {
-                            temp.AwayTemperature = 0x14;
+                            temp.AwayTemperature = defaultTemp;
                             temp.AwayTemperatureDecimal = 0;
-                            numAway.Value = 20;
+                            numAway.Value = defaultTemp;
                         }
                     }
                     else
                     {
                         // Without high precision, only the whole byte is read and checked.
-                        // Out-of-range values are likewise reset to 20 in the model as well as in
-                        // the box.
+                        // Out-of-range values are likewise reset to 20 (68 in Fahrenheit) in the
+                        // model as well as in the box.
                         if (temp.NormalTemperature >= numNormal.MinNum && temp.NormalTemperature <= numNormal.MaxNum)
                         {
                             numNormal.Value = temp.NormalTemperature;
                         }
                         else
                         {
-                            temp.NormalTemperature = 0x14;
-                            numNormal.Value = 20;
+                            temp.NormalTemperature = defaultTemp;
+                            numNormal.Value = defaultTemp;
                         }
                         if (temp.DayTemperature >= numDay.MinNum && temp.DayTemperature <= numDay.MaxNum)
                         {
@@ -873,8 +875,8 @@ namespace Buspro_Studio
                         }
                         else
                         {
-                            temp.DayTemperature = 0x14;
-                            numDay.Value = 20;
+                            temp.DayTemperature = defaultTemp;
+                            numDay.Value = defaultTemp;
                         }
 
                         if (temp.NightTemperature >= numNight.MinNum && temp.NightTemperature <= numNight.MaxNum)
@@ -883,8 +885,8 @@ namespace Buspro_Studio
                         }
                         else
                         {
-                            temp.NightTemperature = 0x14;
-                            numNight.Value = 20;
+                            temp.NightTemperature = defaultTemp;
+                            numNight.Value = defaultTemp;
                         }
 
                         if (temp.AwayTemperature >= numAway.MinNum && temp.AwayTemperature <= numAway.MaxNum)
@@ -893,8 +895,8 @@ namespace Buspro_Studio
                         }
                         else
                         {
-                            temp.AwayTemperature = 0x14;
-                            numAway.Value = 20;
+                            temp.AwayTemperature = defaultTemp;
+                            numAway.Value = defaultTemp;
                         }
                     }
 
@@ -1434,7 +1436,7 @@ namespace Buspro_Studio
             // Shared by both on/off radios, and both calls read rbSwitch1. ON sets bit 0 (0x20
             // becomes 0x21). OFF keeps only the high nibble (0x21 becomes 0x20), so the work type
             // is kept.
-            if (isLoad)
+            if (isLoad || FHDataGridViewTmp.CurrentRow == null)
                 return;
             FHModuleChannel temp = FHModuleTmp.myFHChannel[FHDataGridViewTmp.CurrentRow.Index];
             if (temp != null)
@@ -1879,8 +1881,10 @@ namespace Buspro_Studio
         private void btnReadDS18B20_Click(object sender, EventArgs e)
         {
             // Opens the DS18B20 dialog for this module, modal and owned by the hosting form.
-            FrmModifyDS18B20 frm = new FrmModifyDS18B20(FHModuleTmp);
-            frm.ShowDialog(this.ParentForm);
+            using (FrmModifyDS18B20 frm = new FrmModifyDS18B20(FHModuleTmp))
+            {
+                frm.ShowDialog(this.ParentForm);
+            }
         }
     }
 }
