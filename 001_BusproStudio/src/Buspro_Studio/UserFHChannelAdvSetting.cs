@@ -989,6 +989,9 @@ namespace Buspro_Studio
 		{
 			if (isLoad) return;
 
+			if (cbChannel.SelectedIndex < 0) return;
+
+			CurrentSelectIndex = (byte)cbChannel.SelectedIndex;
 			CurrentSelectFH = FHModuleTmp.myFHChannel[cbChannel.SelectedIndex];
 			ShowChannelInfo();
 		}
