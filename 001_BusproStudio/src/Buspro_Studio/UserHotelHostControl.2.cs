@@ -300,8 +300,8 @@ namespace Buspro_Studio
                 this.HotelHostPanelFilterSettingControlTmp = new HotelHostPanelFilterSettingControl(HotelHostTmp, ProjectStructTmp);
                 HotelHostPanelFilterSettingControlTmp.Tag = "0:767:0:78:0";
                 HotelHostPanelFilterSettingControlTmp.Top = 78;
-                HotelHostPanelFilterSettingControlTmp.VisibleChanged += HotelHostPanelFilterSettingControlTmp_LocationChanged;
-                HotelHostPanelFilterSettingControlTmp.LocationChanged += HotelHostPanelFilterSettingControlTmp_VisibleChanged;
+                HotelHostPanelFilterSettingControlTmp.VisibleChanged += HotelHostPanelFilterSettingControlTmp_VisibleChanged;
+                HotelHostPanelFilterSettingControlTmp.LocationChanged += HotelHostPanelFilterSettingControlTmp_LocationChanged;
                 this.tabAdv.Controls.Add(HotelHostPanelFilterSettingControlTmp);
                 HotelHostPanelFilterSettingControlTmp.Visible = false;
             }
