@@ -316,7 +316,7 @@ namespace Buspro_Studio
                 }
                 else if (HotelHostFanDataGirdViewOverViewTmp != null && HotelHostFanDataGirdViewOverViewTmp.Visible)
                     hh = pnChn.Top + HotelHostFanDataGirdViewOverViewTmp.Top + HotelHostFanDataGirdViewOverViewTmp.Height + 36 + tabConfig.TitleHeight;
-                else if (userDryContactLEDControlTmp != null)
+                else if (userDryContactLEDControlTmp != null && userDryContactLEDControlTmp.Visible)
                 {
                     if (userDryContactLEDControlTmp.Top + userDryContactLEDControlTmp.Height + 12 + tabConfig.TitleHeight > NormalHeight)
                         hh = userDryContactLEDControlTmp.Top + userDryContactLEDControlTmp.Height + 12 + tabConfig.TitleHeight;
@@ -399,6 +399,7 @@ namespace Buspro_Studio
             FrmHotelHostThirdPartPanel Frm = new FrmHotelHostThirdPartPanel(HotelHostTmp);
             Frm.FormClosed += Frm_FormClosed;
             Frm.ShowDialog(this.ParentForm);
+            Frm.Dispose();
         }
         private void Frm_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -459,6 +460,7 @@ namespace Buspro_Studio
             FrmHotelHostButtonMutex Frm = new FrmHotelHostButtonMutex(HotelHostTmp);
             Frm.FormClosed += Frm_FormClosed;
             Frm.ShowDialog(this.ParentForm);
+            Frm.Dispose();
         }
         protected override void Dispose(bool disposing)
         {
