@@ -291,8 +291,8 @@ namespace Buspro_Studio
         /// </summary>
         private void UserDriverControlTmp_BusproFilterSettingEvent(object sender, EventArgs e)
         {
-            FrmBusproFilterSetting FrmBusproFilterSettingTmp = new FrmBusproFilterSetting(CompanyProjectTmp, KNXProjectStructTmp, GateWayCommonTmp, UserConfigControlTmp);
-            FrmBusproFilterSettingTmp.ShowDialog(ParentForm);
+            using (FrmBusproFilterSetting FrmBusproFilterSettingTmp = new FrmBusproFilterSetting(CompanyProjectTmp, KNXProjectStructTmp, GateWayCommonTmp, UserConfigControlTmp))
+                FrmBusproFilterSettingTmp.ShowDialog(ParentForm);
         }
 
         /// <summary>
@@ -315,12 +315,14 @@ namespace Buspro_Studio
             // Reset first so the chooser never receives a list from an earlier fetch when the task
             // does not replace it.
             typeList = new List<DeviceCommon.UploadProjectInfoToClound.GetDriverCodeTypeRespone>();
-            FrmLoading FrmGetTypeList = new FrmLoading();
-            FrmGetTypeList.TaskEventWithoutParam += FrmGetTypeList_TaskEventWithoutParam;
-            FrmGetTypeList.ShowDialog(this.ParentForm);
+            using (FrmLoading FrmGetTypeList = new FrmLoading())
+            {
+                FrmGetTypeList.TaskEventWithoutParam += FrmGetTypeList_TaskEventWithoutParam;
+                FrmGetTypeList.ShowDialog(this.ParentForm);
+            }
 
-            frmChooseDriverFromCloundTmp FrmChooseDriverFromCloundTmpTmp = new frmChooseDriverFromCloundTmp(this.GateWayCommonTmp, typeList, true);
-            FrmChooseDriverFromCloundTmpTmp.ShowDialog(this.ParentForm);
+            using (frmChooseDriverFromCloundTmp FrmChooseDriverFromCloundTmpTmp = new frmChooseDriverFromCloundTmp(this.GateWayCommonTmp, typeList, true))
+                FrmChooseDriverFromCloundTmpTmp.ShowDialog(this.ParentForm);
         }
 
         /// <summary>
@@ -708,6 +710,13 @@ namespace Buspro_Studio
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (UserConfigControlTmp != null)
+                    UserConfigControlTmp.btnRead.LocationChanged -= P2_LocationChanged;
+                if (GateWayCommonTmp != null)
+                    GateWayCommonTmp.PropertyChanged -= GateWayCommonTmp_PropertyChanged;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
