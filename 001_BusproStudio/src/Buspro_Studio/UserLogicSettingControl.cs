@@ -376,6 +376,7 @@ namespace Buspro_Studio
                 // The link start, the target rows and the cards all belong to the previous block,
                 // so they are discarded first.
                 ConnectTableID = null;
+                isSureStart = false;
                 if (TargetDataGridViewTmp != null) TargetDataGridViewTmp.Rows.Clear();
                 PublicFunction.DisposePanel(pnlTable2);
                 if (LogicChooseDataGridViewTmp.CurrentRow != null)
@@ -458,8 +459,8 @@ namespace Buspro_Studio
         /// <summary>
         /// Creates a card only when TableInfo holds at least 50 bytes and returns null otherwise.
         /// Position comes from bytes 2-3 (X) and 4-5 (Y), high byte first, so bytes 1, 44, 0, 10
-        /// place the card at content X 300, Y 10. Y is shifted by the current vertical scroll; X is
-        /// not.
+        /// place the card at content X 300, Y 10. X and Y are shifted by the current scroll
+        /// values.
         /// </summary>
         private CustomLable DisplayOneTable(Logic.LogicTableInfo temp,Logic.LogicBlock BlockID)
         {
@@ -480,7 +481,7 @@ namespace Buspro_Studio
                 SetTableDisplayInfo(temp, lb);
                 int locationX = temp.TableInfo[2] * 256 + temp.TableInfo[3];
                 int locationY = temp.TableInfo[4] * 256 + temp.TableInfo[5];
-                lb.Location = new Point(locationX, locationY - pnlTable2.VerticalScroll.Value);
+                lb.Location = new Point(locationX - pnlTable2.HorizontalScroll.Value, locationY - pnlTable2.VerticalScroll.Value);
                 isLoadTableInfo = false;
                 return lb;
             }
@@ -644,6 +645,7 @@ namespace Buspro_Studio
                 FrmLogicTableSettingTmp.LoadScnetItem(LogicTmp.SceneItems);
             }
             FrmLogicTableSettingTmp.ShowDialog(ParentForm);
+            FrmLogicTableSettingTmp.Dispose();
             RefreshTable();
         }
 
@@ -856,6 +858,7 @@ namespace Buspro_Studio
             {
                 FrmHint FrmHintTmp = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, LogicTmp.MaxTargetCount.ToString()), DialogResult.OK);
                 FrmHintTmp.ShowDialog(ParentForm);
+                FrmHintTmp.Dispose();
             }
             else
                 ShowUserFunctionControl();
@@ -1073,6 +1076,7 @@ namespace Buspro_Studio
             }
 
             pen.Dispose();
+            p.Dispose();
             // Releases the lock taken at the start of painting.
             SimpleThReadLockTmp.Leave();
         }
@@ -1305,6 +1309,7 @@ namespace Buspro_Studio
                         FrmLoading frm = new FrmLoading(TmpTable);
                         frm.TaskEventWithObject += Frmload_TaskEventWithObject;
                         frm.ShowDialog(ParentForm);
+                        frm.Dispose();
                         // The table is removed locally once the count was saved. A failed blanking
                         // of the table only shows a message, while a failed count save shows a
                         // different message and keeps the table.
@@ -1426,6 +1431,7 @@ namespace Buspro_Studio
                 {
                     FrmHint myFrmHint = new FrmHint(ControlCommonCscont.myLanguageList[802].CurrentDisplay, DialogResult.OK);
                     myFrmHint.ShowDialog(ParentForm);
+                    myFrmHint.Dispose();
                 }
                 else
                 {
@@ -1433,6 +1439,7 @@ namespace Buspro_Studio
                     // afterwards updates hint text and link lines.
                     FrmLogicLinkTable frm = new FrmLogicLinkTable(LogicTmp,lTmpLable1.LogicBlock, lTmpLable1.LogicTableInfo, ConnectTableID);
                     frm.ShowDialog(ParentForm);
+                    frm.Dispose();
                     RefreshTable();
                 }
             }
@@ -1440,6 +1447,7 @@ namespace Buspro_Studio
             {
                 FrmHint myFrmHint = new FrmHint(ControlCommonCscont.myLanguageList[801].CurrentDisplay, DialogResult.OK);
                 myFrmHint.ShowDialog(ParentForm);
+                myFrmHint.Dispose();
             }
 
         }
@@ -1519,6 +1527,7 @@ namespace Buspro_Studio
             {
                 FrmHint FrmHintTmp = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1136].CurrentDisplay, LogicTmp.TableCount.ToString()), DialogResult.OK);
                 FrmHintTmp.ShowDialog(ParentForm);
+                FrmHintTmp.Dispose();
             }
             else
             {
@@ -1663,6 +1672,7 @@ namespace Buspro_Studio
                         // dialog while it is open.
                         FrmLogicTableTargetTmp = new FrmLogicTableTarget(LogicTmp, BlockTmp, table, UserMainControlTmp, this);
                         FrmLogicTableTargetTmp.ShowDialog(ParentForm);
+                        FrmLogicTableTargetTmp.Dispose();
                     }
                 }
             }
@@ -1910,6 +1920,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing)
+                DeviceCommon.UDPReceive.CMD_DA3DQueue.CollectionChanged -= CMD_DA3DQueue_CollectionChanged;
             base.Dispose(disposing);
         }
 
@@ -2833,6 +2845,7 @@ namespace Buspro_Studio
                 {
                     Font boldFont = new Font(Font, FontStyle.Bold);
                     e.Graphics.DrawString(title, boldFont, titleBrush, 10f, 5f);
+                    boldFont.Dispose();
                 }
 
                 Brush textBrush = new SolidBrush(ForeColor);
@@ -2845,24 +2858,31 @@ namespace Buspro_Studio
                     }
                     if (CommonFunction.GetBit(status, 0) == 1)
                     {
+                        textBrush.Dispose();
                         textBrush = new SolidBrush(Color.Red);
                     }
                     e.Graphics.DrawString("1: " + strHint1, Font, textBrush, 10f, 25f);
+                    textBrush.Dispose();
                     textBrush = new SolidBrush(ForeColor);
                     if (CommonFunction.GetBit(status, 1) == 1)
                     {
+                        textBrush.Dispose();
                         textBrush = new SolidBrush(Color.Red);
                     }
                     e.Graphics.DrawString("2: " + strHint2, Font, textBrush, 10f, 45f);
+                    textBrush.Dispose();
                     textBrush = new SolidBrush(ForeColor);
                     if (CommonFunction.GetBit(status, 2) == 1)
                     {
+                        textBrush.Dispose();
                         textBrush = new SolidBrush(Color.Red);
                     }
                     e.Graphics.DrawString("3: " + strHint3, Font, textBrush, 10f, 65f);
+                    textBrush.Dispose();
                     textBrush = new SolidBrush(ForeColor);
                     if (CommonFunction.GetBit(status, 3) == 1)
                     {
+                        textBrush.Dispose();
                         textBrush = new SolidBrush(Color.Red);
                     }
                     e.Graphics.DrawString("4: " + strHint4, Font, textBrush, 10f, 85f);
@@ -2905,10 +2925,12 @@ namespace Buspro_Studio
                             remark += table.ControlGroupRemark;
                     }
                     e.Graphics.DrawString(remark, boldFont, remarkBrush, 10f, 103f);
+                    boldFont.Dispose();
                 }
                 textBrush.Dispose();
                 e.Graphics.SmoothingMode = SmoothingMode.None;
                 fillBrush.Dispose();
+                path.Dispose();
             }
 
             /// <summary>
