@@ -22,6 +22,7 @@ namespace Buspro_Studio
                     Font Font1 = new Font(pnlConfig1.Font.FontFamily, 12, System.Drawing.GraphicsUnit.Pixel);
                     string StrLastOnline = OnlineOfflineCountHint();
                     SizeF SizeLastOnline = ControlCommonFunction.MeasureString(StrLastOnline, Font1);
+                    Font1.Dispose();
                     int ConfigButtonsMaxWidth = pnlConfig1.Width - (int)SizeLastOnline.Width - 12 - LineWidth * 2;
                     for (int i = 0; i < AdditionOrder.Count; i++)
                     {
@@ -215,6 +216,7 @@ namespace Buspro_Studio
                 Font Font1 = new Font(pnlConfig1.Font.FontFamily, 12, System.Drawing.GraphicsUnit.Pixel);
                 string StrLastOnline = OnlineOfflineCountHint();
                 SizeF SizeLastOnline = ControlCommonFunction.MeasureString(StrLastOnline, Font1);
+                Font1.Dispose();
 
                 AdditionOrder.ToList().ForEach(t => t.isCloseMouseEnter = false);
 
