@@ -19,11 +19,13 @@ namespace Buspro_Studio
         //计算配置功能区域长度
         private void CheckPnlConfigFunctionSize()
         {
+            Graphics g = null;
+            Font f = null;
             try
             {
-                Graphics g = pnlConfig1.CreateGraphics();
+                g = pnlConfig1.CreateGraphics();
                 string tmpString = OnlineOfflineCountHint();
-                Font f = new Font(pnlConfig1.Font.FontFamily, 12f, GraphicsUnit.Pixel);
+                f = new Font(pnlConfig1.Font.FontFamily, 12f, GraphicsUnit.Pixel);
                 int tmpStringLength = (int)ControlCommonFunction.MeasureString(tmpString, f).Width;
                 int xxxx = 0; //文字总长度
                 int IniFloadt = lbFloor2.Left + lbFloor2.Width + 32; //从楼层右侧开始
@@ -557,12 +559,15 @@ namespace Buspro_Studio
                 }
                 else
                     ConfigTitleSizeExtend = false;
-                f.Dispose();
-                g.Dispose();
             }
             catch (Exception ex) //防止窗口太小了抛出异常,所以要暂时屏蔽异常
             {
                 Debug.WriteLine(ex.ToString());
+            }
+            finally
+            {
+                if (f != null) f.Dispose();
+                if (g != null) g.Dispose();
             }
             pnlConfig1.Invalidate();
         }
