@@ -458,11 +458,14 @@ namespace Buspro_Studio
         {
             if (obj.ToString().EndsWith(".dat"))
             {
-                FileStream fs = new FileStream(obj.ToString(), FileMode.Open);
-                BinaryFormatter formatter = new BinaryFormatter();
-                //对象反序列化
-                List<HdlDeviceBackupAndRestore> myDeviceTemp = formatter.Deserialize(fs) as List<HdlDeviceBackupAndRestore>;
-                fs.Close();
+                List<HdlDeviceBackupAndRestore> myDeviceTemp;
+                using (FileStream fs = new FileStream(obj.ToString(), FileMode.Open))
+                {
+                    BinaryFormatter formatter = new BinaryFormatter();
+                    //对象反序列化
+                    myDeviceTemp = formatter.Deserialize(fs) as List<HdlDeviceBackupAndRestore>;
+                    fs.Close();
+                }
 
                 List<DeviceBasic> lstDevciceBasic = RestoreDevice.ImprotDATFile(CurrentSelectedProject, myDeviceTemp);
                 if (lstDevciceBasic != null && lstDevciceBasic.Count > 0)
@@ -476,7 +479,7 @@ namespace Buspro_Studio
                         CurrentSelectedProject.myDeviceList.Add(temp);
                     }
                 }
-                if (myDeviceTemp.Count > 0)
+                if (myDeviceTemp != null && myDeviceTemp.Count > 0)
                     myDeviceTemp.Clear();
             }
             else
