@@ -60,6 +60,7 @@ namespace Buspro_Studio
                         iParam1 = 0;
                         iParam2 = 0;
                         targetChooseBitEnable = 0;
+                        FunctionItem = tempFunction;
                         BindFunctionInTargetTemplate BindFunctionGuidTmp = null;
                         if (tempFunction is TargetTemplate)
                         {
@@ -363,6 +364,7 @@ namespace Buspro_Studio
                 AdditionOrder.Remove(tmpConfigFun);
             }
             pnlConfig3.Controls.Remove(UserSearchMacTmp);
+            UserSearchMacTmp.Dispose();
             UserSearchMacTmp = null;
             isShowSearchMac = false;
             ShowFunctionInfo();
