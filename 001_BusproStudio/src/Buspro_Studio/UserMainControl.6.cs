@@ -341,10 +341,10 @@ namespace Buspro_Studio
                         CompanyProjectTmp.SetAllDeviceChildNodeUnSelected();
                         CurrentSelectedProject.DeviceChildNodeList.Where(p => p.Name.Contains(strText) || strText.Contains(p.Name)).FirstOrDefault().isSelected = true;
                     }
-                    else if (CurrentSelectedProject.myDeviceList.Where(p => p.Remark.Contains(strText) || (p.Remark != null && p.Remark.Trim() != "" && strText.Contains(p.Remark))).Count() > 0)
+                    else if (CurrentSelectedProject.myDeviceList.Where(p => p.Remark != null && (p.Remark.Contains(strText) || (p.Remark.Trim() != "" && strText.Contains(p.Remark)))).Count() > 0)
                     {
                         CompanyProjectTmp.SetAllDeviceChildNodeUnSelected();
-                        CurrentSelectedProject.myDeviceList.Where(p => p.Remark.Contains(strText) || (p.Remark != null && p.Remark.Trim() != "" && strText.Contains(p.Remark))).FirstOrDefault().isSelected = true;
+                        CurrentSelectedProject.myDeviceList.Where(p => p.Remark != null && (p.Remark.Contains(strText) || (p.Remark.Trim() != "" && strText.Contains(p.Remark)))).FirstOrDefault().isSelected = true;
                     }
 
                     FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[508].Chinese, txtFloor, true, ControlCommonCscont.myLanguageList[2006].Chinese);
