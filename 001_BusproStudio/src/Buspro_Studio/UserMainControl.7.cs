@@ -58,9 +58,10 @@ namespace Buspro_Studio {
                 e.Graphics.DrawImage(picHintOpen.Image, (this.pnlConfig3.Width - picHintOpen.Image.Width) / 2, (this.pnlConfig3.Height - picHintOpen.Image.Height) / 2 - 50);
                 using (Brush brush = new SolidBrush(Color.FromArgb(153, 153, 153))) {
                     string hint = ControlCommonCscont.myLanguageList[3085].CurrentDisplay;
-                    Font f = new Font(this.pnlConfig3.Font.FontFamily, 12, FontStyle.Regular);
-                    SizeF sz = e.Graphics.MeasureString(hint, f);
-                    e.Graphics.DrawString(hint, f, brush, (this.pnlConfig3.Width - sz.Width) / 2, (this.pnlConfig3.Height - sz.Height + 162) / 2 - 50);
+                    using (Font f = new Font(this.pnlConfig3.Font.FontFamily, 12, FontStyle.Regular)) {
+                        SizeF sz = e.Graphics.MeasureString(hint, f);
+                        e.Graphics.DrawString(hint, f, brush, (this.pnlConfig3.Width - sz.Width) / 2, (this.pnlConfig3.Height - sz.Height + 162) / 2 - 50);
+                    }
                 }
                 e.Graphics.SmoothingMode = SmoothingMode.None;
 
@@ -122,6 +123,7 @@ namespace Buspro_Studio {
                         Control uc = pnlConfig3.Controls[i];
                         pnlConfig3.Controls.Remove(uc);
                         uc.Visible = false;
+                        uc.Dispose();
                         uc = null;
                     }
                 }
