@@ -95,7 +95,7 @@ namespace Buspro_Studio
                                 ReSetDeviceCatalogList();
                             }));
                         }
-                        if (sender is DeviceBasic && function is FunctionBasic && propertyname.Contains("RoomGuid"))
+                        if (sender is DeviceBasic && function is FunctionBasic && propertyname != null && propertyname.Contains("RoomGuid"))
                         {
                             if (DeviceListGrid != null)
                             {
@@ -174,7 +174,7 @@ namespace Buspro_Studio
                 }
                 else if (PropertieEnum == ProjectPropertieEnum.Device_Node)
                 {
-                    if (propertyname == "Device_Node_Add")
+                    if (propertyname == "Device_Node_Add" && DeviceListGrid != null && DeviceListGrid.IsHandleCreated)
                     {
                         DeviceListGrid.BeginInvoke(new Action(() =>
                         {
