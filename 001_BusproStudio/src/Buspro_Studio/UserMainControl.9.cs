@@ -127,7 +127,7 @@ namespace Buspro_Studio
             {
                 if (ParentForm is FrmMain)
                 {
-                    Point newPoint = DeviceListGrid.FunctionMainGrid.PointToScreen(DeviceListGrid.FunctionMainGrid.Location);
+                    Point newPoint = DeviceListGrid.FunctionMainGrid.PointToScreen(Point.Empty);
                     int x = newPoint.X; // 求出来的x值
                     int y = newPoint.Y; // 求出来的y值
                     int gridX = DeviceListGrid.FunctionMainGrid.GetCellDisplayRectangle
@@ -166,7 +166,7 @@ namespace Buspro_Studio
             {
                 if (ParentForm is FrmMain)
                 {
-                    Point newPoint = DeviceListGrid.FunctionMainGrid.PointToScreen(DeviceListGrid.FunctionMainGrid.Location);
+                    Point newPoint = DeviceListGrid.FunctionMainGrid.PointToScreen(Point.Empty);
                     int x = newPoint.X; // 求出来的x值
                     int y = newPoint.Y; // 求出来的y值
                     int gridX = DeviceListGrid.FunctionMainGrid.GetCellDisplayRectangle
