@@ -156,6 +156,7 @@ namespace Buspro_Studio
                             }
                         }
                     }
+                    f.Dispose();
                 }
                 
                 if(CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
@@ -185,6 +186,17 @@ namespace Buspro_Studio
 
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
             }
+            else
+            {
+                b3.Dispose();
+                b2.Dispose();
+                b4.Dispose();
+                b5.Dispose();
+                b6.Dispose();
+                b7.Dispose();
+                b8.Dispose();
+            }
+            b.Dispose();
         }
 
         private void DrawPnlFloorDevice(Graphics g,DeviceChildNode temp,List<DeviceBasic> listNode)
@@ -247,7 +259,8 @@ namespace Buspro_Studio
                     }
                     
                 }
-                g.DrawString(temp.Name + "(" + connected.ToString() +"/"+ total.ToString() + ")",	new Font(pnlFloor.Font.FontFamily,pnlFloor.Font.Size ,FontStyle.Bold,GraphicsUnit.Pixel),		b2,	temp.CurrentRectangele,	sf);
+                using(var fBold = new Font(pnlFloor.Font.FontFamily,pnlFloor.Font.Size ,FontStyle.Bold,GraphicsUnit.Pixel))
+                    g.DrawString(temp.Name + "(" + connected.ToString() +"/"+ total.ToString() + ")",	fBold,		b2,	temp.CurrentRectangele,	sf);
 
                 b.Dispose();
                 b2.Dispose();
@@ -255,6 +268,7 @@ namespace Buspro_Studio
                 b4.Dispose();
                 b5.Dispose();
                 b6.Dispose();
+                f2.Dispose();
             }
         }
 
@@ -295,11 +309,13 @@ namespace Buspro_Studio
                     if(device.ResetSuccess)
                     {
                         wSet = ControlCommonCscont.myLanguageList[982].CurrentDisplay;
+                        bcolor.Dispose();
                         bcolor = new SolidBrush(ControlCommonCscont.SelectedColorBlue);
                     }
                     else if(device.ResetFail)
                     {
                         wSet = ControlCommonCscont.myLanguageList[983].CurrentDisplay;
+                        bcolor.Dispose();
                         bcolor = new SolidBrush(ControlCommonCscont.CloseReadColor);
                     }
                     var size12 = ControlCommonFunction.MeasureString(wSet,f2);
@@ -385,6 +401,7 @@ namespace Buspro_Studio
                             else
                             {
                                 wSet = ControlCommonCscont.myLanguageList[339].CurrentDisplay;
+                                bt.Dispose();
                                 bt = new SolidBrush(Color.FromArgb(160,165,173));
                             }
                             var size 	= ControlCommonFunction.MeasureString(wSet,f2);
