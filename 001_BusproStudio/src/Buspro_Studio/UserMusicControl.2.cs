@@ -203,6 +203,8 @@ namespace Buspro_Studio
             else {
                 e.Graphics.FillRectangle(backgroundColor, e.Bounds);
             }
+            backgroundColor.Dispose();
+            SelectedColor.Dispose();
             Rectangle rectSign = new Rectangle(e.Node.Level * (int)f6, e.Node.Bounds.Top + (int)f1, (int)f4, (int)f4);
             if (e.Node.IsExpanded) e.Graphics.DrawImage(pic3.Image, rectSign);
             else if (e.Node.Nodes.Count > 0) e.Graphics.DrawImage(pic4.Image, rectSign);
@@ -255,6 +257,7 @@ namespace Buspro_Studio
             FrmLoading FrmTmp = new FrmLoading();
             FrmTmp.TaskEventWithObject += new ControlCommonCscont.TaskDelegateWithobject(FrmTmp_TaskEventWithObject);
             FrmTmp.ShowDialog(ParentForm);
+            FrmTmp.Dispose();
             ShowMusicPlayList();
         }
 
@@ -276,6 +279,8 @@ namespace Buspro_Studio
             {
                 e.Graphics.FillRectangle(backgroundColor, e.Bounds);
             }
+            backgroundColor.Dispose();
+            SelectedColor.Dispose();
             Rectangle rectSign = new Rectangle(e.Node.Level * (int)f6, e.Node.Bounds.Top + (int)f1, (int)f4, (int)f4);
             if (e.Node.IsExpanded) e.Graphics.DrawImage(pic3.Image, rectSign);
             else if (e.Node.Nodes.Count > 0) e.Graphics.DrawImage(pic4.Image, rectSign);
