@@ -659,7 +659,7 @@ namespace Buspro_Studio
             if (this.MusicTmp.myMusicModule.Count > 0)
             {
                 MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
-                if (myMusicModule.myKNXInfoList.Count <= 0) return;
+                if (myMusicModule.myKNXInfoList.Count <= 0 || dgvObject.CurrentRow == null) return;
                 for (int i = 0; i < myMusicModule.myKNXInfoList[dgvObject.CurrentRow.Index].GroupList.Count; i++)
                 {
                     object[] objNew = new object[] { false, this.dgvGroup.RowCount + 1, myMusicModule.myKNXInfoList[dgvObject.CurrentRow.Index].GroupList[i] };
