@@ -139,6 +139,12 @@ namespace Buspro_Studio
                 targetview.ShowTargets(panel.DeviceType, cbtype.Visible == true ? cbtype.SelectedIndex : 0);
             } catch (Exception ex) {
                 Debug.WriteLine(ex.ToString());
+                try {
+                    targetview.ShowTargets(panel.DeviceType, cbtype.Visible == true ? cbtype.SelectedIndex : 0);
+                } catch (Exception refreshEx) {
+                    Debug.WriteLine(refreshEx.ToString());
+                }
+                MessageBox.Show(ex.Message);
             }
         }
         public void TargetDataGridViewTmp_DragEnter(object sender, DragEventArgs e)
