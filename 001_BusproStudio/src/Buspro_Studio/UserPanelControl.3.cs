@@ -59,6 +59,31 @@ namespace Buspro_Studio
                             }
                         }
                     }
+                    else if (UserMetalPanelKnobSettingTmp != null && UserMetalPanelKnobSettingTmp.Visible)
+                    {
+                        UserMetalPanelKnobSettingTmp.Top = UserPanelAnalogTmp.Top + UserPanelAnalogTmp.Height + 12;
+                        if (userMetalPanelOtherSettingTmp != null && userMetalPanelOtherSettingTmp.Visible)
+                        {
+                            userMetalPanelOtherSettingTmp.Top = UserMetalPanelKnobSettingTmp.Top + UserMetalPanelKnobSettingTmp.Height + 12;
+
+                            if (UserMetalPanelLockTmp != null && UserMetalPanelLockTmp.Visible)
+                            {
+                                UserMetalPanelLockTmp.Top = userMetalPanelOtherSettingTmp.Top + userMetalPanelOtherSettingTmp.Height + 12;
+                            }
+                        }
+                    }
+                    else if (userMetalPanelOtherSettingTmp != null && userMetalPanelOtherSettingTmp.Visible)
+                    {
+                        userMetalPanelOtherSettingTmp.Top = UserPanelAnalogTmp.Top + UserPanelAnalogTmp.Height + 12;
+                        if (UserMetalPanelLockTmp != null && UserMetalPanelLockTmp.Visible)
+                        {
+                            UserMetalPanelLockTmp.Top = userMetalPanelOtherSettingTmp.Top + userMetalPanelOtherSettingTmp.Height + 12;
+                        }
+                    }
+                    else if (UserMetalPanelLockTmp != null && UserMetalPanelLockTmp.Visible)
+                    {
+                        UserMetalPanelLockTmp.Top = UserPanelAnalogTmp.Top + UserPanelAnalogTmp.Height + 12;
+                    }
                 }
             }
             else if (UserTemperatureControlTypeTmp != null && UserTemperatureControlTypeTmp.Visible)
@@ -195,6 +220,31 @@ namespace Buspro_Studio
                                     }
                                 }
                             }
+                        }
+                        else if (UserMetalPanelKnobSettingTmp != null && UserMetalPanelKnobSettingTmp.Visible)
+                        {
+                            UserMetalPanelKnobSettingTmp.Top = UserPanelAnalogTmp.Top + UserPanelAnalogTmp.Height + 12;
+                            if (userMetalPanelOtherSettingTmp != null && userMetalPanelOtherSettingTmp.Visible)
+                            {
+                                userMetalPanelOtherSettingTmp.Top = UserMetalPanelKnobSettingTmp.Top + UserMetalPanelKnobSettingTmp.Height + 12;
+
+                                if (UserMetalPanelLockTmp != null && UserMetalPanelLockTmp.Visible)
+                                {
+                                    UserMetalPanelLockTmp.Top = userMetalPanelOtherSettingTmp.Top + userMetalPanelOtherSettingTmp.Height + 12;
+                                }
+                            }
+                        }
+                        else if (userMetalPanelOtherSettingTmp != null && userMetalPanelOtherSettingTmp.Visible)
+                        {
+                            userMetalPanelOtherSettingTmp.Top = UserPanelAnalogTmp.Top + UserPanelAnalogTmp.Height + 12;
+                            if (UserMetalPanelLockTmp != null && UserMetalPanelLockTmp.Visible)
+                            {
+                                UserMetalPanelLockTmp.Top = userMetalPanelOtherSettingTmp.Top + userMetalPanelOtherSettingTmp.Height + 12;
+                            }
+                        }
+                        else if (UserMetalPanelLockTmp != null && UserMetalPanelLockTmp.Visible)
+                        {
+                            UserMetalPanelLockTmp.Top = UserPanelAnalogTmp.Top + UserPanelAnalogTmp.Height + 12;
                         }
 
                     }
