@@ -138,7 +138,9 @@ namespace Buspro_Studio
                                 ShowDiableForm();
                                 FrmHint FrmHintTmp = new FrmHint(ControlCommonCscont.myLanguageList[2184].CurrentDisplay);
                                 FrmHintTmp.FormClosed += new FormClosedEventHandler(FrmHintTmp_FormClosed);
-                                if (FrmHintTmp.ShowDialog(FrmDisableParantTmp) == DialogResult.OK)
+                                DialogResult hintResult = FrmHintTmp.ShowDialog(FrmDisableParantTmp);
+                                FrmHintTmp.Dispose();
+                                if (hintResult == DialogResult.OK)
                                 {
                                     var temp = (from p in CurrentSelectedProject.myDeviceList
                                                 where p.DeviceAddType != CommonEnum.DeviceAddType.UserDefined &&
@@ -224,7 +226,9 @@ namespace Buspro_Studio
                                             FrmHint FrmHintTmp = new FrmHint(ControlCommonCscont.myLanguageList[422].CurrentDisplay);
                                             FrmHintTmp.FormClosed += new FormClosedEventHandler(FrmHintTmp_FormClosed);
                                             FrmHintTmp.CheckChangeEvent += FrmHintTmp_CheckChangeEvent1;
-                                            if (FrmHintTmp.ShowDialog(FrmDisableParantTmp) == DialogResult.Cancel)
+                                            DialogResult hintResult = FrmHintTmp.ShowDialog(FrmDisableParantTmp);
+                                            FrmHintTmp.Dispose();
+                                            if (hintResult == DialogResult.Cancel)
                                             {
                                                 IsNeedDeleteData = false;
                                             }
