@@ -911,14 +911,14 @@ namespace Buspro_Studio
                         // search contains the remark. The blank-remark test is needed because
                         // every string contains the empty string, which would otherwise let every
                         // device without a remark match.
-                        temp = temp.Where(P => P.Remark.Contains(txtSearch.Text) || (P.Remark.Trim() != "" && (txtSearch.Text.Contains(P.Remark)))).ToList();
+                        temp = temp.Where(P => P.Remark != null && (P.Remark.Contains(txtSearch.Text) || (P.Remark.Trim() != "" && (txtSearch.Text.Contains(P.Remark))))).ToList();
                     }
                 }
                 else if (txtSearchNew.Visible)
                 {
                     if (txtSearchNew.Text.Trim() != "")
                     {
-                        temp = temp.Where(P => P.Remark.Contains(txtSearchNew.Text) || (P.Remark.Trim() != "" && (txtSearchNew.Text.Contains(P.Remark)))).ToList();
+                        temp = temp.Where(P => P.Remark != null && (P.Remark.Contains(txtSearchNew.Text) || (P.Remark.Trim() != "" && (txtSearchNew.Text.Contains(P.Remark))))).ToList();
                     }
                 }
 
