@@ -159,6 +159,8 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                using (FrmHint hint = new FrmHint(ex.Message, DialogResult.OK))
+                    hint.ShowDialog(this.ParentForm);
             }
         }
 
@@ -211,6 +213,8 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                using (FrmHint hint = new FrmHint(ex.Message, DialogResult.OK))
+                    hint.ShowDialog(this.ParentForm);
             }
         }
 
@@ -231,6 +235,8 @@ namespace Buspro_Studio
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                using (FrmHint hint = new FrmHint(ex.Message, DialogResult.OK))
+                    hint.ShowDialog(this.ParentForm);
             }
         }
 
