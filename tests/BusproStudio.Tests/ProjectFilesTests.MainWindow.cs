@@ -248,6 +248,48 @@ namespace BusproStudio.Tests
                 Assert.Null(Field(page, "UserBulidingStructListTmp"));
             });
         }
+        [Fact]
+        public void TheHotelSmartSpeakerTabsCloseIconClosesThePage()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = NewProject();
+            company.projectType = "Hotel";
+            OnWindowThread(() =>
+            {
+                FrmMain main;
+                UserMainControl page = ShowProject(company, out main);
+                page.ShowHotelSmartSpeakerInfo();
+                Call(page, "CheckPnlConfigFunctionSize");
+                System.Collections.IList tabs = (System.Collections.IList)Field(page, "AdditionOrder");
+                object tab = tabs.Cast<object>().Single();
+                System.Drawing.Rectangle title = (System.Drawing.Rectangle)tab.GetType().GetProperty("CurrentRectangle").GetValue(tab);
+                Assert.True(title.Width > 0);
+
+                // the close icon sits 6 px right of the tab's title, 16 px square from y 10
+                Call(page, "pnlConfig1_MouseDown", Field(page, "pnlConfig1"), new MouseEventArgs(MouseButtons.Left, 1, title.Right + 14, 18, 0));
+                Assert.Empty(tabs);
+                Assert.Null(Field(page, "UserHotelSmartSpeakerListTmp"));
+            });
+        }
+
+        [Fact]
+        public void ImportingADatFileOfAnotherKindAddsNoDeviceWithoutAFault()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            CompanyProject company = NewProject();
+            string path = Path.Combine(strFolder, "other.dat");
+            using (FileStream fs = new FileStream(path, FileMode.Create))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new List<string> { "Hall" });
+            OnWindowThread(() =>
+            {
+                FrmMain main;
+                UserMainControl page = ShowProject(company, out main);
+                page.CurrentSelectedProject = company.ProjectStructList[0];
+                Call(page, "Frm_TaskEventWithObject", path, null);
+                Assert.Empty(company.ProjectStructList[0].myDeviceList);
+            });
+        }
+
         private class LogListener : System.Diagnostics.TraceListener
         {
             public readonly System.Text.StringBuilder Text = new System.Text.StringBuilder();
