@@ -515,6 +515,7 @@ namespace Buspro_Studio
                                 }
                             }
                         }
+                        break;
                     }
                 }
             }
