@@ -226,7 +226,7 @@ namespace Buspro_Studio
                 return;
             FrmChooseDeviceNew frmchoose = new FrmChooseDeviceNew(ProjectStructTmp, e.RowIndex);
             int locY = P1.PointToScreen(dgvFHTempSettingSource.Location).Y;
-            int locX = dgvFHTempSettingSource.PointToScreen(P1.Location).X;
+            int locX = P1.PointToScreen(dgvFHTempSettingSource.Location).X;
             // The left edge is clamped to 0, and the top is pulled up so the form's bottom stays
             // inside the primary screen's working area. With a 1040-pixel working height and a
             // 400-pixel form, a top of 800 becomes 640.
