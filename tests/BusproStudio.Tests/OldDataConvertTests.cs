@@ -144,6 +144,55 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void HotelHostDoorbellTakesTheFirstKeyOnly()
+        {
+            var old = new HDL_Buspro_Setup_Tool.HotelModule
+            {
+                PanelKey = new List<HDL_Buspro_Setup_Tool.HDLButton>
+                {
+                    new HDL_Buspro_Setup_Tool.HDLButton { ID = 1, Remark = "Bell", KeyTargets = new List<HDL_Buspro_Setup_Tool.UVCMD.ControlTargets>
+                        { new HDL_Buspro_Setup_Tool.UVCMD.ControlTargets { ID = 1, SubnetID = 1, DeviceID = 4 } } },
+                    new HDL_Buspro_Setup_Tool.HDLButton { ID = 2, Remark = "Spare", KeyTargets = new List<HDL_Buspro_Setup_Tool.UVCMD.ControlTargets>
+                        { new HDL_Buspro_Setup_Tool.UVCMD.ControlTargets { ID = 1, SubnetID = 1, DeviceID = 5 } } },
+                },
+            };
+            var host = new DeviceCommon.HotelHost();
+
+            OldDataConvert.ConvertHotelHostFunction(project, old, host);
+
+            var doorbell = host.myAdditionalNormalPanle.myButtonList.Single();
+            Assert.Equal("Bell", doorbell.Name);
+            Assert.Equal(4, doorbell.KeyTargets.Single().DeviceID);
+        }
+
+        [Fact]
+        public void IRSenderChannelsKeepTheirOwnNames()
+        {
+            var old = new RENVETO_Buspro_Setup_Tool.NewIR { str1 = "TV", str2 = "Fan", str3 = "AC", str4 = "DVD" };
+            var sender = new DeviceCommon.FourChannelIRSender();
+
+            OldDataConvert.ConvertIRFunction(project, old, sender);
+
+            Assert.Equal(new[] { "TV", "Fan", "AC", "DVD" }, sender.ChannelRemark.Select(p => p.Name));
+        }
+
+        [Fact]
+        public void EnviroPanelACWithShortOutdoorSettingsKeepsItsFirstSensor()
+        {
+            var old = new RENVETO_Buspro_Setup_Tool.EnviroPanel
+            {
+                MyAC = new List<RENVETO_Buspro_Setup_Tool.EnviroAc> { new RENVETO_Buspro_Setup_Tool.EnviroAc { ID = 1, OutDoorParam = new byte[] { 1, 1, 2, 3, 4 } } },
+            };
+            var panel = new DeviceCommon.EnviroPanel();
+
+            OldDataConvert.ConverEnviroPanelDataFunction(project, old, panel);
+
+            var sensor = panel.myPanelACList.Single().mySensorInfo.Single();
+            Assert.Equal(3, sensor.DeviceID);
+            Assert.Equal(4, sensor.ChannelID);
+        }
+
+        [Fact]
         public void Rs232PortSettingsRs485CommandsAndFilterAddressesCarryOver()
         {
             var old = new RENVETO_Buspro_Setup_Tool.RS232
