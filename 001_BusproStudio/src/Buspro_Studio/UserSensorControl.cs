@@ -1115,6 +1115,7 @@ namespace Buspro_Studio
         {
             // The tamper record is read from the hidden object column of the current row, and its
             // alarm targets are shown in the target grid.
+            if (SensorAntiTamperDataGridViewTmp.CurrentRow == null) return;
             DeviceCommon.AntiDemolition temp = (DeviceCommon.AntiDemolition)SensorAntiTamperDataGridViewTmp[SensorAntiTamperDataGridViewTmp.clObject.Index, SensorAntiTamperDataGridViewTmp.CurrentRow.Index].Value;
             if (temp != null)
                 AntiTamperTarget.ShowAntiTamperTarget(temp);
