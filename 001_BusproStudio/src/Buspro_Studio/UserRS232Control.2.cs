@@ -318,6 +318,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing)
+                UDPReceive.CMD_E441Quene.CollectionChanged -= CMD_E441Quene_CollectionChanged;
             // The base call must run in every case so the control's own handle and resources are
             // released.
             base.Dispose(disposing);
