@@ -694,6 +694,11 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                UDPReceive.CMD_1604Queue.CollectionChanged -= CMD_1604Queue_CollectionChanged;
+                UDPReceive.CMD_9984Queue.CollectionChanged -= CMD_9984Queue_CollectionChanged;
+            }
             base.Dispose(disposing);
         }
 
