@@ -704,6 +704,14 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                UDPReceive.CMD_D902Quene.CollectionChanged -= UDPReceive_mySpecialCommandD902ResponeEventHandler;
+                UDPReceive.CMD_D908Quene.CollectionChanged -= UDPReceive_mySpecialCommandD908ResponeEventHandler;
+                UDPReceive.CMD_D90AQuene.CollectionChanged -= UDPReceive_mySpecialCommandD90AResponeEventHandler;
+                UDPReceive.CMD_D91AQuene.CollectionChanged -= UDPReceive_mySpecialCommandD91AResponeEventHandler;
+                UDPReceive.CMD_35B2Quene.CollectionChanged -= UDPReceive_TestPulseCommand35B2ResponeEventHandler;
+            }
             base.Dispose(disposing);
         }
     }
