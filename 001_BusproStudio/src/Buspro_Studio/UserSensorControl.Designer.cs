@@ -10,6 +10,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing)
+                DeviceCommon.UDPReceive.CMD_1617Queue.CollectionChanged -= CMD_1617Queue_CollectionChanged;
             base.Dispose(disposing);
         }
 
