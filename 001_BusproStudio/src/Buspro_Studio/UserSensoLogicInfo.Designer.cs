@@ -10,6 +10,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing)
+                DeviceCommon.UDPReceive.CMD_E019Queue.CollectionChanged -= CMD_E019Queue_CollectionChanged;
             base.Dispose(disposing);
         }
 
