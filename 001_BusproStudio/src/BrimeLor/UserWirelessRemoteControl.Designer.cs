@@ -10,6 +10,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing && GatewayStructTmp != null)
+                GatewayStructTmp.PropertyChanged -= new DeviceCommon.DeviceBasic.PropertyChangeDelegate(GatewayStruct_PropertyChanged);
             base.Dispose(disposing);
         }
 
