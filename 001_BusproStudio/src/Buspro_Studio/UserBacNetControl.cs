@@ -1079,6 +1079,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing && BacNetTmp != null)
+                BacNetTmp.PropertyChanged -= BacNetTmp_PropertyChanged;
             base.Dispose(disposing);
         }
 
