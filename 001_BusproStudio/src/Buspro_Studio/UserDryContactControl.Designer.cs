@@ -10,6 +10,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing && DryContactTmp != null)
+                DryContactTmp.PropertyChanged -= new DeviceCommon.DeviceBasic.PropertyChangeDelegate(DryContactTmp_PropertyChanged);
             base.Dispose(disposing);
         }
 
