@@ -712,6 +712,8 @@ namespace Buspro_Studio
                 UDPReceive.CMD_D91AQuene.CollectionChanged -= UDPReceive_mySpecialCommandD91AResponeEventHandler;
                 UDPReceive.CMD_35B2Quene.CollectionChanged -= UDPReceive_TestPulseCommand35B2ResponeEventHandler;
             }
+            if (disposing && EnergyModuleTmp != null)
+                EnergyModuleTmp.PropertyChanged -= new DeviceBasic.PropertyChangeDelegate(CurtainBasicTmp_PropertyChanged);
             base.Dispose(disposing);
         }
     }
