@@ -10,6 +10,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing && FHModuleTmp != null)
+                FHModuleTmp.PropertyChanged -= FHModuleTmp_PropertyChanged1;
             base.Dispose(disposing);
         }
 
