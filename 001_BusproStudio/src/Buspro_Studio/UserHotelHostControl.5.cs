@@ -470,6 +470,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing && HotelHostTmp != null)
+                HotelHostTmp.PropertyChanged -= DryContactTmp_PropertyChanged;
             base.Dispose(disposing);
         }
     }
