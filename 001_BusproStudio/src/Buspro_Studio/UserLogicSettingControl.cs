@@ -1922,6 +1922,8 @@ namespace Buspro_Studio
             }
             if (disposing)
                 DeviceCommon.UDPReceive.CMD_DA3DQueue.CollectionChanged -= CMD_DA3DQueue_CollectionChanged;
+            if (disposing && LogicTmp != null)
+                LogicTmp.PropertyChanged -= new DeviceBasic.PropertyChangeDelegate(DryContactTmp_PropertyChanged);
             base.Dispose(disposing);
         }
 
