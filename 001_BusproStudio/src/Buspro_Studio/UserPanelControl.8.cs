@@ -704,6 +704,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing && PanelBasicTmp != null)
+                PanelBasicTmp.PropertyChanged -= new DeviceCommon.DeviceBasic.PropertyChangeDelegate(PanelBasicTmp_PropertyChanged);
             base.Dispose(disposing);
         }
     }
