@@ -320,6 +320,8 @@ namespace Buspro_Studio
             }
             if (disposing)
                 UDPReceive.CMD_E441Quene.CollectionChanged -= CMD_E441Quene_CollectionChanged;
+            if (disposing && RS232Tmp != null)
+                RS232Tmp.PropertyChanged -= RS232Tmp_PropertyChanged;
             // The base call must run in every case so the control's own handle and resources are
             // released.
             base.Dispose(disposing);
