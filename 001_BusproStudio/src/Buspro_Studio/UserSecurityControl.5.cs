@@ -399,6 +399,8 @@ namespace Buspro_Studio
             {
                 components.Dispose();
             }
+            if (disposing && SecurityModuleTmp != null)
+                SecurityModuleTmp.PropertyChanged -= SecurityModuleTmp_PropertyChanged;
             base.Dispose(disposing);
         }
 
