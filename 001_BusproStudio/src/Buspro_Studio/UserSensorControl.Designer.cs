@@ -12,6 +12,8 @@ namespace Buspro_Studio
             }
             if (disposing)
                 DeviceCommon.UDPReceive.CMD_1617Queue.CollectionChanged -= CMD_1617Queue_CollectionChanged;
+            if (disposing && SensorBasicTmp != null)
+                SensorBasicTmp.PropertyChanged -= new DeviceCommon.SensorBasic.PropertyChangeDelegate(DryContactTmp_PropertyChanged);
             base.Dispose(disposing);
         }
 
