@@ -81,6 +81,26 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void BacNetTargetSwitchedToTheRandomSceneKeepsTheRandomValue()
+        {
+            TargetControlType.LoadTargetControlType();
+            BacNet bacnet = AtStandIn<BacNet>(BacNetDeviceTypeList.RENVETOBacNetDeviceTypeList[0]);
+            bacnet.myControlTarget.Add(new BacNet.BacNetControlTargets { ID = 1, BacNetControlType = 57368, Param1 = 5 });
+            bacnet.bacNetValidCount = 1;
+            UserBacNetControl page = FindAll<UserBacNetControl>(OpenPage(bacnet)).Single();
+            page.tabConfig.SelectedTab = (NeoTabControlLibrary.NeoTabPage)typeof(UserBacNetControl).GetField("tabFilter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            page.ShowInfo();
+            DataGridView grid = (DataGridView)typeof(UserBacNetControl).GetField("dgvTarget", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            DataGridViewColumn type = (DataGridViewColumn)typeof(UserBacNetControl).GetField("clType", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+
+            // the random scene entry (KeyFunType 100) stores code 12 with Param1 255
+            grid[type.Index, 0].Value = CsConst.TargetControlTypeList.First(p => p.KeyFunType == 100).strCurrent;
+
+            Assert.Equal(12, bacnet.myControlTarget[0].BacNetControlType);
+            Assert.Equal((byte)255, bacnet.myControlTarget[0].Param1);
+        }
+
+        [Fact]
         public void SensorWorkingIndicatorSwitchedOnThePageIsWrittenToTheDevice()
         {
             MiniSensor sensor = AtStandIn<MiniSensor>(Sensor_MiniDeviceTypeList.RENVETOMiniSenserDeviceTypeList[0]);

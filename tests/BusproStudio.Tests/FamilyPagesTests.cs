@@ -65,6 +65,23 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void KnxConverterAddressTypedOnAConverterWithoutOneIsStored()
+        {
+            using (Form form = new Form { Width = 1200, Height = 900 })
+            {
+                EIBConverter converter = new EIBConverter { DeviceType = 902 };
+                UserConfigControl config = Open(form, converter);
+                UserEIBToBusproConverterControl page = config.Controls.OfType<UserEIBToBusproConverterControl>().Single();
+                Assert.Null(converter.Address);
+
+                page.ShowInfo();
+                ((TextBox)typeof(UserEIBToBusproConverterControl).GetField("txtAddress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Text = "1/2/3";
+
+                Assert.Equal("1/2/3", converter.Address);
+            }
+        }
+
+        [Fact]
         public void AGatewaySavedInAProjectFileOpensOnTheLinkGatewayPage()
         {
             Directory.CreateDirectory(strFolder);
