@@ -623,6 +623,7 @@ namespace Buspro_Studio
                             {
                                 Debug.WriteLine(e.ToString());
                                 isPartFailed = true;
+                                hp.Close();
                             }
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
                                 OnProgress(i * 50 / DownloadUrlList.Length);
@@ -668,7 +669,16 @@ namespace Buspro_Studio
 
                     HttpWebRequest hwp = WebRequest.Create(temp.configUrl) as HttpWebRequest;
                     hwp.Timeout = 200000;
-                    HttpWebResponse hp = hwp.GetResponse() as HttpWebResponse;
+                    HttpWebResponse hp;
+                    try
+                    {
+                        hp = hwp.GetResponse() as HttpWebResponse;
+                    }
+                    catch
+                    {
+                        fileWrite.Close();
+                        throw;
+                    }
                     FileLength = hp.ContentLength;
 
                     try
@@ -721,6 +731,7 @@ namespace Buspro_Studio
                         Debug.WriteLine(e.ToString());
                         if (fileWrite != null)
                             fileWrite.Close();
+                        hp.Close();
                     }
                     try
                     {
