@@ -520,7 +520,7 @@ namespace Buspro_Studio
                     arr = PublicFunction.ColorfulImageToByte((Bitmap)(object)img, true);
                     if (EnviroPanelDeviceTypeList.EnviroNewPanleBJYHVersionDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                     {
-                        Bitmap newImg = new Bitmap(img);
+                        using (Bitmap newImg = new Bitmap(img))
                         arr = PublicFunction.ColorfulImageToByte(newImg, false, true);
                     }
                 }
