@@ -40,7 +40,8 @@ namespace CommonUserControl
         {
             Rectangle rec = new Rectangle(0, 0, this.Bounds.Width, this.Bounds.Height);
             Pen p = new Pen(ForeColor);
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), rec);
+            using (Brush b = new SolidBrush(this.BackColor))
+                e.Graphics.FillRectangle(b, rec);
             e.Graphics.DrawLine(p, new Point(0, rec.Height / 2), new Point(rec.Width, rec.Height / 2));
             p.Dispose();
         }
