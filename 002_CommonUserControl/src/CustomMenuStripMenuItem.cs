@@ -268,6 +268,7 @@ namespace CommonUserControl
 
 			if ((this.IsOnDropDown || isShowSelectMode) && base.HasDropDownItems && isSelected) {
 				e.Graphics.FillPath(SelectedBackBrush, path);
+				Foreground.Dispose();
 				Foreground = new SolidBrush(ControlCommonCscont.SelectedColorBlue);
 			}
 			else {
