@@ -64,7 +64,10 @@ namespace CommonUserControl
             // Height 40 and BottomPadding 10 it spans y 17 to 43.
             RectangleF r1 = new RectangleF(0, this.Height / 2 - 13 + BottomPadding, this.Width, 26);
             if (isMouseEnter)
+            {
+                brush.Dispose();
                 brush = new SolidBrush(ControlCommonCscont.MouseEnterLightBlueColor);
+            }
 
 
             // When hovered, only the band is filled; otherwise the whole item is filled with
@@ -78,6 +81,7 @@ namespace CommonUserControl
 
             if (isSelected)
             {
+                brush1.Dispose();
                 brush1 = new SolidBrush(ControlCommonCscont.SelectedColorBlue);
                 using (Pen p = new Pen(ControlCommonCscont.SelectedColorBlue, 2))
                 {
