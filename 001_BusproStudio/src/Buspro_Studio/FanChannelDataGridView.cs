@@ -168,7 +168,8 @@ namespace Buspro_Studio
                     // grid's usual mode.
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
                     RectangleF rimgg = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20, 20);
-                    e.Graphics.DrawImage(Properties.Resources.Drop1, rimgg.X, rimgg.Y);
+                    using (Image dropImg = Properties.Resources.Drop1)
+                        e.Graphics.DrawImage(dropImg, rimgg.X, rimgg.Y);
                 }
             }
             // Content comes after the box so the zone text sits on the white box instead of under
