@@ -498,8 +498,11 @@ namespace DeviceCommon
                     pPath.Dispose();
                     e.Graphics.SmoothingMode = SmoothingMode.None;
 
-                    RectangleF rect = new RectangleF(pRec.X + pRec.Width - 20, pRec.Y + (pRec.Height - CommonUserControl.Properties.Resources.Drop1.Height) / 2, 20, 20);
-                    e.Graphics.DrawImage(CommonUserControl.Properties.Resources.Drop1, rect.X, rect.Y);
+                    using (Image dropImg = CommonUserControl.Properties.Resources.Drop1)
+                    {
+                        RectangleF rect = new RectangleF(pRec.X + pRec.Width - 20, pRec.Y + (pRec.Height - dropImg.Height) / 2, 20, 20);
+                        e.Graphics.DrawImage(dropImg, rect.X, rect.Y);
+                    }
                 }
             }
             e.PaintContent(e.CellBounds);
