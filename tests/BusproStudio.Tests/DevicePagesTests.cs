@@ -231,6 +231,31 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void AKeysRoomShowsInItsOwnRowWhenThePageShowsARangeOfKeys()
+        {
+            DryContact module = AtStandIn<DryContact>(BusDeviceFixture.RelayID, 2);
+            module.DeviceType = DryContactDeviceType.MS04DryContactSpecial360[0];
+            UserConfigControl config = OpenPage(module);
+            DryContactDataGridView grid = Find<DryContactDataGridView>(Page<UserDryContactControl>(config));
+            config.btnRead.PerformClick();
+            DryContactKey key = module.myDryContactKey.Single(p => p.LoopID == 2);
+            ProjectStruct project = new ProjectStruct { ProjectGuid = key.ProjectGuid };
+            BuildingStruct hall = new BuildingStruct { Room = "Hall", roomType = RoomType.Floor };
+            project.myBuildingList.Add(hall);
+            CsConst.myProjectList.Add(project);
+            try
+            {
+                grid.ShowDryContactlInfo(true, 2, 2);
+                key.RoomGuid = hall.BuildingGuid;
+                Assert.Equal("Hall", grid[grid.clZone.Index, 0].Value);
+            }
+            finally
+            {
+                CsConst.myProjectList.Remove(project);
+            }
+        }
+
+        [Fact]
         public void AMetalPanelSavedInAProjectFileOpensAsAMetalPanel()
         {
             // Some classes mark themselves "<Class>JsonMark" rather than "<Class>".
