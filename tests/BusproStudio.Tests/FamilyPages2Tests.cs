@@ -153,5 +153,20 @@ namespace BusproStudio.Tests
             AtStandIn<FHModule>(module.DeviceType).ReadFHChannelTestInfo(1, read);
             Assert.Equal(24, read.NormalTemperature);
         }
+
+        [Fact]
+        public void ADevicePickedForAFloorHeatingChannelKeepsItsLink()
+        {
+            FHModule module = AtStandIn<FHModule>(FloorHeatingDeviceTypeList.RENVETOFloorHeatingDeviceType[0]);
+            module.myFHChannel.Add(new FHModuleChannel(module.DeviceGuid, Guid.Empty) { LoopID = 1 });
+            UserConfigControl config = OpenAndRead(module);
+            DataGridView grid = FindAll<DataGridView>(config.Controls.OfType<UserFH>().Single()).Single(g => g.GetType().Name == "FHDataGridView");
+            FHModuleChannel channel = (FHModuleChannel)grid["clObject", 0].Value;
+            channel.ThirdPartBindDevice.Add(new PanelAC.SensorInfo());
+
+            DeviceBasic picked = new DeviceBasic { SubnetID = 1, DeviceID = 30 };
+            grid.GetType().GetMethod("FrmChoose_SureEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { picked, 0 });
+            Assert.Equal(picked.DeviceGuid, channel.ThirdPartBindDevice[0].DeviceGuid);
+        }
     }
 }
