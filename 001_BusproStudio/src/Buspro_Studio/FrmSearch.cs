@@ -256,7 +256,7 @@ namespace Buspro_Studio
                                 else
                                 {
                                     bytTag = 0;
-                                    byte[] buff = new byte[2] { Convert.ToByte(new Random().Next(255)), Convert.ToByte(new Random().Next(255)) };
+                                    byte[] buff = new byte[2] { Convert.ToByte(r.Next(255)), Convert.ToByte(r.Next(255)) };
                                     HDLUDP.AddBufToSndList(buff, 58696, 255, 255, false, false, false, "", null);
                                 }
                             }
