@@ -953,7 +953,10 @@ namespace Buspro_Studio
                         e.Graphics.SmoothingMode = SmoothingMode.None;
 
                         RectangleF rectf = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20, 20);
-                        e.Graphics.DrawImage(Properties.Resources.Drop1, rectf.X, rectf.Y);
+                        using (Image dropImage = Properties.Resources.Drop1)
+                        {
+                            e.Graphics.DrawImage(dropImage, rectf.X, rectf.Y);
+                        }
                     }
                 }
                 e.PaintContent(e.CellBounds);
