@@ -552,7 +552,10 @@ namespace Buspro_Studio
                                newRect.Y + 4,
                                20,
                                20);
-                    e.Graphics.DrawImage(Properties.Resources.Drop1, dropdownSymbol.X, dropdownSymbol.Y);
+                    using (Image dropImage = Properties.Resources.Drop1)
+                    {
+                        e.Graphics.DrawImage(dropImage, dropdownSymbol.X, dropdownSymbol.Y);
+                    }
                 }
             }
 
