@@ -505,7 +505,10 @@ namespace Buspro_Studio
                     path.Dispose();
                     e.Graphics.SmoothingMode = SmoothingMode.None;
                     RectangleF layoutRectangle = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20, 20);
-                    e.Graphics.DrawImage(global::Buspro_Studio.Properties.Resources.Drop1, layoutRectangle.X, layoutRectangle.Y);
+                    using (Image dropImage = global::Buspro_Studio.Properties.Resources.Drop1)
+                    {
+                        e.Graphics.DrawImage(dropImage, layoutRectangle.X, layoutRectangle.Y);
+                    }
                 }
             }
 
