@@ -88,7 +88,7 @@ namespace Buspro_Studio
                                     tmpMonth = 1;
                                 }
                                 var tmpDay = TableInfo.TableInfo[tmpIndex + 4];
-                                if (tmpDay > 31 || tmpDay < 1) {
+                                if (tmpDay > DateTime.DaysInMonth(tmpYear, tmpMonth) || tmpDay < 1) {
                                     TableInfo.TableInfo[tmpIndex + 4] = 0x01;
                                     tmpDay = 1;
                                 }
@@ -108,7 +108,7 @@ namespace Buspro_Studio
                                     tmpMonth = 1;
                                 }
                                 var tmpDay = TableInfo.TableInfo[tmpIndex + 4];
-                                if (tmpDay > 31 || tmpDay < 1) {
+                                if (tmpDay > DateTime.DaysInMonth(tmpYear, tmpMonth) || tmpDay < 1) {
                                     TableInfo.TableInfo[tmpIndex + 4] = 0x01;
                                     tmpDay = 1;
                                 }
@@ -120,7 +120,7 @@ namespace Buspro_Studio
                                 }
 
                                 var tmpDay1 = TableInfo.TableInfo[tmpIndex + 7];
-                                if (tmpDay1 > 31 || tmpDay1 < 1) {
+                                if (tmpDay1 > DateTime.DaysInMonth(tmpYear1, tmpMonth1) || tmpDay1 < 1) {
                                     TableInfo.TableInfo[tmpIndex + 7] = 0x01;
                                     tmpDay1 = 1;
                                 }
