@@ -201,5 +201,17 @@ namespace BusproStudio.Tests
             Assert.Equal("2", sequences["clStep", 0].Value);
             Assert.Equal("Evening", sequences["clName", 1].Value);
         }
+
+        [Fact]
+        public void AStepOfASceneBeyondTheDevicesScenesStillShowsTheSequencesSteps()
+        {
+            Dimmer dimmer = DimmerWithOneZone();
+            LightSequenceClass sequence = new LightSequenceClass(dimmer.DeviceGuid, dimmer.ProjectGuid) { ZoneID = 1, LoopID = 1, TotalStepCount = 2 };
+            sequence.mySequenStepSetting.Add(new LightSequenceClass.SequenStepSetting { SequenStepID = 1, StepSenceID = dimmer.MaxSceneCount + 5 });
+            GloableSequenceStepDatagridview steps = new GloableSequenceStepDatagridview(dimmer);
+            steps.ShowChannelInfo(1, sequence);
+
+            Assert.Equal(2, steps.RowCount);
+        }
     }
 }

@@ -150,6 +150,22 @@ namespace BusproStudio.Tests
             Assert.Equal(2, light.LoadType);
         }
 
+        [Fact]
+        public void GenTwoElementBindTypeChangeKeepsAChannelBoundToItsOwnLoop()
+        {
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            LightRelay light = new LightRelay(hotelHost.DeviceGuid, System.Guid.Empty) { LoopID = 1, FunctionEnable = 1, LoadType = 1, BindFunctionChannelID = 1 };
+            hotelHost.myLightDimmerList.Add(light);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabChn", out config);
+            ShowStripItem(page, "toolStrip1", 0);
+            DataGridView grid = (DataGridView)ProjectFilesTests.Field(page, "HotelHostGenerationTwoElmentBindTmp");
+            grid[grid.Columns["clType"].Index, 0].Value = ((CustomComboBoxDatagridvieColumn)grid.Columns["clType"]).Items[2];
+
+            Assert.Equal(3, light.LoadType);
+            Assert.Equal(1, light.BindFunctionChannelID);
+        }
+
         private static void ShowStripItem(UserHotelHostControl page, string strip, int index)
         {
             ((ToolStrip)ProjectFilesTests.Field(page, strip)).Items.OfType<CustomLabelToolStripMenuItem>().ElementAt(index).PerformClick();
