@@ -498,10 +498,10 @@ namespace DeviceCommon
                     pPath.Dispose();
                     e.Graphics.SmoothingMode = SmoothingMode.None;
 
-                    using (Image dropImg = CommonUserControl.Properties.Resources.Drop1)
+                    using (Image dropImage = CommonUserControl.Properties.Resources.Drop1)
                     {
-                        RectangleF rect = new RectangleF(pRec.X + pRec.Width - 20, pRec.Y + (pRec.Height - dropImg.Height) / 2, 20, 20);
-                        e.Graphics.DrawImage(dropImg, rect.X, rect.Y);
+                        RectangleF rect = new RectangleF(pRec.X + pRec.Width - 20, pRec.Y + (pRec.Height - dropImage.Height) / 2, 20, 20);
+                        e.Graphics.DrawImage(dropImage, rect.X, rect.Y);
                     }
                 }
             }

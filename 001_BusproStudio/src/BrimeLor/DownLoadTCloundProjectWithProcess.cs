@@ -488,16 +488,7 @@ namespace Buspro_Studio
 
                             HttpWebRequest hwp = WebRequest.Create(DownloadUrlList[i]) as HttpWebRequest;
                             hwp.Timeout = 200000;
-                            HttpWebResponse hp;
-                            try
-                            {
-                                hp = hwp.GetResponse() as HttpWebResponse;
-                            }
-                            catch
-                            {
-                                fileWrite.Close();
-                                throw;
-                            }
+                            HttpWebResponse hp = GetResponseClosingOnFailure(hwp, fileWrite);
                             FileLength = hp.ContentLength;
 
                             try
@@ -592,16 +583,7 @@ namespace Buspro_Studio
                         {
                             HttpWebRequest hwp = WebRequest.Create(DownloadUrlList[i]) as HttpWebRequest;
                             hwp.Timeout = 200000;
-                            HttpWebResponse hp;
-                            try
-                            {
-                                hp = hwp.GetResponse() as HttpWebResponse;
-                            }
-                            catch
-                            {
-                                fileWrite.Close();
-                                throw;
-                            }
+                            HttpWebResponse hp = GetResponseClosingOnFailure(hwp, fileWrite);
                             FileLength = hp.ContentLength;
 
                             try
@@ -669,16 +651,7 @@ namespace Buspro_Studio
 
                     HttpWebRequest hwp = WebRequest.Create(temp.configUrl) as HttpWebRequest;
                     hwp.Timeout = 200000;
-                    HttpWebResponse hp;
-                    try
-                    {
-                        hp = hwp.GetResponse() as HttpWebResponse;
-                    }
-                    catch
-                    {
-                        fileWrite.Close();
-                        throw;
-                    }
+                    HttpWebResponse hp = GetResponseClosingOnFailure(hwp, fileWrite);
                     FileLength = hp.ContentLength;
 
                     try
@@ -815,6 +788,23 @@ namespace Buspro_Studio
                 OnFinished();
 
                 GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// Asks for the response; when the request fails, the download file opened for it is closed
+        /// before the failure goes on.
+        /// </summary>
+        private static HttpWebResponse GetResponseClosingOnFailure(HttpWebRequest hwp, FileStream fileWrite)
+        {
+            try
+            {
+                return hwp.GetResponse() as HttpWebResponse;
+            }
+            catch
+            {
+                fileWrite.Close();
+                throw;
             }
         }
 

@@ -296,8 +296,8 @@ namespace Buspro_Studio
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
 
                     RectangleF rec = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20, 20);
-                    using (Image dropImg = Resources.Drop1)
-                        e.Graphics.DrawImage(dropImg, rec.X, rec.Y);
+                    using (Image dropImage = Resources.Drop1)
+                        e.Graphics.DrawImage(dropImage, rec.X, rec.Y);
                 }
             }
             e.PaintContent(e.CellBounds);

@@ -600,8 +600,8 @@ namespace Buspro_Studio
                     gp_Background.Dispose();
                     e.Graphics.SmoothingMode = SmoothingMode.None;
                     RectangleF arrow_img = new RectangleF(br.X + br.Width - 20, br.Y + 4, 20, 20);
-                    using (Image dropImg = Properties.Resources.Drop1)
-                        e.Graphics.DrawImage(dropImg, arrow_img.X, arrow_img.Y);
+                    using (Image dropImage = Properties.Resources.Drop1)
+                        e.Graphics.DrawImage(dropImage, arrow_img.X, arrow_img.Y);
                     #endregion
                 }
             }

@@ -770,8 +770,8 @@ namespace Buspro_Studio
                     path.Dispose();
                     e.Graphics.SmoothingMode = SmoothingMode.None;
                     RectangleF rectTransverse = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20,20);
-                    using (Image dropImg = Buspro_Studio.Properties.Resources.Drop1)
-                        e.Graphics.DrawImage(dropImg, rectTransverse.X, rectTransverse.Y);
+                    using (Image dropImage = Buspro_Studio.Properties.Resources.Drop1)
+                        e.Graphics.DrawImage(dropImage, rectTransverse.X, rectTransverse.Y);
                 }
             }
             e.PaintContent(e.CellBounds);

@@ -242,21 +242,7 @@ namespace Buspro_Studio
                             }
                             if (allChunksSent)
                             {
-                                var ircode = ((FourChannelIRSender)(object)IRSenderBasicTmp).NewIRCodes[IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index];
-                                ircode.Name = node.Parent.Text.Trim() + "-" + node.Text.Trim();
-                                ircode.IRDeviceID = (byte)(node.ID - 1);
-                                ircode.IRDeviceCodeIndex = node.DIndex;
-                                var strbuf = "";
-                                for (var j = 0; j < codes.Length; j++)
-                                {
-                                    strbuf += codes[j].Trim() + " ";
-                                }
-                                ircode.Codes = strbuf;
-                                if (IRSenderBasicTmp.DeviceAddType == CommonEnum.DeviceAddType.Static)
-                                {
-                                    ircode.isSaveCodes = false;
-                                }
-                                IRDeviceLibraryDataGirdViewTmp.RefreshValue(IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index, ircode);
+                                RefreshSentCode(node, codes);
                             }
                         }
                         else
@@ -289,21 +275,7 @@ namespace Buspro_Studio
                                 buf[2 + j] = Convert.ToByte(codes[j].Trim(), 16);
                             if (HDLUDP.AddBufToSndList(ref buf, 4986, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, (CsConst.minAllWirelessDeviceType.Contains(IRSenderBasicTmp.DeviceType)), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp))
                             {
-                                var ircode = ((FourChannelIRSender)(object)IRSenderBasicTmp).NewIRCodes[IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index];
-                                ircode.Name = node.Parent.Text.Trim() + "-" + node.Text.Trim();
-                                ircode.IRDeviceID = (byte)(node.ID - 1);
-                                ircode.IRDeviceCodeIndex = node.DIndex;
-                                var strbuf = "";
-                                for (var j = 0; j < codes.Length; j++)
-                                {
-                                    strbuf += codes[j].Trim() + " ";
-                                }
-                                ircode.Codes = strbuf;
-                                if (IRSenderBasicTmp.DeviceAddType == CommonEnum.DeviceAddType.Static)
-                                {
-                                    ircode.isSaveCodes = false;
-                                }
-                                IRDeviceLibraryDataGirdViewTmp.RefreshValue(IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index, ircode);
+                                RefreshSentCode(node, codes);
                                 CommonFunction.TimeBetwnNext(20, IRSenderBasicTmp);
                             }
                         }
@@ -316,6 +288,28 @@ namespace Buspro_Studio
                     errorHint.ShowDialog(ParentForm);
                 }
             }
+        }
+
+        /// <summary>
+        /// Keeps the library code just sent to the device in the selected row's IR code and shows it.
+        /// </summary>
+        private void RefreshSentCode(IRDeviceLibraryreeNode node, string[] codes)
+        {
+            var ircode = ((FourChannelIRSender)(object)IRSenderBasicTmp).NewIRCodes[IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index];
+            ircode.Name = node.Parent.Text.Trim() + "-" + node.Text.Trim();
+            ircode.IRDeviceID = (byte)(node.ID - 1);
+            ircode.IRDeviceCodeIndex = node.DIndex;
+            var strbuf = "";
+            for (var j = 0; j < codes.Length; j++)
+            {
+                strbuf += codes[j].Trim() + " ";
+            }
+            ircode.Codes = strbuf;
+            if (IRSenderBasicTmp.DeviceAddType == CommonEnum.DeviceAddType.Static)
+            {
+                ircode.isSaveCodes = false;
+            }
+            IRDeviceLibraryDataGirdViewTmp.RefreshValue(IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index, ircode);
         }
     }
 }

@@ -1941,8 +1941,8 @@ namespace Buspro_Studio
                     // The arrow sits in the last 20 pixels of the box, where the column's 22-pixel
                     // right padding keeps the text clear.
                     RectangleF PlayRectangle = new RectangleF(B.X + B.Width - 20, B.Y + 4, 20, 20);
-                    using (Image dropImg = Buspro_Studio.Properties.Resources.Drop1)
-                        e.Graphics.DrawImage(dropImg, PlayRectangle.X, PlayRectangle.Y);
+                    using (Image dropImage = Buspro_Studio.Properties.Resources.Drop1)
+                        e.Graphics.DrawImage(dropImage, PlayRectangle.X, PlayRectangle.Y);
                 }
 
             }

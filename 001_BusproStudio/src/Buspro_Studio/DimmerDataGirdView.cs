@@ -1062,9 +1062,9 @@ namespace Buspro_Studio
                     gp.Dispose();
                     e.Graphics.SmoothingMode = SmoothingMode.None;
                     RectangleF rectF = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20, 20);
-                    using (Image dropImg = Buspro_Studio.Properties.Resources.Drop1)
+                    using (Image dropImage = Buspro_Studio.Properties.Resources.Drop1)
                     {
-                        e.Graphics.DrawImage(dropImg, rectF.X, rectF.Y);
+                        e.Graphics.DrawImage(dropImage, rectF.X, rectF.Y);
                     }
                 }
             }

@@ -168,8 +168,8 @@ namespace Buspro_Studio
                     // grid's usual mode.
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
                     RectangleF rimgg = new RectangleF(rect.X + rect.Width - 20, rect.Y + 4, 20, 20);
-                    using (Image dropImg = Properties.Resources.Drop1)
-                        e.Graphics.DrawImage(dropImg, rimgg.X, rimgg.Y);
+                    using (Image dropImage = Properties.Resources.Drop1)
+                        e.Graphics.DrawImage(dropImage, rimgg.X, rimgg.Y);
                 }
             }
             // Content comes after the box so the zone text sits on the white box instead of under

@@ -175,27 +175,15 @@ namespace Buspro_Studio
 
                 }
 
-                b3.Dispose();
-                b2.Dispose();
-                b4.Dispose();
-                b5.Dispose();
-                b6.Dispose();
-                b7.Dispose();
-                b8.Dispose();
-
-
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
             }
-            else
-            {
-                b3.Dispose();
-                b2.Dispose();
-                b4.Dispose();
-                b5.Dispose();
-                b6.Dispose();
-                b7.Dispose();
-                b8.Dispose();
-            }
+            b3.Dispose();
+            b2.Dispose();
+            b4.Dispose();
+            b5.Dispose();
+            b6.Dispose();
+            b7.Dispose();
+            b8.Dispose();
             b.Dispose();
         }
 
