@@ -186,7 +186,7 @@ namespace Buspro_Studio
 						{
 							e.Graphics.DrawImage(picYANV6B_Image, 30, 70, 280, 280);
 						}
-						else if (PanelBasicTmp.intMaxValue == 9)
+						else if (PanelBasicTmp.MaxKey == 9)
 						{
 							e.Graphics.DrawImage(picFY21V8B_Image, 30, 70, 280, 280);
 						}
@@ -909,11 +909,13 @@ namespace Buspro_Studio
 							{
 								if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp[ButtonDataGridViewTmp.clObject.Index, ButtonDataGridViewTmp.CurrentRow.Index].Value != null && ButtonDataGridViewTmp[ButtonDataGridViewTmp.clObject.Index, ButtonDataGridViewTmp.CurrentRow.Index].Value is DeviceCommon.ACCommon)
 								{
+									if (image2 != null) image2.Dispose();
 									image2 = DeviceCommon.CommonFunction.GetImageFromFileStream("EnviroPanel\\210-2.png");
 								}
 							}
 							if (tabConfig.SelectedTab == tabButton && CurrentSelectedPage >= 2)
 							{
+								if (image2 != null) image2.Dispose();
 								image2 = DeviceCommon.CommonFunction.GetImageFromFileStream("EnviroPanel\\" + (PanelBasicTmp as DeviceCommon.EnviroPanel).HKVersionPanelStyle.ToString() + "-" + CurrentSelectedPage + ".png");
 							}
 							if (image2 != null)
@@ -924,6 +926,7 @@ namespace Buspro_Studio
 									layoutRectangle17.X = 12f;
 								}
 								e.Graphics.DrawImage(image2, layoutRectangle17);
+								image2.Dispose();
 							}
 						}
 					}
