@@ -273,6 +273,7 @@ namespace Buspro_Studio
       catch (Exception ex)
       {
         Debug.WriteLine(ex.ToString());
+        MessageBox.Show(ex.Message);
       }
     }
 
