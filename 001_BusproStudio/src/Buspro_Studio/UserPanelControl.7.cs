@@ -56,6 +56,7 @@ namespace Buspro_Studio
             catch (Exception er)
             {
                 System.Diagnostics.Debug.WriteLine(er.ToString());
+                MessageBox.Show(er.Message);
             }
         }
 
@@ -71,11 +72,14 @@ namespace Buspro_Studio
             {
                 FrmDLPCombinationWaysTmp = new FrmDLPCombinationWays((DLPPanel)PanelBasicTmp);
                 FrmDLPCombinationWaysTmp.ShowDialog(ParentForm);
+                FrmDLPCombinationWaysTmp.Dispose();
+                FrmDLPCombinationWaysTmp = null;
             }
             else if (PanelBasicTmp is EnviroPanel)
             {
                 FrrmEnviroCombination frrmEnviroCombination = new FrrmEnviroCombination((EnviroPanel)PanelBasicTmp);
                 frrmEnviroCombination.ShowDialog(ParentForm);
+                frrmEnviroCombination.Dispose();
             }
         }
 
