@@ -240,6 +240,8 @@ namespace Buspro_Studio
 
             if (e.ColumnIndex == this.clSensitivity.Index)
             {
+                if (Convert.ToString(dgvColor[this.clSensitivity.Index, e.RowIndex].Value) == "N/A")
+                    return;
                 if (CountLeftRect.Contains(e.X, e.Y))
                 {
                     int iCurrentValue = Convert.ToInt32(dgvColor[this.clSensitivity.Index, e.RowIndex].Value);
@@ -332,9 +334,9 @@ namespace Buspro_Studio
 
         private void btnAddLedAdditionTarget_Click(object sender, EventArgs e)
         {
-            // No more targets are added once the grid holds 8 rows; hint 1135 from the language
+            // No more targets are added once the grid holds 10 rows; hint 1135 from the language
             // list is shown instead. Otherwise the target picker opens in Automatically mode.
-            if (DryContactLEDTargets != null && DryContactLEDTargets.RowCount >= 8)
+            if (DryContactLEDTargets != null && DryContactLEDTargets.RowCount >= 10)
             {
                 FrmHint dlg = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "10"), System.Windows.Forms.DialogResult.OK);
                 dlg.ShowDialog(ParentForm);
@@ -568,7 +570,7 @@ namespace Buspro_Studio
             }
             else
             {
-                btnRead.Left = btnAdd.Left - btnAdd.Width - 16;
+                btnRead.Left = btnAdd.Left - btnRead.Width - 16;
             }
         }
 
