@@ -189,12 +189,12 @@ namespace Buspro_Studio
         }
 
         /// <summary>
-        /// Fine move down. It checks DeviceAddType without first testing RS232Tmp for null, unlike
-        /// the other curtain handlers.
+        /// Fine move down. It tests RS232Tmp for null before checking DeviceAddType, like the
+        /// other curtain handlers.
         /// </summary>
         void btnChuanMingSmallDown_Click(object sender, EventArgs e)
         {
-            if (RS232Tmp.DeviceAddType == CommonEnum.DeviceAddType.RS232)
+            if (RS232Tmp != null && RS232Tmp.DeviceAddType == CommonEnum.DeviceAddType.RS232)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 if (CurtainDataGridViewTmp.CurrentRow != null)
@@ -226,7 +226,7 @@ namespace Buspro_Studio
         /// </summary>
         void btnChuanMingSmallUp_Click(object sender, EventArgs e)
         {
-            if (RS232Tmp.DeviceAddType == CommonEnum.DeviceAddType.RS232)
+            if (RS232Tmp != null && RS232Tmp.DeviceAddType == CommonEnum.DeviceAddType.RS232)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 if (CurtainDataGridViewTmp.CurrentRow != null)
@@ -273,6 +273,7 @@ namespace Buspro_Studio
             FrmLoading frmLoadingTmp = new FrmLoading();
             frmLoadingTmp.TaskEventWithoutParam += ReadSensorCurrentValue;
             frmLoadingTmp.ShowDialog(this.ParentForm);
+            frmLoadingTmp.Dispose();
             SensorDataGridViewTmp.Invalidate();
         }
 
