@@ -150,8 +150,10 @@ namespace Buspro_Studio
         {
             if (BypassTargetDataGridView.RowCount >= 8)
             {
-                FrmHint frm = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "8"), DialogResult.OK);
-                frm.ShowDialog(this.ParentForm);
+                using (FrmHint frm = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "8"), DialogResult.OK))
+                {
+                    frm.ShowDialog(this.ParentForm);
+                }
                 return;
             }
             ShowUserFunctionControl();
@@ -293,8 +295,10 @@ namespace Buspro_Studio
         {
             if (AdvanceTargetDataGridView.RowCount >= 32)
             {
-                FrmHint frm = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "32"), DialogResult.OK);
-                frm.ShowDialog(this.ParentForm);
+                using (FrmHint frm = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "32"), DialogResult.OK))
+                {
+                    frm.ShowDialog(this.ParentForm);
+                }
                 return;
             }
             ShowUserFunctionControl();
@@ -380,8 +384,10 @@ namespace Buspro_Studio
             SecurityArea AirCondition = SecurityModuleTmp.mySecurityArea.Where(p => p.LoopID == cbByPass.SelectedIndex + 1).FirstOrDefault();
             if (AirCondition != null)
             {
-                FrmSecurityArmingTerminal frm = new FrmSecurityArmingTerminal(ProjectStructTmp, SecurityModuleTmp, AirCondition);
-                frm.ShowDialog(this.ParentForm);
+                using (FrmSecurityArmingTerminal frm = new FrmSecurityArmingTerminal(ProjectStructTmp, SecurityModuleTmp, AirCondition))
+                {
+                    frm.ShowDialog(this.ParentForm);
+                }
             }
         }
 
