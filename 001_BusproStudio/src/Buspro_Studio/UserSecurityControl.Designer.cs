@@ -538,7 +538,7 @@ namespace Buspro_Studio
             this.numOut.IntInterval = ((byte)(1));
             this.numOut.isFloadInput = false;
             this.numOut.Location = new System.Drawing.Point(210, 187);
-            this.numOut.MaxLength = 2;
+            this.numOut.MaxLength = 3;
             this.numOut.MaxNum = 180F;
             this.numOut.MinNum = 10F;
             this.numOut.Name = "numOut";
@@ -570,7 +570,7 @@ namespace Buspro_Studio
             this.numEntry.IntInterval = ((byte)(1));
             this.numEntry.isFloadInput = false;
             this.numEntry.Location = new System.Drawing.Point(210, 150);
-            this.numEntry.MaxLength = 2;
+            this.numEntry.MaxLength = 3;
             this.numEntry.MaxNum = 180F;
             this.numEntry.MinNum = 10F;
             this.numEntry.Name = "numEntry";
@@ -634,7 +634,7 @@ namespace Buspro_Studio
             this.numAlarmDelay.IntInterval = ((byte)(1));
             this.numAlarmDelay.isFloadInput = false;
             this.numAlarmDelay.Location = new System.Drawing.Point(210, 78);
-            this.numAlarmDelay.MaxLength = 2;
+            this.numAlarmDelay.MaxLength = 3;
             this.numAlarmDelay.MaxNum = 180F;
             this.numAlarmDelay.MinNum = 10F;
             this.numAlarmDelay.Name = "numAlarmDelay";
