@@ -188,7 +188,7 @@ namespace Buspro_Studio
                                         lbCurrentSensitivityValue.Text = (SensorBasicTmp as MiniSensor).bytCurrentSensitivity.ToString() + "%";
                                     }
                                 }));
-                                UDPReceive.CMD_1604Queue.Remove(SessionAddingTmp);
+                                UDPReceive.CMD_9984Queue.Remove(SessionAddingTmp);
                                 break;
                             }
                         }
