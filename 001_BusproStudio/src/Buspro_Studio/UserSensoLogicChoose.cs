@@ -101,7 +101,8 @@ namespace Buspro_Studio
 
             // Because isLoad is still true, this selection does not reach ShowInfo, and the grid
             // stays empty until ShowInfo is called from outside.
-            cbChoose.SelectedIndex = 0; //默认选择第一个Number
+            if (cbChoose.Items.Count > 0)
+                cbChoose.SelectedIndex = 0; //默认选择第一个Number
             isLoad = false;
         }
 
