@@ -1784,10 +1784,10 @@ namespace Buspro_Studio
                 // end, so the writes below do not cause a save.
                 isLoadUVInfo1 = true;
                 TimeUV1.Text = CommonFunction.GetStringFromTime(SelectUVInfo1.AutoOFFTime);
-                // Writes the remark into the first row whose label is text 676, then stops.
+                // Writes the remark into the first row whose label is text 676 or 819, then stops.
                 for (int i = 0; i < dgvLogic.RowCount; i++)
                 {
-                    if (dgvLogic.Rows[i].Cells[clCondition.Index].Value.ToString() == ControlCommonCscont.myLanguageList[676].CurrentDisplay)
+                    if (dgvLogic.Rows[i].Cells[clCondition.Index].Value.ToString() == ControlCommonCscont.myLanguageList[676].CurrentDisplay || dgvLogic.Rows[i].Cells[clCondition.Index].Value.ToString() == ControlCommonCscont.myLanguageList[819].CurrentDisplay)
                     {
                         dgvLogic.Rows[i].Cells[clRemark.Index].Value = SelectUVInfo1.Remark;
                         break;
@@ -1801,7 +1801,7 @@ namespace Buspro_Studio
 
         /// <summary>
         /// Same as numUV1_TextChanged for the second switch, using isLoadUVInfo2 and the row
-        /// labelled with text 677.
+        /// labelled with text 677 or 820.
         /// </summary>
         private void numUV2_TextChanged(object sender, EventArgs e)
         {
@@ -1816,7 +1816,7 @@ namespace Buspro_Studio
                 TimeUV2.Text = CommonFunction.GetStringFromTime(SelectUVInfo2.AutoOFFTime);
                 for (int i = 0; i < dgvLogic.RowCount; i++)
                 {
-                    if (dgvLogic.Rows[i].Cells[clCondition.Index].Value.ToString() == ControlCommonCscont.myLanguageList[677].CurrentDisplay)
+                    if (dgvLogic.Rows[i].Cells[clCondition.Index].Value.ToString() == ControlCommonCscont.myLanguageList[677].CurrentDisplay || dgvLogic.Rows[i].Cells[clCondition.Index].Value.ToString() == ControlCommonCscont.myLanguageList[820].CurrentDisplay)
                     {
                         dgvLogic.Rows[i].Cells[clRemark.Index].Value = SelectUVInfo2.Remark;
                         break;
@@ -2018,7 +2018,7 @@ namespace Buspro_Studio
                         if (numUV1.Value <= 239) numUV2.Value = numUV1.Value + 1;
                         else
                         {
-                            numUV2.Value = 240;
+                            numUV2.Value = 239;
                         }
                     }
                     else
@@ -2048,7 +2048,7 @@ namespace Buspro_Studio
                         if (numUV2.Value <= 239) numUV1.Value = numUV2.Value + 1;
                         else
                         {
-                            numUV1.Value = 240;
+                            numUV1.Value = 239;
                         }
                     }
                     else
