@@ -1550,7 +1550,7 @@ namespace Buspro_Studio
                             // Each checked row's bindings are offered to
                             // SetSensorLogicTargetParam, and a false result (20 targets) ends that
                             // row.
-                            List<DeviceCommon.TargetBindInfo> TargetBindInfoLit = DeviceCommon.CommonFunction.GetTargetBindInfo(ProjectStructTmp, DeviceTmp, null, FunctionItem, null, TargetValueEnumTmp, bytParam, DeviceCommon.CommonEnum.InvalidFunctionAndTargetAddDefine.Normal);
+                            List<DeviceCommon.TargetBindInfo> TargetBindInfoLit = DeviceCommon.CommonFunction.GetTargetBindInfo(ProjectStructTmp, DeviceTmp, null, FunctionItem, null, TargetValueEnumTmp, bytParam, PanelControEnumTmp);
                             foreach (DeviceCommon.TargetBindInfo item in TargetBindInfoLit)
                                 if (!SetSensorLogicTargetParam(tempLevel, item.DeviceBasicTmp, item.FunctionBasicTmp, item.PanelControEnumTmp, TargetValueEnumTmp, item.isSetParam, item.bytParam, item.bytParam2, item.TargetControlTypeTmp))
                                 {
