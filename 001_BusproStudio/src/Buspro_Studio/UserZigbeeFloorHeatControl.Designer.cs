@@ -473,7 +473,7 @@ namespace Buspro_Studio
             this.numPercent.isFloadInput = false;
             this.numPercent.Location = new System.Drawing.Point(122, 323);
             this.numPercent.MaxLength = 3;
-            this.numPercent.MaxNum = 30F;
+            this.numPercent.MaxNum = 100F;
             this.numPercent.MinNum = 0F;
             this.numPercent.Name = "numPercent";
             this.numPercent.ParameterIndex = 0;

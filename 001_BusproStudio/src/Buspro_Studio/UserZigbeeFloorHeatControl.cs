@@ -157,7 +157,7 @@ namespace Buspro_Studio
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Byte 0 is the channel and byte 1 the percentage; bytes 2 and 3 stay zero. The
-            // designer limits numPercent to 0 to 30.
+            // designer limits numPercent to 0 to 100.
             byte[] bufTmp = new byte[4];
             bufTmp[0] = (byte)FunctionBasicTmp.LoopID;
             bufTmp[1] = (byte)numPercent.Value;
