@@ -195,10 +195,10 @@ namespace Buspro_Studio
                 numDay.Value = bufTmp[30];
                 numNight.Value = bufTmp[31];
                 numAway.Value = bufTmp[32];
-                // Values of 128 and up have 128 removed before display, so 150 shows "22°C" and 21
-                // shows "21°C".
+                // Values of 128 and up have 128 removed and a minus sign added before display, so
+                // 150 shows "-22°C" and 21 shows "21°C".
                 if (bufTmp[34] >= 128)
-                    lbCurrentValue.Text = (bufTmp[34] - 128).ToString() + "°C";
+                    lbCurrentValue.Text = "-" + (bufTmp[34] - 128).ToString() + "°C";
                 else
                     lbCurrentValue.Text = bufTmp[34].ToString() + "°C";
                 CommonFunction.TimeBetwnNext(10, ZigbeeToBusproConverterTmp);
