@@ -30,9 +30,9 @@ namespace Buspro_Studio
                             pB1 = Controls.Find("pnlDIY" + i.ToString(), true)[0] as PictureBox;
 
 
-                        if (j == 0 && pB != null)
+                        if (j == 0 && pB != null && pB.Image != null)
                             mImg = new Bitmap(pB.Image);
-                        else if (j == 1 && pB1 != null)
+                        else if (j == 1 && pB1 != null && pB1.Image != null)
                             mImg = new Bitmap(pB1.Image);
 
                         if (mImg != null)
@@ -153,6 +153,8 @@ namespace Buspro_Studio
                 f.FormatFlags = StringFormatFlags.DisplayFormatControl;
 
                 g.DrawString(sString.ToString(), MyFont[i - 1], br, drawPoint, f);
+                g.Dispose();
+                f.Dispose();
 
 
 
@@ -182,6 +184,8 @@ namespace Buspro_Studio
             f.FormatFlags = StringFormatFlags.DisplayFormatControl;
 
             g.DrawString(sString.ToString(), MyFont[i - 1], br, drawPoint, f);
+            g.Dispose();
+            f.Dispose();
 
 
 
@@ -377,7 +381,9 @@ namespace Buspro_Studio
             {
                 for (int i = 1; i <= MyFont.Length; i++)
                 {
+                    Font oldFont = MyFont[i - 1];
                     MyFont[i - 1] = new Font(MyFont[i - 1].Name, value, MyFont[i - 1].Style, MyFont[i - 1].Unit, MyFont[i - 1].GdiCharSet);
+                    oldFont.Dispose();
 
                 }
 
@@ -385,7 +391,9 @@ namespace Buspro_Studio
             else
             {
                 if (SelectedText == 0) return;
+                Font oldFont = MyFont[SelectedText - 1];
                 MyFont[SelectedText - 1] = new Font(MyFont[SelectedText - 1].Name, value, MyFont[SelectedText - 1].Style, MyFont[SelectedText - 1].Unit, MyFont[SelectedText - 1].GdiCharSet);
+                oldFont.Dispose();
             }
             WriteStringToIcons();
         }
@@ -415,6 +423,7 @@ namespace Buspro_Studio
                 FrmHint aFrmHint = new FrmHint(sHint, DialogResult.OK);
                 aFrmHint.ShowDialog(this);
 
+                image.Dispose();
                 return;
             }
 
@@ -440,6 +449,7 @@ namespace Buspro_Studio
                     Rectangle destRect = new Rectangle(new Point(0, 0), new Size(pB.Width, pB.Height));
                     Rectangle srcRect = new Rectangle(new Point(0, pB.Height * j), new Size(pB.Width, pB.Height));
                     graph.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel);
+                    graph.Dispose();
 
                     pB.Image = btmImage;
                     pB1.Image = btmImage;
@@ -470,6 +480,7 @@ namespace Buspro_Studio
                         Rectangle destRect = new Rectangle(new Point(0, 0), new Size(pB.Width, pB.Height));
                         Rectangle srcRect = new Rectangle(new Point(0, pB.Height * j), new Size(pB.Width, pB.Height));
                         graph.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel);
+                        graph.Dispose();
 
                         pB.Image = btmImage;
                         pB1.Image = btmImage;
@@ -481,7 +492,7 @@ namespace Buspro_Studio
 
                     for (int j = 0; j < intNumTimes; j++)
                     {
-                        if (intNumTimes > 2) continue;
+                        if (j > 2) continue;
 
                         PictureBox pB = this.Controls.Find("pnlDIY" + (intTag + j).ToString(), true)[0] as PictureBox;
                         PictureBox pB1 = this.Controls.Find("pnlDIYTmp" + (intTag + j).ToString(), true)[0] as PictureBox;
@@ -492,6 +503,7 @@ namespace Buspro_Studio
                         Rectangle destRect = new Rectangle(new Point(0, 0), new Size(pB.Width, pB.Height));
                         Rectangle srcRect = new Rectangle(new Point(0, pB.Height * j), new Size(pB.Width, pB.Height));
                         graph.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel);
+                        graph.Dispose();
 
                         pB.Image = btmImage;
                         pB1.Image = btmImage;
@@ -524,6 +536,7 @@ namespace Buspro_Studio
                         Rectangle destRect = new Rectangle(new Point(0, 0), new Size(pB.Width, pB.Height));
                         Rectangle srcRect = new Rectangle(new Point(0, pB.Height * j), new Size(pB.Width, pB.Height));
                         graph.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel);
+                        graph.Dispose();
 
                         pB.Image = btmImage;
                         pB1.Image = btmImage;
@@ -534,7 +547,7 @@ namespace Buspro_Studio
                 {
                     for (int j = 0; j < intNumTimes; j++)
                     {
-                        if (intNumTimes > 1) continue;
+                        if (j > 1) continue;
 
                         PictureBox pB = this.Controls.Find("pnlDIY" + (intTag + j).ToString(), true)[0] as PictureBox;
                         PictureBox pB1 = this.Controls.Find("pnlDIYTmp" + (intTag + j).ToString(), true)[0] as PictureBox;
@@ -545,6 +558,7 @@ namespace Buspro_Studio
                         Rectangle destRect = new Rectangle(new Point(0, 0), new Size(pB.Width, pB.Height));
                         Rectangle srcRect = new Rectangle(new Point(0, pB.Height * j), new Size(pB.Width, pB.Height));
                         graph.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel);
+                        graph.Dispose();
 
                         pB.Image = btmImage;
                         pB1.Image = btmImage;
@@ -575,6 +589,7 @@ namespace Buspro_Studio
                         Rectangle destRect = new Rectangle(new Point(0, 0), new Size(pB.Width, pB.Height));
                         Rectangle srcRect = new Rectangle(new Point(0, pB.Height * j), new Size(pB.Width, pB.Height));
                         graph.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel);
+                        graph.Dispose();
 
                         pB.Image = btmImage;
                         pB1.Image = btmImage;
@@ -589,6 +604,7 @@ namespace Buspro_Studio
                     Rectangle destRect = new Rectangle(new Point(0, 0), new Size(pnlDIY4.Width, pnlDIY4.Height));
                     Rectangle srcRect = new Rectangle(new Point(0, 0), new Size(pnlDIY4.Width, pnlDIY4.Height));
                     graph.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel);
+                    graph.Dispose();
 
 
                     pnlDIY4.Image = btmImage;
@@ -596,6 +612,8 @@ namespace Buspro_Studio
 
                 }
             }
+
+            image.Dispose();
 
 
 
