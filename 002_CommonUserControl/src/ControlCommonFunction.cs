@@ -49,7 +49,7 @@ namespace CommonUserControl
                 if (value.StartsWith("-"))
                 {
                     string strValue = value.Substring(1, value.Length - 1);
-                    return Regex.IsMatch(strValue, @"^[0-9]*$");
+                    return Regex.IsMatch(strValue, @"^[0-9]+$");
                 }
                 else
                     return Regex.IsMatch(value, @"^[0-9]*$");
@@ -269,7 +269,10 @@ namespace CommonUserControl
             }
             else//is number    
             {
-                if (Convert.ToInt64(strTmp) < intStart)
+                long lngValue;
+                if (!long.TryParse(strTmp, out lngValue))
+                    lngValue = strTmp.TrimStart().StartsWith("-") ? long.MinValue : long.MaxValue;
+                if (lngValue < intStart)
                 {
                     strReturn = intStart.ToString();
                     if (cell != null)
@@ -278,7 +281,7 @@ namespace CommonUserControl
                         cell.DataGridView.RefreshEdit();
                     }
                 }
-                else if (Convert.ToInt64(strTmp) > intEnd)
+                else if (lngValue > intEnd)
                 {
                     strReturn = intEnd.ToString();
                     if (cell != null)
