@@ -103,9 +103,11 @@ namespace CommonUserControl
 
             using (Brush brush = new SolidBrush(RoundColor))
             {
-                GraphicsPath p = ControlCommonFunction.GetRoundRectPath(new RectangleF(0, 0, Width, Height - 1),
-                    Height / 2);
-                e.Graphics.FillPath(brush, p); // 填充
+                using (GraphicsPath p = ControlCommonFunction.GetRoundRectPath(new RectangleF(0, 0, Width, Height - 1),
+                    Height / 2))
+                {
+                    e.Graphics.FillPath(brush, p); // 填充
+                }
             }
 
 
