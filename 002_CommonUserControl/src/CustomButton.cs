@@ -307,6 +307,7 @@ namespace CommonUserControl
                 textBrush = new SolidBrush(this.ForeColor);
                 if (isMouseDown && isShowMouseEnterColor)
                 {
+                    textBrush.Dispose();
                     textBrush = new SolidBrush(Color.White);
                     pathBrush = new SolidBrush(SelectedColor);
                 }
@@ -340,7 +341,7 @@ namespace CommonUserControl
                 {
                     if (this.ImageAlign == ContentAlignment.MiddleLeft)
                         e.Graphics.DrawImage(this.Image,
-                            (this.Width - e.Graphics.MeasureString(this.Text, this.Font).Width + this.Padding.Left) / 2 - height,
+                            (this.Width - e.Graphics.MeasureString(this.Text, this.Font).Width + this.Padding.Left) / 2 - width,
 
                             (this.Bounds.Height - height) / 2);
                     else
@@ -377,7 +378,7 @@ namespace CommonUserControl
                 }
 
             }
-            textBrush.Dispose(); pathBrush.Dispose(); textPen.Dispose(); textPath.Dispose();
+            textBrush.Dispose(); pathBrush.Dispose(); textPen.Dispose(); textPath.Dispose(); path.Dispose();
             e.Graphics.SmoothingMode = SmoothingMode.None;
 
         }
