@@ -344,6 +344,37 @@ namespace CommonUserControl
             cell.MinValue = MinValue;
             cell.MaxValue = MaxValue;
             cell.isAutoMiddleHeight = isAutoMiddleHeight;
+            cell.isPercentInput = isPercentInput;
+            cell.isMinuteAndSecondsInput = isMinuteAndSecondsInput;
+            cell.isTimeRange = isTimeRange;
+            cell.isRGBInput = isRGBInput;
+            cell.isRGBWInput = isRGBWInput;
+            cell.isDrawRGBWPercentHint = isDrawRGBWPercentHint;
+            cell.isDrawRGBWColorAlphHint = isDrawRGBWColorAlphHint;
+            cell.isMinuteInput = isMinuteInput;
+            cell.isSecondsInput = isSecondsInput;
+            cell.isInvalidCell = isInvalidCell;
+            cell.isUnPaintCell = isUnPaintCell;
+            cell.Minute = Minute;
+            cell.Seconds = Seconds;
+            cell.Minute2 = Minute2;
+            cell.Seconds2 = Seconds2;
+            cell.strRange1 = strRange1;
+            cell.strRange2 = strRange2;
+            cell.R = R;
+            cell.G = G;
+            cell.B = B;
+            cell.W = W;
+            cell.C = C;
+            cell.A = A;
+            cell.F = F;
+            cell.isDrawXYValue = isDrawXYValue;
+            cell.isDrawRGBValue = isDrawRGBValue;
+            cell.isDrawRGBWValue = isDrawRGBWValue;
+            cell.isDrawRGBCWValue = isDrawRGBCWValue;
+            cell.isDrawRGBWAFValue = isDrawRGBWAFValue;
+            cell.strTimeSplit = strTimeSplit;
+            cell.strTextInputHint = strTextInputHint;
             cell.isDrawBorder = isDrawBorder;
             cell.isDrawUnderLineWhenDrop = isDrawUnderLineWhenDrop;
 
@@ -378,8 +409,10 @@ namespace CommonUserControl
                 Brush brushFore = new SolidBrush(cellStyle.ForeColor);
                 Brush brushContent = new SolidBrush(Color.White);
 
-                if (this.DataGridView.Rows[this.RowIndex].Selected)
+                if ((this.DataGridView.Rows.GetRowState(rowIndex) & DataGridViewElementStates.Selected) != 0)
                 {
+                    brushBack.Dispose();
+                    brushFore.Dispose();
                     brushBack = new SolidBrush(cellStyle.SelectionBackColor);
                     brushFore = new SolidBrush(cellStyle.SelectionForeColor);
                 }
@@ -429,6 +462,7 @@ namespace CommonUserControl
                     rectContent.Width -= 2;
                     rectContent.Height -= 2;
 
+                    path.Dispose();
                     path = new GraphicsPath();
                     path.AddArc(rectContent.X, rectContent.Y, CornerRadius * 2, CornerRadius * 2, 180, 90);
                     path.AddArc(rectContent.X + rectContent.Width - CornerRadius * 2 - 1, rectContent.Y, CornerRadius * 2, CornerRadius * 2, 270, 90);
@@ -436,6 +470,7 @@ namespace CommonUserControl
                     path.AddArc(rectContent.X, rectContent.Y + rectContent.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 90, 90);
                     path.CloseFigure();
                     graphics.FillPath(brushContent, path);
+                    path.Dispose();
 
                     //下拉图片
                     RectangleF rectPic = new RectangleF(Rect.X + Rect.Width - 20-4, Rect.Y + (Rect.Height - 20) / 2, 20, 20);
@@ -457,8 +492,6 @@ namespace CommonUserControl
                         graphics.DrawString(strContent, cellStyle.Font, brushFore, rectStr, sf);
                     }
 
-                    brushFore.Dispose();
-                    brushContent.Dispose();
                     graphics.SmoothingMode = SmoothingMode.None;
                 }
                 else if (isRGBInput || isRGBWInput)
@@ -808,6 +841,8 @@ namespace CommonUserControl
                     base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
 
                 }
+                brushFore.Dispose();
+                brushContent.Dispose();
             }
             catch
             {
