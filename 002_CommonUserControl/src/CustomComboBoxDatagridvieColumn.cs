@@ -225,7 +225,7 @@ namespace CommonUserControl
         /// <summary>
         /// 重新定义了 Setter，主要加上一个默认值
         /// </summary>
-        [DefaultValue(DataGridViewColumnSortMode.Automatic)]
+        [DefaultValue(DataGridViewColumnSortMode.NotSortable)]
         public new DataGridViewColumnSortMode SortMode
         {
             get { return base.SortMode; }
@@ -241,13 +241,14 @@ namespace CommonUserControl
 
         public CustomComboBoxDatagridvieColumn() : this(new List<string>())
         {
-            Items.CollectionChanged += ItemList_CollectionChanged;
         }
 
         public CustomComboBoxDatagridvieColumn(List<String> list) : base(new CustomComboBoxDatagridvieCell())
         {
             // 替换掉系统掉方法后需要将排序设置为禁用
             this.SortMode = DataGridViewColumnSortMode.NotSortable;
+
+            Items.CollectionChanged += ItemList_CollectionChanged;
 
             // 将 list 掉属性拷贝到 this 中 
             foreach (String text in list)
