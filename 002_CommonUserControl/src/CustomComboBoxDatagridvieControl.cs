@@ -125,7 +125,7 @@ namespace CommonUserControl
                 return;
             }
 
-            base.OnSelectedItemChanged(e);
+            base.OnSelectedIndexChanged(e);
             EditingControlValueChanged = true;
 
             if (EditingControlDataGridView != null)
