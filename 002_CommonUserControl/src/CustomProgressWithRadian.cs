@@ -93,7 +93,7 @@ namespace CommonUserControl
                 }
                 else
                 {
-                    ActualValue = value;
+                    ActualValue = _Value;
                     Invalidate();
                 }
             }
@@ -424,7 +424,7 @@ namespace CommonUserControl
         }
         protected override void OnResize(EventArgs e)
         {
-
+            base.OnResize(e);
         }
         private void InitializeComponent()
         {
