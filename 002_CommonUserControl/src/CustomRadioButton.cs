@@ -22,16 +22,16 @@ namespace CommonUserControl
             if (this.Enabled)
             {
                 if (Checked)
-                    pevent.Graphics.DrawImage(Properties.Resources.RadioCheck, 0, (Height - 16) / 2);
+                    using (Image img = Properties.Resources.RadioCheck) pevent.Graphics.DrawImage(img, 0, (Height - 16) / 2);
                 else
-                    pevent.Graphics.DrawImage(Properties.Resources.RadioUnCheck, 0, (Height - 16) / 2);
+                    using (Image img = Properties.Resources.RadioUnCheck) pevent.Graphics.DrawImage(img, 0, (Height - 16) / 2);
             }
             else
             {
                 if (Checked)
-                    pevent.Graphics.DrawImage(Properties.Resources.DisableRadio, 0, (Height - 16) / 2);
+                    using (Image img = Properties.Resources.DisableRadio) pevent.Graphics.DrawImage(img, 0, (Height - 16) / 2);
                 else
-                    pevent.Graphics.DrawImage(Properties.Resources.DisableRaido2, 0, (Height - 16) / 2);
+                    using (Image img = Properties.Resources.DisableRaido2) pevent.Graphics.DrawImage(img, 0, (Height - 16) / 2);
             }
             using (Brush textBrush=new SolidBrush(this.ForeColor))
             {
