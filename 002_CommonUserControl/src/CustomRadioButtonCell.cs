@@ -40,6 +40,11 @@ namespace CommonUserControl
         public override Object Clone()
         {
             CustomRadioButtonCell c = base.Clone() as CustomRadioButtonCell;
+            if (c != null)
+            {
+                c._isShowDisable = this._isShowDisable;
+                c.isInvalidCell = this.isInvalidCell;
+            }
             return c;
         }
 
@@ -82,12 +87,14 @@ namespace CommonUserControl
             graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
             Brush brush = new SolidBrush(cellStyle.BackColor);
-            if (this.DataGridView.Rows[this.RowIndex].Selected)
+            if ((this.DataGridView.Rows.GetRowState(rowIndex) & DataGridViewElementStates.Selected) != 0)
             {
+                brush.Dispose();
                 brush = new SolidBrush(cellStyle.SelectionBackColor);
             }
 
             graphics.FillRectangle(brush, cellBounds);
+            brush.Dispose();
 
             int ContentLeft = cellBounds.X + 1 + cellStyle.Padding.Left;
             if (cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter)
@@ -101,8 +108,7 @@ namespace CommonUserControl
             if (isShowDisable)
             {
                 CheckBoxRectangle.Offset(1, 0);
-                GraphicsPath p = ControlCommonFunction.GetRoundRectPath(CheckBoxRectangle, 2);
-
+                using (GraphicsPath p = ControlCommonFunction.GetRoundRectPath(CheckBoxRectangle, 2))
                 using (Brush cellBkgrndBrush = new SolidBrush(ControlCommonCscont.DisableColor))
                 {
                     graphics.FillPath(cellBkgrndBrush, p);
