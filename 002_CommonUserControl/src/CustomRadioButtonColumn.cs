@@ -16,7 +16,7 @@ namespace CommonUserControl
         /// <summary>
         /// 重新定义了 Setter，主要加上一个默认值
         /// </summary>
-        [DefaultValue(DataGridViewColumnSortMode.Automatic)]
+        [DefaultValue(DataGridViewColumnSortMode.NotSortable)]
         public new DataGridViewColumnSortMode SortMode
         {
             get { return base.SortMode; }
