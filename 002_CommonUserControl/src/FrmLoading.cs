@@ -56,8 +56,8 @@ namespace CommonUserControl
             lb1.Text = strTitle;
             LoadingTaskTmp = new LoadingTask();
             LoadingTaskTmp.Finished += new CustomTask.ProgressEventHandler(LoadingTaskTmp_Finished);
-            // The close button is hidden, leaving no button to abort the task.
-            this.btnClose.Visible = false;
+            // The close button is hidden when isUnShowClose is true.
+            this.btnClose.Visible = !isUnShowClose;
         }
 
         void LoadingTaskTmp_Finished(int percentFinished, string strParam)
@@ -197,12 +197,13 @@ namespace CommonUserControl
                     }
 
                     // Raises Finished, which closes the dialog; if a handler throws, this line is
-                    // skipped and the dialog stays open until Close is clicked.
+                    // skipped and the catch raises Finished instead.
                     this.OnFinished();
                 }
                 catch (Exception ex)
                 {
                     Debug.WriteLine(ex.ToString());
+                    this.OnFinished();
                 }
 
             }

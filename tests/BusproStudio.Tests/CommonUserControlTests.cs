@@ -100,7 +100,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void LoadingTaskWhoseHandlerThrowsNeverReportsFinished()
+        public void LoadingTaskWhoseHandlerThrowsStillReportsFinished()
         {
             ManualResetEventSlim finished = new ManualResetEventSlim();
             ManualResetEventSlim ran = new ManualResetEventSlim();
@@ -109,7 +109,7 @@ namespace BusproStudio.Tests
             task.Finished += (p, s) => finished.Set();
             task.Start();
             Assert.True(ran.Wait(5000));
-            Assert.False(finished.Wait(300));
+            Assert.True(finished.Wait(5000));
         }
 
         private class StepTask : CustomTask
