@@ -173,23 +173,35 @@ public partial class MyCustomCheckBoxeList:BaseDataGirdViewControl
 		protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
 		{
 			base.OnRowsAdded(e);
-			this.Rows[e.RowIndex].DefaultCellStyle.SelectionBackColor=Color.White;
+			for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++) {
+			this.Rows[i].DefaultCellStyle.SelectionBackColor=Color.White;
 			//NOTE 登记类别- Add Remark
 			if(this.clRemark2.Visible)
 			{
 				Label lbHint = new Label();
-				lbHint.Name="lbHint"+e.RowIndex.ToString();
+				lbHint.Name="lbHint"+i.ToString();
 				lbHint.AutoSize = true;
-				lbHint.Tag = e.RowIndex;
+				lbHint.Tag = i;
 				lbHint.Text = ControlCommonCscont.myLanguageList[314].CurrentDisplay;
 				lbHint.ForeColor = ControlCommonCscont.TextEmptyHint;
 				lbHint.BackColor=Color.White;
 				lbHint.Visible = false;
 				lbHint.Click+=new EventHandler(LbHint_Click);
 				this.Controls.Add(lbHint);
-				if (this.Rows[e.RowIndex].Cells[this.clRemark2.Index].Value == null || this.Rows[e.RowIndex].Cells[this.clRemark2.Index].Value.ToString().Trim()=="") {
-					SetHintLocation(e.RowIndex,lbHint);
+				if (this.Rows[i].Cells[this.clRemark2.Index].Value == null || this.Rows[i].Cells[this.clRemark2.Index].Value.ToString().Trim()=="") {
+					SetHintLocation(i,lbHint);
 				}
+			}
+			}
+		}
+
+		protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+		{
+			base.OnRowsRemoved(e);
+			foreach (Label con in this.Controls.OfType<Label>().Where(l => l.Name.StartsWith("lbHint") && l.Tag is int && (int)l.Tag >= this.Rows.Count).ToList())
+			{
+				this.Controls.Remove(con);
+				con.Dispose();
 			}
 		}
 
