@@ -250,6 +250,8 @@ namespace CommonUserControl
             // full height. With right alignment the text ends at the right edge, which leaves room
             // for the box moved left of it above.
             pevent.Graphics.DrawString(this.Text, this.Font, textColor, new RectangleF(CheckRectangle.Width + 2, 0, this.Width - CheckRectangle.Width - 2, this.Height), formatstring);
+            textColor.Dispose();
+            formatstring.Dispose();
         }
 
         /// <summary>
