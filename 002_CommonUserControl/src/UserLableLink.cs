@@ -118,6 +118,7 @@ namespace CommonUserControl
         #region 繪製區
         protected override void OnMouseEnter(System.EventArgs e)
         {
+            base.OnMouseEnter(e);
             isMouseDown = true;
             Invalidate();
         }
@@ -146,11 +147,13 @@ namespace CommonUserControl
                 
                 if (isShowMouseEnter && isMouseDown)
                 {
+                    brback.Dispose();
                     brback = new SolidBrush(_SelectedColor);
                 }
             }
             else
             {
+                brForecolor.Dispose();
                 brForecolor = new SolidBrush(ControlCommonCscont.DisableForceColor);
             }
             e.Graphics.FillRectangle(brback, rect);            
