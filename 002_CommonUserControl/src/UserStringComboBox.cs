@@ -646,9 +646,9 @@ namespace CommonUserControl
         private void txtAccount_KeyDown(object sender, KeyEventArgs e)
         {
 
-            // Blocks Backspace while the hint shows, so the hint text cannot be partly erased. In
-            // that case UserKeyDown is not raised.
-            if (isShowToolTipHint && isTipText && (e.KeyCode == Keys.Back || e.KeyData == Keys.Back))
+            // Blocks Backspace and Delete while the hint shows, so the hint text cannot be partly
+            // erased. In that case UserKeyDown is not raised.
+            if (isShowToolTipHint && isTipText && (e.KeyCode == Keys.Back || e.KeyData == Keys.Back || e.KeyCode == Keys.Delete))
             {
                 e.Handled = true;
             }
@@ -726,6 +726,8 @@ namespace CommonUserControl
                 {
                     e.Graphics.DrawPath(pen, pth);
                 }
+                pen.Dispose();
+                pth.Dispose();
                 // Antialiasing is reset so later drawing on this Graphics is not smoothed.
                 e.Graphics.SmoothingMode = SmoothingMode.None;
             }
