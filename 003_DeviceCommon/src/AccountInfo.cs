@@ -65,7 +65,12 @@ namespace DeviceCommon
                 Image image = null;
                 if (HeadImage != null)
                 {
-                     image = System.Drawing.Image.FromStream(new  System.IO.MemoryStream(HeadImage)); ;
+                    if (_HeadImageDecoded == null || !object.ReferenceEquals(_HeadImageSource, HeadImage))
+                    {
+                        _HeadImageDecoded = System.Drawing.Image.FromStream(new System.IO.MemoryStream(HeadImage));
+                        _HeadImageSource = HeadImage;
+                    }
+                    image = _HeadImageDecoded;
 
                 }
                 if (image != null) return image;
@@ -90,6 +95,12 @@ namespace DeviceCommon
        [JsonIgnore]
         private Image _UserImage = CommonFunction.GetImageFromFileStream("SignIn.png");
 
+        [JsonIgnore]
+        private byte[] _HeadImageSource;
+
+        [JsonIgnore]
+        private Image _HeadImageDecoded;
+
         public static void DownloadProjectListFromClound(AccountInfo AccountInfoTmp, bool isGetGateway=true)
         {
 
@@ -97,10 +108,10 @@ namespace DeviceCommon
             if (retObj != null && retObj.code == 0)
             {
                 List<UploadProjectInfoToClound.AddProjectRespone> objData = JsonConvert.DeserializeObject<List<UploadProjectInfoToClound.AddProjectRespone>>(JsonConvert.SerializeObject(retObj.data));
+                AccountInfoTmp.MyCloundProjectList.Clear();
+                AccountInfoTmp.myGateWayList.Clear();
                 if (objData != null && objData.Count > 0)
                 {
-                    AccountInfoTmp.MyCloundProjectList.Clear();
-                    AccountInfoTmp.myGateWayList.Clear();
                     for (int i = 0; i < objData.Count; i++)
                     {
                         UploadProjectInfoToClound.AddProjectRespone projectTmp = objData[i];
@@ -138,14 +149,16 @@ namespace DeviceCommon
 
                     if (File.Exists(_path))
                     {
-                        FileStream fs = new FileStream(_path, FileMode.Open);
-                        byte[] data = new byte[fs.Length];
-                        fs.Read(data, 0, data.Length);
-                        string strTmp = System.Text.Encoding.UTF8.GetString(data);
-                        strTmp = DesEncrypt.Decrypt(data, strTmp);
-                        CommonHelper.myAccountInfo = JsonConvert.DeserializeObject<List<AccountInfo>>(strTmp);
-                        if (CommonHelper.myAccountInfo == null) CommonHelper.myAccountInfo = new List<AccountInfo>();
-                        fs.Close();
+                        using (FileStream fs = new FileStream(_path, FileMode.Open))
+                        {
+                            byte[] data = new byte[fs.Length];
+                            fs.Read(data, 0, data.Length);
+                            string strTmp = System.Text.Encoding.UTF8.GetString(data);
+                            strTmp = DesEncrypt.Decrypt(data, strTmp);
+                            CommonHelper.myAccountInfo = JsonConvert.DeserializeObject<List<AccountInfo>>(strTmp);
+                            if (CommonHelper.myAccountInfo == null) CommonHelper.myAccountInfo = new List<AccountInfo>();
+                            fs.Close();
+                        }
 
                         if (CommonHelper.myAccountInfo.Where(p => p.isSignIned == true).Count() > 0)
                         {
