@@ -523,6 +523,7 @@ namespace DeviceCommon
                         {
                             return false;
                         }
+                    }
 
                         if (PageIndex == DeviceReadPageDefine.AllInfo || tmpSensor.myLevelInfo[j].isSavePushInfo)
                         {
@@ -543,7 +544,6 @@ namespace DeviceCommon
                                 return false;
                             }
                         }
-                    }
                 }
                 OnProcess(32 + i);
             }
@@ -884,6 +884,7 @@ namespace DeviceCommon
                 xl(HumiditySensorEnable, ref tmpB[0], 1);
                 xl(PM25SensorEnable, ref tmpB[0], 2);
                 xl(CO2SensorEnable, ref tmpB[0], 3);
+                xl(TVOCSensorEnable, ref tmpB[0], 4);
 
                 foreach (AirkitSensorList tmpSensor in myAirkitSensorList)
                 {
@@ -902,6 +903,10 @@ namespace DeviceCommon
                     else if (tmpSensor.SensorEnum == AdvanceGatewaySensorEnum.Sensor_CO2)
                     {
                         xl(tmpSensor.CompensationEnable, ref tmpB[1], 3);
+                    }
+                    else if (tmpSensor.SensorEnum == AdvanceGatewaySensorEnum.Sensor_TVOC)
+                    {
+                        xl(tmpSensor.CompensationEnable, ref tmpB[1], 4);
                     }
                 }
 
