@@ -112,11 +112,11 @@ namespace DeviceCommon
             try
             {
                 //具有相同oid地址的对象
-                foreach (var temp in GateWayCommonTmp.OidLists.objects)
+                foreach (var temp in GateWayCommonTmp.OidLists.objects.ToList())
                 {
                     List<GateWayCommon.oidObject> tmpList = new List<GateWayCommon.oidObject>();
 
-                    if (temp != null)
+                    if (temp != null && GateWayCommonTmp.OidLists.objects.Contains(temp))
                     {
                         if (temp.addresses != null && temp.addresses != "" && temp.addresses.Length == 4)
                         {
