@@ -17,7 +17,8 @@ namespace DeviceCommon
             PanelControlType itemT = CsConst.PanelControlTypeList.Where(p => p.ID == Param1).FirstOrDefault();
             if (itemT != null)
                 res = itemT.strCurrent;
-            res = CsConst.TargetControlTypeList.Where(p => p.KeyFunType == (int)Function_Type.区域控制).FirstOrDefault().strCurrent;
+            else
+                res = CsConst.TargetControlTypeList.Where(p => p.KeyFunType == (int)Function_Type.区域控制).FirstOrDefault().strCurrent;
             if (Param1 == 1 || Param1 == 11 || Param1 == 2 || Param1 == 24 || Param1 == 3 || Param1 == 20)
             {
                 if (Param2 == 1)
@@ -171,7 +172,7 @@ namespace DeviceCommon
             strDialog.Filter = strFilter;
             strDialog.FilterIndex = 1;
             strDialog.RestoreDirectory = true;
-            strDialog.Title = "Project Name";
+            strDialog.Title = strCaption;
 
             string strFileName = null;
 
@@ -190,7 +191,9 @@ namespace DeviceCommon
             {
                 if (myBitmap == null)
                     return null;
-                Bitmap BitMap = new Bitmap((Image)myBitmap.Clone());
+                Bitmap BitMap;
+                using (Image imgClone = (Image)myBitmap.Clone())
+                    BitMap = new Bitmap(imgClone);
                 int Width = BitMap.Width;
                 int Height = BitMap.Height;
                 int count = Width * Height / 8;
@@ -214,6 +217,7 @@ namespace DeviceCommon
                         i = i + 1;
                     }
                 }
+                BitMap.Dispose();
                 return bt;
             }
             catch
