@@ -80,6 +80,8 @@ namespace DeviceCommon
                         {
                             if (BindFunctionGuidTmp.FunctionGuid != Guid.Empty)
                                 FunctionBasicTmp = DeviceTmpTmp.GetFunctionBasicByGuid(BindFunctionGuidTmp.FunctionGuid.ToString(), BindFunctionGuidTmp.FunctionType);
+                            else
+                                FunctionBasicTmp = null;
                             PanelContrlEnumTmp = BindFunctionGuidTmp.PanelControEnumTmp;
                             isSetParam = true;
                             Param1Tmp = BindFunctionGuidTmp.Param1;
@@ -215,6 +217,11 @@ namespace DeviceCommon
                                         {
                                             FunctionBasicTmp = new FanFunctionBasic(DeviceTmpTmp.DeviceGuid, ProjectStructTmp.ProjectGuid);
                                             FunctionBasicTmp.LoopID = sidObjectTmp.Channel;
+                                        }
+                                        else
+                                        {
+                                            FunctionBasicTmp = null;
+                                            DeviceTmpTmp = null;
                                         }
                                         
                                     }
