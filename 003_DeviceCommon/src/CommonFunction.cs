@@ -35,6 +35,8 @@ namespace DeviceCommon
                         var path = CommonHelper.strDefaultHomeSavePath + "\\" + project.ProjectGuid.ToString() + ".device";
                         foreach (var obj in tmp.list)
                         {
+                            try
+                            {
                             if (obj != null && obj.Length >= 4)
                             {
                                 if (!((string)obj[3]).Contains("ReadedPages") && !((string)obj[3]).Contains("DeviceChildNodeGuid") && !((string)obj[3]).Contains("SubnetID"))
@@ -91,6 +93,11 @@ namespace DeviceCommon
                                         }
                                     }
                                 }
+                            }
+                            }
+                            catch (Exception e)
+                            {
+                                Debug.WriteLine(e.ToString());
                             }
                         }
                         try
@@ -367,6 +374,7 @@ namespace DeviceCommon
             catch (Exception e)
             {
                 Debug.WriteLine(e.ToString());
+                fileTmp.Close();
                 returnBoolean = false;
             }
             return returnBoolean;
