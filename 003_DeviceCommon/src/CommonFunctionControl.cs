@@ -1318,6 +1318,7 @@ namespace DeviceCommon
                                 }
                                 TmpFH.FunctionEnable = tmp.FunctionEnable;
                                 TmpFH.Name = tmp.Name;
+                                TmpFH.ThirdPartConfig.Clear();
                                 for (int j = 0; j < tmp.ThirdPartConfig.Count; j++) TmpFH.ThirdPartConfig.Add(tmp.ThirdPartConfig[j]);
                             }
                         }
