@@ -544,7 +544,7 @@ namespace DeviceCommon
 				{
 					if (myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == temp.sid).Count() > 0)
 					{
-						AddDeviceDBKNXObjects addDeviceDBKNXObjectsTemp = myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
+						AddDeviceDBKNXObjects addDeviceDBKNXObjectsTemp = myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == temp.sid).FirstOrDefault();
 						addDeviceDBKNXObjectsTemp.name = temp.name;
 						if (addDeviceDBKNXObjectsTemp.src == null && temp.src != null && temp.src != "")
 							addDeviceDBKNXObjectsTemp.src = temp.src;
