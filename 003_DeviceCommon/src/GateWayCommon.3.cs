@@ -257,6 +257,10 @@ namespace DeviceCommon {
             {
                 CommonFunction.TimeBetwnNext(20, this);
             }
+            else
+            {
+                return false;
+            }
 
             return true;
         }
@@ -273,21 +277,21 @@ namespace DeviceCommon {
                 tmp.id = getMessageID();
                 tmp.time_stamp = CommonFunction.ConvertDateTimeLong13().ToString();
                 string strResult = null;
-                foreach (string Temp in listSid)
-                {
-                    for (int i = SubZoneList.objects.Count - 1; i >= 0; i--)
-                    {
-                        if (SubZoneList.objects[i].sid == Temp)
-                        {
-                            SubZoneList.objects.RemoveAt(i);
-                        }
-                    }
-                }
                 if (KNXUDP.FinalTcpSendArray(ref strResult, tcpClient, tmp, tmp.id, GateWayCommon.strGetMMWZoneList, this))
                 {
                     MMWSubZoneResponeStruct t1 = (MMWSubZoneResponeStruct)JsonConvert.DeserializeObject<MMWSubZoneResponeStruct>(strResult);
                     if (t1 != null)
                     {
+                        foreach (string Temp in listSid)
+                        {
+                            for (int i = SubZoneList.objects.Count - 1; i >= 0; i--)
+                            {
+                                if (SubZoneList.objects[i].sid == Temp)
+                                {
+                                    SubZoneList.objects.RemoveAt(i);
+                                }
+                            }
+                        }
                         foreach (MMWSubZoneResponeItem Temp in t1.objects)
                         {
                             if(Temp != null)
