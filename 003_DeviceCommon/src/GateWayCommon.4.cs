@@ -567,7 +567,7 @@ namespace DeviceCommon
             else if (IsensorID == (Int32)CommonEnum.enumDryContactType.Gas)
             {
                 strPhyBigAndSmall = "051D";
-                strBigAndSmall = "05OA";
+                strBigAndSmall = "050A";
             }
             else if (IsensorID == (Int32)CommonEnum.enumDryContactType.MSONOFFLED)
             {
