@@ -105,7 +105,7 @@ namespace DeviceCommon
 
                         foreach (sidObject tmpTempSidObject in GateWayCommonTmp.SidLists.objects)
                         {
-                            if (tmpTempSidObject != null && tmpTempSidObject.oid == tmpOid)
+                            if (tmpTempSidObject != null && tmpTempSidObject != tmpSidObject && tmpTempSidObject.oid == tmpOid)
                             {
                                 tmpTempSidObject.UpdateSidTimeStamp = tmpTempSidObject.sid;
                                 tmpTempSidObject.sid = strTempT + tmpTempSidObject.sid.Substring(16, 12);
@@ -123,6 +123,7 @@ namespace DeviceCommon
 
                             }
                         }
+                        CommonFunction.TimeBetwnNext(new Random().Next(1, BackupMaxSendByteOnce), GateWayCommonTmp);
 
 
 
@@ -130,6 +131,10 @@ namespace DeviceCommon
 
                 }
 
+                foreach (oidObject tmpOidObject in oidListTemp)
+                {
+                    GateWayCommonTmp.OidLists.objects.Add(tmpOidObject);
+                }
                 foreach (sceneObj tmpsceneObj in GateWayCommonTmp.SceneLists.objects)
                 {
                     tmpsceneObj.from = null;
