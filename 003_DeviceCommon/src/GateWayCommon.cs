@@ -157,7 +157,7 @@ namespace DeviceCommon
                                     if (gateway.byteList.Count > i + 10 && gateway.byteList[i] == 104 && gateway.byteList[i + 1] == 101 
                                         && gateway.byteList[i + 2] == 120)//就是要>=11
                                     {
-                                        ulong str3Len = Convert.ToUInt64(gateway.byteList[i + 7] * 256 * 256 * 256 + gateway.byteList[i + 8] * 256 * 256 + gateway.byteList[i + 9] * 256 + gateway.byteList[i + 10]);
+                                        ulong str3Len = (ulong)gateway.byteList[i + 7] * 256 * 256 * 256 + (ulong)gateway.byteList[i + 8] * 256 * 256 + (ulong)gateway.byteList[i + 9] * 256 + gateway.byteList[i + 10];
                                         if (str3Len < 524288000)
                                         {
                                             byte[] bytData = new byte[11+str3Len];
@@ -237,7 +237,8 @@ namespace DeviceCommon
                     byte[] araryTmp = (byte[])ar.AsyncState;
                     int length = tcpClient.EndReceive(ar);//接受到的字节
                     ReceiveMessageDel(length, araryTmp);
-                    Run();
+                    if (length > 0)
+                        Run();
                 }
             }
             catch
@@ -654,9 +655,10 @@ namespace DeviceCommon
         {
             try
             {
-                if (tcpClient != null && tcpClient.Connected)
+                if (tcpClient != null)
                 {
-                    tcpClient.Shutdown(SocketShutdown.Both);
+                    if (tcpClient.Connected)
+                        tcpClient.Shutdown(SocketShutdown.Both);
                     tcpClient.Close();
                 }
             }
