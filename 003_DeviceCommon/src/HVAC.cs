@@ -121,7 +121,7 @@ namespace DeviceCommon
                 OnProcess(1);
                 if (HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType728.Contains(DeviceType))
                 {
-                    if (function.isSaveSpecialCompressONOFFDelay)
+                    if (!function.isSaveSpecialCompressONOFFDelay)
                     {
                         arrayRead = null;
                         if (HDLUDP.AddBufToSndList(ref arrayRead, 13639, SubnetID, DeviceID, false, true, false, DeviceIP, _DeviceBasic: this))
