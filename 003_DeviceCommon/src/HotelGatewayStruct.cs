@@ -23,7 +23,9 @@ namespace DeviceCommon
         public void SearchSensor()
         {
             timer.Interval = 2000;
+            SearchRecentCount = 0;
             timer.Enabled = true;
+            timer.Elapsed -= Timer_Elapsed;
             timer.Elapsed += Timer_Elapsed;
             timer.Start();
         }
