@@ -65,7 +65,7 @@ namespace DeviceCommon
 
         /// <summary>
         /// Sets the parent, then the grandparent and so on, up to and including the root. Requires
-        /// currNode.Parent to be non-null, and both callers check this first.
+        /// currNode.Parent to be non-null, and the caller checks this first.
         /// </summary>
         private void setParentNodeCheckedState(TreeNode currNode, bool state)
         {
@@ -76,6 +76,20 @@ namespace DeviceCommon
             {
                 setParentNodeCheckedState(currNode.Parent, state);
             }
+        }
+
+        private void checkParentWhenAllChildrenChecked(TreeNode currNode)
+        {
+            TreeNode parentNode = currNode.Parent;
+            if (parentNode == null)
+                return;
+            foreach (TreeNode tn in parentNode.Nodes)
+            {
+                if (!tn.Checked)
+                    return;
+            }
+            parentNode.Checked = true;
+            checkParentWhenAllChildrenChecked(parentNode);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -114,7 +128,7 @@ namespace DeviceCommon
                                 }
                             }
                             if (b1)
-                                setParentNodeCheckedState(e.Node, true);
+                                checkParentWhenAllChildrenChecked(e.Node);
                         }
                     }
                     else
@@ -163,6 +177,8 @@ namespace DeviceCommon
                             // the full bounds, covering any earlier highlight.
                             e.Graphics.FillRectangle(_Node, e.Bounds);
                         }
+                        _Node.Dispose();
+                        _onode.Dispose();
 
                         //声明扩展按钮区域坐标
                         Rectangle pt2 = new Rectangle(e.Node.Level * 22, e.Node.Bounds.Top + 6, 20, 20);
