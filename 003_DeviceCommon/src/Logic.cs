@@ -853,6 +853,10 @@ namespace DeviceCommon
                         tmp.isNeedChangeType = true;
                         temp.Targets.Add(tmp);
                     }
+                    else
+                    {
+                        return false;
+                    }
                 }
                 if (tmp != null)
                 {
@@ -1378,6 +1382,7 @@ namespace DeviceCommon
                     byte[] tmpSndBuf = new byte[1] { UVSwitchRestoreEnable };
                     if (HDLUDP.AddBufToSndList(ref tmpSndBuf, 58522, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                     {
+                        isSaveUVSwitchRestoreEnable = false;
                         CommonFunction.TimeBetwnNext(20, this);
                     }
                     else
