@@ -274,6 +274,7 @@ namespace DeviceCommon
             {
 
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
+                return false;
             }
             return true;
         }
