@@ -1481,7 +1481,7 @@ namespace DeviceCommon
                         b[2] = 0x01;
                         b[3] = 0x21;
                         b[4] = TemperatureDisplayUnitType;
-                        if (!SaveInfo(temp, b, LargeType, SmallType, 9, false))
+                        if (!SaveInfo(temp, b, LargeType, SmallType, 0x21, false))
                         {
                             return false;
                         }
