@@ -461,6 +461,7 @@ namespace DeviceCommon
                             else if (bytPropertieType == 2)
                             {
                                 mupanle.isSavePlaySourceChoose = false;
+                                mupanle.PlaySourceChoose.Clear();
                                 byte NumBytesTemp = arayTmp[29];
                                 if (NumBytesTemp > 8) NumBytesTemp = Convert.ToByte(NumBytesTemp / 8 + 1);
                                 else NumBytesTemp = 1;
