@@ -33,6 +33,7 @@ namespace DeviceCommon
                     isHaveWakeUpControl = false;
                     isHaveDecorativeLight = false;
                     isHaveKeyIndicatorLight = false;
+                    isHavePanelLock = false;
                     isHaveWhiteBalance = false;
 
                     isShowUIStyle = false;
