@@ -829,6 +829,7 @@ namespace DeviceCommon
             if (HDLUDP.AddBufToSndList(ref buf, ReadButtonEnableCommand, SubnetID, DeviceID, false, true, false, DeviceIP, this))
             {
                 byte[] EnableFunc = new byte[buf[27] / 8 + 1];
+                Array.Copy(buf, 28, EnableFunc, 0, Math.Min(EnableFunc.Length, buf.Length - 28));
                 myButtonList.Clear();
                 for (byte i = 1; i <= ButtonCount; i++)
                 {
