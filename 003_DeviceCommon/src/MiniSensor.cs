@@ -59,7 +59,7 @@ namespace DeviceCommon
                                 this.ULSimulateEnable = myRcvBuf[40];
                             }
                             if (Sensor_MiniDeviceTypeList.SensorsWithHumidityDeviceTypeList.Contains(this.DeviceType))
-                                this.HumiditySimulateEnable = myRcvBuf[28];
+                                this.HumiditySimulateEnable = myRcvBuf[29];
                             else if (Sensor_MiniDeviceTypeList.SensorIXBENIADeviceTypeList.Contains(this.DeviceType))
                                 this.AirQualitySimulateEnable = myRcvBuf[30];
                         }
@@ -80,7 +80,7 @@ namespace DeviceCommon
                             this.IRSimulateValue = myRcvBuf[39];
                             if (Sensor_MiniDeviceTypeList.SensorsHasMicrowaveDeviceTypeList.Contains(this.DeviceType))
                             {
-                                this.WaveSimulateValue = myRcvBuf[39];
+                                this.WaveSimulateValue = myRcvBuf[37];
                             }
                         }
                         if (myRcvBuf.Length > 41)
