@@ -128,6 +128,11 @@ namespace DeviceCommon
                     // list holds.
                     Debug.WriteLine(ex);
                 }
+                finally
+                {
+                    if (reader != null)
+                        reader.Close();
+                }
 
             }
         }
