@@ -5,6 +5,7 @@
  * change ends with a general notification.
  */
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
@@ -16,6 +17,7 @@ namespace DeviceCommon
         string _Name = "";
 
         public ObservableCollection<ControlTargets> myControlTargets = new ObservableCollection<ControlTargets>();
+        private readonly List<ControlTargets> _hookedTargets = new List<ControlTargets>();
         public RoomScene()
         {
             myControlTargets.CollectionChanged += MyControlTargets_CollectionChanged;
@@ -33,9 +35,28 @@ namespace DeviceCommon
                     if(i != null && i is ControlTargets)
                     {
                         (i as ControlTargets).PropertyChanged += MyControlTargets_PropertyChanged;
+                        _hookedTargets.Add(i as ControlTargets);
                         NotifyPropertyChanged("Targets");
                     }
                 }
+            }
+            if(e.OldItems != null)
+            {
+                foreach(object i in e.OldItems)
+                {
+                    if(i is ControlTargets && _hookedTargets.Remove(i as ControlTargets))
+                    {
+                        (i as ControlTargets).PropertyChanged -= MyControlTargets_PropertyChanged;
+                    }
+                }
+            }
+            if(e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                foreach(ControlTargets t in _hookedTargets)
+                {
+                    t.PropertyChanged -= MyControlTargets_PropertyChanged;
+                }
+                _hookedTargets.Clear();
             }
 
 
@@ -62,7 +83,7 @@ namespace DeviceCommon
             set
             {
                 _Name = value;
-                NotifyPropertyChanged("_Name");
+                NotifyPropertyChanged("Name");
             }
         }
 
