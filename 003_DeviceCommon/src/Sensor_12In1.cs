@@ -294,6 +294,7 @@ namespace DeviceCommon
                         SensorPowerOnDelay = buf[50];
                         CommonFunction.TimeBetwnNext(10, this);
                     }
+                    else { return false; }
 
                     for (byte i = 1; i <= MaxLogicCount; i++)
                     {
@@ -608,6 +609,7 @@ namespace DeviceCommon
                 Byte countIn11 = 0;
 
                 #region
+                buf = null;
                 if (HDLUDP.AddBufToSndList(ref buf, 0x168A, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 {
                     codeCount = buf[26];
