@@ -79,6 +79,7 @@ namespace DeviceCommon
                 #region 读出感应器LED状态灯
                 if (isHasLEDWorkState)
                 {
+                    Loopidreadbuffer = null;
                     if (HDLUDP.AddBufToSndList(ref Loopidreadbuffer, 56126, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this))
                     {
                         IRSensorIndicatorEnable = Loopidreadbuffer[27];
