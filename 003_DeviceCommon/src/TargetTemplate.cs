@@ -443,11 +443,12 @@ namespace DeviceCommon
                             {
                                 break;
                             }
-                            // Source index is (i + 1) * 20 + j; with 45 entries, extension 0 takes
-                            // entries 20 to 39 and extension 1 takes 40 to 44.
-                            if (list2.Count > (i + 1) * 20 + j)
+                            // Source index is (i + 1) * MaxTargetCount + j; with MaxTargetCount 20
+                            // and 45 entries, extension 0 takes entries 20 to 39 and extension 1
+                            // takes 40 to 44.
+                            if (list2.Count > (i + 1) * ((Logic)temp).MaxTargetCount + j)
                             {
-                                TargetBindInfo list2tmp1 = list2[(i + 1) * 20 + j];
+                                TargetBindInfo list2tmp1 = list2[(i + 1) * ((Logic)temp).MaxTargetCount + j];
                                 Logic.SetTargetParam((Logic)temp, currentTempTableInfo, list2tmp1.DeviceBasicTmp, list2tmp1.FunctionBasicTmp, list2tmp1.PanelControEnumTmp, ControlTargets.TargetValueEnum.ON, list2tmp1.isSetParam, list2tmp1.bytParam, list2tmp1.bytParam2, list2tmp1.TargetControlTypeTmp);
                             }
                         }
