@@ -951,7 +951,7 @@ namespace DeviceCommon
                             {
                                 for (int i = 0; i < tempDataList.Length; i++)
                                 {
-                                    Result += Convert.ToInt32(ControlCommonFunction.IsNumStringMode(tempDataList[i], 0, 2147483647));
+                                    Result = Result * 100 + Convert.ToInt32(ControlCommonFunction.IsNumStringMode(tempDataList[i], 0, 2147483647));
                                 }
                             }
                         }
