@@ -509,7 +509,7 @@ namespace DeviceCommon
 
 
             CloundStruct.CloundReceiveDataNew st_ss = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetKeyByMacFromCloud, strRequestInfoTmp, false, AccountInfoTmp);
-            if (st_ss != null && st_ss.code == 0)
+            if (st_ss != null && st_ss.code == 0 && st_ss.data!=null)
             {
                 ApplyDeviceSecretStructRespone responeTmp = JsonConvert.DeserializeObject<ApplyDeviceSecretStructRespone>(JsonConvert.SerializeObject(st_ss.data));
                 return responeTmp.deviceSecret;
