@@ -139,12 +139,12 @@ namespace DeviceCommon
                 // The bind reply's data is read as a gateway record so that its new gatewayId can
                 // be copied onto the caller's gateway object.
                 GetGatewayListRespone AddProjectRespone_Tmp = JsonConvert.DeserializeObject<GetGatewayListRespone>(JsonConvert.SerializeObject(SaveResult.data));
-                if (GateWayCommonTmp != null)
+                if (AddProjectRespone_Tmp != null && GateWayCommonTmp != null)
                 {
                     GateWayCommonTmp.gatewayIdTmp = AddProjectRespone_Tmp.gatewayId;
                     GateWayCommonTmp.homeIdTmp = ProjectTmp.homeId;
                 }
-                else if (GatewayStructTmp != null)
+                else if (AddProjectRespone_Tmp != null && GatewayStructTmp != null)
                 {
                     GatewayStructTmp.homeIdTmp = ProjectTmp.homeId;
                     GatewayStructTmp.gatewayIdTmp = AddProjectRespone_Tmp.gatewayId;
@@ -342,7 +342,7 @@ namespace DeviceCommon
             item.sign = CommonFunction.GetLoginSign(item);
             string JsonSend = JsonConvert.SerializeObject(item);
             CloundStruct.CloundReceiveDataNew ItemData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetRoomList, JsonSend, true, AccountInfoTmp);
-            if (ItemData != null && ItemData.code == 0)
+            if (ItemData != null && ItemData.code == 0 && ItemData.data != null)
             {
                 string Test = ItemData.data.ToString();
                 if (Test != "{}")
@@ -366,7 +366,7 @@ namespace DeviceCommon
             item.sign = CommonFunction.GetLoginSign(item);
             JsonSend = JsonConvert.SerializeObject(item);
             ItemData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetRoomList, JsonSend, true, AccountInfoTmp);
-            if (ItemData != null && ItemData.code == 0)
+            if (ItemData != null && ItemData.code == 0 && ItemData.data != null)
             {
                 string Test = ItemData.data.ToString();
                 if (Test != "{}")
@@ -399,7 +399,7 @@ namespace DeviceCommon
             item.sign = CommonFunction.GetLoginSign(item);
             string JsonSend = JsonConvert.SerializeObject(item);
             CloundStruct.CloundReceiveDataNew ItemData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetFunctionList, JsonSend, true, AccountInfoTmp);
-            if (ItemData != null && ItemData.code == 0)
+            if (ItemData != null && ItemData.code == 0 && ItemData.data != null)
             {
                 string Test = ItemData.data.ToString();
                 if (Test != "{}")
@@ -426,7 +426,7 @@ namespace DeviceCommon
             item.sign = CommonFunction.GetLoginSign(item);
             string JsonSend = JsonConvert.SerializeObject(item);
             CloundStruct.CloundReceiveDataNew ItemData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetFunctionListByOtherAccount, JsonSend, true, AccountInfoTmp);
-            if (ItemData != null && ItemData.code == 0)
+            if (ItemData != null && ItemData.code == 0 && ItemData.data != null)
             {
                 string Test = ItemData.data.ToString();
                 if (Test != "{}")
