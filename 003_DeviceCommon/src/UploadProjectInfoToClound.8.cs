@@ -318,7 +318,13 @@ namespace DeviceCommon
                 mqttClient.Connected += MqttClient_Connected;
                 mqttClient.Disconnected += MqttClient_Disconnected;
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
-                await mqttClient.ConnectAsync(options);
+                try
+                {
+                    await mqttClient.ConnectAsync(options);
+                }
+                catch (Exception)
+                {
+                }
             }
 
             private void MqttClient_Disconnected(object sender, EventArgs e)
