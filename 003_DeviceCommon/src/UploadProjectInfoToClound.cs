@@ -66,6 +66,7 @@ namespace DeviceCommon
                 {
                     thirdPartSpAndDeviceTypeList.ForEach(t=>CsConst.ThirdPartDeviceNeedCheckMAC.Add(t));
                 }
+                return true;
                 
             }
             return false;
