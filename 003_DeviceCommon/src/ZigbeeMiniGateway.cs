@@ -92,7 +92,14 @@ namespace DeviceCommon
 
                 mqttClient.Disconnected += MqttClient_Disconnected;
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
-                await mqttClient.ConnectAsync(options);
+                try
+                {
+                    await mqttClient.ConnectAsync(options);
+                }
+                catch (Exception err)
+                {
+                    Debug.WriteLine(err.ToString());
+                }
             }
         }
 
