@@ -378,9 +378,9 @@ namespace Buspro_Studio
         }
         private void btnAddLedAdditionTarget_Click(object sender, EventArgs e)
         {
-            // At 8 or more rows, a hint built from language entry 1135 is shown modally and no row
+            // At 10 or more rows, a hint built from language entry 1135 is shown modally and no row
             // editor opens. When DryContactLEDTargets is null, the editor opens without any check.
-            if (DryContactLEDTargets != null && DryContactLEDTargets.RowCount >= 8)
+            if (DryContactLEDTargets != null && DryContactLEDTargets.RowCount >= 10)
             {
                 FrmHint Frm = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "10"), DialogResult.OK);
                 Frm.ShowDialog(this.ParentForm);
