@@ -340,6 +340,7 @@ namespace Buspro_Studio
             {
                 FrmHint dlg = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "10"), System.Windows.Forms.DialogResult.OK);
                 dlg.ShowDialog(ParentForm);
+                dlg.Dispose();
             }
             else
                 ShowUserFunctionControl(CommonFunctionControl.AddTargetType.Automatically);
