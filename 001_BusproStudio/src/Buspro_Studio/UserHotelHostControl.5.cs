@@ -384,6 +384,7 @@ namespace Buspro_Studio
             {
                 FrmHint Frm = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "10"), DialogResult.OK);
                 Frm.ShowDialog(this.ParentForm);
+                Frm.Dispose();
                 return;
             }
             ShowUserFunctionControl();
