@@ -1495,7 +1495,7 @@ namespace Buspro_Studio
                 if (TargetDataGridViewTmp.RowCount >= SensorBasicTmp.MaxTargetCount)
                 {
                     FrmHint Frm = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, SensorBasicTmp.MaxTargetCount.ToString()), DialogResult.OK);
-                    Frm.ShowDialog(ParentForm); return;
+                    Frm.ShowDialog(ParentForm); Frm.Dispose(); return;
                 }
             }
             ShowUserFunctionControl();
@@ -1712,7 +1712,7 @@ namespace Buspro_Studio
             if (AntiTamperTarget.RowCount >= 8)
             {
                 FrmHint Frm = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "8"), DialogResult.OK);
-                Frm.ShowDialog(ParentForm); return;
+                Frm.ShowDialog(ParentForm); Frm.Dispose(); return;
             }
             else ShowUserFunctionControl();
         }
