@@ -848,6 +848,7 @@ namespace Buspro_Studio
                             {
                                 CommonUserControl.FrmHint frmh = new CommonUserControl.FrmHint(string.Format(CommonUserControl.ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "8"), DialogResult.OK);
                                 frmh.ShowDialog(this.ParentForm);
+                                frmh.Dispose();
                                 return;
                             }
                         }
@@ -1360,6 +1361,7 @@ namespace Buspro_Studio
             {
                 CommonUserControl.FrmHint frmh = new CommonUserControl.FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "8"), System.Windows.Forms.DialogResult.OK);
                 frmh.ShowDialog(this.ParentForm);
+                frmh.Dispose();
             }
             else ShowUserFunctionControl();//添加指令列表
         }
