@@ -339,6 +339,7 @@ namespace Buspro_Studio
                     {
                         FrmHint frmTmp = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "20"), DialogResult.OK);
                         frmTmp.ShowDialog(ParentForm);
+                        frmTmp.Dispose();
                         return;
                     }
                     //基本信息
