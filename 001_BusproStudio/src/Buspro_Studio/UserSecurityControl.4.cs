@@ -69,6 +69,7 @@ namespace Buspro_Studio {
             if (((DataGridView)ArmingAndDisarmingTargetDataGirdView).RowCount >= 32) {
                 var FrmHints = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "32"));
                 FrmHints.ShowDialog(this.ParentForm);
+                FrmHints.Dispose();
                 return;
             }
             ShowUserFunctionControl();
@@ -101,6 +102,7 @@ namespace Buspro_Studio {
             if (((DataGridView)VacationTargetDataGridView).RowCount >= 32) {
                 var FrmHints = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "32"));
                 FrmHints.ShowDialog(this.ParentForm);
+                FrmHints.Dispose();
                 return;
             }
             ShowUserFunctionControl();
