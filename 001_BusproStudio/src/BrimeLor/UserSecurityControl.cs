@@ -85,6 +85,7 @@ namespace Buspro_Studio
             {
                 FrmHint hint = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "8"), DialogResult.OK);
                 hint.ShowDialog(this.ParentForm);
+                hint.Dispose();
                 return;
             }
 
