@@ -604,6 +604,7 @@ namespace Buspro_Studio
                     {
                         FrmHint HintTmp = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "20"), DialogResult.OK);
                         HintTmp.ShowDialog(this.ParentForm);
+                        HintTmp.Dispose();
 
                         return;
                     }
