@@ -13,7 +13,8 @@ namespace BusproStudio.Tests
     /// What the link gateway's basic and device-scene tabs edit (the gateway topics of the bus
     /// stand-in play it), the music module's basic and KNX tabs and the Zigbee door lock's user and
     /// alarm tabs edit (BusDeviceFixture) is written with the page's Write button and read back with
-    /// Read on a fresh page; the lock's history lists the records put on the stand-in.
+    /// Read on a fresh page; the lock's history lists the records put on the stand-in, and a
+    /// floor-heating channel's refresh shows the current temperature the stand-in answers.
     /// </summary>
     [Collection("Bus")]
     public class GatewayMusicLockRoundTripTests : StandInPageTest
@@ -224,6 +225,26 @@ namespace BusproStudio.Tests
             Assert.Equal(new byte[] { 31, 32 }, ((AlteVoZigbeeDoorLock)read.myFunctionList[0]).myControlTargets.Where(t => t.FunctionID == 2).Select(t => t.DeviceID));
             page = ReadDoorLockTab(config, "tabHistory");
             Assert.Equal(2, Find<DataGridView>(page, "dgvHistory").RowCount);
+        }
+
+        [Fact]
+        public void FloorHeatingChannelShowsACurrentTemperatureBelowZeroWithItsSign()
+        {
+            // the mode names the main window lists at its start (FrmMain.LoadCommonlyUserStringList)
+            CsConst.FloorHeatingModeChoose.Clear();
+            for (int i = 284; i <= 288; i++)
+                CsConst.FloorHeatingModeChoose.Add(CommonUserControl.ControlCommonCscont.myLanguageList[i].CurrentDisplay);
+            ZigbeeToBusproConverter converter = AtStandIn<ZigbeeToBusproConverter>();
+            converter.myFunctionList.Add(new FunctionBasic(converter.DeviceGuid, converter.ProjectGuid) { LoopID = 3 });
+            // the stand-in answers the channel's status read 0x1C5E [3] with what 0x1C60 wrote: the
+            // current temperature at payload byte 9, 128 + 22 for -22
+            byte[] status = { 3, 1, 0, 1, 20, 22, 18, 16, 0, 150 };
+            Assert.True(HDLUDP.AddBufToSndList(ref status, 0x1C60, converter.SubnetID, converter.DeviceID, false, true, false, "127.0.0.1", converter));
+
+            UserZigbeeFloorHeatControl page = OpenPage(converter).Controls.OfType<UserZigbeeFloorHeatControl>().Single();
+            Call(page, "lbRefresh_Click", null, System.EventArgs.Empty);
+
+            Assert.Equal("-22°C", Find<Label>(page, "lbCurrentValue").Text);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace BusproStudio.Tests
     /// <summary>
     /// The page numbers the sensor page's tabs and the metal panel's Button tab items ask, read by
     /// the models at the bus stand-in, the sensor's security grid marking what it changes for
-    /// writing, and the doorbell's own Read and Write.
+    /// writing, the logics the page lists, and the doorbell's own Read and Write.
     /// </summary>
     [Collection("Bus")]
     public class SensorPanelDoorbellReadTests : StandInPageTest
@@ -104,6 +104,23 @@ namespace BusproStudio.Tests
             Assert.Equal(60, read.BackBrightness);
             Assert.Equal(5, read.DoorBellTouchSensitivity);
             Assert.Equal(60, Find<NumericUpDown>(fresh, "numBrightness").Value);
+        }
+
+        [Fact]
+        public void LogicListOfASensorWithoutLogicPagesLoadsAndListsItsLogic()
+        {
+            // type 1502 lists its logics without the page choice of 1-12 and 13-24
+            MiniSensor sensor = AtStandIn<MiniSensor>(Sensor_MiniDeviceTypeList.specialDeviceTypeLits1502[0]);
+            sensor.mySensorLogicList.Add(new SensorBasic.SensorLogic(sensor.DeviceGuid, sensor.ProjectGuid) { LoopID = 1, Name = "Hall" });
+            using (UserSensoLogicChoose logics = new UserSensoLogicChoose(sensor))
+            {
+                // its Load, as the sensor page's Logic tab raises it when first shown
+                typeof(UserSensoLogicChoose).GetMethod("UserDLPSensorSetting_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(logics, new object[] { null, System.EventArgs.Empty });
+                logics.ShowInfo();
+
+                DataGridView grid = (DataGridView)Field(logics, "dgvLogic");
+                Assert.Equal("Hall", grid[((DataGridViewColumn)Field(logics, "clLogicRemark")).Index, 0].Value);
+            }
         }
     }
 }

@@ -17,7 +17,8 @@ namespace BusproStudio.Tests
     /// The panel image editor as Tool › Panel image opens it: it lists the project's searched
     /// metal panel, shows the panel's icons on selecting it, takes a picture dropped on an icon
     /// (one bit a pixel, dark pixels lit, rows first, high bit first) and sends it to the panel
-    /// from the device list's status cell.
+    /// from the device list's status cell; a picture opened on an icon fills it and the icons
+    /// after it.
     /// </summary>
     [Collection("Bus")]
     public class ToolsEditorTests : LocalDatabaseTest
@@ -82,6 +83,41 @@ namespace BusproStudio.Tests
                     Assert.True(HDLUDP.AddBufToSndList(ref buf, PanelBasic.ReadIconCommand, panel.SubnetID, panel.DeviceID, false, true, false, "127.0.0.1", null));
                     int length = Math.Min(PanelBasic.IconBlockSize, icon.ImageData.Count - offset);
                     Assert.Equal(icon.ImageData.Skip(offset).Take(length), buf.Skip(29).Take(length));
+                }
+            }
+        }
+
+        [Fact]
+        public void APictureThreeIconsTallDoubleClickedOnTheSecondIconFillsIconsTwoToFour()
+        {
+            using (FrmEditPanlePicture frm = new FrmEditPanlePicture { ShowInTaskbar = false })
+            {
+                frm.Show();
+                PictureBox second = (PictureBox)Field(frm, "pnlDIY2");
+                // one icon high a band, red, green and blue from the top
+                Color[] bands = { Color.Red, Color.Lime, Color.Blue };
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+                using (Bitmap img = new Bitmap(second.Width, second.Height * 3))
+                {
+                    for (int y = 0; y < img.Height; y++)
+                        for (int x = 0; x < img.Width; x++)
+                            img.SetPixel(x, y, bands[y / second.Height]);
+                    img.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                try
+                {
+                    Call(frm, "DrawIconsAccordinglyPs", second, (byte)1, 0, 0, file);
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+
+                for (int i = 0; i < 3; i++)
+                {
+                    Bitmap icon = (Bitmap)((PictureBox)Field(frm, "pnlDIY" + (i + 2))).Image;
+                    Assert.NotNull(icon);
+                    Assert.Equal(bands[i].ToArgb(), icon.GetPixel(icon.Width / 2, icon.Height / 2).ToArgb());
                 }
             }
         }
