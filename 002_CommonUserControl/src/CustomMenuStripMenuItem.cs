@@ -200,26 +200,39 @@ namespace CommonUserControl
 		
 		public CustomMenuStripMenuItem(Image image) : base(image)
 		{
+			WireDropDownEvents();
 		}
 		public CustomMenuStripMenuItem(string text) : base(text)
 		{
-			this.DropDownOpening+=new EventHandler(CustomMenuStripMenuItem_DropDownOpening);
-			
+			WireDropDownEvents();
 		}
 		public CustomMenuStripMenuItem(string text, Image image) : base(text, image)
 		{
+			WireDropDownEvents();
 		}
 		public CustomMenuStripMenuItem(string text, Image image, EventHandler onClick) : base(text, image, onClick)
 		{
+			WireDropDownEvents();
 		}
 		public CustomMenuStripMenuItem(string text, Image image, params ToolStripItem[] dropDownItems) : base(text, image, dropDownItems)
 		{
+			WireDropDownEvents();
 		}
 		public CustomMenuStripMenuItem(string text, Image image, EventHandler onClick, Keys shortcutKeys) : base(text, image, onClick, shortcutKeys)
 		{
+			WireDropDownEvents();
 		}
 		public CustomMenuStripMenuItem(string text, Image image, EventHandler onClick, string name) : base(text, image, onClick, name)
 		{
+			WireDropDownEvents();
+		}
+		
+		private void WireDropDownEvents()
+		{
+			this.DropDownOpening+=new EventHandler(CustomMenuStripMenuItem_DropDownOpening);
+			this.DropDown.SizeChanged += new EventHandler(DropDown_SizeChanged);
+			this.DropDown.VisibleChanged += new EventHandler(DropDown_SizeChanged);
+			this.DropDownClosed+=new EventHandler(CustomMenuStripMenuItem_DropDownClosed);
 		}
 		
 		#region OnPaint
@@ -298,7 +311,9 @@ namespace CommonUserControl
             }
             
             if(IsShowItemHint){
-		    	e.Graphics.DrawImage(Properties.Resources.picItem,rect.Width-Properties.Resources.picItem.Width-5,(rect.Height-Properties.Resources.picItem.Height)/2);
+		    	using (Image picItem = Properties.Resources.picItem){
+		    		e.Graphics.DrawImage(picItem,rect.Width-picItem.Width-5,(rect.Height-picItem.Height)/2);
+		    	}
             }
 
             if (this.IsOnDropDown && this.ShortcutKeys != 0 && this.ShowShortcutKeys && !isUnVisibleShortCut)
@@ -337,6 +352,7 @@ namespace CommonUserControl
             BackgroundArea.Dispose();
             SelectedBackBrush.Dispose();
             Foreground.Dispose();
+            path.Dispose();
             SimpleThReadLockTmp.Leave();
 		}
 		#endregion
