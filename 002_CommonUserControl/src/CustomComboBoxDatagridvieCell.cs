@@ -474,7 +474,7 @@ namespace CommonUserControl
 
                     //下拉图片
                     RectangleF rectPic = new RectangleF(Rect.X + Rect.Width - 20-4, Rect.Y + (Rect.Height - 20) / 2, 20, 20);
-                    graphics.DrawImage(Properties.Resources.Drop1, rectPic.X, rectPic.Y);
+                    using (Image img = Properties.Resources.Drop1) graphics.DrawImage(img, rectPic.X, rectPic.Y);
 
                     if (value != null && value.ToString().Trim() != "")
                     {
@@ -544,7 +544,7 @@ namespace CommonUserControl
                         rf.Height = RGBWLeftRect.Height;
                         if (!isDrawRGBWColorAlphHint)
                         {
-                            graphics.DrawImage(Properties.Resources.Drop3, rf);
+                            using (Image img = Properties.Resources.Drop3) graphics.DrawImage(img, rf);
                         }
                         //万分比背景框
                         RectangleF rectC = cellBounds;
@@ -597,7 +597,7 @@ namespace CommonUserControl
                         rf3.Height = RGBWRightRect.Height;
                         if (!isDrawRGBWColorAlphHint)
                         {
-                            graphics.DrawImage(Properties.Resources.Drop2, rf3);
+                            using (Image img = Properties.Resources.Drop2) graphics.DrawImage(img, rf3);
                         }
 
                     }
@@ -688,7 +688,7 @@ namespace CommonUserControl
                     rf.Offset(TimeLeftRect.X, TimeLeftRect.Y);
                     rf.Width = TimeLeftRect.Width;
                     rf.Height = TimeLeftRect.Height;
-                    graphics.DrawImage(Properties.Resources.Drop3, rf);
+                    using (Image img = Properties.Resources.Drop3) graphics.DrawImage(img, rf);
 
                     //中间 边框
                     rf = cellBounds;
@@ -715,7 +715,7 @@ namespace CommonUserControl
                     rf.Offset(TimeRightRect.X, TimeRightRect.Y);
                     rf.Width = TimeRightRect.Width;
                     rf.Height = TimeRightRect.Height;
-                    graphics.DrawImage(Properties.Resources.Drop2, rf);
+                    using (Image img = Properties.Resources.Drop2) graphics.DrawImage(img, rf);
 
                     string min = Minute.ToString();
                     string sed = Seconds.ToString();
@@ -769,7 +769,7 @@ namespace CommonUserControl
                     rf.Offset(CountLeftRect.X, CountLeftRect.Y);
                     rf.Width = CountLeftRect.Width;
                     rf.Height = CountLeftRect.Height;
-                    graphics.DrawImage(Properties.Resources.Drop3, rf);
+                    using (Image img = Properties.Resources.Drop3) graphics.DrawImage(img, rf);
 
                     //中间 边框
                     rf = cellBounds;
@@ -801,7 +801,7 @@ namespace CommonUserControl
                     rf.Offset(CountRightRect.X, CountRightRect.Y);
                     rf.Width = CountRightRect.Width;
                     rf.Height = CountRightRect.Height;
-                    graphics.DrawImage(Properties.Resources.Drop2, rf);
+                    using (Image img = Properties.Resources.Drop2) graphics.DrawImage(img, rf);
 
                     graphics.SmoothingMode = SmoothingMode.None;
                 }
