@@ -215,16 +215,16 @@ namespace CommonUserControl
                 if (isUseRadioImage)
                 {
                     if (this.Enabled)
-                        pevent.Graphics.DrawImage(CommonUserControl.Properties.Resources.RadioUnCheck, CheckRectangle.X, CheckRectangle.Y);
+                        using (Image img = CommonUserControl.Properties.Resources.RadioUnCheck) pevent.Graphics.DrawImage(img, CheckRectangle.X, CheckRectangle.Y);
                     else
-                        pevent.Graphics.DrawImage(CommonUserControl.Properties.Resources.DisableRaido2, CheckRectangle.X, CheckRectangle.Y);
+                        using (Image img = CommonUserControl.Properties.Resources.DisableRaido2) pevent.Graphics.DrawImage(img, CheckRectangle.X, CheckRectangle.Y);
                 }
                 else
                 {
                     if (this.Enabled)
                         pevent.Graphics.DrawImage(pic2.Image, CheckRectangle.X, CheckRectangle.Y);
                     else
-                        pevent.Graphics.DrawImage(CommonUserControl.Properties.Resources.DisableUserUncheck, CheckRectangle.X, CheckRectangle.Y);
+                        using (Image img = CommonUserControl.Properties.Resources.DisableUserUncheck) pevent.Graphics.DrawImage(img, CheckRectangle.X, CheckRectangle.Y);
                 }
                 
             }
@@ -233,16 +233,16 @@ namespace CommonUserControl
                 if (isUseRadioImage)
                 {
                     if (this.Enabled)
-                        pevent.Graphics.DrawImage(CommonUserControl.Properties.Resources.RadioCheck, CheckRectangle.X, CheckRectangle.Y);
+                        using (Image img = CommonUserControl.Properties.Resources.RadioCheck) pevent.Graphics.DrawImage(img, CheckRectangle.X, CheckRectangle.Y);
                     else
-                        pevent.Graphics.DrawImage(CommonUserControl.Properties.Resources.DisableRadio, CheckRectangle.X, CheckRectangle.Y);
+                        using (Image img = CommonUserControl.Properties.Resources.DisableRadio) pevent.Graphics.DrawImage(img, CheckRectangle.X, CheckRectangle.Y);
                 }
                 else
                 {
                     if (this.Enabled)
                         pevent.Graphics.DrawImage(pic1.Image, CheckRectangle.X, CheckRectangle.Y);
                     else
-                        pevent.Graphics.DrawImage(CommonUserControl.Properties.Resources.DiableUserChekc, CheckRectangle.X, CheckRectangle.Y);
+                        using (Image img = CommonUserControl.Properties.Resources.DiableUserChekc) pevent.Graphics.DrawImage(img, CheckRectangle.X, CheckRectangle.Y);
                 }
                
             }
