@@ -114,9 +114,10 @@ namespace CommonUserControl
                     graphics.FillPath(cellBkgrndBrush, p);
                 }
 
-                graphics.DrawImage(CommonUserControl.Properties.Resources.RadioUnCheck,
-                    CheckBoxRectangle.X + (CheckBoxRectangle.Width - CommonUserControl.Properties.Resources.RadioUnCheck.Width) / 2,
-                    CheckBoxRectangle.Y + 2);
+                using (Image img = CommonUserControl.Properties.Resources.RadioUnCheck)
+                    graphics.DrawImage(img,
+                        CheckBoxRectangle.X + (CheckBoxRectangle.Width - img.Width) / 2,
+                        CheckBoxRectangle.Y + 2);
             }
             else if (isInvalidCell)
             {
@@ -134,11 +135,11 @@ namespace CommonUserControl
                     if (bChecked)
                     {
                         // 绘制图片
-                        graphics.DrawImage(CommonUserControl.Properties.Resources.RadioCheck, CheckBoxRectangle.X + 1, CheckBoxRectangle.Y);
+                        using (Image img = CommonUserControl.Properties.Resources.RadioCheck) graphics.DrawImage(img, CheckBoxRectangle.X + 1, CheckBoxRectangle.Y);
                     }
                     else
                     {
-                        graphics.DrawImage(CommonUserControl.Properties.Resources.RadioUnCheck, CheckBoxRectangle.X + 1, CheckBoxRectangle.Y);
+                        using (Image img = CommonUserControl.Properties.Resources.RadioUnCheck) graphics.DrawImage(img, CheckBoxRectangle.X + 1, CheckBoxRectangle.Y);
                     }
                 }
             }
