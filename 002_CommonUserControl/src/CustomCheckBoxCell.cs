@@ -59,9 +59,8 @@ namespace CommonUserControl
                 graphics.FillRectangle(brush, cellBounds);
             }
 
-            Image image = Properties.Resources.Uncheck;
-            if (isShowDisable) image = Properties.Resources.DisableUserUncheck;
-            else if (value is bool && (bool)value) image = Properties.Resources.Check;
+            Image image = isShowDisable ? Properties.Resources.DisableUserUncheck
+                : value is bool && (bool)value ? Properties.Resources.Check : Properties.Resources.Uncheck;
 
             int ContentLeft = cellBounds.X + 1 + cellStyle.Padding.Left;
             if (cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter && string.IsNullOrEmpty(ValueText))
@@ -89,6 +88,7 @@ namespace CommonUserControl
             {
                 PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
             }
+            image.Dispose();
             graphics.SmoothingMode = SmoothingMode.None;
         }
 
