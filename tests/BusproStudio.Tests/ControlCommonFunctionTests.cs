@@ -15,9 +15,16 @@ namespace BusproStudio.Tests
         [InlineData("abc", "0")]
         [InlineData("", "0")]
         [InlineData("17", "17")]
+        [InlineData("99999999999999999999", "255")]
         public void IsNumStringModeKeepsAnEnteredNumberInsideItsRange(string typed, string expected)
         {
             Assert.Equal(expected, ControlCommonFunction.IsNumStringMode(typed, 0, 255));
+        }
+
+        [Fact]
+        public void IsNumericTakesAMinusSignAloneForNoNumber()
+        {
+            Assert.False(ControlCommonFunction.IsNumeric("-"));
         }
     }
 }
