@@ -458,8 +458,9 @@ namespace Buspro_Studio
                     if (!value.Equals("N/A"))
                     {
                         using (Brush _brush = new SolidBrush(mColor))
+                        using (System.Drawing.Drawing2D.GraphicsPath _path = ControlCommonFunction.GetRoundRectPath(rectangle, 2))
                         {
-                            e.Graphics.FillPath(_brush, ControlCommonFunction.GetRoundRectPath(rectangle, 2));
+                            e.Graphics.FillPath(_brush, _path);
                         }
                     }
                     using (StringFormat _StringFormat = new StringFormat())
