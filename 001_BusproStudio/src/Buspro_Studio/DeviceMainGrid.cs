@@ -107,11 +107,11 @@ namespace Buspro_Studio
                     int iy = e.CellBounds.Y + (e.CellBounds.Height - 14) / 2;
                     if (isSelectAll)
                     {
-                        e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Check, ix, iy);
+                        using (Image img = Buspro_Studio.Properties.Resources.Check) e.Graphics.DrawImage(img, ix, iy);
                     }
                     else
                     {
-                        e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Uncheck,ix, iy);
+                        using (Image img = Buspro_Studio.Properties.Resources.Uncheck) e.Graphics.DrawImage(img, ix, iy);
                     }
                 }
                 else
@@ -166,9 +166,9 @@ namespace Buspro_Studio
                         Ellipse.Width, Ellipse.Height);
 
                     if (myDevice.isNeedSysDeviceAddress)
-                        e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Changed, SubCellBounds);
+                        using (Image img = Buspro_Studio.Properties.Resources.Changed) e.Graphics.DrawImage(img, SubCellBounds);
                     else
-                        e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.complete, SubCellBounds);
+                        using (Image img = Buspro_Studio.Properties.Resources.complete) e.Graphics.DrawImage(img, SubCellBounds);
 
                     e.PaintContent(e.CellBounds);
                 }
