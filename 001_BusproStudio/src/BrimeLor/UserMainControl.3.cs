@@ -306,7 +306,8 @@ namespace Buspro_Studio
 
             if (this.ConfigTitleSizeExtend)
             {
-                RectangleF rectF12 = new RectangleF(lbFloor2.Left + lbFloor2.Width + 32, (pnlConfig1.Height - Buspro_Studio.Properties.Resources.Drop3.Height) / 2, LineWidth, LineWidth);
+                Image drop3 = Buspro_Studio.Properties.Resources.Drop3, drop2 = Buspro_Studio.Properties.Resources.Drop2;
+                RectangleF rectF12 = new RectangleF(lbFloor2.Left + lbFloor2.Width + 32, (pnlConfig1.Height - drop3.Height) / 2, LineWidth, LineWidth);
                 if (this.ConfigTitleSizeExtendMouseEnter1)
                 {
                     using (Brush SolBrush = new SolidBrush(CommonUserControl.ControlCommonCscont.MouseEnterColor))
@@ -314,8 +315,8 @@ namespace Buspro_Studio
                         e.Graphics.FillRectangle(SolBrush, rectF12);
                     }
                 }
-                e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Drop3, lbFloor2.Left + lbFloor2.Width + 32, (pnlConfig1.Height - Buspro_Studio.Properties.Resources.Drop3.Height) / 2);
-                RectangleF rectF = new RectangleF(copyRightWidth, (pnlConfig1.Height - Buspro_Studio.Properties.Resources.Drop2.Height) / 2, LineWidth, LineWidth);
+                e.Graphics.DrawImage(drop3, lbFloor2.Left + lbFloor2.Width + 32, (pnlConfig1.Height - drop3.Height) / 2);
+                RectangleF rectF = new RectangleF(copyRightWidth, (pnlConfig1.Height - drop2.Height) / 2, LineWidth, LineWidth);
                 if (this.ConfigTitleSizeExtendMouseEnter2)
                 {
                     using (Brush SolBrush = new SolidBrush(CommonUserControl.ControlCommonCscont.MouseEnterColor))
@@ -323,7 +324,9 @@ namespace Buspro_Studio
                         e.Graphics.FillRectangle(SolBrush, rectF);
                     }
                 }
-                e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Drop2, pnlConfig1.Width - CommonUserControl.ControlCommonFunction.MeasureString(countText, new Font(pnlConfig1.Font.FontFamily, 12f, GraphicsUnit.Pixel)).Width - 12 - 2 * LineWidth, (pnlConfig1.Height - Buspro_Studio.Properties.Resources.Drop2.Height) / 2);
+                e.Graphics.DrawImage(drop2, pnlConfig1.Width - CommonUserControl.ControlCommonFunction.MeasureString(countText, new Font(pnlConfig1.Font.FontFamily, 12f, GraphicsUnit.Pixel)).Width - 12 - 2 * LineWidth, (pnlConfig1.Height - drop2.Height) / 2);
+                drop3.Dispose();
+                drop2.Dispose();
             }
             #endregion
         }
