@@ -471,11 +471,13 @@ namespace DeviceCommon
                     int nY = e.CellBounds.Y + 6;
                     if (isSelectAll)
                     {
-                        e.Graphics.DrawImage(CommonUserControl.Properties.Resources.Check, mY, nY);
+                        using (Image checkImage = CommonUserControl.Properties.Resources.Check)
+                            e.Graphics.DrawImage(checkImage, mY, nY);
                     }
                     else
                     {
-                        e.Graphics.DrawImage(CommonUserControl.Properties.Resources.Uncheck, mY, nY);
+                        using (Image uncheckImage = CommonUserControl.Properties.Resources.Uncheck)
+                            e.Graphics.DrawImage(uncheckImage, mY, nY);
                     }
                 }
             }
@@ -758,6 +760,7 @@ namespace DeviceCommon
                                     for (int index = 0; index < this.SelectedRows.Count; index++)
                                     {
                                         FunctionBasic funTmp = (FunctionBasic)this.SelectedRows[index].Cells[clFunctionObj.Index].Value;
+                                        DeviceBasic devTmp = this.SelectedRows[index].Cells[clFunctionDeviceObjec.Index].Value as DeviceBasic;
                                         if (!funTmp.Equals(tmp))
                                         {
                                             if (this[clFunctionTest.Index, e.RowIndex].Tag == null)
@@ -768,7 +771,7 @@ namespace DeviceCommon
                                             {
                                                 SelectedRows[index].Cells[clFunctionTest.Index].Tag = this[clFunctionTest.Index, e.RowIndex].Tag;
                                             }
-                                            TestFunction(temp, funTmp, e.RowIndex, SelectedRows[index].Cells[clFunctionTest.Index]);
+                                            TestFunction(devTmp, funTmp, SelectedRows[index].Index, SelectedRows[index].Cells[clFunctionTest.Index]);
                                         }
                                     }
                                 }
