@@ -591,11 +591,13 @@ namespace Buspro_Studio
                     int cellY = e.CellBounds.Y + (e.CellBounds.Height - 14) / 2;
                     if (isSelectAllDgvObject)
                     {
-                        e.Graphics.DrawImage(Properties.Resources.Check, cellX, cellY);
+                        using (Image checkImage = Properties.Resources.Check)
+                            e.Graphics.DrawImage(checkImage, cellX, cellY);
                     }
                     else
                     {
-                        e.Graphics.DrawImage(Properties.Resources.Uncheck, cellX, cellY);
+                        using (Image uncheckImage = Properties.Resources.Uncheck)
+                            e.Graphics.DrawImage(uncheckImage, cellX, cellY);
                     }
                 }
             }
