@@ -362,8 +362,8 @@ namespace Buspro_Studio
                     int x = e.CellBounds.X + 8;
                     int y = e.CellBounds.Y + (e.CellBounds.Height - 14) / 2;
 
-                    if (isSelectAllDgvGroup) e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Check, x, y);
-                    else e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Uncheck, x, y);
+                    using (Image checkImage = isSelectAllDgvGroup ? Buspro_Studio.Properties.Resources.Check : Buspro_Studio.Properties.Resources.Uncheck)
+                        e.Graphics.DrawImage(checkImage, x, y);
                 }
             }
             e.PaintContent(e.CellBounds);
