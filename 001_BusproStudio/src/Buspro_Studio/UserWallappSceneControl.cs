@@ -420,11 +420,13 @@ namespace Buspro_Studio
                         // with the rows after single rows are clicked.
                         if (isSelectAll)
                         {
-                            e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Check, x, y);
+                            using (Image checkImage = Buspro_Studio.Properties.Resources.Check)
+                                e.Graphics.DrawImage(checkImage, x, y);
                         }
                         else
                         {
-                            e.Graphics.DrawImage(Buspro_Studio.Properties.Resources.Uncheck, x, y);
+                            using (Image uncheckImage = Buspro_Studio.Properties.Resources.Uncheck)
+                                e.Graphics.DrawImage(uncheckImage, x, y);
                         }
                     }
                 }
