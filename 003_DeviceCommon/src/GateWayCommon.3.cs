@@ -184,7 +184,7 @@ namespace DeviceCommon {
                         ////20220523 扎探测器加入右侧界面勾选列表(出厂默认为knx)
                         if (temp.local != null && temp.local == "true" && (temp.src == null || temp.src  == ""))
                         {
-                            if (myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == temp.sid).Count() > 0)
+                            if (myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == temp.sid).Count() > 0)
                             {
                                 temp.src = "knx";
                             }
