@@ -722,9 +722,9 @@ namespace DeviceCommon
                         AddDeviceDBBUSObjects TmpObject = GateWayCommonTmp.myAddDeviceDBToGWDriverBus.objects.Where(p => p.spk == "local.scene" && p.sid == strOldSid).FirstOrDefault();
                         TmpObject.sid = item.sid;
                     }
-                    if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.spk == "local.scene" && p.sid == strOldSid).Count() > 0)
+                    if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.spk == "local.scene" && p.sid == strOldSid).Count() > 0)
                     {
-                        AddDeviceDBKNXObjects TmpObject = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.spk == "local.scene" && p.sid == strOldSid).FirstOrDefault();
+                        AddDeviceDBKNXObjects TmpObject = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.spk == "local.scene" && p.sid == strOldSid).FirstOrDefault();
                         TmpObject.sid = item.sid;
                     }
                     //更新其他
