@@ -206,7 +206,7 @@ namespace DeviceCommon
 
         public static void AddKnxDiverControl(GateWayCommon GateWayCommonTmp, GateWayCommon.sidObject temp)
         {
-            if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == temp.sid).Count() <= 0)
+            if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == temp.sid).Count() <= 0)
             {
                 GateWayCommon.AddDeviceDBKNXObjects tmpKnx = new GateWayCommon.AddDeviceDBKNXObjects();
                 {
