@@ -66,9 +66,9 @@ namespace Buspro_Studio
                     }
                     else
                     {
-                        if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == temp.sid).Count() > 0)
+                        if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == temp.sid).Count() > 0)
                         {
-                            AddDeviceDBKNXObjects oo = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
+                            AddDeviceDBKNXObjects oo = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == temp.sid).FirstOrDefault();
                             GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Remove(oo);
                             MainGrid[clGroupAddress.Index, e.RowIndex].Value = "-";
 
