@@ -29,7 +29,7 @@ namespace Buspro_Studio
 						select p.sid).ToList<string>();
 					List<AddDeviceDBKNXObjects> addDevicesList = 
 						(from p in this.GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects
-						where p.attrs != null && p.attrs.Count > 0 && sidList.Contains(p.sid)
+						where p != null && p.attrs != null && p.attrs.Count > 0 && sidList.Contains(p.sid)
 						select p).ToList<AddDeviceDBKNXObjects>();
 					List<DataTable> objs = new List<DataTable>();
 					List<object> light_list_top = new List<object>();
