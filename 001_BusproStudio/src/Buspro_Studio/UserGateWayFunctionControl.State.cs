@@ -141,7 +141,7 @@ namespace Buspro_Studio
             bool isLoadOld = isLoad;
             isLoad = true;
             GateWayCommon.AddDeviceDBBUSObjects bus = GateWayCommonTmp.myAddDeviceDBToGWDriverBus.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
-            bool isKnx = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Any(p => p.sid == temp.sid);
+            bool isKnx = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Any(p => p != null && p.sid == temp.sid);
             bool isUpload = !((temp.src == "zigbee" || temp.src == "MultModbusClient" || temp.src == "DKAirConditioner") && temp.isUnUploadZigbeeFunction);
             string subnet = "-", device = "-", channel = "-";
             if (bus != null)
