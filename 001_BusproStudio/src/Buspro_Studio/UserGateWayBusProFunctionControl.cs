@@ -133,7 +133,7 @@ namespace Buspro_Studio
                 if (!isSaveDriver) continue;
                 foreach (var bus in gateway.myAddDeviceDBToGWDriverBus.objects.Where(p => p.sid == sid.sid).ToList())
                     gateway.myAddDeviceDBToGWDriverBus.objects.Remove(bus);
-                foreach (var knx in gateway.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sid.sid).ToList())
+                foreach (var knx in gateway.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == sid.sid).ToList())
                     gateway.myAddDeviceDBToGWDriverKnx.objects.Remove(knx);
                 gateway.myAddDeviceDBToGWDriverBus.isSaveAddDeviceDBBUSInfo = true;
                 gateway.myAddDeviceDBToGWDriverKnx.isSaveAddDeviceDBKNXInfo = true;
