@@ -56,7 +56,7 @@ namespace Buspro_Studio
             isLoad = true;
             dgvAttr.Rows.Clear();
             GateWayCommon.AddDeviceDBKNXObjects knx = sidObjectTmp == null ? null
-                : GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sidObjectTmp.sid).FirstOrDefault();
+                : GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == sidObjectTmp.sid).FirstOrDefault();
             if (knx != null)
                 foreach (GateWayCommon.Addr_listNew attr in knx.attrs)
                     dgvAttr.Rows.Add(attr.name, attr.type, attr.strKNXFomatReadGroupAddr, attr.strKNXFomatWriteGroupAddr, attr);
