@@ -175,7 +175,7 @@ namespace Buspro_Studio
                     tmp.spk = "hvac.airFresh.altevo";
             }
 
-            List<GateWayCommon.AddDeviceDBKNXObjects> lstAddDeviceDBKNXObjects = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.spk == "ac.standard" || p.spk == "hvac.floorHeat" || p.spk == "music.standard" || p.spk == "airFresh.standard" || p.spk == "airFresh.altevo").ToList();
+            List<GateWayCommon.AddDeviceDBKNXObjects> lstAddDeviceDBKNXObjects = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && (p.spk == "ac.standard" || p.spk == "hvac.floorHeat" || p.spk == "music.standard" || p.spk == "airFresh.standard" || p.spk == "airFresh.altevo")).ToList();
             foreach (GateWayCommon.AddDeviceDBKNXObjects tmp in lstAddDeviceDBKNXObjects)
             {
                 if (tmp.spk == "ac.standard")
