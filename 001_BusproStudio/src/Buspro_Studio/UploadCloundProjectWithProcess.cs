@@ -1127,9 +1127,9 @@ namespace Buspro_Studio
                             #region 添加beelight发ASR指令的信息
                             if (CsConst.isHoneyWell)
                             {
-                                if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sidObjectTmp.sid).Count() > 0)
+                                if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == sidObjectTmp.sid).Count() > 0)
                                 {
-                                    GateWayCommon.AddDeviceDBKNXObjects tmpAdd = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sidObjectTmp.sid).FirstOrDefault();
+                                    GateWayCommon.AddDeviceDBKNXObjects tmpAdd = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p != null && p.sid == sidObjectTmp.sid).FirstOrDefault();
                                    if (tmpAdd.attrs != null && tmpAdd.attrs.Count > 0)
                                     {
                                         string str = JsonConvert.SerializeObject(tmpAdd.attrs);
