@@ -113,6 +113,24 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void AirQualitySensorEnablesSavedToTheDeviceReadBackWithTVOC()
+        {
+            AirkitSensor written = new AirkitSensor { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.RelayID, DeviceIP = "127.0.0.1" };
+            written.myAirkitSensorList.Add(new AirkitSensor.AirkitSensorList { SensorEnum = CommonEnum.AdvanceGatewaySensorEnum.Sensor_TVOC, CompensationEnable = 1 });
+            written.CO2SensorEnable = 1;
+            written.TVOCSensorEnable = 1;
+            Assert.True(written.SaveSensorEnable(DeviceBasic.DeviceReadPageDefine.AllInfo));
+
+            AirkitSensor read = new AirkitSensor { SubnetID = BusDeviceFixture.Subnet, DeviceID = BusDeviceFixture.RelayID, DeviceIP = "127.0.0.1" };
+            read.myAirkitSensorList.Add(new AirkitSensor.AirkitSensorList { SensorEnum = CommonEnum.AdvanceGatewaySensorEnum.Sensor_TVOC });
+            Assert.True(read.ReadSensorEnable());
+
+            Assert.Equal(1, read.CO2SensorEnable);
+            Assert.Equal(1, read.TVOCSensorEnable);
+            Assert.Equal(1, read.myAirkitSensorList[0].CompensationEnable);
+        }
+
+        [Fact]
         public void ChannelEditIsReportedUnderTheNameTheDimmerPageSavesBy()
         {
             // The dimmer page marks the threshold for saving when it hears "myLightDimmerList_Minimum"

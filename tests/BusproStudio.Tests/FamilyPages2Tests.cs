@@ -45,6 +45,18 @@ namespace BusproStudio.Tests
             Assert.IsType<HVAC>(DeviceBasic.SetDeviceCatalog(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType730[0]));
         }
 
+        [Fact]
+        public void HVACModule728ReadsItsCompressorDelaysThatItsWriteSends()
+        {
+            HVAC hvac = AtStandIn<HVAC>(HVACDeviceTypeList.HDLHVACModuleSpecialDeviceType728[0]);
+            UserConfigControl config = OpenAndRead(hvac);
+            // on and off delays of the three compressors (0x3547)
+            Assert.Equal(6, hvac.myHVACFunction[0].SpecialCompressONOFFDelay.Count);
+
+            config.btnUpload.PerformClick();
+            Assert.False(hvac.UploaFail);
+        }
+
         /// <summary>
         /// What the stand-in keeps of the last frame written with <paramref name="writeCommand"/>:
         /// it answers the paired read (write - 2) whose payload starts as given with that frame.

@@ -7,7 +7,8 @@ namespace BusproStudio.Tests
     /// <summary>
     /// Targets of logic tables and keys: a target finds the device and channel it drives in its
     /// house and shows/parses a page-control page; a scene template bound to a key renames the key
-    /// and clears its old targets when it is applied.
+    /// and clears its old targets when it is applied, and each of its bindings targets its own
+    /// device and function.
     /// </summary>
     public class LogicTests
     {
@@ -68,6 +69,25 @@ namespace BusproStudio.Tests
             Assert.Equal(0xff, old.Type);
             Assert.True(old.isSaveTargets);
             Assert.False(panel.isSysingDeviceTarget);
+        }
+
+        [Fact]
+        public void TemplateBindingOfADeviceAloneTargetsNoChannelOfTheBindingBefore()
+        {
+            ProjectStruct project = new ProjectStruct();
+            Relay relay = AddRelay(project, 1, 12, 3);
+            Relay other = AddRelay(project, 1, 13, 1);
+            TargetTemplate template = new TargetTemplate { Name = "Evening" };
+            template.BindFunctionGuidList.Add(new BindFunctionInTargetTemplate { DeviceGuid = relay.DeviceGuid, FunctionGuid = relay.myLightDimmerList[0].FunctionGuid, Param1 = 100 });
+            // the other relay's broadcast scene: a binding of the device with no function of its own
+            template.BindFunctionGuidList.Add(new BindFunctionInTargetTemplate { DeviceGuid = other.DeviceGuid, PanelControEnumTmp = CommonEnum.InvalidFunctionAndTargetAddDefine.BroadcastScene, Param1 = 2 });
+
+            var targets = CommonFunction.GetTargetBindInfo(project, null, template, ControlTargets.TargetValueEnum.ON, 0);
+
+            Assert.Equal(2, targets.Count);
+            Assert.Same(relay.myLightDimmerList[0], targets[0].FunctionBasicTmp);
+            Assert.Same(other, targets[1].DeviceBasicTmp);
+            Assert.Null(targets[1].FunctionBasicTmp);
         }
     }
 }
