@@ -47,6 +47,46 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void MiniSensorBasicPageTakesTheHumidityAnalogEnableFromTheByteTheSaveWrites()
+        {
+            // the save 0x1622 puts the humidity enable after the temperature and lux enables; the
+            // reply carries one byte ahead of those fields
+            byte[] analog = new byte[1 + 16];
+            analog[1] = 1;                            // analog values on
+            analog[1 + 3] = 1;                        // humidity analog enabled, lux not
+            DeviceAnswers(0x1620, analog);
+
+            MiniSensor sensor = new MiniSensor();
+            sensor.SubnetID = BusDeviceFixture.Subnet;
+            sensor.DeviceID = BusDeviceFixture.DimmerID;
+            sensor.DeviceIP = "127.0.0.1";
+            sensor.DeviceType = 310;                  // a mini sensor with humidity
+            Assert.True(sensor.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.SensorBasic));
+
+            Assert.Equal(1, sensor.HumiditySimulateEnable);
+            Assert.Equal(0, sensor.LuxSimulateEnable);
+        }
+
+        [Fact]
+        public void MSPUSensorBasicPageTakesTheIndicatorsFromTheirOwnRead()
+        {
+            // the LED read 0xDB3E is sent right after the analog read; its reply gives the IR and
+            // ultrasonic indicators at bytes 2 and 3
+            DeviceAnswers(0x1620, new byte[1 + 16]);
+            DeviceAnswers(0xDB3E, new byte[] { 0, 0, 1, 1 });
+
+            Sensor_MSPU sensor = new Sensor_MSPU();
+            sensor.SubnetID = BusDeviceFixture.Subnet;
+            sensor.DeviceID = BusDeviceFixture.DimmerID;
+            sensor.DeviceIP = "127.0.0.1";
+            Assert.True(sensor.ReadDeviceConfig(DeviceBasic.DeviceReadPageDefine.SensorBasic));
+
+            Assert.True(sensor.isHasLEDWorkState);
+            Assert.Equal(1, sensor.IRSensorIndicatorEnable);
+            Assert.Equal(1, sensor.ULSensorIndicatorEnable);
+        }
+
+        [Fact]
         public void RegionFileGivesCountry1ItsFixedWidthStateAndCityCodes()
         {
             string dir = Path.Combine(Application.StartupPath, "Region");
