@@ -34,6 +34,8 @@ namespace Buspro_Studio
                     if (cloundReceiveData != null && cloundReceiveData.code == 0)
                     {
                         List<UploadProjectInfoToClound.AddProjectRespone> myCloundProjectList = JsonConvert.DeserializeObject<List<UploadProjectInfoToClound.AddProjectRespone>>(JsonConvert.SerializeObject(cloundReceiveData.data));
+                        info.MyCloundProjectList.Clear();
+                        info.myGateWayList.Clear();
                         if (myCloundProjectList != null && myCloundProjectList.Count > 0)
                         {
                             bool isJustShowCurrentProject = false;
@@ -51,8 +53,6 @@ namespace Buspro_Studio
                                 }));
                             }
 
-                            info.MyCloundProjectList.Clear();
-                            info.myGateWayList.Clear();
                             for (int i = 0; i < myCloundProjectList.Count; i++)
                             {
                                 UploadProjectInfoToClound.AddProjectRespone item = myCloundProjectList[i];
