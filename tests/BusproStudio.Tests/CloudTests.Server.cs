@@ -73,6 +73,26 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void AHomeDeletedFromTheCloudLeavesTheAccountsProjectList()
+        {
+            AccountInfo account = SignIn(CloudServerFixture.Password);
+            CompanyProject project = new CompanyProject();
+            project.communityName = "Cabin";
+            project.projectType = "Home";
+            project.protocolType = "Buspro";
+            Assert.Equal(0, UploadProjectInfoToClound.AddNewCompanyProject(project, account).code);
+            AccountInfo.DownloadProjectListFromClound(account, false);
+            Assert.Contains(account.MyCloundProjectList, p => p.homeName == "Cabin");
+
+            // the account's last homes are deleted, so the cloud lists none
+            foreach (UploadProjectInfoToClound.AddProjectRespone home in account.MyCloundProjectList.ToList())
+                Assert.True(UploadProjectInfoToClound.DeleteHouse(home.homeId, account));
+            AccountInfo.DownloadProjectListFromClound(account, false);
+
+            Assert.Empty(account.MyCloundProjectList);
+        }
+
+        [Fact]
         public void TheUpdateCheckReadsTheNewestVersionOfTheCatalogue()
         {
             AccountInfo account = SignIn(CloudServerFixture.Password);
