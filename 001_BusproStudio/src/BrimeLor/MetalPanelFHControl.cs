@@ -402,6 +402,21 @@ namespace Buspro_Studio
         }
 
         /// <summary>
+        /// A value of 1 in byte 34 of the channel read checks rbSwitch1, and any other value checks
+        /// rbSwitch2; the matching language-list text, returned, starts the status line.
+        /// </summary>
+        private string ShowSwitchState(byte bytSwitch)
+        {
+            if (bytSwitch == 1)
+            {
+                rbSwitch1.Checked = true;
+                return ControlCommonCscont.myLanguageList[114].CurrentDisplay;
+            }
+            rbSwitch2.Checked = true;
+            return ControlCommonCscont.myLanguageList[115].CurrentDisplay;
+        }
+
+        /// <summary>
         /// 将整数+小数部分的字节数组转换为浮点数
         /// </summary>
         /// <param name="integerPart">整数部分</param>
@@ -467,18 +482,7 @@ namespace Buspro_Studio
                         {
                             sbHeatTemp4.Value = buf[33];
                         }
-                        // A value of 1 in byte 34 checks rbSwitch1, and any other value checks
-                        // rbSwitch2. The matching language-list text starts the status line.
-                        if (buf[34] == 1)
-                        {
-                            rbSwitch1.Checked = true;
-                            str2 = ControlCommonCscont.myLanguageList[114].CurrentDisplay;
-                        }
-                        else
-                        {
-                            rbSwitch2.Checked = true;
-                            str2 = ControlCommonCscont.myLanguageList[115].CurrentDisplay;
-                        }
+                        str2 = ShowSwitchState(buf[34]);
                         // The status temperature comes from the box that matches the reported
                         // mode: mode 2 with 24 in the second box gives 24 plus the unit. A mode
                         // outside 1 to 4 shows 0.
@@ -557,16 +561,7 @@ namespace Buspro_Studio
                         }
 
 
-                        if (buf[34] == 1)
-                        {
-                            rbSwitch1.Checked = true;
-                            str2 = ControlCommonCscont.myLanguageList[114].CurrentDisplay;
-                        }
-                        else
-                        {
-                            rbSwitch2.Checked = true;
-                            str2 = ControlCommonCscont.myLanguageList[115].CurrentDisplay;
-                        }
+                        str2 = ShowSwitchState(buf[34]);
                         // As in the whole-degree branch, the shown temperature follows the
                         // reported mode, now with its tenths, such as 22.5 plus the unit.
                         string str = "0" + CsConst.TemperatureUnitC;
