@@ -1471,9 +1471,7 @@ namespace Buspro_Studio
                 if (AddDeviceStructResponeObj == null || AddDeviceStructResponeObj.code != 0)
                 {
                     strTmp = "";
-                    if (AddDeviceStructResponeObj == null)
-                        strTmp = "";
-                    else if (AddDeviceStructResponeObj.code == 403 && AddDeviceStructResponeObj.message != null)
+                    if (AddDeviceStructResponeObj.code == 403 && AddDeviceStructResponeObj.message != null)
                     {
                         strTmp = AddDeviceStructResponeObj.message;
                     }
@@ -1503,9 +1501,7 @@ namespace Buspro_Studio
                         if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                             strFail = ProjectTmp.buildNo + ControlCommonCscont.myLanguageList[MyControlLanguageDefine.栋].CurrentDisplay + ProjectTmp.houseNo + "-";
 
-                        if (AddRoomStructTmpResponeObj == null)
-                            strTmp = "";
-                        else if (AddRoomStructTmpResponeObj.code == 403 && AddRoomStructTmpResponeObj.message != null)
+                        if (AddRoomStructTmpResponeObj.code == 403 && AddRoomStructTmpResponeObj.message != null)
                         {
                             strTmp = AddRoomStructTmpResponeObj.message;
                         }
@@ -1539,9 +1535,7 @@ namespace Buspro_Studio
                     if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                         strFail = ProjectTmp.buildNo + ControlCommonCscont.myLanguageList[MyControlLanguageDefine.栋].CurrentDisplay + ProjectTmp.houseNo + "-";
 
-                    if (AddFunctionStructTmpResponObj == null)
-                        strTmp = "";
-                    else if (AddFunctionStructTmpResponObj.code == 403 && AddFunctionStructTmpResponObj.message != null)
+                    if (AddFunctionStructTmpResponObj.code == 403 && AddFunctionStructTmpResponObj.message != null)
                     {
                         strTmp = AddFunctionStructTmpResponObj.message;
                     }
@@ -1574,9 +1568,7 @@ namespace Buspro_Studio
                     if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                         strFail = ProjectTmp.buildNo + ControlCommonCscont.myLanguageList[MyControlLanguageDefine.栋].CurrentDisplay + ProjectTmp.houseNo + "-";
 
-                    if (AddSceneStructTmpResponObj == null)
-                        strTmp = "";
-                    else if (AddSceneStructTmpResponObj.code == 403 && AddSceneStructTmpResponObj.message != null)
+                    if (AddSceneStructTmpResponObj.code == 403 && AddSceneStructTmpResponObj.message != null)
                     {
                         strTmp = AddSceneStructTmpResponObj.message;
                     }
@@ -1612,9 +1604,7 @@ namespace Buspro_Studio
                         if (CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                             strFail = ProjectTmp.buildNo + ControlCommonCscont.myLanguageList[MyControlLanguageDefine.栋].CurrentDisplay + ProjectTmp.houseNo + "-";
 
-                        if (AddLogicStructTmpResponeObj == null)
-                            strTmp = "";
-                        else if (AddLogicStructTmpResponeObj.code == 403 && AddLogicStructTmpResponeObj.message != null)
+                        if (AddLogicStructTmpResponeObj.code == 403 && AddLogicStructTmpResponeObj.message != null)
                         {
                             strTmp = AddLogicStructTmpResponeObj.message;
                         }
@@ -1638,9 +1628,7 @@ namespace Buspro_Studio
                     if (AddSecurityTmpResponeObj == null || AddSecurityTmpResponeObj.code != 0)
                     {
                         strTmp = "";
-                        if (AddSecurityTmpResponeObj == null)
-                            strTmp = "";
-                        else if (AddSecurityTmpResponeObj.code == 403 && AddSecurityTmpResponeObj.message != null)
+                        if (AddSecurityTmpResponeObj.code == 403 && AddSecurityTmpResponeObj.message != null)
                         {
                             strTmp = AddSecurityTmpResponeObj.message;
                         }
@@ -1666,9 +1654,7 @@ namespace Buspro_Studio
                         if (SysGroupControlListTmpObj == null || SysGroupControlListTmpObj.code != 0)
                         {
                             strTmp = "";
-                            if (SysGroupControlListTmpObj == null)
-                                strTmp = "";
-                            else if (SysGroupControlListTmpObj.code == 403 && SysGroupControlListTmpObj.message != null)
+                            if (SysGroupControlListTmpObj.code == 403 && SysGroupControlListTmpObj.message != null)
                             {
                                 strTmp = SysGroupControlListTmpObj.message;
                             }
