@@ -324,7 +324,7 @@ namespace Buspro_Studio
                         gp1.Dispose();
                         e.Graphics.SmoothingMode = SmoothingMode.None;
                         RectangleF drawrect1 = new RectangleF(rect1.X + rect1.Width - 20, rect1.Y + 4, 20, 20);
-                        using (Image img = Buspro_Studio.Properties.Resources.Drop1) e.Graphics.DrawImage(img, drawrect1.X, drawrect1.Y);
+                        using (Image dropImage = Buspro_Studio.Properties.Resources.Drop1) e.Graphics.DrawImage(dropImage, drawrect1.X, drawrect1.Y);
                     }
                     e.PaintContent(e.CellBounds);
                 }

@@ -1131,7 +1131,7 @@ namespace Buspro_Studio
                     path.Dispose();
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
                     RectangleF rectDraw = new RectangleF(rectangle.X + rectangle.Width - 20, rectangle.Y + 4, 20, 20);
-                    using (Image img = Buspro_Studio.Properties.Resources.Drop1) e.Graphics.DrawImage(img, rectDraw.X, rectDraw.Y);
+                    using (Image dropImage = Buspro_Studio.Properties.Resources.Drop1) e.Graphics.DrawImage(dropImage, rectDraw.X, rectDraw.Y);
                 }
             }
             e.PaintContent(e.CellBounds);
