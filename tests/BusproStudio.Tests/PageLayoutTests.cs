@@ -48,7 +48,7 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
-        public void NoVisibleEditableControlOrButtonOfTheIssuesPagesReachesPastAParentThatDoesNotScrollOrLiesUnderAnother()
+        public void NoVisibleEditableControlOrButtonOfTheseDevicePagesReachesPastAParentThatDoesNotScrollOrLiesUnderAnother()
         {
             CompanyProject company = ProjectFilesTests.NewProject();
             DeviceBasic dryContact = DeviceBasic.SetDeviceCatalog(360), floorHeating = DeviceBasic.SetDeviceCatalog(207),

@@ -11,8 +11,8 @@ using Xunit;
 namespace BusproStudio.Tests
 {
     /// <summary>
-    /// The program level's own jobs: the connection settings' local route (D1) and the device
-    /// list's search filter of a project tab (E1's list). Both read texts of the local database.
+    /// The program level's own jobs: the connection settings' local route and the device
+    /// list's search filter of a project tab. Both read texts of the local database.
     /// </summary>
     [Collection("LocalDatabase")]
     public class ProgramLevelTests : LocalDatabaseTest

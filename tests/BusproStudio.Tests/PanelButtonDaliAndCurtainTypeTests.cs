@@ -9,7 +9,7 @@ namespace BusproStudio.Tests
     /// channel types the curtain page compares, against the bus stand-in.
     /// </summary>
     [Collection("Bus")]
-    public class Light2Tests
+    public class PanelButtonDaliAndCurtainTypeTests
     {
         private static T AtStandIn<T>() where T : DeviceBasic, new()
         {

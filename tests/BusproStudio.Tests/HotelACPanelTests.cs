@@ -6,7 +6,7 @@ using Xunit;
 namespace BusproStudio.Tests
 {
     [Collection("Bus")]
-    public class PanelTests
+    public class HotelACPanelTests
     {
         private static HotelACPanel HotelACPanelAtStandIn()
         {

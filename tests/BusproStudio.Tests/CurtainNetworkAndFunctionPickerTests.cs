@@ -12,7 +12,7 @@ namespace BusproStudio.Tests
     /// device walk (CommonFunctionControl.CheckFunctionInDevice) over the curtain and RS232 models.
     /// </summary>
     [Collection("Bus")]
-    public class LightTests
+    public class CurtainNetworkAndFunctionPickerTests
     {
         private static T AtStandIn<T>() where T : DeviceBasic, new()
         {

@@ -17,7 +17,7 @@ namespace BusproStudio.Tests
     /// frame to the stand-in.
     /// </summary>
     [Collection("Bus")]
-    public class FamilyPages2Tests : StandInPageTest
+    public class HvacBacNetSensorLogicPagesTests : StandInPageTest
     {
         /// <summary>
         /// The device page the config control reads and writes for the page's selected tab

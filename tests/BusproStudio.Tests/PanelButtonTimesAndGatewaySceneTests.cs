@@ -5,7 +5,7 @@ using Xunit;
 namespace BusproStudio.Tests
 {
     [Collection("Bus")]
-    public class Panel3Tests
+    public class PanelButtonTimesAndGatewaySceneTests
     {
         private static NormalPanle AtStandIn()
         {

@@ -18,7 +18,7 @@ namespace BusproStudio.Tests
     /// readings the module answers.
     /// </summary>
     [Collection("Bus")]
-    public class FamilyPages3Tests : StandInPageTest
+    public class SecurityKnxMusicHotelPagesTests : StandInPageTest
     {
         [Fact]
         public void SecurityDaylightSavingStartChangedOnThePageReadsBackOnAFreshPage()

@@ -16,7 +16,7 @@ namespace BusproStudio.Tests
     /// page's Read and Write buttons.
     /// </summary>
     [Collection("Bus")]
-    public class DevicePages2Tests : StandInPageTest
+    public class MetalPanelAndIREmitterPagesTests : StandInPageTest
     {
         private static object Field(object owner, string name)
         {

@@ -9,7 +9,7 @@ namespace BusproStudio.Tests
     /// taking the record of the online gateway that replaces it, a copied gateway function and the
     /// order in which group controls were added.
     /// </summary>
-    public class ProgramLevelGapsTests
+    public class GatewayModelMembersTests
     {
         [Fact]
         public void TwoBytesMakeAMainMiddleSubGroupAddress()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BusproStudio.Tests
 {
-    public class Panel2PagesTests
+    public class PanelSubPagesTests
     {
         [Fact]
         public void APanelSubPageShowsItsModelAndWritesAChangeBackWithTheSaveFlag()

@@ -5,7 +5,7 @@ using Xunit;
 namespace BusproStudio.Tests
 {
     [Collection("Bus")]
-    public class Panel2Tests
+    public class DLPPanelAndDoorbellTests
     {
         private static T AtStandIn<T>() where T : PanelBasic, new()
         {
