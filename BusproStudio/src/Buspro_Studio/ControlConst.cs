@@ -2,7 +2,7 @@ namespace Buspro_Studio
 {
     /// <summary>
     /// 目标参数显示用到的总线常量。
-    /// 取值按同一类目标在 GetParamString（TargetDataGridView.2.cs）和 CellValueChanged（TargetDataGridView.4.cs）中的写法对应：
+    /// 取值按同一类目标在 GetParamString（TargetDataGridView.ParamString.cs）和 CellValueChanged（TargetDataGridView.CellValueChanged.cs）中的写法对应：
     /// 两处用同一组语言文字或同样参数写法显示的类型与子功能取同一个值。代码中找不到对应写法的几项，取值另注。
     /// </summary>
     public static class ControlConst
