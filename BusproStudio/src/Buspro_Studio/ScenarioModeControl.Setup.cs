@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Buspro_Studio
 {
     /// <summary>
-    /// 情景模式：构造、当前项目和设计器字段（InitializeComponent 在 ScenarioModeControl.3.cs）
+    /// 情景模式：构造、当前项目和设计器字段（InitializeComponent 在 ScenarioModeControl.Designer.cs）
     /// </summary>
     public partial class ScenarioModeControl : CustomUserControl
     {
