@@ -1,7 +1,7 @@
 namespace DeviceCommon
 {
     /// <summary>
-    /// 金属面板的光环显示模式（“其他”页的按键见 MatalMultiFunction.PageIconsProtection.cs）
+    /// 金属面板的光环显示模式（“其他”页的按键见 MatalMultiFunction.IconsAndProtection.cs）
     /// </summary>
     public partial class MatalMultiFunction
     {
