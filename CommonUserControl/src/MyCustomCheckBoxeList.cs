@@ -63,7 +63,7 @@ public partial class MyCustomCheckBoxeList:BaseDataGirdViewControl
 			this.EditMode = DataGridViewEditMode.EditOnEnter;
 			this.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			this.ScrollBars = ScrollBars.None;
-			this.RowTemplate.DefaultCellStyle.Font = new Font("Microsoft YaHei",12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
+			this.RowTemplate.DefaultCellStyle.Font = new Font("Microsoft YaHei",12F, FontStyle.Regular, GraphicsUnit.Pixel, 134);
 			this.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 			this.RowTemplate.DefaultCellStyle.BackColor = Color.White;
 			this.RowTemplate.DefaultCellStyle.ForeColor = Color.FromArgb(102,102,102);

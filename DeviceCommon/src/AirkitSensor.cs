@@ -566,7 +566,7 @@ namespace DeviceCommon
                     srcBytes = new byte[3];
 
                     srcBytes[0] = (byte)i;
-                    srcBytes[1] = (byte)0x01;
+                    srcBytes[1] = 0x01;
                     srcBytes[2] = (byte)tmpSensor.myLevelInfo[j].SensorLevelID;
 
                     if (HDLUDP.AddBufToSndList(ref srcBytes, 13671, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, srcBytes[0], srcBytes[1], srcBytes[2]))
@@ -795,7 +795,7 @@ namespace DeviceCommon
                     srcBytes = new byte[3];
 
                     srcBytes[0] = (byte)i;
-                    srcBytes[1] = (byte)0x01;
+                    srcBytes[1] = 0x01;
                     srcBytes[2] = (byte)tmpSensor.myLevelInfo[j].SensorLevelID;
 
                     if (HDLUDP.AddBufToSndList(ref srcBytes, 13667, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, srcBytes[0], srcBytes[1], srcBytes[2]))
@@ -840,7 +840,7 @@ namespace DeviceCommon
                     {
                         srcBytes = new byte[16];
                         srcBytes[0] = (byte)i;
-                        srcBytes[1] = (byte)0x01;
+                        srcBytes[1] = 0x01;
                         srcBytes[2] = (byte)tmpSensor.myLevelInfo[j].SensorLevelID;
                         srcBytes[3] = tmpSensor.myLevelInfo[j].bytLogicType;
                         srcBytes[4] = tmpSensor.myLevelInfo[j].bytSysType;

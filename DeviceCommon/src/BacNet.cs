@@ -326,7 +326,7 @@ namespace DeviceCommon
                             // The top bit of the first address word is masked off: bytes 0x80,
                             // 0x01, 0x00, 0x05 at offsets 27 to 30 give (0x8001 & 0x7FFF)*65536 +
                             // 5 = 65541.
-                            controlTarget.BackNetTargetAddress = ((backdata[27] * 256 + backdata[28]) & 0x7FFF) * (int)0x10000 + backdata[29] * 256 + backdata[30];
+                            controlTarget.BackNetTargetAddress = ((backdata[27] * 256 + backdata[28]) & 0x7FFF) * 0x10000 + backdata[29] * 256 + backdata[30];
                             // Unlike the address, the control type arrives low byte first: 20 at
                             // offset 31 and 224 at offset 32 give 224*256+20 = 57364.
                             controlTarget.BacNetControlType = backdata[32] * 256 + backdata[31];

@@ -154,7 +154,7 @@ namespace DeviceCommon
                                         //灯光模块RGB
                                         else if (sidObjectTmp.spk == "light.rgbwaf")
                                         {
-                                            FunctionBasicTmp = new LogicLight(DeviceTmpTmp.DeviceGuid, ProjectStructTmp.ProjectGuid, (byte)5);
+                                            FunctionBasicTmp = new LogicLight(DeviceTmpTmp.DeviceGuid, ProjectStructTmp.ProjectGuid, 5);
                                             FunctionBasicTmp.LoopID = sidObjectTmp.Channel;
                                             if (sidObjectTmp.spk == "light.rgbwaf")
                                                 FunctionBasicTmp.Type = CommonEnum.FunctionList.LightRGBWAF;

@@ -52,7 +52,7 @@ namespace DeviceCommon
 
             // The row is marked checked before the type test, so a double-click checks any row,
             // even one that opens no dialog.
-            dgvFunction[dgvFunction.clFunctionCheck.Index, e.RowIndex].Value = (bool)true;
+            dgvFunction[dgvFunction.clFunctionCheck.Index, e.RowIndex].Value = true;
             if ((dgvFunction.Rows[e.RowIndex].Cells[dgvFunction.clFunctionObj.Index].Value is ACCommon ||
                 dgvFunction.Rows[e.RowIndex].Cells[dgvFunction.clFunctionObj.Index].Value is MusicBasicFunction ||
                 dgvFunction.Rows[e.RowIndex].Cells[dgvFunction.clFunctionObj.Index].Value is FHFunctionBasic
@@ -118,11 +118,11 @@ namespace DeviceCommon
             {
                 if (dgvFunction.Rows[i].Cells[dgvFunction.clFunctionCheck.Index].Value.ToString().ToLower() == "true")
                 {
-                    dgvFunction.Rows[i].Cells[dgvFunction.clFunctionCheck.Index].Value = (bool)false;
+                    dgvFunction.Rows[i].Cells[dgvFunction.clFunctionCheck.Index].Value = false;
                 }
                 else
                 {
-                    dgvFunction.Rows[i].Cells[dgvFunction.clFunctionCheck.Index].Value = (bool)true;
+                    dgvFunction.Rows[i].Cells[dgvFunction.clFunctionCheck.Index].Value = true;
                 }
             }
 

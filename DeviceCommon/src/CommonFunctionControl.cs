@@ -131,12 +131,12 @@ namespace DeviceCommon
                                     if (!(temp is MatalMultiFunction))
                                     {
                                         AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Shield_button_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay,
-                                            ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)PanelFunctionDefines.Cat_Shield_Button, (int)0xff);
+                                            ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)PanelFunctionDefines.Cat_Shield_Button, 0xff);
                                         AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Control_button_status_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay,
-                                            ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)PanelFunctionDefines.Cat_Button_Status, (int)0xff);
+                                            ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)PanelFunctionDefines.Cat_Button_Status, 0xff);
                                     }
                                     AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Control_button_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay,
-                                        ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)PanelFunctionDefines.Cat_Control_Button, (int)0xff);
+                                        ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)PanelFunctionDefines.Cat_Control_Button, 0xff);
                                 }
                                 if (NormalPanelDeviceTypeList.minPanelHasSleepFunPanelDeviceType.Contains(temp.DeviceType) || DLPPanelDeviceTypeList.minPanelWithSleepMode.Contains(temp.DeviceType) || EnviroPanelDeviceTypeList.EnviroPanelWithSleepFunction.Contains(temp.DeviceType))
                                 {
@@ -352,7 +352,7 @@ namespace DeviceCommon
                     {
                         if (AddTargetTypeTmp != AddTargetType.GVP && AddTargetTypeTmp != AddTargetType.MainFunction)
                         {
-                            AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.BroadcastChannel, ControlCommonCscont.myLanguageList[2042].CurrentDisplay, ControlCommonCscont.myLanguageList[2042].CurrentDisplay, (int)DimmerFunctionDefines.BroadCastToDown, (int)0xff);
+                            AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.BroadcastChannel, ControlCommonCscont.myLanguageList[2042].CurrentDisplay, ControlCommonCscont.myLanguageList[2042].CurrentDisplay, (int)DimmerFunctionDefines.BroadCastToDown, 0xff);
                         }
                     }
                     if ((temp as LightDeviceBasic).TotalArea > 0)
@@ -494,9 +494,9 @@ namespace DeviceCommon
                                 AddFunctionToStruct(ref retinfo, tmp, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Control_button_status, tmp.Name, ControlCommonCscont.myLanguageList[1314].CurrentDisplay);
                                 AddFunctionToStruct(ref retinfo, tmp, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Control_button, tmp.Name, ControlCommonCscont.myLanguageList[1314].CurrentDisplay);
                             }
-                            AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Shield_button_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay, ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)DryConactFunctionDefines.Shield_BUTTON_ALL_KEY, (int)0xff);
-                            AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Control_button_status_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay, ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)DryConactFunctionDefines.Cat_BUTTON_ALL_KEY_STATUS, (int)0xff);
-                            AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Control_button_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay, ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)DryConactFunctionDefines.Cat_CONTROL_TASTEN_ALL_KEY, (int)0xff);
+                            AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Shield_button_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay, ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)DryConactFunctionDefines.Shield_BUTTON_ALL_KEY, 0xff);
+                            AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Control_button_status_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay, ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)DryConactFunctionDefines.Cat_BUTTON_ALL_KEY_STATUS, 0xff);
+                            AddFunctionToStruct(ref retinfo, null, temp, CommonEnum.InvalidFunctionAndTargetAddDefine.Control_button_AllKey, ControlCommonCscont.myLanguageList[1236].CurrentDisplay, ControlCommonCscont.myLanguageList[1314].CurrentDisplay, (int)DryConactFunctionDefines.Cat_CONTROL_TASTEN_ALL_KEY, 0xff);
                         }
                     }
 

@@ -279,7 +279,7 @@ namespace DeviceCommon
                             return false;
                         OnProcess(47 + bytI);
                     }
-                    if (!ReadButtonRemark((byte)50))
+                    if (!ReadButtonRemark(50))
                         return false;
                     for (byte bytI = 0; bytI < myButtonList.Count; bytI++)
                     {

@@ -135,7 +135,7 @@ namespace DeviceCommon
                 bytTmp = 20;
                 if (BusRCUDeviceTypeList.HDLRCUDeviceTypeWithLogic.Contains(DeviceType) || IOUDeviceTypeList.IOUDeviceTypeWithLogic.Contains(DeviceType))
                 {
-                    bytTmp = (byte)32;
+                    bytTmp = 32;
                 }
                 else if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(DeviceType))
                 {

@@ -117,7 +117,7 @@ namespace DeviceCommon
 
                                     byte[] bytEnable = null;
 
-                                    if (HDLUDP.AddBufToSndList(ref bytSourceAddr, (short)12034, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, bytLarge, bytSamll, bytSourceAddr[2], bytSourceAddr[3]))
+                                    if (HDLUDP.AddBufToSndList(ref bytSourceAddr, 12034, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, bytLarge, bytSamll, bytSourceAddr[2], bytSourceAddr[3]))
                                     {
                                         KeyTargetCount = bytSourceAddr[29];
                                         byte tempKeyLen = (byte)(KeyTargetCount / 8);

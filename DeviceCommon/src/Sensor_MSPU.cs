@@ -355,7 +355,7 @@ namespace DeviceCommon
             if (PageIndex == DeviceReadPageDefine.AllInfo || PageIndex == DeviceReadPageDefine.SensorSecurity)
             {
                 mySensorSecuritySetting.Clear();
-                for (byte intI = (byte)(3); intI <= 4; intI++)
+                for (byte intI = 3; intI <= 4; intI++)
                 {
                     #region 读出备注
                     Loopidreadbuffer = new byte[] { intI };

@@ -282,10 +282,10 @@ namespace DeviceCommon
                 if (TargetIDRange1 <= Targets.ID && TargetIDRange2 >= Targets.ID)
                 {
                     Targets.Type = 0xff;
-                    Targets.Param1 = (byte)0;
-                    Targets.Param2 = (byte)0;
-                    Targets.Param3 = (byte)0;
-                    Targets.Param4 = (byte)0;
+                    Targets.Param1 = 0;
+                    Targets.Param2 = 0;
+                    Targets.Param3 = 0;
+                    Targets.Param4 = 0;
                     Targets.isSaveTargets = true;
                 }
             }
@@ -321,10 +321,10 @@ namespace DeviceCommon
                     if (TargetIDRange1 <= Targets.ID && TargetIDRange2 >= Targets.ID)
                     {
                         Targets.Type = 0xff;
-                        Targets.Param1 = (byte)0;
-                        Targets.Param2 = (byte)0;
-                        Targets.Param3 = (byte)0;
-                        Targets.Param4 = (byte)0;
+                        Targets.Param1 = 0;
+                        Targets.Param2 = 0;
+                        Targets.Param3 = 0;
+                        Targets.Param4 = 0;
                         Targets.isSaveTargets = true;
                     }
                 }
@@ -335,10 +335,10 @@ namespace DeviceCommon
                     if (TargetIDRange1 <= Targets.ID && TargetIDRange2 >= Targets.ID && Targets.FunctionID == TemplateBindKeyListTmp.TargetModeType)
                     {
                         Targets.Type = 0xff;
-                        Targets.Param1 = (byte)0;
-                        Targets.Param2 = (byte)0;
-                        Targets.Param3 = (byte)0;
-                        Targets.Param4 = (byte)0;
+                        Targets.Param1 = 0;
+                        Targets.Param2 = 0;
+                        Targets.Param3 = 0;
+                        Targets.Param4 = 0;
                         Targets.isSaveTargets = true;
                     }
                 }
