@@ -443,8 +443,8 @@ namespace DeviceCommon
 
                     srcBytes = new byte[2];
 
-                    srcBytes[0] = (byte)i;
-                    srcBytes[1] = (byte)j;
+                    srcBytes[0] = i;
+                    srcBytes[1] = j;
 
                     tmpInt1 = 0;
                     tmpInt2 = 0;
@@ -507,8 +507,8 @@ namespace DeviceCommon
                         int tmpRang2 = tmpSensor.myLevelInfo[j].Range2;
 
                         srcBytes = new byte[6];
-                        srcBytes[0] = (byte)i;
-                        srcBytes[1] = (byte)tmpSensor.myLevelInfo[j].SensorLevelID;
+                        srcBytes[0] = i;
+                        srcBytes[1] = tmpSensor.myLevelInfo[j].SensorLevelID;
                         srcBytes[2] = Convert.ToByte(tmpRang1 / 256);
                         srcBytes[3] = Convert.ToByte(tmpRang1 % 256);
                         srcBytes[4] = Convert.ToByte(tmpRang2 / 256);
@@ -528,7 +528,7 @@ namespace DeviceCommon
                         if (PageIndex == DeviceReadPageDefine.AllInfo || tmpSensor.myLevelInfo[j].isSavePushInfo)
                         {
                             srcBytes = new byte[6];
-                            srcBytes[0] = (byte)i;
+                            srcBytes[0] = i;
                             srcBytes[1] = 0x01;
                             srcBytes[2] = tmpSensor.myLevelInfo[j].SensorLevelID;
                             srcBytes[3] = tmpSensor.myLevelInfo[j].bytPushEnable;
@@ -565,9 +565,9 @@ namespace DeviceCommon
                 {
                     srcBytes = new byte[3];
 
-                    srcBytes[0] = (byte)i;
+                    srcBytes[0] = i;
                     srcBytes[1] = 0x01;
-                    srcBytes[2] = (byte)tmpSensor.myLevelInfo[j].SensorLevelID;
+                    srcBytes[2] = tmpSensor.myLevelInfo[j].SensorLevelID;
 
                     if (HDLUDP.AddBufToSndList(ref srcBytes, 13671, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, srcBytes[0], srcBytes[1], srcBytes[2]))
                     {
@@ -613,7 +613,7 @@ namespace DeviceCommon
 
                 srcBytes = new byte[1];
 
-                srcBytes[0] = (byte)i;
+                srcBytes[0] = i;
 
                 tmpSensor.arayTargetEnable.Clear();
                 if (HDLUDP.AddBufToSndList(ref srcBytes, 13693, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, srcBytes[0]))
@@ -643,7 +643,7 @@ namespace DeviceCommon
 
                         srcBytes[0] = Convert.ToByte(k / 8);
                         srcBytes[1] = Convert.ToByte(k % 8);
-                        srcBytes[2] = (byte)j;
+                        srcBytes[2] = j;
 
                         if (HDLUDP.AddBufToSndList(ref srcBytes, 13635, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, srcBytes[0], srcBytes[1], srcBytes[2]))
                         {
@@ -704,7 +704,7 @@ namespace DeviceCommon
             srcBytes = new byte[40];
 
             for (byte i = 0; i < 40; i++)
-                srcBytes[i] = (byte)i;
+                srcBytes[i] = i;
 
             if (!HDLUDP.AddBufToSndList(ref srcBytes, 13687, SubnetID, DeviceID, false, true, false, DeviceIP, this))
                 return false;
@@ -738,7 +738,7 @@ namespace DeviceCommon
                             srcBytes = new byte[10];
 
                             srcBytes[0] = (byte)GroupID;
-                            srcBytes[1] = (byte)mySensorLevelInfo.SensorLevelID;
+                            srcBytes[1] = mySensorLevelInfo.SensorLevelID;
                             srcBytes[2] = Convert.ToByte(mySensorLevelInfo.LevelTargets[TargetID].ID);
                             srcBytes[3] = mySensorLevelInfo.LevelTargets[TargetID].Type;
                             srcBytes[4] = mySensorLevelInfo.LevelTargets[TargetID].SubnetID;
@@ -794,9 +794,9 @@ namespace DeviceCommon
                 {
                     srcBytes = new byte[3];
 
-                    srcBytes[0] = (byte)i;
+                    srcBytes[0] = i;
                     srcBytes[1] = 0x01;
-                    srcBytes[2] = (byte)tmpSensor.myLevelInfo[j].SensorLevelID;
+                    srcBytes[2] = tmpSensor.myLevelInfo[j].SensorLevelID;
 
                     if (HDLUDP.AddBufToSndList(ref srcBytes, 13667, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, srcBytes[0], srcBytes[1], srcBytes[2]))
                     {
@@ -839,9 +839,9 @@ namespace DeviceCommon
                     if (PageIndex == DeviceReadPageDefine.AllInfo || tmpSensor.myLevelInfo[j].isSaveSensorLogicSetting)
                     {
                         srcBytes = new byte[16];
-                        srcBytes[0] = (byte)i;
+                        srcBytes[0] = i;
                         srcBytes[1] = 0x01;
-                        srcBytes[2] = (byte)tmpSensor.myLevelInfo[j].SensorLevelID;
+                        srcBytes[2] = tmpSensor.myLevelInfo[j].SensorLevelID;
                         srcBytes[3] = tmpSensor.myLevelInfo[j].bytLogicType;
                         srcBytes[4] = tmpSensor.myLevelInfo[j].bytSysType;
                         srcBytes[5] = tmpSensor.myLevelInfo[j].bytChooseDay;

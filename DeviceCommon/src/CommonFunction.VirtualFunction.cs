@@ -69,7 +69,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        FunctionBasicTmp = (FunctionBasic)temp1.myFunctionBasic.Where(p => p is LightRelay && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
+                        FunctionBasicTmp = temp1.myFunctionBasic.Where(p => p is LightRelay && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
                     }
                     FunctionBasicTmp.Name = SidObject.name;
                     if (tmp.spk == "panel.socket" || tmp.spk == "electrical.socket")
@@ -92,7 +92,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        FunctionBasicTmp = (FunctionBasic)temp1.myFunctionBasic.Where(p => p is LightDimmer && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
+                        FunctionBasicTmp = temp1.myFunctionBasic.Where(p => p is LightDimmer && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
                     }
                     FunctionBasicTmp.Name = SidObject.name;
                     if (tmp.spk == "light.cct")
@@ -108,7 +108,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        FunctionBasicTmp = (FunctionBasic)temp1.myFunctionBasic.Where(p => p is LogicLight && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
+                        FunctionBasicTmp = temp1.myFunctionBasic.Where(p => p is LogicLight && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
                     }
                     FunctionBasicTmp.Name = SidObject.name;
                     if (tmp.spk == "light.rgb")
@@ -129,7 +129,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        FunctionBasicTmp = (FunctionBasic)temp1.myFunctionBasic.Where(p => p is CurtainChannelBasic && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
+                        FunctionBasicTmp = temp1.myFunctionBasic.Where(p => p is CurtainChannelBasic && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
                     }
                     FunctionBasicTmp.Name = SidObject.name;
                 }
@@ -143,7 +143,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        FunctionBasicTmp = (FunctionBasic)temp1.myFunctionBasic.Where(p => p is HVACFunction && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
+                        FunctionBasicTmp = temp1.myFunctionBasic.Where(p => p is HVACFunction && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
                     }
                     FunctionBasicTmp.Name = SidObject.name;
                 }
@@ -157,7 +157,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        FunctionBasicTmp = (FunctionBasic)temp1.myFunctionBasic.Where(p => p is FHModuleChannel && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
+                        FunctionBasicTmp = temp1.myFunctionBasic.Where(p => p is FHModuleChannel && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
                     }
                     FunctionBasicTmp.Name = SidObject.name;
                 }
@@ -171,7 +171,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        FunctionBasicTmp = (FunctionBasic)temp1.myFunctionBasic.Where(p => p is MusicModule && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
+                        FunctionBasicTmp = temp1.myFunctionBasic.Where(p => p is MusicModule && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
                     }
                     FunctionBasicTmp.Name = SidObject.name;
                 }
@@ -185,7 +185,7 @@ namespace DeviceCommon
                     }
                     else
                     {
-                        FunctionBasicTmp = (FunctionBasic)temp1.myFunctionBasic.Where(p => p is FreshAirBasic && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
+                        FunctionBasicTmp = temp1.myFunctionBasic.Where(p => p is FreshAirBasic && p.LoopID == Convert.ToInt32(tmp.attrs.channel, 16)).FirstOrDefault();
                     }
                     FunctionBasicTmp.Name = SidObject.name;
                 }

@@ -89,7 +89,7 @@ namespace DeviceCommon
             {
                 foreach (var item in CsConst.myDryContactMode)
                 {
-                    switch ((byte)item.ID)
+                    switch (item.ID)
                     {
                         case 0: /* Temperature*/
                         case 1: /* IP*/
@@ -142,7 +142,7 @@ namespace DeviceCommon
             {
                 foreach (var item in CsConst.myDryContactMode)
                 {
-                    switch ((byte)item.ID)
+                    switch (item.ID)
                     {
                         case 0: /* Temperature*/
                         case 1: /* IP*/

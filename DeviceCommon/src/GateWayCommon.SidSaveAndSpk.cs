@@ -279,7 +279,7 @@ namespace DeviceCommon {
                 string strResult = null;
                 if (KNXUDP.FinalTcpSendArray(ref strResult, tcpClient, tmp, tmp.id, GateWayCommon.strGetMMWZoneList, this))
                 {
-                    MMWSubZoneResponeStruct t1 = (MMWSubZoneResponeStruct)JsonConvert.DeserializeObject<MMWSubZoneResponeStruct>(strResult);
+                    MMWSubZoneResponeStruct t1 = JsonConvert.DeserializeObject<MMWSubZoneResponeStruct>(strResult);
                     if (t1 != null)
                     {
                         foreach (string Temp in listSid)

@@ -139,13 +139,13 @@ namespace DeviceCommon
                                         {
                                             bytSourceAddr = new byte[2];
                                             bytSourceAddr[0] = (byte)(ButtonTemp.LoopID);
-                                            bytSourceAddr[1] = (byte)k;
+                                            bytSourceAddr[1] = k;
 
                                             if (HDLUDP.AddBufToSndList(ref bytSourceAddr, (short)enumOPCode.WRITE_EX_EX, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, bytSourceAddr[0], bytSourceAddr[1]))
                                             {//成功的话
                                                 ControlTargets KeyTagetTemp = new ControlTargets(ProjectGuid, ButtonTemp.FunctionGuid);
 
-                                                KeyTagetTemp.ID = (byte)k;
+                                                KeyTagetTemp.ID = k;
 
                                                 //type
                                                 KeyTagetTemp.Type = bytSourceAddr[27];

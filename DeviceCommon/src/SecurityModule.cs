@@ -317,7 +317,7 @@ namespace DeviceCommon
                 data[2] = terminal.DeviceID;
                 byte[] name = CommonFunction.StringToByte(terminal.Remark);
                 Array.Copy(name, 0, data, 3, Math.Min(20, name.Length));
-                if (!WriteBlock(ReadArmingTerminalCommand, data, no, (byte)terminal.ID)) return false;
+                if (!WriteBlock(ReadArmingTerminalCommand, data, no, terminal.ID)) return false;
                 terminal.isSaveSensorInfo = false;
                 terminal.isSaveRemark = false;
             }

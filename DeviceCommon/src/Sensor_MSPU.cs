@@ -237,8 +237,8 @@ namespace DeviceCommon
                                     else oTmp.myLogicUVInfo2.ID = 247;
                                 }
                                 oTmp.myLogicUVInfo2.Condition = Loopidreadbuffer[52];
-                                oTmp.LogicConditionNumber = (byte)Loopidreadbuffer[53];
-                                oTmp.LogicConditionStatus = (byte)Loopidreadbuffer[54];
+                                oTmp.LogicConditionNumber = Loopidreadbuffer[53];
+                                oTmp.LogicConditionStatus = Loopidreadbuffer[54];
                                 if (isReadDefaultConfig)//如果是默认配置，则温湿度和光照度的优先限制应为2000
                                 {
                                     oTmp.TemperatureLowLimit = 40;
@@ -606,8 +606,8 @@ namespace DeviceCommon
                         Loopidreadbuffer[25] = p.myLogicUVInfo2.ID;
                         Loopidreadbuffer[26] = p.myLogicUVInfo2.Condition;
                     }
-                    Loopidreadbuffer[27] = (byte)p.LogicConditionNumber;
-                    Loopidreadbuffer[28] = (byte)p.LogicConditionStatus;
+                    Loopidreadbuffer[27] = p.LogicConditionNumber;
+                    Loopidreadbuffer[28] = p.LogicConditionStatus;
                     if (HDLUDP.AddBufToSndList(ref Loopidreadbuffer, 5648, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, Loopidreadbuffer[0]))
                     {
                         p.isSaveLogicLogicConfig = false;
@@ -747,9 +747,9 @@ namespace DeviceCommon
                         Loopidreadbuffer[1] = p.Enable;
                         if (Loopidreadbuffer[1] > 2)
                             Loopidreadbuffer[1] = 0;
-                        Loopidreadbuffer[2] = (byte)p.SubnetID;
-                        Loopidreadbuffer[3] = (byte)p.DeviceID;
-                        Loopidreadbuffer[4] = (byte)p.ChannelID;
+                        Loopidreadbuffer[2] = p.SubnetID;
+                        Loopidreadbuffer[3] = p.DeviceID;
+                        Loopidreadbuffer[4] = p.ChannelID;
                         if (HDLUDP.AddBufToSndList(ref Loopidreadbuffer, 5674, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true,
                             Loopidreadbuffer[0]))
                         {

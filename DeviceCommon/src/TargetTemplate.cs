@@ -293,7 +293,7 @@ namespace DeviceCommon
 
             // Adds the template's functions with value ON after the range has been emptied, using
             // the binding's TargetModeType and the caller's Param1.
-            CommonFunction.AddFunctionToKey(project, (DeviceBasic)temp, ControlTargets.TargetValueEnum.ON, tmp, null, TargetTemplateTmp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid, TemplateBindKeyListTmp.TargetModeType, Param1);
+            CommonFunction.AddFunctionToKey(project, temp, ControlTargets.TargetValueEnum.ON, tmp, null, TargetTemplateTmp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid, TemplateBindKeyListTmp.TargetModeType, Param1);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace DeviceCommon
                 }
             }
             // Runs even after a stop request ends the clearing loop early.
-            CommonFunction.AddFunctionToKey(project, (DeviceBasic)temp, ControlTargets.TargetValueEnum.ON, tmp, null, TargetTemplateTmp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid, TemplateBindKeyListTmp.TargetModeType, Param1);
+            CommonFunction.AddFunctionToKey(project, temp, ControlTargets.TargetValueEnum.ON, tmp, null, TargetTemplateTmp, CommonEnum.InvalidFunctionAndTargetAddDefine.Invalid, TemplateBindKeyListTmp.TargetModeType, Param1);
 
         }
         /// <summary>
