@@ -867,8 +867,7 @@ namespace DeviceCommon
             public virtual LogicObject Clone()
             {
                 string strPara = JsonConvert.SerializeObject(this);
-                LogicObject item = JsonConvert.DeserializeObject<LogicObject>(strPara);
-                return item;
+                return JsonConvert.DeserializeObject<LogicObject>(strPara);
             }
         }
 
@@ -1110,9 +1109,7 @@ namespace DeviceCommon
             public LogicInput Clone()
             {
                 string strPara = JsonConvert.SerializeObject(this);
-                LogicInput item = JsonConvert.DeserializeObject<LogicInput>(strPara);
-
-                return item;
+                return JsonConvert.DeserializeObject<LogicInput>(strPara);
             }
         }
     }

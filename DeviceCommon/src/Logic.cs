@@ -151,8 +151,7 @@ namespace DeviceCommon
         {
             get
             {
-                byte bytTmp = 20;
-                return bytTmp;
+                return 20;
             }
         }
 
@@ -1456,8 +1455,7 @@ namespace DeviceCommon
             public LogicBlock Clone()
             {
                 var v = JsonConvert.SerializeObject(this);
-                var t = JsonConvert.DeserializeObject<LogicBlock>(v);
-                return t;
+                return JsonConvert.DeserializeObject<LogicBlock>(v);
             }
             #endregion
         }

@@ -734,8 +734,7 @@ namespace DeviceCommon
         public DeviceChildNode Clone()
         {
             string json = Newtonsoft.Json.JsonConvert.SerializeObject(this);
-            DeviceChildNode ret = Newtonsoft.Json.JsonConvert.DeserializeObject<DeviceChildNode>(json);
-            return ret;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<DeviceChildNode>(json);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

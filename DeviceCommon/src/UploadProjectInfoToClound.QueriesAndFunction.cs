@@ -708,8 +708,7 @@ namespace DeviceCommon
             public Function Clone()
             {
                 string IN = JsonConvert.SerializeObject(this);
-                Function FOO = JsonConvert.DeserializeObject<Function>(IN);
-                return FOO;
+                return JsonConvert.DeserializeObject<Function>(IN);
             }
         }
 
