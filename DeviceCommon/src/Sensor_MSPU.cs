@@ -359,14 +359,14 @@ namespace DeviceCommon
                 {
                     #region 读出备注
                     Loopidreadbuffer = new byte[] { intI };
-                    PanelAC.SensorInfo aaa = new PanelAC.SensorInfo(this.ProjectGuid);
-                    aaa.ID = intI;
+                    PanelAC.SensorInfo sensor = new PanelAC.SensorInfo(this.ProjectGuid);
+                    sensor.ID = intI;
                     if (HDLUDP.AddBufToSndList(ref Loopidreadbuffer, 5668, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, Loopidreadbuffer[0]))
                     {
                         byte[] ab = new byte[20];
                         Array.Copy(Loopidreadbuffer, 27, ab, 0, ab.Length);
-                        aaa.Remark = CommonFunction.Byte2String(ab);
-                        aaa.isSaveRemark = false;
+                        sensor.Remark = CommonFunction.Byte2String(ab);
+                        sensor.isSaveRemark = false;
                         CommonFunction.TimeBetwnNext(10, this);
                     }
                     else return false;
@@ -375,13 +375,13 @@ namespace DeviceCommon
                     Loopidreadbuffer = new byte[] { intI, 0 };
                     if (HDLUDP.AddBufToSndList(ref Loopidreadbuffer, 5672, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, Loopidreadbuffer[0]))
                     {
-                        aaa.Enable = Loopidreadbuffer[27];
+                        sensor.Enable = Loopidreadbuffer[27];
                         byte oub1 = Loopidreadbuffer[28];
                         byte oub2 = Loopidreadbuffer[29];
-                        aaa.ChannelID = Loopidreadbuffer[30];
-                        aaa.SetSubnetIDAndDeviceIDManual(oub1, oub2);
-                        aaa.isSaveSensorInfo = false;
-                        mySensorSecuritySetting.Add(aaa);
+                        sensor.ChannelID = Loopidreadbuffer[30];
+                        sensor.SetSubnetIDAndDeviceIDManual(oub1, oub2);
+                        sensor.isSaveSensorInfo = false;
+                        mySensorSecuritySetting.Add(sensor);
                         CommonFunction.TimeBetwnNext(10, this);
                     }
                     else return false;
@@ -695,17 +695,17 @@ namespace DeviceCommon
                 {
                     Loopidreadbuffer = new byte[24];
                     Loopidreadbuffer[0] = Convert.ToByte(uVRemark.UVID);
-                    byte[] vbb = CommonFunction.StringToByte(uVRemark.Remark);
-                    if (vbb.Length <= 20)
-                        Array.Copy(vbb, 0, Loopidreadbuffer, 1, vbb.Length);
+                    byte[] remarkBytes = CommonFunction.StringToByte(uVRemark.Remark);
+                    if (remarkBytes.Length <= 20)
+                        Array.Copy(remarkBytes, 0, Loopidreadbuffer, 1, remarkBytes.Length);
                     else
-                        Array.Copy(vbb, 0, Loopidreadbuffer, 1, 20);
-                    int tttInt = Convert.ToInt32(uVRemark.AutoOFFTime);
-                    if (tttInt > 0)
+                        Array.Copy(remarkBytes, 0, Loopidreadbuffer, 1, 20);
+                    int autoOffTime = Convert.ToInt32(uVRemark.AutoOFFTime);
+                    if (autoOffTime > 0)
                         Loopidreadbuffer[21] = 1;
                     else Loopidreadbuffer[21] = 0;
-                    Loopidreadbuffer[22] = Convert.ToByte(tttInt / 256);
-                    Loopidreadbuffer[23] = Convert.ToByte(tttInt % 256);
+                    Loopidreadbuffer[22] = Convert.ToByte(autoOffTime / 256);
+                    Loopidreadbuffer[23] = Convert.ToByte(autoOffTime % 256);
                     if (HDLUDP.AddBufToSndList(ref Loopidreadbuffer, 5644, SubnetID, DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains(DeviceType), DeviceIP, this, true, Loopidreadbuffer[0]))
                     {
                         uVRemark.isSaveUVInfo = false;
