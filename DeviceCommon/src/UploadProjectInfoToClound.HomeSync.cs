@@ -344,8 +344,8 @@ namespace DeviceCommon
             CloundStruct.CloundReceiveDataNew ItemData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetRoomList, JsonSend, true, AccountInfoTmp);
             if (ItemData != null && ItemData.code == 0 && ItemData.data != null)
             {
-                string Test = ItemData.data.ToString();
-                if (Test != "{}")
+                string strData = ItemData.data.ToString();
+                if (strData != "{}")
                 {
                     // When the room request succeeds, RetList is replaced by the deserialized
                     // response. Otherwise it keeps the fresh empty response created above.
@@ -368,8 +368,8 @@ namespace DeviceCommon
             ItemData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetRoomList, JsonSend, true, AccountInfoTmp);
             if (ItemData != null && ItemData.code == 0 && ItemData.data != null)
             {
-                string Test = ItemData.data.ToString();
-                if (Test != "{}")
+                string strData = ItemData.data.ToString();
+                if (strData != "{}")
                 {
                     FloorListRet = JsonConvert.DeserializeObject<GetRoomListRespone>(JsonConvert.SerializeObject(ItemData.data));
                     // Floors are merged only when the floor reply deserialized to a non-empty
@@ -401,8 +401,8 @@ namespace DeviceCommon
             CloundStruct.CloundReceiveDataNew ItemData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetFunctionList, JsonSend, true, AccountInfoTmp);
             if (ItemData != null && ItemData.code == 0 && ItemData.data != null)
             {
-                string Test = ItemData.data.ToString();
-                if (Test != "{}")
+                string strData = ItemData.data.ToString();
+                if (strData != "{}")
                 {
                     RetList = JsonConvert.DeserializeObject<GetFunctionListRespone>(JsonConvert.SerializeObject(ItemData.data));
                 }
@@ -428,8 +428,8 @@ namespace DeviceCommon
             CloundStruct.CloundReceiveDataNew ItemData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strGetFunctionListByOtherAccount, JsonSend, true, AccountInfoTmp);
             if (ItemData != null && ItemData.code == 0 && ItemData.data != null)
             {
-                string Test = ItemData.data.ToString();
-                if (Test != "{}")
+                string strData = ItemData.data.ToString();
+                if (strData != "{}")
                 {
                     RetList = JsonConvert.DeserializeObject<GetFunctionListRespone>(JsonConvert.SerializeObject(ItemData.data));
                 }
@@ -500,8 +500,8 @@ namespace DeviceCommon
             {
                 if (ItemData.data != null)
                 {
-                    string Test = ItemData.data.ToString();
-                    if (Test != "{}")
+                    string strData = ItemData.data.ToString();
+                    if (strData != "{}")
                     {
                         List<GetSceneListResponeItem> RetList_Tmp = JsonConvert.DeserializeObject<List<GetSceneListResponeItem>>(JsonConvert.SerializeObject(ItemData.data));
                         if (RetList_Tmp!=null&&RetList_Tmp.Count>0)
@@ -567,8 +567,8 @@ namespace DeviceCommon
                 RetList = new List<LogicObject>();
                 if (ItemData.data != null)
                 {
-                    string Test = ItemData.data.ToString();
-                    if (Test != "{}")
+                    string strData = ItemData.data.ToString();
+                    if (strData != "{}")
                     {
                         List<GetLogicListResponeItem> RetList_Tmp = JsonConvert.DeserializeObject<List<GetLogicListResponeItem>>(JsonConvert.SerializeObject(ItemData.data));
                         if (RetList_Tmp != null && RetList_Tmp.Count > 0)
@@ -630,8 +630,8 @@ namespace DeviceCommon
             {
                 if (ItemData.data != null)
                 {
-                    string Test = ItemData.data.ToString();
-                    if (Test != "{}")
+                    string strData = ItemData.data.ToString();
+                    if (strData != "{}")
                     {
                         List<GetSecuityListResponeItem> RetList_Tmp = JsonConvert.DeserializeObject<List<GetSecuityListResponeItem>>(JsonConvert.SerializeObject(ItemData.data));
                         if (RetList_Tmp != null && RetList_Tmp.Count > 0)
@@ -699,8 +699,8 @@ namespace DeviceCommon
             {
                 if (ItemData.data != null)
                 {
-                    string Test = ItemData.data.ToString();
-                    if (Test != "{}")
+                    string strData = ItemData.data.ToString();
+                    if (strData != "{}")
                     {
                         GetDeviceListByOtherAccount RetList_tmp = JsonConvert.DeserializeObject<GetDeviceListByOtherAccount>(JsonConvert.SerializeObject(ItemData.data));
                         if (RetList_tmp != null&&RetList_tmp.list!=null)
@@ -731,8 +731,8 @@ namespace DeviceCommon
             {
                 if (ItemData.data != null)
                 {
-                    string Test = ItemData.data.ToString();
-                    if (Test != "{}")
+                    string strData = ItemData.data.ToString();
+                    if (strData != "{}")
                     {
                         // The deserialized list replaces RetList outright. If the reply
                         // deserializes to null, the method returns null instead of the empty list

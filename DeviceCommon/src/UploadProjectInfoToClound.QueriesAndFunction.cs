@@ -707,8 +707,8 @@ namespace DeviceCommon
 
             public Function Clone()
             {
-                string IN = JsonConvert.SerializeObject(this);
-                return JsonConvert.DeserializeObject<Function>(IN);
+                string json = JsonConvert.SerializeObject(this);
+                return JsonConvert.DeserializeObject<Function>(json);
             }
         }
 
