@@ -669,9 +669,9 @@ namespace DeviceCommon
             String jsonStr = JsonConvert.SerializeObject(tempClass, Formatting.None, settings);
             string Topic = searchGatewayTopic;
             byte[] SearchBufApp = HDLUDP.CreatFinalSendContent(Topic, jsonStr, false, "");
-            HDLUDP.SendBufToRemote(SearchBufApp, "239.0.168.188", 8585, false, true, Topic);
-            HDLUDP.SendBufToRemote(SearchBufApp, "255.255.255.255", 8585, false, true, Topic);
-            HDLUDP.SendBufToRemote(SearchBufApp, CsConst.myDestIP, 8585, false, true, Topic);
+            HDLUDP.SendBufToRemote(SearchBufApp, "239.0.168.188", HDLUDP.GatewayPort, false, true, Topic);
+            HDLUDP.SendBufToRemote(SearchBufApp, "255.255.255.255", HDLUDP.GatewayPort, false, true, Topic);
+            HDLUDP.SendBufToRemote(SearchBufApp, CsConst.myDestIP, HDLUDP.GatewayPort, false, true, Topic);
 
         }
 
@@ -687,7 +687,7 @@ namespace DeviceCommon
             int count = 0;
             DateTime startTime = DateTime.Now, nowTime=DateTime.Now;
             startTime = DateTime.Now;
-            HDLUDP.SendBufToRemote(buf, "239.0.168.188", 8585, false, true, "");
+            HDLUDP.SendBufToRemote(buf, "239.0.168.188", HDLUDP.GatewayPort, false, true, "");
             while (!isModifyGatewayIPInfoSucceed)
             {
                 nowTime = DateTime.Now;
@@ -700,7 +700,7 @@ namespace DeviceCommon
                     nowTime = DateTime.Now;
                     ++count;
                     startTime = DateTime.Now;
-                    HDLUDP.SendBufToRemote(buf, "239.0.168.188", 8585, false, true, "");
+                    HDLUDP.SendBufToRemote(buf, "239.0.168.188", HDLUDP.GatewayPort, false, true, "");
                 }
             }
             return true;
