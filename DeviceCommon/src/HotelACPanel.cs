@@ -47,7 +47,7 @@ namespace DeviceCommon
                         return false;
                     }
                 }
-                else if (HDLUDP.AddBufToSndList(ref msg, 6425, SubnetID, DeviceID,false, true,Enumerable.Contains(CsConst.minAllWirelessDeviceType, DeviceType), DeviceIP, this))
+                else if (HDLUDP.AddBufToSndList(ref msg, ReadStandbySettingCommand, SubnetID, DeviceID,false, true,Enumerable.Contains(CsConst.minAllWirelessDeviceType, DeviceType), DeviceIP, this))
                 {
                     StandbyDelayTime = msg[25];
                     StandbyBackLightBrightness = msg[26];
