@@ -22,8 +22,8 @@ namespace DeviceCommon
     {
         private void pnlFunction2_SizeChanged(object sender, EventArgs e)
         {
-            // The grid starts at offset f1 and keeps a 12 px margin at the bottom of the panel.
-            dgvFunction.Top = (int)f1;
+            // The grid starts at offset LineTop and keeps a 12 px margin at the bottom of the panel.
+            dgvFunction.Top = (int)LineTop;
             dgvFunction.Width = pnlFunction2.Width - (int)LineLeft;
             dgvFunction.Height = pnlFunction2.Height - dgvFunction.Top - 12;
         }

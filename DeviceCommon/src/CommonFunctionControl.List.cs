@@ -57,7 +57,7 @@ namespace DeviceCommon
         /// <summary>
         /// 表格距功能面板顶部的距离、左右留白
         /// </summary>
-        private float f1 = 8;
+        private float LineTop = 8;
         private float LineLeft = 16;
 
         /// <summary>
