@@ -949,7 +949,7 @@ namespace Buspro_Studio
         {
             if (e.RowIndex % 2 != 0)
             {
-                Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.FromArgb((int)(byte)241, (int)(byte)241, (int)(byte)241);
+                Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.FromArgb(241, 241, 241);
             }
         }
 
@@ -1059,7 +1059,7 @@ namespace Buspro_Studio
                     {
                         e.Graphics.FillPath(backgroundBrush, path);
                     }
-                    using (Pen p = new Pen(Color.FromArgb((int)(byte)187, (int)(byte)187, (int)(byte)187)))
+                    using (Pen p = new Pen(Color.FromArgb(187, 187, 187)))
                     {
                         e.Graphics.DrawPath(p, path);
                     }
