@@ -240,7 +240,7 @@ namespace Buspro_Studio
                     string strChannelRGBPropertie = clChannelRGBPropertie.Items[0].ToString();
                     string strClCurve = clCurve.Items[0].ToString();
                     int ChannelIndex = item.LoopID - 1;
-                    if (item.LoadType < clChannelRGBPropertie.Items.Count) strChannelRGBPropertie = clChannelRGBPropertie.Items[(int)item.LoadType];
+                    if (item.LoadType < clChannelRGBPropertie.Items.Count) strChannelRGBPropertie = clChannelRGBPropertie.Items[item.LoadType];
                     if (ChannelIndex >= 0 && DMXTmp.ChangeAttridu.Count > ChannelIndex && DMXTmp.ChangeAttridu[ChannelIndex] < clCurve.Items.Count) strClCurve = clCurve.Items[DMXTmp.ChangeAttridu[ChannelIndex]].ToString();
                     string strChangeAttridu = clChangeAttridu.Items[0].ToString(); ;
                     if (ChannelIndex >= 0 && DMXTmp.ChangeAttridu.Count > ChannelIndex && DMXTmp.ChangeAttridu[ChannelIndex] < clChangeAttridu.Items.Count) strChangeAttridu = clChangeAttridu.Items[DMXTmp.ChangeAttridu[ChannelIndex]].ToString();

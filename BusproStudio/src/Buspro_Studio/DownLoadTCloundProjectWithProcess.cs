@@ -624,7 +624,7 @@ namespace Buspro_Studio
                             serializer.Converters.Add(new ACSlaveInfoConverter(temp.ProjectGuid));
                             serializer.Converters.Add(new TemperatureSensorConverter(temp.ProjectGuid));
                             serializer.Converters.Add(new LinkGatewayGroupAddressConverter());
-                            tmp = (ProjectStruct)serializer.Deserialize<ProjectStruct>(reader);
+                            tmp = serializer.Deserialize<ProjectStruct>(reader);
                         }
                         if (tmp != null)
                         {

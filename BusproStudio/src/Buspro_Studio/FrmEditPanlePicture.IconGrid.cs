@@ -245,7 +245,7 @@ namespace Buspro_Studio
                     {
                         Image img = (Image)dgvIcon[e.ColumnIndex, e.RowIndex].Value;
                         Form frm = new Form();
-                        ((Form)frm).Deactivate += new EventHandler(Frm_Deactivate);
+                        frm.Deactivate += new EventHandler(Frm_Deactivate);
                         frm.ShowInTaskbar = false;
                         PictureBox pic = new PictureBox();
                         pic.Image = img;

@@ -339,7 +339,7 @@ namespace Buspro_Studio
             {
                 if (e.ColumnIndex == dgvDevice.clFilePath.Index || e.ColumnIndex == dgvDevice.clUpgradeStatus.Index)
                 {
-                    DeviceBasic mBeetel = (DeviceBasic)((DataGridView)this.dgvDevice.MainGrid)[dgvDevice.clDeviceOject.Index, e.RowIndex].Value;
+                    DeviceBasic mBeetel = (DeviceBasic)this.dgvDevice.MainGrid[dgvDevice.clDeviceOject.Index, e.RowIndex].Value;
 
                     if (!mBeetel.Uploading && !mBeetel.Downloading)
                     {
@@ -414,7 +414,7 @@ namespace Buspro_Studio
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                     e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 
-                    DeviceBasic mBeetel = (DeviceBasic)((DataGridView)this.dgvDevice.MainGrid)[dgvDevice.clDeviceOject.Index, e.RowIndex].Value;
+                    DeviceBasic mBeetel = (DeviceBasic)this.dgvDevice.MainGrid[dgvDevice.clDeviceOject.Index, e.RowIndex].Value;
                     Color mColor = ControlCommonCscont.SelectedColorBlue;
                     Color drawTextColor = Color.White;
                     String value = ControlCommonCscont.myLanguageList[212].CurrentDisplay;

@@ -382,14 +382,14 @@ namespace Buspro_Studio
         {
             if (isLoad) return;
             if (isLoadRemark) return;
-            int value = LogicTmp.PowerOnTriggleEnable[((int)BlockID.LoopID - 1) * 3 + 2] * 65536 + LogicTmp.PowerOnTriggleEnable[((int)BlockID.LoopID - 1) * 3 + 1] * 256 + LogicTmp.PowerOnTriggleEnable[((int)BlockID.LoopID - 1) * 3];
+            int value = LogicTmp.PowerOnTriggleEnable[(BlockID.LoopID - 1) * 3 + 2] * 65536 + LogicTmp.PowerOnTriggleEnable[(BlockID.LoopID - 1) * 3 + 1] * 256 + LogicTmp.PowerOnTriggleEnable[(BlockID.LoopID - 1) * 3];
             if (chbPowerOn.Checked)
                 value |= (1 << (TableInfo.LoopID - 1));
             else
                 value &= (0xffffff - (1 << (TableInfo.LoopID - 1)));
-            LogicTmp.PowerOnTriggleEnable[((int)BlockID.LoopID - 1) * 3 + 2] = Convert.ToByte((value / 65536) & 0xff);
-            LogicTmp.PowerOnTriggleEnable[((int)BlockID.LoopID - 1) * 3 + 1] = Convert.ToByte((value & 0xffff) / 256);
-            LogicTmp.PowerOnTriggleEnable[((int)BlockID.LoopID - 1) * 3] = Convert.ToByte((value & 0xffff) % 256);
+            LogicTmp.PowerOnTriggleEnable[(BlockID.LoopID - 1) * 3 + 2] = Convert.ToByte((value / 65536) & 0xff);
+            LogicTmp.PowerOnTriggleEnable[(BlockID.LoopID - 1) * 3 + 1] = Convert.ToByte((value & 0xffff) / 256);
+            LogicTmp.PowerOnTriggleEnable[(BlockID.LoopID - 1) * 3] = Convert.ToByte((value & 0xffff) % 256);
         }
         private void myDelay_TextChanged(object sender, EventArgs e)
         {

@@ -292,7 +292,7 @@ namespace Buspro_Studio
                 bool flag = this.TableInfo.TableInfo[0] <= this.cbRelationShip.Items.Count && 1 <= this.TableInfo.TableInfo[0];
                 if (flag)
                 {
-                    this.cbRelationShip.SelectedIndex = (int)(this.TableInfo.TableInfo[0] - 1);
+                    this.cbRelationShip.SelectedIndex = this.TableInfo.TableInfo[0] - 1;
                 }
                 else
                 {

@@ -329,7 +329,7 @@ namespace Buspro_Studio
                 isLoad = true;
                 this.Rows.Clear();
                 Image imgLG = Properties.Resources.OFF;
-                if (((DeviceBasic)HVACTmp).DeviceAddType == CommonEnum.DeviceAddType.Test)
+                if (HVACTmp.DeviceAddType == CommonEnum.DeviceAddType.Test)
                 {
                     imgLG = Properties.Resources.LightTest;
                 }
@@ -519,7 +519,7 @@ namespace Buspro_Studio
             this.isDisableSetZone = true;
             isLoad = true;
             Image imgLG = Properties.Resources.OFF;
-            if (((DeviceBasic)HVACTmp).DeviceAddType == CommonEnum.DeviceAddType.Test)
+            if (HVACTmp.DeviceAddType == CommonEnum.DeviceAddType.Test)
             {
                 imgLG = Properties.Resources.LightTest;
             }

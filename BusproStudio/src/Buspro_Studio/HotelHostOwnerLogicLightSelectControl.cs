@@ -151,9 +151,9 @@ namespace Buspro_Studio
                     if (HotelHostOwnerLogicTmp.RoomOccupiedNightShildList.Count > (temp.LoopID - 1) / 8)
                     {
                         if (bl)
-                            HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8] = (byte)CommonFunction.SetBit(HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
+                            HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8] = CommonFunction.SetBit(HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
                         else
-                            HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8] = (byte)CommonFunction.ClearBit(HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
+                            HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8] = CommonFunction.ClearBit(HotelHostOwnerLogicTmp.RoomOccupiedNightShildList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
                     }
                 }
                 else
@@ -161,9 +161,9 @@ namespace Buspro_Studio
                     if (HotelHostOwnerLogicTmp.ShildFunctionList.Count > (temp.LoopID - 1) / 8)
                     {
                         if (bl)
-                            HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8] = (byte)CommonFunction.SetBit(HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
+                            HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8] = CommonFunction.SetBit(HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
                         else
-                            HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8] = (byte)CommonFunction.ClearBit(HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
+                            HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8] = CommonFunction.ClearBit(HotelHostOwnerLogicTmp.ShildFunctionList[(temp.LoopID - 1) / 8], (temp.LoopID - 1) % 8);//索引是LoopID-1
                     }
                 }
             }

@@ -313,8 +313,8 @@ namespace Buspro_Studio
                     rbSwitch2.Checked = true;
                     vStatus = ControlCommonCscont.myLanguageList[115].CurrentDisplay;
                 }
-                if (cbMode.Items.Count > 0 && (int)(CurrentSelectAC.ModeAndSpeed >> 4) < cbMode.Items.Count) cbMode.SelectedIndex = Convert.ToInt32(CurrentSelectAC.ModeAndSpeed >> 4);
-                if (cbFanSpeed.Items.Count > 0 && (int)(CurrentSelectAC.ModeAndSpeed & 0xF) < cbFanSpeed.Items.Count) cbFanSpeed.SelectedIndex = Convert.ToInt32(CurrentSelectAC.ModeAndSpeed & 0xF);
+                if (cbMode.Items.Count > 0 && (CurrentSelectAC.ModeAndSpeed >> 4) < cbMode.Items.Count) cbMode.SelectedIndex = Convert.ToInt32(CurrentSelectAC.ModeAndSpeed >> 4);
+                if (cbFanSpeed.Items.Count > 0 && (CurrentSelectAC.ModeAndSpeed & 0xF) < cbFanSpeed.Items.Count) cbFanSpeed.SelectedIndex = Convert.ToInt32(CurrentSelectAC.ModeAndSpeed & 0xF);
                 string vtemp = "";
                 string dunit = CsConst.TemperatureUnitC;
                 if (CommonFunction.GetBit(CurrentSelectAC.CurrentTemperature, 7) == 1) vtemp = "-" + (CurrentSelectAC.CurrentTemperature & 0x7F);

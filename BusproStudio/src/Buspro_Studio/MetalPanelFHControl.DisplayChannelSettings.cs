@@ -434,7 +434,7 @@ namespace Buspro_Studio
         private void SetIconBit(int bit, bool isChecked)
         {
             if (isLoad || CurrentSelectFH == null) return;
-            CurrentSelectFH.IconID = isChecked ? (byte)CommonFunction.SetBit(CurrentSelectFH.IconID, bit) : (byte)CommonFunction.ClearBit(CurrentSelectFH.IconID, bit);
+            CurrentSelectFH.IconID = isChecked ? CommonFunction.SetBit(CurrentSelectFH.IconID, bit) : CommonFunction.ClearBit(CurrentSelectFH.IconID, bit);
             CurrentSelectFH.isSaveIconType = true;
         }
 

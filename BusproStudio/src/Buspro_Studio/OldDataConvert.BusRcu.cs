@@ -222,8 +222,8 @@ namespace Buspro_Studio
                     #region 延时
                     if (MS04Tmp.ONOFFDelay != null && MS04Tmp.ONOFFDelay.Length > 1)
                     {
-                        DryContactKeyTmp.OFFDelay = (byte)MS04Tmp.ONOFFDelay[0];
-                        DryContactKeyTmp.Delay = (byte)MS04Tmp.ONOFFDelay[1];
+                        DryContactKeyTmp.OFFDelay = MS04Tmp.ONOFFDelay[0];
+                        DryContactKeyTmp.Delay = MS04Tmp.ONOFFDelay[1];
                     }
                     #endregion
                     #region 按键控制设备
@@ -534,7 +534,7 @@ namespace Buspro_Studio
             if (RelayTmp.arayFunctionEnable != null && RelayTmp.arayFunctionEnable.Length > 1)
             {
                 NewRelayTmp.myHVAC.myHVACFunction[0].FunctionEnable = RelayTmp.arayFunctionEnable[0];//RCU_HVAC 0号场景
-                ((ButtonBasic)NewRelayTmp.myAdditionalNormalPanle.myButtonList[0]).FunctionEnable = RelayTmp.arayFunctionEnable[1];//额外按键 0号场景
+                NewRelayTmp.myAdditionalNormalPanle.myButtonList[0].FunctionEnable = RelayTmp.arayFunctionEnable[1];//额外按键 0号场景
             }
             #endregion
             #region 设备逻辑

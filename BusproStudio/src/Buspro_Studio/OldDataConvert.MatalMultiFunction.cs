@@ -628,7 +628,7 @@ namespace Buspro_Studio
                                 {
                                     if (MatalMultiFunctionTmp.TemperatureUnit == 0)
                                     {
-                                        if (DeviceCommon.MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceTypeWithACIRCodes.Contains((int)MatalMultiFunctionTmp.DeviceType))
+                                        if (DeviceCommon.MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceTypeWithACIRCodes.Contains(MatalMultiFunctionTmp.DeviceType))
                                         {
                                             Min = 461 + (i - 13) * 55;
                                             Max = 475 + (i - 13) * 55;

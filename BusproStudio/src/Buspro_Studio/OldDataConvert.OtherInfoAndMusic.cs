@@ -67,7 +67,7 @@ namespace Buspro_Studio
                     for (byte i = 1; i <= 24; i++)   //取24路信息
                     {
                         PanelAC.SensorInfo ais = new PanelAC.SensorInfo(project.ProjectGuid);
-                        ais.ID = (byte)i;
+                        ais.ID = i;
                         ais.SubnetID = PanelTmp.DLPMusic.ArayDevs[(i - 1) * 2];
                         ais.DeviceID = PanelTmp.DLPMusic.ArayDevs[((i - 1) * 2) + 1];
                         myMusic.myMusicZoneInfo.Add(ais);

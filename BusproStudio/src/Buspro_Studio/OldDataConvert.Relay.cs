@@ -48,11 +48,11 @@ namespace Buspro_Studio
             {
                 for (int i = 0; i < RelayTmp.araySleep.Length; ++i)
                 {
-                    ((DeviceCommon.PanelBasic)NewRelayTmp.myAdditionalNormalPanle).SleepGroupList.Add(RelayTmp.araySleep[i]);
+                    NewRelayTmp.myAdditionalNormalPanle.SleepGroupList.Add(RelayTmp.araySleep[i]);
                 }
             }
-            ((DeviceCommon.PanelBasic)NewRelayTmp.myAdditionalNormalPanle).BackBrightness = RelayTmp.Backlight;
-            ((DeviceCommon.PanelBasic)NewRelayTmp.myAdditionalNormalPanle).IndicatorBrightness = RelayTmp.Ledlight;
+            NewRelayTmp.myAdditionalNormalPanle.BackBrightness = RelayTmp.Backlight;
+            NewRelayTmp.myAdditionalNormalPanle.IndicatorBrightness = RelayTmp.Ledlight;
 
             if (RelayTmp.MSKeys != null && RelayTmp.MSKeys.Count > 0)
             {

@@ -84,7 +84,7 @@ namespace Buspro_Studio
 
                     if (DMXDeviceTypeList.DMXWith512DeviceType.Contains(deviceTmp.DeviceType))
                     {
-                        if (HDLUDP.AddBufToSndList(ref arayTmp, 4382, (byte)temp.SubnetID, (byte)temp.DeviceID, true, true, false, deviceTmp.DeviceIP, deviceTmp))
+                        if (HDLUDP.AddBufToSndList(ref arayTmp, 4382, temp.SubnetID, temp.DeviceID, true, true, false, deviceTmp.DeviceIP, deviceTmp))
                         {
 
                             Invoke((MethodInvoker)delegate
@@ -113,7 +113,7 @@ namespace Buspro_Studio
                     }
                     else
                     {
-                        if (HDLUDP.AddBufToSndList(ref arayTmp, 51, (byte)temp.SubnetID, (byte)temp.DeviceID, false, true, false, deviceTmp.DeviceIP, deviceTmp))
+                        if (HDLUDP.AddBufToSndList(ref arayTmp, 51, temp.SubnetID, temp.DeviceID, false, true, false, deviceTmp.DeviceIP, deviceTmp))
                         {
                             Invoke((MethodInvoker)delegate
                             {
@@ -270,7 +270,7 @@ namespace Buspro_Studio
 
                     for (int i = 0; i < 2; i++)
                     {
-                        HDLUDP.AddBufToSndList(ref aryLightData, 49, (Byte)temp.SubnetID, (Byte)temp.DeviceID, false,
+                        HDLUDP.AddBufToSndList(ref aryLightData, 49, temp.SubnetID, temp.DeviceID, false,
                           false, false, deviceTmp.DeviceIP, deviceTmp);
                         CommonFunction.TimeBetwnNext(50, CurrentSelectedDeviceBasic);
                     }

@@ -935,7 +935,7 @@ namespace Buspro_Studio
                 AddDeviceStructTmp.devices = new List<UploadProjectInfoToClound.AddDeviceItemStruct>();
 
                 UploadProjectInfoToClound.AddSceneStruct AddSceneStructTmp = new UploadProjectInfoToClound.AddSceneStruct();
-                AddSceneStructTmp.homeId = (long)HomeID;
+                AddSceneStructTmp.homeId = HomeID;
                 AddSceneStructTmp.appKey = CommonHttpHlper.APP_KEY;
                 AddSceneStructTmp.timestamp = CommonFunction.GetTimestampInt();
                 AddSceneStructTmp.sign = CommonFunction.GetLoginSign(AddSceneStructTmp);

@@ -426,7 +426,7 @@ namespace Buspro_Studio
 
         private void UserSceneControlTmp_AddControlEvent(object sender, EventArgs e)
         {
-            if (sender != null && sender is LinkGateWay.frmChooseFunctionToScene) UserMainControlTmp.Controls.Add((LinkGateWay.frmChooseFunctionToScene)((LinkGateWay.frmChooseFunctionToScene)sender));
+            if (sender != null && sender is LinkGateWay.frmChooseFunctionToScene) UserMainControlTmp.Controls.Add((LinkGateWay.frmChooseFunctionToScene)sender);
         }
 
         #endregion

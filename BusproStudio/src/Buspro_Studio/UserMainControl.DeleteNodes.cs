@@ -187,7 +187,7 @@ namespace Buspro_Studio
                                 {
                                     if (floor1.isSelected)
                                     {
-                                        DeleteDeviceChildNodeDevice(CurrentSelectedProject, (DeviceChildNode)floor1);
+                                        DeleteDeviceChildNodeDevice(CurrentSelectedProject, floor1);
                                         break;
                                     }
                                 }
@@ -363,7 +363,7 @@ namespace Buspro_Studio
                 FrmHintTmp.FormClosed += new FormClosedEventHandler(FrmHintTmp_FormClosed);
                 if (FrmHintTmp.ShowDialog(FrmDisableParantTmp) == DialogResult.OK)
                 {
-                    int index = project.DeviceChildNodeList.IndexOf((DeviceChildNode)temp);
+                    int index = project.DeviceChildNodeList.IndexOf(temp);
                     //删除设备列表
                     if (DeviceListGrid.cb2.Items.Count > index + 2)
                         DeviceListGrid.cb2.Items.RemoveAt(index + 2);
@@ -401,7 +401,7 @@ namespace Buspro_Studio
                     }
 
                     //删除设备类别
-                    project.DeviceChildNodeList.Remove((DeviceChildNode)temp);
+                    project.DeviceChildNodeList.Remove(temp);
 
                     //删除该设施对应的所有设备
                     var temp2 = project.myDeviceList.Where(p => p.DeviceAddType != CommonEnum.DeviceAddType.UserDefined && p.DeviceChildNodeGuid == temp.DeviceChildNodeGuid).ToList();

@@ -122,7 +122,7 @@ namespace Buspro_Studio
 
             if (MusicTmp != null && MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                 if (chbAudioIn.Checked) myMusicModule.AudioInEnable = 1;
                 else myMusicModule.AudioInEnable = 0;
             }
@@ -144,7 +144,7 @@ namespace Buspro_Studio
 
             if (MusicTmp != null && MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                 if (chbFTP.Checked) myMusicModule.FTPEnable = 1;
                 else myMusicModule.FTPEnable = 0;
             }
@@ -189,7 +189,7 @@ namespace Buspro_Studio
             if (isLoad) return;
             if (MusicTmp != null && MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                 if (chbSDCard.Checked) myMusicModule.SDCardEnable = 1;
                 else myMusicModule.SDCardEnable = 0;
             }
@@ -211,7 +211,7 @@ namespace Buspro_Studio
 
             if (MusicTmp != null && MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                 myMusicModule.myPAInfo.PAType = (byte)this.cbMode.SelectedIndex;
             }
 
@@ -241,7 +241,7 @@ namespace Buspro_Studio
 
             if (this.txtGroup1.Text.Length > 0 && MusicTmp != null && MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
 
                 myMusicModule.myPAInfo.Group1 = Convert.ToByte(ControlCommonFunction.IsNumStringMode(txtGroup1.Text, 0, 255, null, false, false));
             }
@@ -270,7 +270,7 @@ namespace Buspro_Studio
 
             if (this.txtGroup2.Text.Length > 0 && MusicTmp != null && MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                 myMusicModule.myPAInfo.Group2 = Convert.ToByte(ControlCommonFunction.IsNumStringMode(txtGroup2.Text, 0, 255, null, false, false));
             }
 
@@ -347,7 +347,7 @@ namespace Buspro_Studio
 
             if (MusicTmp != null && MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                 if (chbSysVol.Checked) myMusicModule.myPAInfo.VolumeFollowEnable = 1;
                 else myMusicModule.myPAInfo.VolumeFollowEnable = 0;
             }
@@ -616,7 +616,7 @@ namespace Buspro_Studio
                 {
                     if (this.MusicTmp.myMusicModule.Count > 0)
                     {
-                        MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                        MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                         myMusicModule.myKNXInfoList[i].GroupList.Clear();
                         dgvGroup.Rows.Clear();
                     }
@@ -637,7 +637,7 @@ namespace Buspro_Studio
                 FrmHint FrmHint = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[484].CurrentDisplay, groupAddress + "/1"));
                 if (FrmHint.ShowDialog(this.ParentForm) == DialogResult.OK)
                 {
-                    MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                    MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                     for (int i = 0; i < myMusicModule.myKNXInfoList.Count; i++)
                     {
                         myMusicModule.myKNXInfoList[i].GroupList.Clear();
@@ -660,7 +660,7 @@ namespace Buspro_Studio
             this.dgvGroup.Rows.Clear();
             if (this.MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                 if (myMusicModule.myKNXInfoList.Count <= 0 || dgvObject.CurrentRow == null) return;
                 for (int i = 0; i < myMusicModule.myKNXInfoList[dgvObject.CurrentRow.Index].GroupList.Count; i++)
                 {
@@ -689,7 +689,7 @@ namespace Buspro_Studio
                 {
                     if (this.MusicTmp.myMusicModule.Count > 0)
                     {
-                        MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                        MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                         myMusicModule.myKNXInfoList[dgvObject.CurrentRow.Index].GroupList.Remove(dgvGroup[clGroupAddress.Index, i].Value.ToString());
                     }
                     dgvGroup.Rows.RemoveAt(i);
@@ -709,7 +709,7 @@ namespace Buspro_Studio
             }
             else if (this.MusicTmp.myMusicModule.Count > 0)
             {
-                MusicModule myMusicModule = (MusicModule)MusicTmp.myMusicModule[0];
+                MusicModule myMusicModule = MusicTmp.myMusicModule[0];
                 if (!myMusicModule.myKNXInfoList[dgvObject.CurrentRow.Index].GroupList.Contains(this.txtAddress.Text))
                 {
                     myMusicModule.myKNXInfoList[dgvObject.CurrentRow.Index].GroupList.Add(this.txtAddress.Text);

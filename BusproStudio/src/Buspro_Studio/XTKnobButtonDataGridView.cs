@@ -431,7 +431,7 @@ namespace Buspro_Studio
                 if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
 
                 int intButtonID = Convert.ToInt32(this[clButtonID.Index, e.RowIndex].Value.ToString());
-                string value = (string)this[e.ColumnIndex, e.RowIndex].Value.ToString();
+                string value = this[e.ColumnIndex, e.RowIndex].Value.ToString();
                 if (e.ColumnIndex == this.clEnable.Index)
                 {
                     if (this[clObject.Index, e.RowIndex].Value != null && this[clObject.Index, e.RowIndex].Value is ButtonBasic)
