@@ -574,7 +574,7 @@ namespace Buspro_Studio
                         this[e.ColumnIndex, e.RowIndex].Value = Buspro_Studio.Properties.Resources.OFF;
                     }
                     byte[] data = { (byte)LightDimmertmp.LoopID, (byte)LightDimmertmp.CurrentBrightness, 0, 0 };
-                    HDLUDP.AddBufToSndList(ref data, (ushort)0x31, DimmerTmp.SubnetID, DimmerTmp.DeviceID, false, false, false, DimmerTmp.DeviceIP, DimmerTmp);
+                    HDLUDP.AddBufToSndList(ref data, 0x31, DimmerTmp.SubnetID, DimmerTmp.DeviceID, false, false, false, DimmerTmp.DeviceIP, DimmerTmp);
                 }
             }
         }
@@ -1090,7 +1090,7 @@ namespace Buspro_Studio
                 if (SendTemperatureTimes >= 10)
                     timer1.Enabled = false;
                 SendTemperatureTimes++;
-                HDLUDP.AddBufToSndList((ushort)0x1800, DimmerTmp.SubnetID, DimmerTmp.DeviceID, false, false, false, DimmerTmp.DeviceIP, DimmerTmp, false);
+                HDLUDP.AddBufToSndList(0x1800, DimmerTmp.SubnetID, DimmerTmp.DeviceID, false, false, false, DimmerTmp.DeviceIP, DimmerTmp, false);
             }
         }
 

@@ -116,7 +116,7 @@ namespace Buspro_Studio
                 if (tmpinfo.ChannelID < cbDryContact.Items.Count) cbDryContact.SelectedIndex = tmpinfo.ChannelID;//输出回路
                 // A reader that is not enabled shows type 0 whatever CardReadType holds.
                 if (tmpinfo.Enable != (byte)1)//卡类未启用
-                    cbType.SelectedIndex = (int)0;
+                    cbType.SelectedIndex = 0;
             }
 			// Called directly so visibility matches the loaded type even when the selection did
 			// not change; with isLoad still true only SetVisible runs.

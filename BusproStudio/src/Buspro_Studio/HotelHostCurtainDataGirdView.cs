@@ -211,7 +211,7 @@ namespace Buspro_Studio
                     if (strValue.Contains("-"))
                     {
                         byte LoopID = Convert.ToByte(strValue.Split('-')[0]);
-                        SetHotelHostCurtainChannelConfig(temp, (int)0, IOUTmp, LoopID);
+                        SetHotelHostCurtainChannelConfig(temp, 0, IOUTmp, LoopID);
                     }
 
                 }
@@ -220,7 +220,7 @@ namespace Buspro_Studio
                     if (strValue.Contains("-"))
                     {
                         byte LoopID = Convert.ToByte(strValue.Split('-')[0]);
-                        SetHotelHostCurtainChannelConfig(temp, (int)1, IOUTmp, LoopID);
+                        SetHotelHostCurtainChannelConfig(temp, 1, IOUTmp, LoopID);
                     }
                 }
                 else if (e.ColumnIndex == clHotelHostSceneCurtain.Index)

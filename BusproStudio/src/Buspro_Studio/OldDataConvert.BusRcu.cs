@@ -116,7 +116,7 @@ namespace Buspro_Studio
                 foreach (MHRCU.Channel LightTmp in RelayTmp.ChnList)//新增
                 {
                     LightBasic LightBasicTmp = new LightRelay(NewRelayTmp.DeviceGuid, project.ProjectGuid);//继电器
-                    if ((IOUDeviceTypeList.RENVETOIouDeviceType.Contains(NewRelayTmp.DeviceType) && LightTmp.ID > (int)2)
+                    if ((IOUDeviceTypeList.RENVETOIouDeviceType.Contains(NewRelayTmp.DeviceType) && LightTmp.ID > 2)
                         || (BusRCUDeviceTypeList.HDLRCUDeviceTypeLists.Contains(NewRelayTmp.DeviceType) && LightTmp.ID >= 18 && LightTmp.ID <= 21)
                         )
                     {

@@ -285,7 +285,7 @@ namespace Buspro_Studio
                 // Types 0x01 to 0x06 map directly to language entries 1977 to 1982; for example,
                 // type 0x04 gives 1977 + 3 = 1980.
                 if (temp.HistoryInfoType >= 0x01 && temp.HistoryInfoType <= 0x06)
-                    sInfo = ControlCommonCscont.myLanguageList[1977 + temp.HistoryInfoType - (int)0x01].CurrentDisplay;
+                    sInfo = ControlCommonCscont.myLanguageList[1977 + temp.HistoryInfoType - 0x01].CurrentDisplay;
                 else
                 {
                     // Any other type is read by its high nibble, and values 1 to 7 map to entries
@@ -294,7 +294,7 @@ namespace Buspro_Studio
                     int unlock_method = ((int)temp.HistoryInfoType & 0xf0) >> 4;
                     if (unlock_method >= 0x01 && unlock_method <= 0x07)
                     {
-                        sInfo = ControlCommonCscont.myLanguageList[1983 + unlock_method - (int)0x01].CurrentDisplay;
+                        sInfo = ControlCommonCscont.myLanguageList[1983 + unlock_method - 0x01].CurrentDisplay;
                     }
                 }
 
