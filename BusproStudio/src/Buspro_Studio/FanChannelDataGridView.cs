@@ -50,11 +50,11 @@ namespace Buspro_Studio
             // offers one choice.
             clType.Items.Add(ControlCommonCscont.myLanguageList[64].CurrentDisplay);
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
-            ((DeviceBasic)FanControlModuleTmp).PropertyChanged += new DeviceBasic.PropertyChangeDelegate(RelayTmp_PropertyChanged);
-            this.Disposed += delegate { ((DeviceBasic)FanControlModuleTmp).PropertyChanged -= new DeviceBasic.PropertyChangeDelegate(RelayTmp_PropertyChanged); };
+            FanControlModuleTmp.PropertyChanged += new DeviceBasic.PropertyChangeDelegate(RelayTmp_PropertyChanged);
+            this.Disposed += delegate { FanControlModuleTmp.PropertyChanged -= new DeviceBasic.PropertyChangeDelegate(RelayTmp_PropertyChanged); };
             // The power-off memory column is shown only for device types listed in
             // HDLFanModuleWithPowerRestoreDeviceTypeList.
-            if (FanModuleDeviceTypeList.RENVETOFanModuleWithPowerRestoreDeviceTypeList.Contains(((DeviceBasic)FanControlModuleTmp).DeviceType))
+            if (FanModuleDeviceTypeList.RENVETOFanModuleWithPowerRestoreDeviceTypeList.Contains(FanControlModuleTmp.DeviceType))
                 clMemory.Visible = true;
             else
                 clMemory.Visible = false;
@@ -95,7 +95,7 @@ namespace Buspro_Studio
                 // single-address devices.
                 Image image = Properties.Resources.OFF;
                 if (fan.CurrentBrightness != 0) image = Properties.Resources.ON;
-                if (((DeviceBasic)FanControlModuleTmp).DeviceAddType == DeviceCommon.CommonEnum.DeviceAddType.DualAddress) image = Properties.Resources.LightTest;
+                if (FanControlModuleTmp.DeviceAddType == DeviceCommon.CommonEnum.DeviceAddType.DualAddress) image = Properties.Resources.LightTest;
                 // Values must keep the order of Columns.AddRange in Initialize, since Rows.Add
                 // fills cells by position. The memory flag reads bit LoopID - 1, so channel 1 uses
                 // bit 0 and channel 3 bit 2.
@@ -121,7 +121,7 @@ namespace Buspro_Studio
         /// </summary>
         void MainGrid_CellClick(object sender, DataGridViewCellEventArgs e) {
             if (e.RowIndex >= 0 && e.ColumnIndex == this.clTest.Index) {
-                if (((DeviceBasic)FanControlModuleTmp).DeviceAddType == DeviceCommon.CommonEnum.DeviceAddType.SingleAddress) {
+                if (FanControlModuleTmp.DeviceAddType == DeviceCommon.CommonEnum.DeviceAddType.SingleAddress) {
                     FanFunctionBasic f = (FanFunctionBasic)this[clObject.Index, e.RowIndex].Value;
                     if (f.CurrentBrightness == 0) {
                         f.CurrentBrightness = 1;
@@ -131,7 +131,7 @@ namespace Buspro_Studio
                         this[e.ColumnIndex, e.RowIndex].Value = Properties.Resources.OFF;
                     }
                     byte[] send = { (byte)f.LoopID, (byte)f.CurrentBrightness, 0, 0 };
-                    HDLUDP.AddBufToSndList(ref send, 49, ((DeviceBasic)FanControlModuleTmp).SubnetID, ((DeviceBasic)FanControlModuleTmp).DeviceID, false, false, false, ((DeviceBasic)FanControlModuleTmp).DeviceIP, (DeviceBasic)FanControlModuleTmp);
+                    HDLUDP.AddBufToSndList(ref send, 49, FanControlModuleTmp.SubnetID, FanControlModuleTmp.DeviceID, false, false, false, FanControlModuleTmp.DeviceIP, FanControlModuleTmp);
                 }
             }
         }
@@ -239,7 +239,7 @@ namespace Buspro_Studio
         /// </summary>
         void FrmZone_Deactivate(object sender, EventArgs e) {
             if (sender is Form) {
-                ((Form)BusproConst.FrmMainTmp).Activate();
+                BusproConst.FrmMainTmp.Activate();
                 (sender as Form).Close();
             }
         }

@@ -346,7 +346,7 @@ namespace Buspro_Studio
                     if (HotelHostTmp != null)
                         strRemark = tempfunc.Name;
                     if (RelayDeviceTypeList.RelayDeviceTypeSpecial3537.Contains(HVACTmp.DeviceType))//3537特殊设备对应的名字和通道数量跟前面不一样
-                        strRemark = ((FunctionBasic)tempfunc).Name;
+                        strRemark = tempfunc.Name;
                     #region 第三方空调控制模块
                     string strCmdType = "";
                     if (IRACCDeviceTypeList.HDLIRACCDeviceTypeLists.Contains(HVACTmp.DeviceType))
@@ -461,49 +461,49 @@ namespace Buspro_Studio
         /// <param name="temp"></param>
         private void GetHotelBindChannelString(HVACFunction temp, ref string strType, ref string strLow, ref string strMidium, ref string strHight, ref string strHeat, ref string strCool)
         {
-            if (HotelHostTmp != null && HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(((DeviceBasic)HotelHostTmp).DeviceType))
+            if (HotelHostTmp != null && HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
             {
                 if (temp.HotelHostACType >= 1 && temp.HotelHostACType <= 8)
                     strType = clType.Items[temp.HotelHostACType - 1];
             }
             if (temp.HotelHostACChannelConfig.Count > 4)
             {
-                if (HotelHostTmp != null && ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[4]).Count() > 0)
+                if (HotelHostTmp != null && HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[4]).Count() > 0)
                 {
-                    LightBasic lightTmp = ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[4]).FirstOrDefault();
-                    strLow = (((FunctionBasic)lightTmp).LoopID).ToString() + "-" + ((FunctionBasic)lightTmp).Name;
+                    LightBasic lightTmp = HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[4]).FirstOrDefault();
+                    strLow = lightTmp.LoopID.ToString() + "-" + lightTmp.Name;
                 }
             }
             if (temp.HotelHostACChannelConfig.Count > 3)
             {
-                if (HotelHostTmp != null && ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[3]).Count() > 0)
+                if (HotelHostTmp != null && HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[3]).Count() > 0)
                 {
-                    LightBasic lightTmp = ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[3]).FirstOrDefault();
-                    strMidium = (((FunctionBasic)lightTmp).LoopID).ToString() + "-" + ((FunctionBasic)lightTmp).Name;
+                    LightBasic lightTmp = HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[3]).FirstOrDefault();
+                    strMidium = lightTmp.LoopID.ToString() + "-" + lightTmp.Name;
                 }
             }
             if (temp.HotelHostACChannelConfig.Count > 2)
             {
-                if (HotelHostTmp != null && ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[2]).Count() > 0)
+                if (HotelHostTmp != null && HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[2]).Count() > 0)
                 {
-                    LightBasic lightTmp = ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[2]).FirstOrDefault();
-                    strHight = (((FunctionBasic)lightTmp).LoopID).ToString() + "-" + ((FunctionBasic)lightTmp).Name;
+                    LightBasic lightTmp = HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[2]).FirstOrDefault();
+                    strHight = lightTmp.LoopID.ToString() + "-" + lightTmp.Name;
                 }
             }
             if (temp.HotelHostACChannelConfig.Count > 1)
             {
-                if (HotelHostTmp != null && ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[1]).Count() > 0)
+                if (HotelHostTmp != null && HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[1]).Count() > 0)
                 {
-                    LightBasic lightTmp = ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[1]).FirstOrDefault();
-                    strCool = (((FunctionBasic)lightTmp).LoopID).ToString() + "-" + ((FunctionBasic)lightTmp).Name;
+                    LightBasic lightTmp = HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[1]).FirstOrDefault();
+                    strCool = lightTmp.LoopID.ToString() + "-" + lightTmp.Name;
                 }
             }
             if (temp.HotelHostACChannelConfig.Count > 0)
             {
-                if (HotelHostTmp != null && ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[0]).Count() > 0)
+                if (HotelHostTmp != null && HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[0]).Count() > 0)
                 {
-                    LightBasic lightTmp = ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).LoopID == temp.HotelHostACChannelConfig[0]).FirstOrDefault();
-                    strHeat = (((FunctionBasic)lightTmp).LoopID).ToString() + "-" + ((FunctionBasic)lightTmp).Name;
+                    LightBasic lightTmp = HotelHostTmp.myLightDimmerList.Where(p => p.LoopID == temp.HotelHostACChannelConfig[0]).FirstOrDefault();
+                    strHeat = lightTmp.LoopID.ToString() + "-" + lightTmp.Name;
                 }
             }
         }
@@ -955,12 +955,12 @@ namespace Buspro_Studio
                     (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Clear();
                     if (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index].Value != null && this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index].Value.ToString() != "")
                         (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index].Value.ToString());
-                    for (int i = 0; i < ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Count; i++)
+                    for (int i = 0; i < HotelHostTmp.myLightDimmerList.Count; i++)
                     {
-                        LightBasic tempLight = ((LightDeviceBasic)HotelHostTmp).myLightDimmerList[i];
+                        LightBasic tempLight = HotelHostTmp.myLightDimmerList[i];
                         if (tempLight.isCombineAsAC == false && tempLight.isCombineAsCurtain == false && tempLight.isFanChannel == false && tempLight.isDoorbellChannel == false && tempLight.isCombineAsFH == false)
                         {
-                            (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(((FunctionBasic)tempLight).LoopID + "-" + ((FunctionBasic)tempLight).Name);
+                            (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(tempLight.LoopID + "-" + tempLight.Name);
                         }
                     }
                 }
@@ -970,9 +970,9 @@ namespace Buspro_Studio
                     (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Clear();
                     if (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index].Value != null && this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index].Value.ToString() != "")
                         (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index].Value.ToString());
-                    for (int i = 0; i < ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Count; i++)
+                    for (int i = 0; i < HotelHostTmp.myLightDimmerList.Count; i++)
                     {
-                        LightBasic tempLight = ((LightDeviceBasic)HotelHostTmp).myLightDimmerList[i];
+                        LightBasic tempLight = HotelHostTmp.myLightDimmerList[i];
                         if (tempLight.isCombineAsCurtain == false
                             && tempLight.isFanChannel == false && tempLight.isDoorbellChannel == false && tempLight.isCombineAsFH == false)
                         {
@@ -991,7 +991,7 @@ namespace Buspro_Studio
                                 else
                                     continue;
                             }
-                            (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(((FunctionBasic)tempLight).LoopID + "-" + ((FunctionBasic)tempLight).Name);
+                            (this[this.CurrentCell.ColumnIndex, this.CurrentRow.Index] as CustomComboBoxDatagridvieCell).Items.Add(tempLight.LoopID + "-" + tempLight.Name);
                         }
                     }
                 }
@@ -1317,7 +1317,7 @@ namespace Buspro_Studio
         /// <param name="temp"></param>
         public void BindedDefaulChannel(HVACFunction temp)
         {
-            List<LightBasic> tempLight = ((LightDeviceBasic)HotelHostTmp).myLightDimmerList.Where(p => ((FunctionBasic)p).FunctionEnable == 1
+            List<LightBasic> tempLight = HotelHostTmp.myLightDimmerList.Where(p => p.FunctionEnable == 1
             && p.isCombineAsAC == false && p.isCombineAsCurtain == false &&
                 p.isCombineAsFH == false && p.isFanChannel == false && p.isDoorbellChannel == false && (p.LoadType == 1 || p.LoadType == 2)).ToList();
             if (tempLight.Count > 0)
@@ -1327,7 +1327,7 @@ namespace Buspro_Studio
                 {
                     if (tempLight.Count > tmpIndex)
                     {
-                        temp.HotelHostACChannelConfig[i] = (byte)((FunctionBasic)tempLight[tmpIndex]).LoopID;
+                        temp.HotelHostACChannelConfig[i] = (byte)tempLight[tmpIndex].LoopID;
                         tmpIndex++;
                     }
                     else

@@ -461,9 +461,9 @@ namespace Buspro_Studio
                 tmpItem.ForeColor = this.lbFoorAndRoom.ForeColor;
                 tmpItem.BackColor = Color.White;
 
-                ((ToolStripDropDownItem)node).DropDownItems.Add(tmpItem);
+                node.DropDownItems.Add(tmpItem);
                 node.IsShowItemHint = true;
-                tmpItem.Width = ((ToolStripDropDownItem)node).DropDown.Width;
+                tmpItem.Width = node.DropDown.Width;
             }
         }
 

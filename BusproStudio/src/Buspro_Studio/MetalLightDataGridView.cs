@@ -148,7 +148,7 @@ namespace Buspro_Studio
                 var myLight = (LightBasic)Rows[e.RowIndex].Cells[clObject.Index].Value;
 
                 //起点
-                if (((FunctionBasic)myLight).isDragOver)
+                if (myLight.isDragOver)
                 {
                     bool isStart = false;
                     var startIndex = e.RowIndex;
@@ -158,7 +158,7 @@ namespace Buspro_Studio
                     {
                         var item = (LightBasic)Rows[i].Cells[clObject.Index].Value;
                         //重复
-                        if (Rows[i].Visible && ((FunctionBasic)item).Equals(myLight))
+                        if (Rows[i].Visible && item.Equals(myLight))
                         {
                             if (!isStart)
                             {
@@ -187,7 +187,7 @@ namespace Buspro_Studio
                     {
                         var item = (LightBasic)Rows[i].Cells[clObject.Index].Value;
                         //重复
-                        if (Rows[i].Visible && ((FunctionBasic)item).Equals(myLight))
+                        if (Rows[i].Visible && item.Equals(myLight))
                         {
                             for (int j = 0; j < ColumnCount; j++)
                             {

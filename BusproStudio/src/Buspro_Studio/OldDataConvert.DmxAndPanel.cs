@@ -24,7 +24,7 @@ namespace Buspro_Studio
             {
                 for (int i = 0; i < DMXTmp.arayZoneChnInfo.Length; i++)
                 {
-                    LightBasic lightTemp = ((LightDeviceBasic)NewDMXTmp).myLightDimmerList.Where(p => p.LoopID == (i + 1)).FirstOrDefault();
+                    LightBasic lightTemp = NewDMXTmp.myLightDimmerList.Where(p => p.LoopID == (i + 1)).FirstOrDefault();
                     if (lightTemp != null) lightTemp.ZoneID = DMXTmp.arayZoneChnInfo[i];
                 }
             }
@@ -65,7 +65,7 @@ namespace Buspro_Studio
                 {
                     tempDimData.CurveData.Add(DMXTmp.DimProFile1[i]);
                 }
-                ((LightDeviceBasic)NewDMXTmp).myDimmingCurveSetting.Add(tempDimData);
+                NewDMXTmp.myDimmingCurveSetting.Add(tempDimData);
             }
             if ((DMXTmp.DimProFile2 != null) && (DMXTmp.DimProFile2.Length > 0))
             {
@@ -75,7 +75,7 @@ namespace Buspro_Studio
                 {
                     tempDimData.CurveData.Add(DMXTmp.DimProFile2[i]);
                 }
-                ((LightDeviceBasic)NewDMXTmp).myDimmingCurveSetting.Add(tempDimData);
+                NewDMXTmp.myDimmingCurveSetting.Add(tempDimData);
             }
             if ((DMXTmp.DimProFile3 != null) && (DMXTmp.DimProFile3.Length > 0))
             {
@@ -85,7 +85,7 @@ namespace Buspro_Studio
                 {
                     tempDimData.CurveData.Add(DMXTmp.DimProFile3[i]);
                 }
-                ((LightDeviceBasic)NewDMXTmp).myDimmingCurveSetting.Add(tempDimData);
+                NewDMXTmp.myDimmingCurveSetting.Add(tempDimData);
             }
             if ((DMXTmp.DimProFile4 != null) && (DMXTmp.DimProFile4.Length > 0))
             {
@@ -95,7 +95,7 @@ namespace Buspro_Studio
                 {
                     tempDimData.CurveData.Add(DMXTmp.DimProFile4[i]);
                 }
-                ((LightDeviceBasic)NewDMXTmp).myDimmingCurveSetting.Add(tempDimData);
+                NewDMXTmp.myDimmingCurveSetting.Add(tempDimData);
             }
             #endregion
         }
@@ -105,7 +105,7 @@ namespace Buspro_Studio
             foreach (RENVETO_Buspro_Setup_Tool.DMX.Channel temp in DMXTmp.Chans)
             {
                 //强制新建ID。
-                LightDimmer newTemp = new LightDimmer(((DeviceBasic)NewDMXTmp).DeviceGuid, project.ProjectGuid);
+                LightDimmer newTemp = new LightDimmer(NewDMXTmp.DeviceGuid, project.ProjectGuid);
                 newTemp.LoopID = temp.ID;
                 newTemp.Name = temp.Remark;
                 if ((temp.MinValue >= 0) && (temp.MinValue <= 255)) newTemp.Minimum = Convert.ToByte(temp.MinValue);
@@ -146,7 +146,7 @@ namespace Buspro_Studio
                         {
                             if (NewDMXTmp.myLightSceneClass.Where(p => p.ZoneID == temp.ID && p.LoopID == scene.ID).Count() == 0)
                             {
-                                LightSceneClass LightSceneClassTmp = new LightSceneClass(((DeviceBasic)NewDMXTmp).DeviceGuid, project.ProjectGuid);
+                                LightSceneClass LightSceneClassTmp = new LightSceneClass(NewDMXTmp.DeviceGuid, project.ProjectGuid);
 
                                 LightSceneClassTmp.LoopID = scene.ID;
                                 LightSceneClassTmp.ZoneID = temp.ID;
@@ -176,7 +176,7 @@ namespace Buspro_Studio
                         {
                             if (NewDMXTmp.myLightSequenceClass.Where(p => p.ZoneID == temp.ID && p.LoopID == seq.ID).Count() == 0)
                             {
-                                LightSequenceClass temLightSequenClass = new LightSequenceClass(((DeviceBasic)NewDMXTmp).DeviceGuid, project.ProjectGuid);
+                                LightSequenceClass temLightSequenClass = new LightSequenceClass(NewDMXTmp.DeviceGuid, project.ProjectGuid);
                                 temLightSequenClass.LoopID = seq.ID;
                                 temLightSequenClass.ZoneID = temp.ID;
                                 temLightSequenClass.Name = seq.Remark;
@@ -216,7 +216,7 @@ namespace Buspro_Studio
                 {
                     if (DMXTmp.LogicType[i] >= 0 && DMXTmp.LogicType[i] <= 255)
                     {
-                        DeviceCommon.LogicLight TempTarget = new LogicLight(((DeviceBasic)NewDMXTmp).DeviceGuid, project.ProjectGuid, Convert.ToByte(DMXTmp.LogicType[i]));
+                        DeviceCommon.LogicLight TempTarget = new LogicLight(NewDMXTmp.DeviceGuid, project.ProjectGuid, Convert.ToByte(DMXTmp.LogicType[i]));
 
                         TempTarget.LoopID = i + 1;
 

@@ -348,7 +348,7 @@ namespace Buspro_Studio
                                                 string strDisplay = "", strParam1 = "", strParam2 = "", strParam3 = "", strParam4 = "";
                                                 TargetDataGridViewTmp.GetParamString(myControlTargetsTmp, ref strDisplay, ref strParam1, ref strParam2, ref strParam3, ref strParam4);
 
-                                                ((DataGridView)TargetDataGridViewTmp).Rows[m].Cells[TargetDataGridViewTmp.clParam2.Index].Value = strParam2;
+                                                TargetDataGridViewTmp.Rows[m].Cells[TargetDataGridViewTmp.clParam2.Index].Value = strParam2;
                                                 break;
                                             }
                                         }

@@ -254,12 +254,12 @@ namespace Buspro_Studio
 
             lbCurve.Visible = DryContactDeviceType.WirelessMS04WithDimmerCurve.Contains(DryContactTmp.DeviceType);
             //继电器
-            RelayDataGridViewTmp = new RelayDataGridView((LightDeviceBasic)DryContactTmp, ProjectStructTmp,UserMainControlTmp);
+            RelayDataGridViewTmp = new RelayDataGridView(DryContactTmp, ProjectStructTmp,UserMainControlTmp);
             RelayDataGridViewTmp.Tag = "0:0:12:20:12:26:26";
             RelayDataGridViewTmp.LocationChanged += new EventHandler(RelayDataGridViewTmp_LocationChanged);
             pnlRelay.Controls.Add(RelayDataGridViewTmp);
             //调光
-            DimmerDataGirdViewTmp = new DimmerDataGirdView((LightDeviceBasic)DryContactTmp, ProjectStructTmp);
+            DimmerDataGirdViewTmp = new DimmerDataGirdView(DryContactTmp, ProjectStructTmp);
             // The stair column is hidden unless the device type is in DimmerWithStair.
             if (!DryContactDeviceType.DimmerWithStair.Contains(DryContactTmp.DeviceType)) DimmerDataGirdViewTmp.Columns[DimmerDataGirdViewTmp.clStair.Index].Visible = false;
             DimmerDataGirdViewTmp.Tag = "0:0:12:38:12:26:26";
@@ -939,7 +939,7 @@ namespace Buspro_Studio
         private void UserDimmerControl_Load(object sender, EventArgs e)
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
-            UserRelayCurrentDetectionTmp = new UserRelayCurrentDetection((LightDeviceBasic)DryContactTmp);
+            UserRelayCurrentDetectionTmp = new UserRelayCurrentDetection(DryContactTmp);
             UserRelayCurrentDetectionTmp.Tag = "0:0:12:20:0";//无tab
             UserRelayCurrentDetectionTmp.LocationChanged += new EventHandler(UserRelayCurrentDetectionTmp_LocationChanged);
             P3.Controls.Add(UserRelayCurrentDetectionTmp);
@@ -1046,7 +1046,7 @@ namespace Buspro_Studio
             }
             else if (propertyname == "myCurtainChannel_FunctionEnable" && function is FunctionBasic)
             {
-                ((DeviceCommon.LightDeviceBasic)DryContactTmp).isSaveCurtainEnable = true;
+                DryContactTmp.isSaveCurtainEnable = true;
             }
         }
         /// <summary>

@@ -29,7 +29,7 @@ namespace Buspro_Studio
             {
                 if (pnlLedTargets.Visible)
                 {
-                    DeviceCommon.ButtonBasic btnLedTmp = ((DeviceCommon.IOU)HotelHostTmp).myHotelLEDIndicatorStatus.myLEDIndicatorTargets.Where(p => p.LoopID == userDryContactLEDControlTmp.cbIndicator.SelectedIndex + 1).FirstOrDefault();
+                    DeviceCommon.ButtonBasic btnLedTmp = HotelHostTmp.myHotelLEDIndicatorStatus.myLEDIndicatorTargets.Where(p => p.LoopID == userDryContactLEDControlTmp.cbIndicator.SelectedIndex + 1).FirstOrDefault();
                     if (btnLedTmp != null)
                     {
                         byte bytTmp = 0;
@@ -176,7 +176,7 @@ namespace Buspro_Studio
         private void NumMinDimming_ValueChangedEvent(object sender, float value)
         {
             if (isLoad) return;
-            DeviceCommon.DryContact Tmp = (DeviceCommon.DryContact)HotelHostTmp;
+            DeviceCommon.DryContact Tmp = HotelHostTmp;
             Tmp.DimmingLowLimit = (byte)value;
         }
 

@@ -74,12 +74,12 @@ namespace Buspro_Studio
                         if (HVACDataGridViewTmp != null && temp.ID == 1)
                         {
 
-                            ((RS232)(this.RS232Tmp as SH5106BG)).myHVACFunction.ToList().ForEach(t =>
+                            (this.RS232Tmp as SH5106BG).myHVACFunction.ToList().ForEach(t =>
                             {
                                 if (t.FunctionEnable != 0) t.FunctionEnable = 0;
                             });
 
-                            List<HVACFunction> temp2 = ((RS232)(this.RS232Tmp as SH5106BG)).myHVACFunction.Where(p => p.LoopID <= temp.ThirdPardConfigCount).ToList();
+                            List<HVACFunction> temp2 = (this.RS232Tmp as SH5106BG).myHVACFunction.Where(p => p.LoopID <= temp.ThirdPardConfigCount).ToList();
                             temp2.ForEach(t =>
                             {
                                 if (t.FunctionEnable != 1) t.FunctionEnable = 1;

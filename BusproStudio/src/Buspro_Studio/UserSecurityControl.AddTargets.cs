@@ -72,7 +72,7 @@ namespace Buspro_Studio
             SecurityArea SecurityAreaTmp = SecurityModuleTmp.mySecurityArea.Where(p => p.LoopID == cbBasicAlarm.SelectedIndex + 1).FirstOrDefault();
             if (SecurityAreaTmp != null)
             {
-                ((FunctionBasic)SecurityAreaTmp).Name = txtBasicAlarm.Text;
+                SecurityAreaTmp.Name = txtBasicAlarm.Text;
             }
         }
         #endregion

@@ -20,10 +20,10 @@ namespace Buspro_Studio {
         private void dgvAdvanceArming_SelectionChanged(object sender, EventArgs e) {
             // the page is being closed: the target grid its disposal reaches may have no columns left
             if (Disposing) return;
-			((DataGridView)VacationTargetDataGridView).Rows.Clear();
+			VacationTargetDataGridView.Rows.Clear();
 			
-            if (((DataGridView)dgvAdvanceArming).CurrentRow != null) {
-                SecurityVacationAlarmSetting selectTmp = (SecurityVacationAlarmSetting)((DataGridView)dgvAdvanceArming)[clVacation5.Index, ((DataGridView)dgvAdvanceArming).CurrentRow.Index].Value;
+            if (dgvAdvanceArming.CurrentRow != null) {
+                SecurityVacationAlarmSetting selectTmp = (SecurityVacationAlarmSetting)((DataGridView)dgvAdvanceArming)[clVacation5.Index, dgvAdvanceArming.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (cbVacationTarget.SelectedIndex == 0) {
                         if (selectTmp.OnTarget.Count > 0) {
@@ -66,7 +66,7 @@ namespace Buspro_Studio {
 		}
 
         private void btnArmingAdd_Click(object sender, EventArgs e) {
-            if (((DataGridView)ArmingAndDisarmingTargetDataGirdView).RowCount >= 32) {
+            if (ArmingAndDisarmingTargetDataGirdView.RowCount >= 32) {
                 var FrmHints = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "32"));
                 FrmHints.ShowDialog(this.ParentForm);
                 FrmHints.Dispose();
@@ -77,16 +77,16 @@ namespace Buspro_Studio {
 
         private void btnArmingDel_Click(object sender, EventArgs e) {
             List<DeviceCommon.ControlTargets> delList = new List<DeviceCommon.ControlTargets>();
-            for (int j = ((DataGridView)ArmingAndDisarmingTargetDataGirdView).RowCount - 1; j >= 0; j--) {
+            for (int j = ArmingAndDisarmingTargetDataGirdView.RowCount - 1; j >= 0; j--) {
                 //如果该按钮被选中
-                if (((DataGridView)ArmingAndDisarmingTargetDataGirdView).Rows[j].Selected) {
-                    var v1 = ((DataGridView)ArmingAndDisarmingTargetDataGirdView).Rows[j].Cells[ArmingAndDisarmingTargetDataGirdView.clControlTarget.Index].Value;
+                if (ArmingAndDisarmingTargetDataGirdView.Rows[j].Selected) {
+                    var v1 = ArmingAndDisarmingTargetDataGirdView.Rows[j].Cells[ArmingAndDisarmingTargetDataGirdView.clControlTarget.Index].Value;
                     delList.Add((ControlTargets)v1);
                 }
             }
 
-            if (((DataGridView)dgvArmingAndDisArming).CurrentRow != null) {
-                DeviceCommon.SecurityArea.SecurityArmingSetting selectTmp = (DeviceCommon.SecurityArea.SecurityArmingSetting)((DataGridView)dgvArmingAndDisArming)[clArmingAndDisarming4.Index, ((DataGridView)dgvArmingAndDisArming).CurrentRow.Index].Value;
+            if (dgvArmingAndDisArming.CurrentRow != null) {
+                DeviceCommon.SecurityArea.SecurityArmingSetting selectTmp = (DeviceCommon.SecurityArea.SecurityArmingSetting)((DataGridView)dgvArmingAndDisArming)[clArmingAndDisarming4.Index, dgvArmingAndDisArming.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (delList.Count > 0) {
                         for (int i = delList.Count - 1; i >= 0; i--)
@@ -99,7 +99,7 @@ namespace Buspro_Studio {
 
         // vacation
         private void btnVacationAdd_Click(object sender, EventArgs e) {
-            if (((DataGridView)VacationTargetDataGridView).RowCount >= 32) {
+            if (VacationTargetDataGridView.RowCount >= 32) {
                 var FrmHints = new FrmHint(string.Format(ControlCommonCscont.myLanguageList[1135].CurrentDisplay, "32"));
                 FrmHints.ShowDialog(this.ParentForm);
                 FrmHints.Dispose();
@@ -110,18 +110,18 @@ namespace Buspro_Studio {
 
         private void btnVacatinDel_Click(object sender, EventArgs e) {
             List<DeviceCommon.ControlTargets> delList = new List<DeviceCommon.ControlTargets>();
-            for (int j = ((DataGridView)VacationTargetDataGridView).RowCount - 1; j >= 0; j--) {
+            for (int j = VacationTargetDataGridView.RowCount - 1; j >= 0; j--) {
                 //如果该按钮被选中
-                var v = ((DataGridView)VacationTargetDataGridView).Rows[j].Selected;
+                var v = VacationTargetDataGridView.Rows[j].Selected;
                 if (v)
                 {
-                    var v1 = ((DataGridView)VacationTargetDataGridView).Rows[j].Cells[VacationTargetDataGridView.clControlTarget.Index].Value;
+                    var v1 = VacationTargetDataGridView.Rows[j].Cells[VacationTargetDataGridView.clControlTarget.Index].Value;
                     delList.Add((ControlTargets)v1);
                 }
             }
 
-            if (((DataGridView)dgvAdvanceArming).CurrentRow != null) {
-                SecurityVacationAlarmSetting selectTmp = (SecurityVacationAlarmSetting)((DataGridView)dgvAdvanceArming)[clVacation5.Index, ((DataGridView)dgvAdvanceArming).CurrentRow.Index].Value;
+            if (dgvAdvanceArming.CurrentRow != null) {
+                SecurityVacationAlarmSetting selectTmp = (SecurityVacationAlarmSetting)((DataGridView)dgvAdvanceArming)[clVacation5.Index, dgvAdvanceArming.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (delList.Count > 0) {
                         for (int i = delList.Count - 1; i >= 0; i--) {
@@ -278,10 +278,10 @@ namespace Buspro_Studio {
             // the page is being closed: the target grid its disposal reaches may have no columns left
             if (Disposing) return;
             isLoadBypassParam = true;
-			((DataGridView)BypassTargetDataGridView).Rows.Clear();
+			BypassTargetDataGridView.Rows.Clear();
 
-            if (((DataGridView)dgvBypass).CurrentRow != null) {
-                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, ((DataGridView)dgvBypass).CurrentRow.Index].Value;
+            if (dgvBypass.CurrentRow != null) {
+                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (selectTmp.ByPassSensorInfo.Count > 0 && selectTmp.ByPassSensorInfo[0].Enable == 1)
                         rbEnableBypass.Checked = true;
@@ -414,8 +414,8 @@ namespace Buspro_Studio {
         private void rbEnableBypass_CheckedChanged(object sender, EventArgs e) {
             if (isLoadBypassParam) return;
 
-            if (((DataGridView)dgvBypass).CurrentRow != null) {
-                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, ((DataGridView)dgvBypass).CurrentRow.Index].Value;
+            if (dgvBypass.CurrentRow != null) {
+                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (selectTmp.ByPassSensorInfo.Count > 0) {
                         if (rbEnableBypass.Checked)
@@ -430,8 +430,8 @@ namespace Buspro_Studio {
         private void rbBypassModeOpen_CheckedChanged(object sender, EventArgs e) {
             if (isLoadBypassParam) return;
 
-            if (((DataGridView)dgvBypass).CurrentRow != null) {
-                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, ((DataGridView)dgvBypass).CurrentRow.Index].Value;
+            if (dgvBypass.CurrentRow != null) {
+                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (rbBypassModeClose.Checked)
                         selectTmp.AlarmByPassTrigger = 1;
@@ -444,8 +444,8 @@ namespace Buspro_Studio {
         private void rbSilent_CheckedChanged(object sender, EventArgs e) {
             if (isLoadBypassParam) return;
 
-            if (((DataGridView)dgvBypass).CurrentRow != null) {
-                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, ((DataGridView)dgvBypass).CurrentRow.Index].Value;
+            if (dgvBypass.CurrentRow != null) {
+                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     SetByPassInfo(selectTmp);
                 }

@@ -195,7 +195,7 @@ namespace Buspro_Studio
             }
             else if (propertyname == "mySecurityArea_myAlarmByPassParameters_Name" && objProperty is AlarmByPassParameters) //旁路名稱
             {
-                ((FunctionBasic)((AlarmByPassParameters)objProperty)).isSaveName = true;
+                ((AlarmByPassParameters)objProperty).isSaveName = true;
             }
             else if (propertyname == "mySecurityArea_mySecurityAdvanceAlarmingSetting_Target" && objProperty is ControlTargets) //高級告警目標
             {
