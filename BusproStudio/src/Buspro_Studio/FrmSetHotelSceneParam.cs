@@ -128,7 +128,7 @@ namespace Buspro_Studio
             cbScene.Items.Clear();
             for (int i = 0; i < HotelHostTmp.myHotelSceneInfo.Count; i++)
             {
-                cbScene.Items.Add((HotelHostTmp.myHotelSceneInfo[i] as FunctionBasic).LoopID + "-" + (HotelHostTmp.myHotelSceneInfo[i] as FunctionBasic).Name);
+                cbScene.Items.Add(HotelHostTmp.myHotelSceneInfo[i].LoopID + "-" + HotelHostTmp.myHotelSceneInfo[i].Name);
                 if (HotelHostTmp.myHotelSceneInfo[i].Equals(HotelSceneInfoTmp))
                     cbScene.SelectedIndex = i; 
             }

@@ -48,7 +48,7 @@ namespace Buspro_Studio
                     {
                         Array.Copy(ConetataStr, 0, udpSndBuf, 6, ConetataStr.Length);
                     }
-                    if (HDLUDP.AddBufToSndList(ref udpSndBuf, 4986, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp as DeviceBasic))
+                    if (HDLUDP.AddBufToSndList(ref udpSndBuf, 4986, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp))
                     {
 
                         if (TempIRDeviceID.Length > 62)
@@ -103,9 +103,9 @@ namespace Buspro_Studio
                                     for (int i = 0; i < 62; i++)
                                         udpSndBuf[2 + i] = Convert.ToByte(TempIRDeviceID[k * 62 + i].ToString().Trim(), 16);
                                 }
-                                if (HDLUDP.AddBufToSndList(ref udpSndBuf, 4986, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp as DeviceBasic))
+                                if (HDLUDP.AddBufToSndList(ref udpSndBuf, 4986, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp))
                                 {
-                                    CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp as DeviceBasic);
+                                    CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp);
                                 }
                                 else
                                 {
@@ -126,9 +126,9 @@ namespace Buspro_Studio
                             udpSndBuf[1] = 0x01;
                             for (int i = 0; i < TempIRDeviceID.Length; i++)
                                 udpSndBuf[2 + i] = Convert.ToByte(TempIRDeviceID[i].ToString().Trim(), 16);
-                            if (HDLUDP.AddBufToSndList(ref udpSndBuf, 4986, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp as DeviceBasic))
+                            if (HDLUDP.AddBufToSndList(ref udpSndBuf, 4986, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp))
                             {
-                                CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp as DeviceBasic);
+                                CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp);
                             }
                         }
                     }
@@ -148,9 +148,9 @@ namespace Buspro_Studio
                         udpSndBuf[2] = 0x1D;
                         udpSndBuf[3] = IRDeviceKeyID;
 
-                        if (HDLUDP.AddBufToSndList(ref udpSndBuf, 56208, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp as DeviceBasic))
+                        if (HDLUDP.AddBufToSndList(ref udpSndBuf, 56208, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp))
                         {
-                            CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp as DeviceBasic);
+                            CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp);
                         }
                     }
                     else if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
@@ -172,9 +172,9 @@ namespace Buspro_Studio
                             udpSndBuf[11] = Convert.ToByte(numTemp.Value);
                             if (rbSwinging1.Checked)
                                 udpSndBuf[12] = 0x01;
-                            if (HDLUDP.AddBufToSndList(ref udpSndBuf, 6458, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp as DeviceBasic))
+                            if (HDLUDP.AddBufToSndList(ref udpSndBuf, 6458, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp))
                             {
-                                CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp as DeviceBasic);
+                                CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp);
                             }
                             #endregion
                         }
@@ -189,9 +189,9 @@ namespace Buspro_Studio
                                 udpSndBuf[1] = 0x0C;
                             udpSndBuf[2] = IRDeviceKeyID;
                             udpSndBuf[3] = 0x00;
-                            if (HDLUDP.AddBufToSndList(ref udpSndBuf, 56208, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp as DeviceBasic))
+                            if (HDLUDP.AddBufToSndList(ref udpSndBuf, 56208, IRSenderBasicTmp.SubnetID, IRSenderBasicTmp.DeviceID, false, true, CsConst.minAllWirelessDeviceType.Contains<int>(IRSenderBasicTmp.DeviceType), IRSenderBasicTmp.DeviceIP, IRSenderBasicTmp))
                             {
-                                CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp as DeviceBasic);
+                                CommonFunction.TimeBetwnNext(10, IRSenderBasicTmp);
                             }
                             #endregion
                         }

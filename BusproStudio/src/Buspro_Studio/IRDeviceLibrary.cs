@@ -216,7 +216,7 @@ namespace Buspro_Studio
         {
             for (int i = 1; i <= 25; i++)
             {
-                Control mytestbtn = this.Controls.Find("btnKey" + i.ToString(), true)[0] as Control;
+                Control mytestbtn = this.Controls.Find("btnKey" + i.ToString(), true)[0];
                 mytestbtn.Visible = false;
             }
             lbSwitch.Visible = false;

@@ -476,7 +476,7 @@ namespace Buspro_Studio
                 if (DryContactDeviceType.WithLed.Contains(temp.DeviceType)
                   && !DryContactDeviceType.WithLedWithoutSleepGroup.Contains(temp.DeviceType))
                 {
-                    strSleepDeviceText = (((DryContact)temp as DryContact).myAdditionalNormalPanle as PanelBasic).strSleepGroupList;
+                    strSleepDeviceText = ((DryContact)temp).myAdditionalNormalPanle.strSleepGroupList;
                 }
             }
 

@@ -610,7 +610,7 @@ namespace Buspro_Studio
                                             }
                                             else
                                             {
-                                                DeviceBasic objTmp1 = objTmp.Where(p => p.MAC.ToUpper().Replace(".", "").Replace(",", "") == temp.mac.ToUpper()).FirstOrDefault() as DeviceBasic;
+                                                DeviceBasic objTmp1 = objTmp.Where(p => p.MAC.ToUpper().Replace(".", "").Replace(",", "") == temp.mac.ToUpper()).FirstOrDefault();
                                                 if (objTmp1 != null)
                                                 {
                                                     (objTmp1 as HotelHost).gatewayIdTmp = temp.gatewayId;
@@ -651,7 +651,7 @@ namespace Buspro_Studio
                                 }
                                 valHomeID = ProjectTmp.homeId;
 
-                                gatewayID = Convert.ToInt64((NetworkDeviceBasicTmp as HotelHost).gatewayIdTmp);
+                                gatewayID = Convert.ToInt64(NetworkDeviceBasicTmp.gatewayIdTmp);
                                 if(NetworkDeviceBasicTmp.gatewayIdTmp  !=0)
                                 {
                                     GateWayCommonTmp = ProjectTmp.GateWayCommonForMQTTGateway;
@@ -1016,7 +1016,7 @@ namespace Buspro_Studio
                     List<string> sytemSidList = new List<string>();
                     if (GateWayCommonTmp.myCommonDriverConfig != null && GateWayCommonTmp.myCommonDriverConfig.Where(p => p.driver_name == "ACCapillary").Count() > 0)
                     {
-                        GateWayCommon.AKCurtainMotor tmpObj = GateWayCommonTmp.myCommonDriverConfig.Where(p => p.driver_name == "ACCapillary").FirstOrDefault() as GateWayCommon.AKCurtainMotor;
+                        GateWayCommon.AKCurtainMotor tmpObj = GateWayCommonTmp.myCommonDriverConfig.Where(p => p.driver_name == "ACCapillary").FirstOrDefault();
                         if (tmpObj.objects != null)
                         {
                             foreach (GateWayCommon.DriverChannelInfoDefine t in tmpObj.objects.device)

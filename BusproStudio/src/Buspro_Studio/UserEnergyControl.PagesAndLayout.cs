@@ -484,7 +484,7 @@ namespace Buspro_Studio
             }
             else if (e.ColumnIndex == clLocalChannel.Index)
             {
-                readonce.ChannelChoose = Convert.ToByte(ControlCommonFunction.IsNumStringMode(value, 0L, 255L, dgvLocal[e.ColumnIndex, e.RowIndex] as DataGridViewCell, false, false));
+                readonce.ChannelChoose = Convert.ToByte(ControlCommonFunction.IsNumStringMode(value, 0L, 255L, dgvLocal[e.ColumnIndex, e.RowIndex], false, false));
             }
         }
         void CheckChannel()
@@ -592,15 +592,15 @@ namespace Buspro_Studio
             }
             else if (e.ColumnIndex == clModbusChannel.Index)
             {
-                readonce.ChannelChoose = Convert.ToByte(ControlCommonFunction.IsNumStringMode(value, 0L, 255L, dgvModbus[e.ColumnIndex, e.RowIndex] as DataGridViewCell, false, false));
+                readonce.ChannelChoose = Convert.ToByte(ControlCommonFunction.IsNumStringMode(value, 0L, 255L, dgvModbus[e.ColumnIndex, e.RowIndex], false, false));
             }
             else if (e.ColumnIndex == clModbusSlave.Index)
             {
-                readonce.SlaveAddress = Convert.ToByte(ControlCommonFunction.IsNumStringMode(value, 0L, 255L, dgvModbus[e.ColumnIndex, e.RowIndex] as DataGridViewCell, false, false));
+                readonce.SlaveAddress = Convert.ToByte(ControlCommonFunction.IsNumStringMode(value, 0L, 255L, dgvModbus[e.ColumnIndex, e.RowIndex], false, false));
             }
             else if (e.ColumnIndex == clModbusRegister.Index)
             {
-                readonce.RegisterAddress = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(value, 0L, 65535L, dgvModbus[e.ColumnIndex, e.RowIndex] as DataGridViewCell, false, false));
+                readonce.RegisterAddress = Convert.ToInt32(ControlCommonFunction.IsNumStringMode(value, 0L, 65535L, dgvModbus[e.ColumnIndex, e.RowIndex], false, false));
             }
         }
 

@@ -53,7 +53,7 @@ namespace Buspro_Studio
             ProjectSelected();
 
             // Help Doc Guide
-            (FrmMainTmp as FrmMain).BuriedPointFormOperation(ControlCommonCscont.myLanguageList[508].Chinese, lbFloor1, false);
+            FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[508].Chinese, lbFloor1, false);
 
             if (SelectedType == PublicEnum.DeviceBoxAndZone.DeviceBox)
             {
@@ -247,7 +247,7 @@ namespace Buspro_Studio
             SetClickFloor();
 
             // Help Doc Guide
-            (FrmMainTmp as FrmMain).BuriedPointFormOperation(ControlCommonCscont.myLanguageList[923].Chinese, lbFloor2, false);
+            FrmMainTmp.BuriedPointFormOperation(ControlCommonCscont.myLanguageList[923].Chinese, lbFloor2, false);
 
             if (SelectedType == PublicEnum.DeviceBoxAndZone.DeviceBox)
             {

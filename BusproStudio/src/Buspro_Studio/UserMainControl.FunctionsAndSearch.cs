@@ -108,7 +108,7 @@ namespace Buspro_Studio
                                 }
                                 else if (BindFunctionGuidTmp.PanelControEnumTmp == PanelControlEnum.SensorOutputControl)//传感器输出
                                 {
-                                    functionName = (tmpDevice as DeviceBasic).Remark;
+                                    functionName = tmpDevice.Remark;
                                     tmpLightObj = (int)PanelControlEnum.SensorOutputControl;
                                     FunctionItem = null;
                                     tmpFunction = 255;
