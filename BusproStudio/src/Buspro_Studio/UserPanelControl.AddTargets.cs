@@ -25,14 +25,14 @@ namespace Buspro_Studio
         {
           if (DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType) || MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType) || HotelACPanelDeviceTypeList.mintHotelACDeviceType.Contains<int>(this.PanelBasicTmp.DeviceType))
           {
-            if (this.CurrentSelectedPage >= (byte) 1 && this.CurrentSelectedPage <= (byte) 6)
+            if (this.CurrentSelectedPage >= 1 && this.CurrentSelectedPage <= 6)
             {
               if (this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
                 return;
               ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
               AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
             }
-            else if (this.CurrentSelectedPage == (byte) 101)
+            else if (this.CurrentSelectedPage == 101)
             {
               if (this.UserMetalSceneControlTmp == null)
                 return;
@@ -41,7 +41,7 @@ namespace Buspro_Studio
               else
                 this.UserMetalSceneControlTmp.AddTargetToButton(TargetValueEnumTmp, dgvTmp, this.UserMetalSceneControlTmp.ButtonDataGridViewTmp, this.UserMetalSceneControlTmp.TargetDataGridViewTmp, this.UserMetalSceneControlTmp.lbHint1.Text);
             }
-            else if (this.CurrentSelectedPage == (byte) 102)
+            else if (this.CurrentSelectedPage == 102)
             {
               if (MatalMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType))
               {
@@ -55,15 +55,15 @@ namespace Buspro_Studio
                 {
                   if (dgvTmp.Rows[index].Cells[1].Value.ToString().ToLower() == "true" && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value is DeviceBasic)
                   {
-                    LightBasic lb = ((IEnumerable<LightBasic>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonLight).Where<LightBasic>((Func<LightBasic, bool>) (p => (int) p.FunctionEnable != 1)).FirstOrDefault<LightBasic>();
+                    LightBasic lb = ((MatalMultiFunction) this.PanelBasicTmp).myCommonLight.Where<LightBasic>(p => p.FunctionEnable != 1).FirstOrDefault<LightBasic>();
                     if (lb == null)
                     {
-                      for (byte index1 = (byte) 1; (int) index1 <= (int) ((MatalMultiFunction) this.PanelBasicTmp).LightButtonCount; ++index1)
+                      for (byte index1 = 1; index1 <= ((MatalMultiFunction) this.PanelBasicTmp).LightButtonCount; ++index1)
                       {
-                        if (((IEnumerable<LightBasic>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonLight).Where<LightBasic>((Func<LightBasic, bool>) (p => (int) p.LoopID == (int) index1)).Count<LightBasic>() <= 0)
+                        if (((MatalMultiFunction) this.PanelBasicTmp).myCommonLight.Where<LightBasic>(p => p.LoopID == index1).Count<LightBasic>() <= 0)
                         {
                           lb = new LightBasic(this.PanelBasicTmp.DeviceGuid, this.PanelBasicTmp.ProjectGuid);
-                          lb.LoopID = (int) index1;
+                          lb.LoopID = index1;
                           ((MatalMultiFunction) this.PanelBasicTmp).myCommonLight.Add(lb);
                         }
                       }
@@ -74,7 +74,7 @@ namespace Buspro_Studio
                     lb.BindFunctionDeviceGuid = obj.DeviceGuid;
                     lb.BindFunctionSubnetID = obj.SubnetID;
                     lb.BindFunctionDeviceID = obj.DeviceID;
-                    lb.BindFunctionChannelID = (int) Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, (long) byte.MaxValue, (DataGridViewCell) null, false, false));
+                    lb.BindFunctionChannelID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, byte.MaxValue, null, false, false));
                     if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
                     {
                       DeviceCommon.FunctionBasic basic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
@@ -87,29 +87,29 @@ namespace Buspro_Studio
                           lb.Type = basic.Type;
                       }
                     }
-                    lb.FunctionEnable = (byte) 1;
+                    lb.FunctionEnable = 1;
                   }
                 }
                 this.UserMetalLightControlTmp.MetalLightDataGridViewTmp.ShowChannelInfo();
               }
             }
-            else if (this.CurrentSelectedPage == (byte) 109)
+            else if (this.CurrentSelectedPage == 109)
             {
               for (int index = 0; index < dgvTmp.RowCount; ++index)
               {
                 if (dgvTmp.Rows[index].Cells[1].Value.ToString().ToLower() == "true" && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value is DeviceBasic)
                 {
-                  OtherPageFunction otherPageFunction = ((IEnumerable<OtherPageFunction>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonOther).Where<OtherPageFunction>((Func<OtherPageFunction, bool>) (p => (int) p.FunctionEnable != 1)).FirstOrDefault<OtherPageFunction>();
+                  OtherPageFunction otherPageFunction = ((MatalMultiFunction) this.PanelBasicTmp).myCommonOther.Where<OtherPageFunction>(p => p.FunctionEnable != 1).FirstOrDefault<OtherPageFunction>();
                   if (otherPageFunction == null)
                   {
-                    for (byte index1 = (byte) 1; (int) index1 <= (int) ((MatalMultiFunction) this.PanelBasicTmp).OtherButtonCount; ++index1)
+                    for (byte index1 = 1; index1 <= ((MatalMultiFunction) this.PanelBasicTmp).OtherButtonCount; ++index1)
                     {
-                      if (((IEnumerable<OtherPageFunction>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonOther).Where<OtherPageFunction>((Func<OtherPageFunction, bool>) (p => (int) p.LoopID == (int) index1)).Count<OtherPageFunction>() <= 0)
+                      if (((MatalMultiFunction) this.PanelBasicTmp).myCommonOther.Where<OtherPageFunction>(p => p.LoopID == index1).Count<OtherPageFunction>() <= 0)
                       {
                         otherPageFunction = new OtherPageFunction(this.PanelBasicTmp.DeviceGuid, this.PanelBasicTmp.ProjectGuid);
-                        otherPageFunction.LoopID = (int) index1;
+                        otherPageFunction.LoopID = index1;
                         ((MatalMultiFunction) this.PanelBasicTmp).myCommonOther.Add(otherPageFunction);
-                        otherPageFunction.IconType = (byte) 1;
+                        otherPageFunction.IconType = 1;
                         otherPageFunction.isSaveIconType = true;
                       }
                     }
@@ -120,7 +120,7 @@ namespace Buspro_Studio
                   otherPageFunction.BindFunctionDeviceGuid = deviceBasic.DeviceGuid;
                   otherPageFunction.BindFunctionSubnetID = deviceBasic.SubnetID;
                   otherPageFunction.BindFunctionDeviceID = deviceBasic.DeviceID;
-                  otherPageFunction.BindFunctionChannelID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, (long) byte.MaxValue, (DataGridViewCell) null, false, false));
+                  otherPageFunction.BindFunctionChannelID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString(), 0L, byte.MaxValue, null, false, false));
                   if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
                   {
                     DeviceCommon.FunctionBasic basic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
@@ -131,15 +131,15 @@ namespace Buspro_Studio
                       otherPageFunction.BindFunctionChannelID = (byte) basic.LoopID;
                     }
                   }
-                  otherPageFunction.TargetType = (byte) 89;
-                  otherPageFunction.FunctionEnable = (byte) 1;
-                  otherPageFunction.IconType = (byte) 1;
+                  otherPageFunction.TargetType = 89;
+                  otherPageFunction.FunctionEnable = 1;
+                  otherPageFunction.IconType = 1;
                   otherPageFunction.isSaveIconType = true;
                 }
               }
               this.UserMetalOtherPageControlTmp.MetalOtherPageDataGridViewTmp.ShowChannelInfo();
             }
-            else if (this.CurrentSelectedPage == (byte) 103)
+            else if (this.CurrentSelectedPage == 103)
             {
               if (MatalMultiFunctionDeviceTypeList.XTKnobControlWallMountedDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType))
               {
@@ -153,15 +153,15 @@ namespace Buspro_Studio
                 {
                   if (dgvTmp.Rows[index].Cells[1].Value.ToString().ToLower() == "true" && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
                   {
-                    CurtainChannelBasic channelBasic = ((IEnumerable<CurtainChannelBasic>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonCurtain).Where<CurtainChannelBasic>((Func<CurtainChannelBasic, bool>) (p => (int) p.FunctionEnable != 1)).FirstOrDefault<CurtainChannelBasic>();
+                    CurtainChannelBasic channelBasic = ((MatalMultiFunction) this.PanelBasicTmp).myCommonCurtain.Where<CurtainChannelBasic>(p => p.FunctionEnable != 1).FirstOrDefault<CurtainChannelBasic>();
                     if (channelBasic == null)
                     {
-                      for (byte index1 = (byte) 1; (int) index1 <= (int) ((MatalMultiFunction) this.PanelBasicTmp).CurtainButtonCount; ++index1)
+                      for (byte index1 = 1; index1 <= ((MatalMultiFunction) this.PanelBasicTmp).CurtainButtonCount; ++index1)
                       {
-                        if (((IEnumerable<CurtainChannelBasic>) ((MatalMultiFunction) this.PanelBasicTmp).myCommonCurtain).Where<CurtainChannelBasic>((Func<CurtainChannelBasic, bool>) (p => (int) p.LoopID == (int) index1)).Count<CurtainChannelBasic>() <= 0)
+                        if (((MatalMultiFunction) this.PanelBasicTmp).myCommonCurtain.Where<CurtainChannelBasic>(p => p.LoopID == index1).Count<CurtainChannelBasic>() <= 0)
                         {
                           channelBasic = new CurtainChannelBasic(this.PanelBasicTmp.DeviceGuid, this.PanelBasicTmp.ProjectGuid);
-                          channelBasic.LoopID = (int) index1;
+                          channelBasic.LoopID = index1;
                           ((MatalMultiFunction) this.PanelBasicTmp).myCommonCurtain.Add(channelBasic);
                         }
                       }
@@ -173,7 +173,7 @@ namespace Buspro_Studio
                     string str = dgvTmp.Rows[index].Cells[dgvTmp.clFunctionChannelRemark.Index].Value.ToString();
                     if (device != null && basic != null)
                     {
-                      channelBasic.FunctionEnable = (byte) 1;
+                      channelBasic.FunctionEnable = 1;
                       channelBasic.Name = str;
                       if (Rs232DeviceTypeList.RS232DeviceListCurtaiReadConfigWithNormal.Contains<int>(device.DeviceType) || ModbusDeviceTypeList.HDLAcDeviceTypeList.Contains<int>(device.DeviceType))
                       {
@@ -188,9 +188,9 @@ namespace Buspro_Studio
                       if (!((int) basic.Type != 514 && (int) basic.Type != 513) || (int) basic.Type == 512)
                         channelBasic.Type = basic.Type;
                     }
-                    if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceTypeListWithOtherPage.Contains<int>(this.PanelBasicTmp.DeviceType) && channelBasic.StopButtonDisplay == (byte) 0)
+                    if (MatalMultiFunctionDeviceTypeList.MatalMultiFunctionDeviceTypeListWithOtherPage.Contains<int>(this.PanelBasicTmp.DeviceType) && channelBasic.StopButtonDisplay == 0)
                     {
-                      channelBasic.StopButtonDisplay = (byte) 1;
+                      channelBasic.StopButtonDisplay = 1;
                       channelBasic.isSaveChannelPropertie = true;
                     }
                   }
@@ -200,7 +200,7 @@ namespace Buspro_Studio
             }
             else
             {
-              if (this.CurrentSelectedPage != (byte) 108 || this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
+              if (this.CurrentSelectedPage != 108 || this.ButtonDataGridViewTmp == null || this.ButtonDataGridViewTmp.CurrentRow == null)
                 return;
               ButtonBasic buttonBasic = (ButtonBasic) this.ButtonDataGridViewTmp[this.ButtonDataGridViewTmp.clObject.Index, this.ButtonDataGridViewTmp.CurrentRow.Index].Value;
               AddTargetToButton(this.ProjectStructTmp, this.PanelBasicTmp, TargetValueEnumTmp, dgvTmp, buttonBasic, this.TargetDataGridViewTmp, this.cbType, this.lbHint.Text);
@@ -210,7 +210,7 @@ namespace Buspro_Studio
           {
             if (SpeechControlPanelDeviceTypeList.HDLSpeechControlPanelDeviceTypeList.Contains<int>(this.PanelBasicTmp.DeviceType))
             {
-              if (this.CurrentSelectedPage == (byte) 201)
+              if (this.CurrentSelectedPage == 201)
               {
                 if (this.UserGateWayBusProFunctionControlTmp == null)
                   return;
@@ -218,11 +218,11 @@ namespace Buspro_Studio
               }
               else
               {
-                if (this.CurrentSelectedPage != (byte) 202)
+                if (this.CurrentSelectedPage != 202)
                   return;
                 sceneObj sceneObj = (sceneObj) this.UserSceneControlTmp.dgvChoose[this.UserSceneControlTmp.clSceneObj.Index, this.UserSceneControlTmp.dgvChoose.CurrentRow.Index].Value;
-                UserMainControl.AddGatewayBurproFunction(this.CompanyProjectTmp, this.ProjectStructTmp, (this.PanelBasicTmp as SpeechControlPanel).myGateway, dgvTmp, true, sceneObj, TargetValueEnumTmp, (GateWayCommon.LogicObject) null, (GateWayCommon.GroupControlObjectStructWhitFlag) null);
-                this.UserSceneControlTmp.dgvChoose_SelectionChanged((object) this.UserSceneControlTmp.dgvChoose, (EventArgs) null);
+                UserMainControl.AddGatewayBurproFunction(this.CompanyProjectTmp, this.ProjectStructTmp, (this.PanelBasicTmp as SpeechControlPanel).myGateway, dgvTmp, true, sceneObj, TargetValueEnumTmp, null, null);
+                this.UserSceneControlTmp.dgvChoose_SelectionChanged(this.UserSceneControlTmp.dgvChoose, null);
               }
             }
             else
@@ -238,30 +238,30 @@ namespace Buspro_Studio
         {
           if (this.tabConfig.SelectedTab != this.tabDoorBellLed)
             return;
-          ButtonBasic temp = ((IEnumerable<ButtonBasic>) (this.PanelBasicTmp as Doorbell).myHotelLEDIndicatorStatus.myLEDIndicatorTargets).Where<ButtonBasic>((Func<ButtonBasic, bool>) (p => (int) p.LoopID == this.userDryContactLEDControlTmp.cbIndicator.SelectedIndex + 1)).FirstOrDefault<ButtonBasic>();
+          ButtonBasic temp = (this.PanelBasicTmp as Doorbell).myHotelLEDIndicatorStatus.myLEDIndicatorTargets.Where<ButtonBasic>(p => p.LoopID == this.userDryContactLEDControlTmp.cbIndicator.SelectedIndex + 1).FirstOrDefault<ButtonBasic>();
           if (temp == null)
             return;
           byte bytTmp = 0;
           if (this.userDryContactLEDControlTmp.rbOFF.Checked)
-            bytTmp = (byte) 1;
+            bytTmp = 1;
           for (int index = 0; index < dgvTmp.RowCount; ++index)
           {
             if (dgvTmp.Rows[index].Cells[1].Value.ToString().ToLower() == "true")
             {
-              DeviceCommon.FunctionBasic functionBasic = (DeviceCommon.FunctionBasic) null;
+              DeviceCommon.FunctionBasic functionBasic = null;
               if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value != null && dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value is DeviceCommon.FunctionBasic)
                 functionBasic = (DeviceCommon.FunctionBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionObj.Index].Value;
-              DeviceBasic device = (DeviceBasic) null;
+              DeviceBasic device = null;
               if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value != null)
                 device = (DeviceBasic) dgvTmp.Rows[index].Cells[dgvTmp.clFunctionDeviceObjec.Index].Value;
               CommonEnum.InvalidFunctionAndTargetAddDefine eenum = (CommonEnum.InvalidFunctionAndTargetAddDefine) dgvTmp.Rows[index].Cells[dgvTmp.clWallAppCurtainDirection.Index].Value;
               int intOffset = 0;
               if (dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value != null && ControlCommonFunction.IsNumeric(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value.ToString()))
                 intOffset = Convert.ToInt32(dgvTmp.Rows[index].Cells[dgvTmp.clFunctionLoop.Index].Value);
-              List<TargetBindInfo> targetBindInfo = CommonFunction.GetTargetBindInfo(this.ProjectStructTmp, device, (DeviceBasic) null, functionBasic, (ButtonBasic) null, TargetValueEnumTmp, intOffset, eenum, false);
+              List<TargetBindInfo> targetBindInfo = CommonFunction.GetTargetBindInfo(this.ProjectStructTmp, device, null, functionBasic, null, TargetValueEnumTmp, intOffset, eenum, false);
               foreach (TargetBindInfo targetBindInfo1 in targetBindInfo)
               {
-                if (!this.SetDoorBellLEDAdditionTarget(TargetValueEnumTmp, temp, targetBindInfo1.DeviceBasicTmp, targetBindInfo1.FunctionBasicTmp, targetBindInfo1.PanelControEnumTmp, targetBindInfo1.isSetParam, targetBindInfo1.bytParam, targetBindInfo1.bytParam2, targetBindInfo1.TargetControlTypeTmp, false, (ControlTargets) null))
+                if (!this.SetDoorBellLEDAdditionTarget(TargetValueEnumTmp, temp, targetBindInfo1.DeviceBasicTmp, targetBindInfo1.FunctionBasicTmp, targetBindInfo1.PanelControEnumTmp, targetBindInfo1.isSetParam, targetBindInfo1.bytParam, targetBindInfo1.bytParam2, targetBindInfo1.TargetControlTypeTmp, false, null))
                   break;
               }
             }
@@ -292,7 +292,7 @@ namespace Buspro_Studio
     {
       byte bytTmp = 0;
       if (this.userDryContactLEDControlTmp.rbOFF.Checked)
-        bytTmp = (byte) 1;
+        bytTmp = 1;
       ControlTargets controlTargets;
       if (isPasteTarget)
       {
@@ -301,11 +301,11 @@ namespace Buspro_Studio
       else
       {
         controlTargets = new ControlTargets(this.PanelBasicTmp.ProjectGuid, FunctionItem == null ? Guid.Empty : FunctionItem.FunctionGuid);
-        controlTargets.SetTargetInfo(DeviceTmp, (DeviceBasic) this.PanelBasicTmp, FunctionItem, PanelControEnumTmp, TargetValueEnumTmp, isSetParam, bytParam, bytParam2, TargetControlTypeTmp, false);
+        controlTargets.SetTargetInfo(DeviceTmp, this.PanelBasicTmp, FunctionItem, PanelControEnumTmp, TargetValueEnumTmp, isSetParam, bytParam, bytParam2, TargetControlTypeTmp, false);
       }
-      if (((IEnumerable<ControlTargets>) temp.KeyTargets).Where<ControlTargets>((Func<ControlTargets, bool>) (p => ((int) p.ID >= 1 && (int) p.ID <= 10 && (int) bytTmp == 0 || (int) p.ID > 10 && (int) p.ID <= 20 && (int) bytTmp == 1) && ((int) p.SubnetID == (int) controlTargets.SubnetID && (int) p.DeviceID == (int) controlTargets.DeviceID && (int) p.Type == (int) controlTargets.Type && (int) p.Param1 == (int) controlTargets.Param1 && (int) p.Param2 == (int) controlTargets.Param2 && (int) p.Param3 == (int) controlTargets.Param3) && (int) p.Param4 == (int) controlTargets.Param4)).Count<ControlTargets>() <= 0)
+      if (temp.KeyTargets.Where<ControlTargets>(p => (p.ID >= 1 && p.ID <= 10 && bytTmp == 0 || p.ID > 10 && p.ID <= 20 && bytTmp == 1) && (p.SubnetID == controlTargets.SubnetID && p.DeviceID == controlTargets.DeviceID && p.Type == controlTargets.Type && p.Param1 == controlTargets.Param1 && p.Param2 == controlTargets.Param2 && p.Param3 == controlTargets.Param3) && p.Param4 == controlTargets.Param4).Count<ControlTargets>() <= 0)
       {
-        ControlTargets controlTargets1 = ((IEnumerable<ControlTargets>) temp.KeyTargets).Where<ControlTargets>((Func<ControlTargets, bool>) (p => !p.isValidTarget && ((int) p.ID >= 1 && (int) p.ID <= 10 && (int) bytTmp == 0 || (int) p.ID > 10 && (int) p.ID <= 20 && (int) bytTmp == 1))).FirstOrDefault<ControlTargets>();
+        ControlTargets controlTargets1 = temp.KeyTargets.Where<ControlTargets>(p => !p.isValidTarget && (p.ID >= 1 && p.ID <= 10 && bytTmp == 0 || p.ID > 10 && p.ID <= 20 && bytTmp == 1)).FirstOrDefault<ControlTargets>();
         if (controlTargets1 != null)
         {
           controlTargets1.Type = controlTargets.Type;
