@@ -96,8 +96,7 @@ namespace Buspro_Studio
             {
                 Byte[] bytes = Convert.FromBase64String(strbase64);
                 MemoryStream memoryStream = new MemoryStream(bytes);
-                Image img = Image.FromStream(memoryStream);
-                return img;
+                return Image.FromStream(memoryStream);
 
             }
             catch (Exception e)

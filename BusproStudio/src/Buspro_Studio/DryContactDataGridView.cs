@@ -763,20 +763,18 @@ namespace Buspro_Studio
                 {
                     if (strValue != "N/A")
                     {
-                        byte Value = Convert.ToByte(
+                        key.MinOutputInputLevel = Convert.ToByte(
                                 ControlCommonFunction.IsNumStringMode(strValue, 0, 100,
                                 this[e.ColumnIndex, e.RowIndex]));
-                        key.MinOutputInputLevel = Value;
                     }
                 }
                 else if (e.ColumnIndex == this.clMaxOutputInputLevel.Index)
                 {
                     if (strValue != "N/A")
                     {
-                        byte add = Convert.ToByte(
+                        key.MaxOutputInputLevel = Convert.ToByte(
                                 ControlCommonFunction.IsNumStringMode(strValue, 0, 100,
                                 this[e.ColumnIndex, e.RowIndex]));
-                        key.MaxOutputInputLevel = add;
                     }
                 }
             }

@@ -2683,8 +2683,7 @@ namespace Buspro_Studio
             try
             {
                 MemoryStream ms = new MemoryStream(buffer);
-                Image image = System.Drawing.Image.FromStream(ms);
-                return image;
+                return System.Drawing.Image.FromStream(ms);
             }
             catch (Exception ex)
             {

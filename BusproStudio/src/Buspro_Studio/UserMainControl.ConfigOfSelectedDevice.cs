@@ -274,8 +274,7 @@ namespace Buspro_Studio
         private String OnlineOfflineCountHint()
         {
             string ip = CommonHelper.myLocalIP;
-            string strTip = "IP: " + ip;
-            return strTip;
+            return "IP: " + ip;
         }
 
         #endregion

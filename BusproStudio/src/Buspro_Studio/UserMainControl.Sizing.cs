@@ -620,8 +620,7 @@ namespace Buspro_Studio
                     }
                 }
             }
-            int txtIntervalTmp = (txtInterval * (tmpInt + 1));
-            return txtIntervalTmp;
+            return txtInterval * (tmpInt + 1);
         }
 
         //计算设置的大小
