@@ -208,13 +208,13 @@ namespace Buspro_Studio
                 {
                     if (HotelHostSceneACControlTmp.HVACDataGridViewTmp.Rows[i].Selected)
                     {
-                        FunctionBasic ab = this.HotelHostSceneACControlTmp.HVACDataGridViewTmp.Rows[i].Cells[this.HotelHostSceneACControlTmp.HVACDataGridViewTmp.clObject.Index].Value as FunctionBasic;
+                        FunctionBasic selectedFunction = this.HotelHostSceneACControlTmp.HVACDataGridViewTmp.Rows[i].Cells[this.HotelHostSceneACControlTmp.HVACDataGridViewTmp.clObject.Index].Value as FunctionBasic;
                      
                         if (HotelSceneInfoTmp.SceneFunctionEnableList.Count > 0)
                         {
                             if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(HotelHostTmp.DeviceType))
                             {
-                                HotelSceneInfoTmp.SceneFunctionEnableList[0] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneFunctionEnableList[0], (ab.LoopID - 1) % 8);
+                                HotelSceneInfoTmp.SceneFunctionEnableList[0] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneFunctionEnableList[0], (selectedFunction.LoopID - 1) % 8);
                             }
                         }
                     }
@@ -235,9 +235,9 @@ namespace Buspro_Studio
                 {
                     if (HotelHostSceneCurtainControlTmp.HotelHostCurtainDataGirdViewTmp.Rows[i].Selected)
                     {
-                        FunctionBasic ab = this.HotelHostSceneCurtainControlTmp.HotelHostCurtainDataGirdViewTmp.Rows[i].Cells[this.HotelHostSceneCurtainControlTmp.HotelHostCurtainDataGirdViewTmp.clObject.Index].Value as FunctionBasic;
+                        FunctionBasic selectedFunction = this.HotelHostSceneCurtainControlTmp.HotelHostCurtainDataGirdViewTmp.Rows[i].Cells[this.HotelHostSceneCurtainControlTmp.HotelHostCurtainDataGirdViewTmp.clObject.Index].Value as FunctionBasic;
                         if (HotelSceneInfoTmp.SceneFunctionEnableList.Count > 2)
-                            HotelSceneInfoTmp.SceneFunctionEnableList[2] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneFunctionEnableList[2], (ab.LoopID - 1) % 8);
+                            HotelSceneInfoTmp.SceneFunctionEnableList[2] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneFunctionEnableList[2], (selectedFunction.LoopID - 1) % 8);
                     }
                 }
                 HotelHostSceneCurtainControlTmp.ShowInfo(HotelSceneInfoTmp);
@@ -256,9 +256,9 @@ namespace Buspro_Studio
                 {
                     if (HotelHostSceneFanControlTmp.HotelHostFanDataGirdViewTmp.Rows[i].Selected)
                     {
-                        FunctionBasic ab = this.HotelHostSceneFanControlTmp.HotelHostFanDataGirdViewTmp.Rows[i].Cells[this.HotelHostSceneFanControlTmp.HotelHostFanDataGirdViewTmp.clObject.Index].Value as FunctionBasic;
+                        FunctionBasic selectedFunction = this.HotelHostSceneFanControlTmp.HotelHostFanDataGirdViewTmp.Rows[i].Cells[this.HotelHostSceneFanControlTmp.HotelHostFanDataGirdViewTmp.clObject.Index].Value as FunctionBasic;
                         if (HotelSceneInfoTmp.SceneFunctionEnableList.Count > 1)
-                            HotelSceneInfoTmp.SceneFunctionEnableList[1] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneFunctionEnableList[1], (ab.LoopID - 1) % 8);
+                            HotelSceneInfoTmp.SceneFunctionEnableList[1] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneFunctionEnableList[1], (selectedFunction.LoopID - 1) % 8);
                     }
                 }
                 HotelHostSceneFanControlTmp.ShowInfo(HotelSceneInfoTmp);
@@ -278,9 +278,9 @@ namespace Buspro_Studio
                 {
                     if (HotelHostSceneDryContactControlTmp.DryContactDataGridViewTmp.Rows[i].Selected)
                     {
-                        FunctionBasic ab = this.HotelHostSceneDryContactControlTmp.DryContactDataGridViewTmp.Rows[i].Cells[this.HotelHostSceneDryContactControlTmp.DryContactDataGridViewTmp.clObject.Index].Value as FunctionBasic;
-                        if (HotelSceneInfoTmp.SceneDryContact.Count > (ab.LoopID - 1) / 8)
-                            HotelSceneInfoTmp.SceneDryContact[(ab.LoopID - 1) / 8] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneDryContact[(ab.LoopID - 1) / 8], (ab.LoopID - 1) % 8);
+                        FunctionBasic selectedFunction = this.HotelHostSceneDryContactControlTmp.DryContactDataGridViewTmp.Rows[i].Cells[this.HotelHostSceneDryContactControlTmp.DryContactDataGridViewTmp.clObject.Index].Value as FunctionBasic;
+                        if (HotelSceneInfoTmp.SceneDryContact.Count > (selectedFunction.LoopID - 1) / 8)
+                            HotelSceneInfoTmp.SceneDryContact[(selectedFunction.LoopID - 1) / 8] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneDryContact[(selectedFunction.LoopID - 1) / 8], (selectedFunction.LoopID - 1) % 8);
                     }
                 }
                 HotelHostSceneDryContactControlTmp.ShowInfo(HotelSceneInfoTmp);
@@ -301,13 +301,13 @@ namespace Buspro_Studio
                 {
                     if (HotelHostSceneLightControlTmp.IOUChannelDataGirdViewTmp.Rows[i].Selected)
                     {
-                        FunctionBasic ab = this.HotelHostSceneLightControlTmp.IOUChannelDataGirdViewTmp.Rows[i].Cells[this.HotelHostSceneLightControlTmp.IOUChannelDataGirdViewTmp.clObject.Index].Value as FunctionBasic;
+                        FunctionBasic selectedFunction = this.HotelHostSceneLightControlTmp.IOUChannelDataGirdViewTmp.Rows[i].Cells[this.HotelHostSceneLightControlTmp.IOUChannelDataGirdViewTmp.clObject.Index].Value as FunctionBasic;
                        
                         // The rows are collected from the bottom up, so listIndex is in descending
                         // order.
                         listIndex.Add(i);
-                        if (HotelSceneInfoTmp.SceneFunctionEnableList.Count > (ab.LoopID - 1) / 8 + 3)
-                            HotelSceneInfoTmp.SceneFunctionEnableList[(ab.LoopID - 1) / 8 + 3] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneFunctionEnableList[(ab.LoopID - 1) / 8 + 3], (ab.LoopID - 1) % 8);
+                        if (HotelSceneInfoTmp.SceneFunctionEnableList.Count > (selectedFunction.LoopID - 1) / 8 + 3)
+                            HotelSceneInfoTmp.SceneFunctionEnableList[(selectedFunction.LoopID - 1) / 8 + 3] = CommonFunction.ClearBit(HotelSceneInfoTmp.SceneFunctionEnableList[(selectedFunction.LoopID - 1) / 8 + 3], (selectedFunction.LoopID - 1) % 8);
                     }
                 }
                 // Rows are removed in descending index order, so each removal leaves the smaller

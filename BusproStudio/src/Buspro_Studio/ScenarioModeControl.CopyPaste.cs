@@ -81,10 +81,10 @@ namespace Buspro_Studio
             if (TargetTemplateListTmp.CurrentRow != null &&
                 TargetTemplateFunctionList.RowCount > 0)
             {
-                List<int> tt = new List<int>();
-                List<RemoveBindFunctionInTargetTemplateStruct> ttt = new List<RemoveBindFunctionInTargetTemplateStruct>();
-                // Walks the rows from the bottom up, so tt holds the indices in descending order.
-                // For example, if rows 1 and 3 are selected, tt is [3,1]. Removing row 3 first
+                List<int> removedRowIndexes = new List<int>();
+                List<RemoveBindFunctionInTargetTemplateStruct> removedBindings = new List<RemoveBindFunctionInTargetTemplateStruct>();
+                // Walks the rows from the bottom up, so removedRowIndexes holds the indices in descending order.
+                // For example, if rows 1 and 3 are selected, removedRowIndexes is [3,1]. Removing row 3 first
                 // leaves row 1 at index 1.
                 for (int i = TargetTemplateFunctionList.RowCount - 1; i >= 0; i--)
                 {
@@ -95,14 +95,14 @@ namespace Buspro_Studio
                         // The clFunctionDeviceCatalog cell holds the bit index used below. Its
                         // text must parse as an integer, or Convert throws.
                         rmTemp.ParamIndexTmp = Convert.ToInt32(TargetTemplateFunctionList.Rows[i].Cells[TargetTemplateFunctionList.clFunctionDeviceCatalog.Index].Value.ToString());
-                        ttt.Add(rmTemp);
-                        tt.Add(i);
+                        removedBindings.Add(rmTemp);
+                        removedRowIndexes.Add(i);
                     }
                 }
-                tt.ForEach(t => TargetTemplateFunctionList.Rows.RemoveAt(t));
+                removedRowIndexes.ForEach(t => TargetTemplateFunctionList.Rows.RemoveAt(t));
 
                 DeviceCommon.TargetTemplate temp = (DeviceCommon.TargetTemplate)TargetTemplateListTmp[TargetTemplateListTmp.clobject.Index, TargetTemplateListTmp.CurrentRow.Index].Value;
-                ttt.ForEach(t =>
+                removedBindings.ForEach(t =>
                 {
                     // A binding with a non-empty ChooseBitParam1, unless its panel is
                     // Z12_ColorFul_Gradient, stays in the template. Only its TargetChooseBitEnable

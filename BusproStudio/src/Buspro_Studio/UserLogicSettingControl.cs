@@ -271,15 +271,15 @@ namespace Buspro_Studio
                                     DeviceCommon.Logic.LogicTableInfo TableTmp = LogicTmp.myLogicBlock[LogicChooseDataGridViewTmp.CurrentRow.Index].TableList.Where(p => p.LoopID == (pnlTable2.Controls[i] as CustomLable).LogicTableInfo.LoopID).FirstOrDefault();
                                     if (TableTmp != null)
                                     {
-                                        foreach (var tt in TargetList)
+                                        foreach (var target in TargetList)
                                         {
-                                            if (tt != null)
+                                            if (target != null)
                                             {
                                                 // Each pasted target goes through
                                                 // Logic.SetTargetParam along with fixed enum
                                                 // arguments. A false return stops the remaining
                                                 // targets.
-                                                if (!Logic.SetTargetParam(LogicTmp, TableTmp, null, null, CommonEnum.InvalidFunctionAndTargetAddDefine.NOrmalFunction, ControlTargets.TargetValueEnum.Press, false, 0, 0, CommonEnum.TargetControlType.Curtain, true, tt))
+                                                if (!Logic.SetTargetParam(LogicTmp, TableTmp, null, null, CommonEnum.InvalidFunctionAndTargetAddDefine.NOrmalFunction, ControlTargets.TargetValueEnum.Press, false, 0, 0, CommonEnum.TargetControlType.Curtain, true, target))
                                                 {
                                                     break;
                                                 }
@@ -312,11 +312,11 @@ namespace Buspro_Studio
             {
                 if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add)
                 {
-                    foreach (var tt in e.NewItems)
+                    foreach (var item in e.NewItems)
                     {
-                        if (tt != null && tt is AppSession)
+                        if (item != null && item is AppSession)
                         {
-                            AppSession tmp = (AppSession)tt;
+                            AppSession tmp = (AppSession)item;
                             // A packet is used only when bytes 17 and 18 equal this device's
                             // SubnetID and DeviceID, byte 25 is 0xF8 and byte 26 is 0x00. Byte 27
                             // names the block.

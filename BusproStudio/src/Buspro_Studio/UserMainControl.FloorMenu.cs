@@ -299,27 +299,27 @@ namespace Buspro_Studio
                                 if (MoveUpAfterNumber >= 0 && MoveUpAfterNumber < CurrentSelectedProject.DeviceChildNodeList.Count)
                                 {
                                     CurrentSelectedProject.DeviceChildNodeList.Move(MoveUpbeforeNumber, MoveUpAfterNumber);
-                                    var aa = DeviceListGrid.cb2.Items[MoveUpbeforeNumber + 2];
+                                    var movedCatalogItem = DeviceListGrid.cb2.Items[MoveUpbeforeNumber + 2];
                                     DeviceListGrid.cb2.Items[MoveUpbeforeNumber + 2] = DeviceListGrid.cb2.Items[MoveUpAfterNumber + 2];
-                                    DeviceListGrid.cb2.Items[MoveUpAfterNumber + 2] = aa;
+                                    DeviceListGrid.cb2.Items[MoveUpAfterNumber + 2] = movedCatalogItem;
 
-                                    string bb = DeviceListGrid.MainGrid.clDeviceBox.Items[MoveUpbeforeNumber + 1];
+                                    string movedDeviceBoxItem = DeviceListGrid.MainGrid.clDeviceBox.Items[MoveUpbeforeNumber + 1];
                                     DeviceListGrid.MainGrid.clDeviceBox.Items[MoveUpbeforeNumber + 1] = DeviceListGrid.MainGrid.clDeviceBox.Items[MoveUpAfterNumber + 1];
-                                    DeviceListGrid.MainGrid.clDeviceBox.Items[MoveUpAfterNumber + 1] = bb;
+                                    DeviceListGrid.MainGrid.clDeviceBox.Items[MoveUpAfterNumber + 1] = movedDeviceBoxItem;
                                     GetFunctionDeviceCatalogSize();
                                 }
                                 break;
                             }
                             bool isbreak = false;
-                            for (int aa = 0; aa < tmp.DeviceCatalogList.Count; aa++)
+                            for (int catalogIndex = 0; catalogIndex < tmp.DeviceCatalogList.Count; catalogIndex++)
                             {
                                 if (isbreak)
                                 {
                                     break;
                                 }
-                                if (tmp.DeviceCatalogList[aa].isSelected)
+                                if (tmp.DeviceCatalogList[catalogIndex].isSelected)
                                 {
-                                    int MoveUpbeforeNumber = aa;
+                                    int MoveUpbeforeNumber = catalogIndex;
                                     int MoveUpAfterNumber = MoveUpbeforeNumber + (int)UpOrDown;
                                     if (MoveUpAfterNumber >= 0
                                         && MoveUpAfterNumber < tmp.DeviceCatalogList.Count)

@@ -27,13 +27,13 @@ namespace Buspro_Studio {
                 if (selectTmp != null) {
                     if (cbVacationTarget.SelectedIndex == 0) {
                         if (selectTmp.OnTarget.Count > 0) {
-                            var ty = selectTmp.OnTarget.OrderBy(p => p.ID).ToList();
-                            VacationTargetDataGridView.ShowTargetList(ty, TargetDataGridView.TargetEnum.Button);
+                            var sortedTargets = selectTmp.OnTarget.OrderBy(p => p.ID).ToList();
+                            VacationTargetDataGridView.ShowTargetList(sortedTargets, TargetDataGridView.TargetEnum.Button);
                         }
                     } else {
                         if (selectTmp.OffTarget.Count > 0) {
-                            var ty = selectTmp.OffTarget.OrderBy(p => p.ID).ToList();
-                            VacationTargetDataGridView.ShowTargetList(ty, TargetDataGridView.TargetEnum.Button);
+                            var sortedTargets = selectTmp.OffTarget.OrderBy(p => p.ID).ToList();
+                            VacationTargetDataGridView.ShowTargetList(sortedTargets, TargetDataGridView.TargetEnum.Button);
                         }
                     }
                 }
@@ -365,8 +365,8 @@ namespace Buspro_Studio {
                         rb1X.Checked = true;
 
                     if (selectTmp.Target.Count > 0) {
-                        var ty = selectTmp.Target.OrderBy(p => p.ID).ToList();
-                        BypassTargetDataGridView.ShowTargetList(ty, TargetDataGridView.TargetEnum.Button);
+                        var sortedTargets = selectTmp.Target.OrderBy(p => p.ID).ToList();
+                        BypassTargetDataGridView.ShowTargetList(sortedTargets, TargetDataGridView.TargetEnum.Button);
                     }
                 }
             }
