@@ -405,7 +405,7 @@ namespace Buspro_Studio
             {
                 byte[] buf = new byte[1];
                 buf[0] = 1;//通道号
-                HDLUDP.AddBufToSndList(ref buf, 0XE81A, CurtainBasicTmp.SubnetID, CurtainBasicTmp.DeviceID, false, false, CsConst.minAllWirelessDeviceType.Contains(CurtainBasicTmp.DeviceType), CurtainBasicTmp.DeviceIP, CurtainBasicTmp, true);
+                HDLUDP.AddBufToSndList(ref buf, (ushort)DeviceConstValue.C_FunctionID_E81A_CtrlCurtainRemoteControl, CurtainBasicTmp.SubnetID, CurtainBasicTmp.DeviceID, false, false, CsConst.minAllWirelessDeviceType.Contains(CurtainBasicTmp.DeviceType), CurtainBasicTmp.DeviceIP, CurtainBasicTmp, true);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -417,7 +417,7 @@ namespace Buspro_Studio
             {
                 byte[] buf = new byte[1];
                 buf[0] = 2;//通道号
-                HDLUDP.AddBufToSndList(ref buf, 0XE81A, CurtainBasicTmp.SubnetID, CurtainBasicTmp.DeviceID, false, false, CsConst.minAllWirelessDeviceType.Contains(CurtainBasicTmp.DeviceType), CurtainBasicTmp.DeviceIP, CurtainBasicTmp, true);
+                HDLUDP.AddBufToSndList(ref buf, (ushort)DeviceConstValue.C_FunctionID_E81A_CtrlCurtainRemoteControl, CurtainBasicTmp.SubnetID, CurtainBasicTmp.DeviceID, false, false, CsConst.minAllWirelessDeviceType.Contains(CurtainBasicTmp.DeviceType), CurtainBasicTmp.DeviceIP, CurtainBasicTmp, true);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -467,7 +467,7 @@ namespace Buspro_Studio
                 {
                     byte[] buf = new byte[1];
                     buf[0] = 3;//通道号
-                    HDLUDP.AddBufToSndList(ref buf, 0XE81A, CurtainBasicTmp.SubnetID, CurtainBasicTmp.DeviceID, false, false, CsConst.minAllWirelessDeviceType.Contains(CurtainBasicTmp.DeviceType), CurtainBasicTmp.DeviceIP, CurtainBasicTmp, true);
+                    HDLUDP.AddBufToSndList(ref buf, (ushort)DeviceConstValue.C_FunctionID_E81A_CtrlCurtainRemoteControl, CurtainBasicTmp.SubnetID, CurtainBasicTmp.DeviceID, false, false, CsConst.minAllWirelessDeviceType.Contains(CurtainBasicTmp.DeviceType), CurtainBasicTmp.DeviceIP, CurtainBasicTmp, true);
                 }
                 Cursor.Current = Cursors.Default;
             }
