@@ -31,11 +31,11 @@ namespace Buspro_Studio
                     largest = 15;
                 }
 
-                bool flag = (TableInfo.TableInfo[gatewayListindex] >= 1 && TableInfo.TableInfo[gatewayListindex] <= largest);
+                bool isEnabled = (TableInfo.TableInfo[gatewayListindex] >= 1 && TableInfo.TableInfo[gatewayListindex] <= largest);
 
                 isLoad = true;
 
-                dgvTable.CurrentRow.Cells[clEnable.Index].Value = flag;
+                dgvTable.CurrentRow.Cells[clEnable.Index].Value = isEnabled;
                 dgvTable.CurrentRow.Cells[clName.Index].Value = dsc[dgvTable.CurrentRow.Index];
                 lbHintSave.Visible = true;
                 lbHintSave.Location = new Point(610, 160);

@@ -273,8 +273,8 @@ namespace Buspro_Studio
                     this.cbChoose.SelectedIndex = i;
                 }
             }
-            bool flag = this.cbChoose.SelectedIndex < 0 && this.cbChoose.Items.Count > 0;
-            if (flag)
+            bool noTableChosen = this.cbChoose.SelectedIndex < 0 && this.cbChoose.Items.Count > 0;
+            if (noTableChosen)
             {
                 this.cbChoose.SelectedIndex = 0;
             }
@@ -289,8 +289,8 @@ namespace Buspro_Studio
                 isLoadRemark = true;
                 txtTableRemark.Text = this.TableInfo.Name;
                 txtGroupRemark.Text = TableInfo.ControlGroupRemark;
-                bool flag = this.TableInfo.TableInfo[0] <= this.cbRelationShip.Items.Count && 1 <= this.TableInfo.TableInfo[0];
-                if (flag)
+                bool relationInRange = this.TableInfo.TableInfo[0] <= this.cbRelationShip.Items.Count && 1 <= this.TableInfo.TableInfo[0];
+                if (relationInRange)
                 {
                     this.cbRelationShip.SelectedIndex = this.TableInfo.TableInfo[0] - 1;
                 }
@@ -299,9 +299,9 @@ namespace Buspro_Studio
                     this.cbRelationShip.SelectedIndex = 1;
                     this.TableInfo.TableInfo[0] = 2;
                 }
-                int num = (int)this.TableInfo.TableInfo[6] * 256 + (int)this.TableInfo.TableInfo[7];
-                string text = PublicFunction.TransTimeSecondIntToString(num);
-                this.myDelay.Text = text;
+                int delaySeconds = (int)this.TableInfo.TableInfo[6] * 256 + (int)this.TableInfo.TableInfo[7];
+                string delayText = PublicFunction.TransTimeSecondIntToString(delaySeconds);
+                this.myDelay.Text = delayText;
 
                 if (HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains(this.LogicTmp.DeviceType))
                 {
@@ -315,9 +315,9 @@ namespace Buspro_Studio
                 }
                 else
                 {
-                    int num2 = (int)this.LogicTmp.PowerOnTriggleEnable[(this.BlockID.LoopID - 1) * 3 + 2] * 65536 + (int)this.LogicTmp.PowerOnTriggleEnable[(this.BlockID.LoopID - 1) * 3 + 1] * 256 + (int)this.LogicTmp.PowerOnTriggleEnable[(this.BlockID.LoopID - 1) * 3];
-                    bool flag5 = (num2 & (1 << this.TableInfo.LoopID - 1)) > 0;
-                    if (flag5)
+                    int powerOnTriggerBits = (int)this.LogicTmp.PowerOnTriggleEnable[(this.BlockID.LoopID - 1) * 3 + 2] * 65536 + (int)this.LogicTmp.PowerOnTriggleEnable[(this.BlockID.LoopID - 1) * 3 + 1] * 256 + (int)this.LogicTmp.PowerOnTriggleEnable[(this.BlockID.LoopID - 1) * 3];
+                    bool isPowerOnTrigger = (powerOnTriggerBits & (1 << this.TableInfo.LoopID - 1)) > 0;
+                    if (isPowerOnTrigger)
                     {
                         this.chbPowerOn.Checked = true;
                     }
@@ -330,11 +330,11 @@ namespace Buspro_Studio
                 string[] descriptionsFromBuffer = PublicFunction.GetDescriptionsFromBuffer(this.ProjectStructTmp, this.TableInfo, this.LogicTmp);
                 for (int i = 0; i < descriptionsFromBuffer.Length; i++)
                 {
-                    int num3 = 18 + i * 8;
-                    bool flag6 = 1 <= this.TableInfo.TableInfo[num3] && this.TableInfo.TableInfo[num3] <= 15;
+                    int conditionStart = 18 + i * 8;
+                    bool isConditionSet = 1 <= this.TableInfo.TableInfo[conditionStart] && this.TableInfo.TableInfo[conditionStart] <= 15;
                     object[] values = new object[]
                     {
-                        flag6,
+                        isConditionSet,
                         (i + 1).ToString(),
                         descriptionsFromBuffer[i]
                     };

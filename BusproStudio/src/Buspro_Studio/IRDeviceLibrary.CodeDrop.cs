@@ -136,15 +136,15 @@ namespace Buspro_Studio
                     {
                         if (codes.Length > 62)
                         {
-                            var num9 = codes.Length / 62;
+                            var chunkCount = codes.Length / 62;
                             var allChunksSent = true;
                             if ((codes.Length % 62) != 0)
-                                num9++;
-                            for (var i = 0; i < num9; i++)
+                                chunkCount++;
+                            for (var i = 0; i < chunkCount; i++)
                             {
                                 if ((codes.Length % 62) != 0)
                                 {
-                                    if (i == (num9 - 1))
+                                    if (i == (chunkCount - 1))
                                     {
                                         buf = new byte[2 + (codes.Length % 62)];
                                         buf[0] = Convert.ToByte(IRDeviceLibraryDataGirdViewTmp.CurrentRow.Index + 1);

@@ -96,7 +96,7 @@ namespace Buspro_Studio
 									aCctOnText = knxReadWriteObject.strKNXFomatWriteGroupAddr;
 									aCctOffText = knxReadWriteObject.strKNXFomatReadGroupAddr;
 								}
-								object[] obj = new object[]
+								object[] lightRow = new object[]
 								{
 									floor1,
 									roomName,
@@ -112,7 +112,7 @@ namespace Buspro_Studio
 									aBrOffText,
 									aBrOnText
 								};
-								light_list.Add(obj);
+								light_list.Add(lightRow);
 							}
 							else if (aItem.spk != null && aItem.spk.StartsWith("curtain"))
 							{
@@ -167,7 +167,7 @@ namespace Buspro_Studio
 									bAngleOnText = knxReadWriteObject2.strKNXFomatWriteGroupAddr;
 									bAngleOffText = knxReadWriteObject2.strKNXFomatReadGroupAddr;
 								}
-								object[] obj2 = new object[]
+								object[] curtainRow = new object[]
 								{
 									floor2,
 									roomName2,
@@ -183,7 +183,7 @@ namespace Buspro_Studio
 									dOnText,
 									bOffText
 								};
-								curtain_list.Add(obj2);
+								curtain_list.Add(curtainRow);
 							}
 							else if (aItem.spk != null && (aItem.spk.StartsWith("ac") || aItem.spk == "hvac.ac" || aItem.spk == "hvac.ac_panel" || aItem.spk == "acst.ac" || aItem.spk == "acst.parent" || aItem.spk == "hvac.cac" || aItem.spk == "acst.ac.altevo"))
 							{
@@ -466,7 +466,7 @@ namespace Buspro_Studio
 										hLockExceptSwitchFeedText = kObj44.strKNXFomatGroupAddr;
 									}
 								}
-								object[] obj3 = new object[]
+								object[] acRow = new object[]
 								{
 									floor3,
 									roomName3,
@@ -522,7 +522,7 @@ namespace Buspro_Studio
 									hLockAllFeedText,
 									hLockExceptSwitchFeedText
 								};
-								ac_list.Add(obj3);
+								ac_list.Add(acRow);
 							}
 							else if (aItem.spk != null && (aItem.spk.StartsWith("floorHeat") || aItem.spk == "hvac.floorHeat" || aItem.spk == "hvac.floorHeat_panel"))
 							{
@@ -765,7 +765,7 @@ namespace Buspro_Studio
 										hLockExceptSwitchFeedText2 = kObj66.strKNXFomatGroupAddr;
 									}
 								}
-								object[] obj4 = new object[]
+								object[] floorWarnRow = new object[]
 								{
 									floor4,
 									roomName4,
@@ -813,7 +813,7 @@ namespace Buspro_Studio
 									hLockAllFeedText2,
 									hLockExceptSwitchFeedText2
 								};
-								floor_warn_list.Add(obj4);
+								floor_warn_list.Add(floorWarnRow);
 							}
 							else if (aItem.spk != null && (aItem.spk.StartsWith("airFresh") || aItem.spk == "hvac.airFresh" || aItem.spk == "hvac.airFresh.altevo"))
 							{
@@ -1036,7 +1036,7 @@ namespace Buspro_Studio
 										eOutdoorTempFeed = knxReadWriteObject5.strKNXFomatReadGroupAddr;
 									}
 								}
-								object[] obj5 = new object[]
+								object[] airFreshRow = new object[]
 								{
 									floor5,
 									roomName5,
@@ -1080,7 +1080,7 @@ namespace Buspro_Studio
 									cFanLowFeedText,
 									cFanStopFeedText
 								};
-								airFresh_list.Add(obj5);
+								airFresh_list.Add(airFreshRow);
 							}
 						}
 					}
