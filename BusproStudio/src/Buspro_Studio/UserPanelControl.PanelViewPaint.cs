@@ -28,42 +28,42 @@ namespace Buspro_Studio
 			e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 			e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
 			e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-			System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(51, 51, 51));
-			System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Black);
-			System.Drawing.Pen pen3 = new System.Drawing.Pen(System.Drawing.Color.FromArgb(112, 112, 112));
-			System.Drawing.Pen pen4 = new System.Drawing.Pen(System.Drawing.Color.White);
-			System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, 107, 107));
-			System.Drawing.Brush brush2 = new System.Drawing.SolidBrush(System.Drawing.Color.White);
-			System.Drawing.Brush brush3 = new System.Drawing.SolidBrush(pnlPanelView.ForeColor);
-			System.Drawing.Brush brush4 = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(51, 51, 51));
-			System.Drawing.Brush brush5 = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(153, 153, 153));
-			System.Drawing.Brush brush6 = new System.Drawing.SolidBrush(ControlCommonCscont.SelectedColorBlue);
+			System.Drawing.Pen keyBorderPen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(51, 51, 51));
+			System.Drawing.Pen blackPen = new System.Drawing.Pen(System.Drawing.Color.Black);
+			System.Drawing.Pen grayPen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(112, 112, 112));
+			System.Drawing.Pen whitePen = new System.Drawing.Pen(System.Drawing.Color.White);
+			System.Drawing.Brush redBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, 107, 107));
+			System.Drawing.Brush whiteBrush = new System.Drawing.SolidBrush(System.Drawing.Color.White);
+			System.Drawing.Brush textBrush = new System.Drawing.SolidBrush(pnlPanelView.ForeColor);
+			System.Drawing.Brush titleBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(51, 51, 51));
+			System.Drawing.Brush grayBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(153, 153, 153));
+			System.Drawing.Brush selectedBrush = new System.Drawing.SolidBrush(ControlCommonCscont.SelectedColorBlue);
 			System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, pnlPanelView1.Width, pnlPanelView1.Height);
-			GraphicsPath graphicsPath = new GraphicsPath();
-			graphicsPath.AddArc(0, 0, CornerRadius * 2, CornerRadius * 2, 180f, 90f);
-			graphicsPath.AddArc(rectangle.Width - CornerRadius * 2 - 1, 0, CornerRadius * 2, CornerRadius * 2, 270f, 90f);
-			graphicsPath.AddArc(rectangle.Width - CornerRadius * 2 - 1, rectangle.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 0f, 90f);
-			graphicsPath.AddArc(0, rectangle.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 90f, 90f);
-			graphicsPath.CloseFigure();
-			e.Graphics.FillPath(brush2, graphicsPath);
+			GraphicsPath backgroundPath = new GraphicsPath();
+			backgroundPath.AddArc(0, 0, CornerRadius * 2, CornerRadius * 2, 180f, 90f);
+			backgroundPath.AddArc(rectangle.Width - CornerRadius * 2 - 1, 0, CornerRadius * 2, CornerRadius * 2, 270f, 90f);
+			backgroundPath.AddArc(rectangle.Width - CornerRadius * 2 - 1, rectangle.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 0f, 90f);
+			backgroundPath.AddArc(0, rectangle.Height - CornerRadius * 2 - 1, CornerRadius * 2, CornerRadius * 2, 90f, 90f);
+			backgroundPath.CloseFigure();
+			e.Graphics.FillPath(whiteBrush, backgroundPath);
 			if (tabConfig.SelectedTab == tabBasic || DeviceCommon.NormalPanelDeviceTypeList.RENVETONormalPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.DoorbellDeviceTypeList.minDoorBellDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.EnviroPanelDeviceTypeList.EnviroNewPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
 			{
-				string text = strDescription + ": " + PanelBasicTmp.strDescription;
-				if (e.Graphics.MeasureString(text, pnlPanelView1.Font).Width + 12f > (float)(sender as Control).Width)
+				string title = strDescription + ": " + PanelBasicTmp.strDescription;
+				if (e.Graphics.MeasureString(title, pnlPanelView1.Font).Width + 12f > (float)(sender as Control).Width)
 				{
-					string text2 = "";
-					for (int i = 0; i < text.Length; i++)
+					string shortTitle = "";
+					for (int i = 0; i < title.Length; i++)
 					{
-						if (e.Graphics.MeasureString(text2 + "...", pnlPanelView1.Font).Width + 12f >= (float)(sender as Control).Width)
+						if (e.Graphics.MeasureString(shortTitle + "...", pnlPanelView1.Font).Width + 12f >= (float)(sender as Control).Width)
 						{
-							text = text2 + "...";
+							title = shortTitle + "...";
 							break;
 						}
-						text2 += text[i];
+						shortTitle += title[i];
 					}
 				}
-				e.Graphics.DrawString(text, pnlPanelView1.Font, brush4, 12f, 12f);
-				e.Graphics.DrawString(ControlCommonCscont.myLanguageList[774].CurrentDisplay + ": " + PanelBasicTmp.DeviceHint, lbFontTmp.Font, brush3, 12f, ModelTop);
+				e.Graphics.DrawString(title, pnlPanelView1.Font, titleBrush, 12f, 12f);
+				e.Graphics.DrawString(ControlCommonCscont.myLanguageList[774].CurrentDisplay + ": " + PanelBasicTmp.DeviceHint, lbFontTmp.Font, textBrush, 12f, ModelTop);
 			}
 			if (!ControlCommonCscont.isHKVersion)
 			{
@@ -319,177 +319,177 @@ namespace Buspro_Studio
 						{
 							if (DeviceCommon.NormalPanelDeviceTypeList.FangYueOneButtonGroupPanelDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.NormalPanelDeviceTypeList.FangYueWithoutGroup2ButtonPanelDeviceType.Contains(PanelBasicTmp.DeviceType))
 							{
-								System.Drawing.Rectangle layoutRectangle = new System.Drawing.Rectangle(rect.X + 99, rect.Y + 99, 25, 25);
-								System.Drawing.Rectangle layoutRectangle2 = new System.Drawing.Rectangle(rect.X + 99, rect.Y + 41, 25, 25);
-								System.Drawing.Rectangle layoutRectangle3 = new System.Drawing.Rectangle(rect.X + 99, rect.Y + 159, 25, 25);
+								System.Drawing.Rectangle singleKeyRect = new System.Drawing.Rectangle(rect.X + 99, rect.Y + 99, 25, 25);
+								System.Drawing.Rectangle upperKeyRect = new System.Drawing.Rectangle(rect.X + 99, rect.Y + 41, 25, 25);
+								System.Drawing.Rectangle lowerKeyRect = new System.Drawing.Rectangle(rect.X + 99, rect.Y + 159, 25, 25);
 								if (PanelBasicTmp.ButtonCombination.Count > 0 && PanelBasicTmp.ButtonCombination[0] == 1)
 								{
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0)
 									{
-										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(layoutRectangle2, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(upperKeyRect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("1-1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? brush2 : brush3, layoutRectangle2, sf);
+									e.Graphics.DrawString("1-1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? whiteBrush : textBrush, upperKeyRect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1)
 									{
-										using (GraphicsPath path2 = ControlCommonFunction.GetRoundRectPath(layoutRectangle3, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(lowerKeyRect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path2);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("1-2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1) ? brush2 : brush3, layoutRectangle3, sf);
+									e.Graphics.DrawString("1-2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1) ? whiteBrush : textBrush, lowerKeyRect, sf);
 								}
 								else
 								{
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0)
 									{
-										using (GraphicsPath path3 = ControlCommonFunction.GetRoundRectPath(layoutRectangle, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(singleKeyRect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path3);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? brush2 : brush3, layoutRectangle, sf);
+									e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? whiteBrush : textBrush, singleKeyRect, sf);
 								}
 							}
 							else if (DeviceCommon.NormalPanelDeviceTypeList.FangYueTwoButtonPanelDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.NormalPanelDeviceTypeList.FangYueWithoutGroup4ButtonPanelDeviceType.Contains(PanelBasicTmp.DeviceType))
 							{
 								for (int j = 1; j <= 2; j++)
 								{
-									System.Drawing.Rectangle layoutRectangle4 = new System.Drawing.Rectangle(rect.X + 51 + (j - 1) * 88, rect.Y + 99, 25, 25);
-									System.Drawing.Rectangle layoutRectangle5 = new System.Drawing.Rectangle(rect.X + 45 + (j - 1) * 73, rect.Y + 38, 25, 25);
-									System.Drawing.Rectangle layoutRectangle6 = new System.Drawing.Rectangle(rect.X + 45 + (j - 1) * 73, rect.Y + 149, 25, 25);
+									System.Drawing.Rectangle keyRect = new System.Drawing.Rectangle(rect.X + 51 + (j - 1) * 88, rect.Y + 99, 25, 25);
+									System.Drawing.Rectangle upperKeyRect = new System.Drawing.Rectangle(rect.X + 45 + (j - 1) * 73, rect.Y + 38, 25, 25);
+									System.Drawing.Rectangle lowerKeyRect = new System.Drawing.Rectangle(rect.X + 45 + (j - 1) * 73, rect.Y + 149, 25, 25);
 									if (DeviceCommon.NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceType.Contains(PanelBasicTmp.DeviceType) && PanelBasicTmp.ButtonCombination.Count > j - 1 && PanelBasicTmp.ButtonCombination[j - 1] == 1)
 									{
 										if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j + "-1"))
 										{
-											using (GraphicsPath path4 = ControlCommonFunction.GetRoundRectPath(layoutRectangle5, 4f))
+											using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(upperKeyRect, 4f))
 											{
-												e.Graphics.FillPath(brush6, path4);
+												e.Graphics.FillPath(selectedBrush, path);
 											}
 										}
-										e.Graphics.DrawString(j + "-1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j + "-1")) ? brush2 : brush3, layoutRectangle5, sf);
+										e.Graphics.DrawString(j + "-1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j + "-1")) ? whiteBrush : textBrush, upperKeyRect, sf);
 										if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j + "-2"))
 										{
-											using (GraphicsPath path5 = ControlCommonFunction.GetRoundRectPath(layoutRectangle6, 4f))
+											using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(lowerKeyRect, 4f))
 											{
-												e.Graphics.FillPath(brush6, path5);
+												e.Graphics.FillPath(selectedBrush, path);
 											}
 										}
-										e.Graphics.DrawString(j + "-2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j + "-2")) ? brush2 : brush3, layoutRectangle6, sf);
+										e.Graphics.DrawString(j + "-2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j + "-2")) ? whiteBrush : textBrush, lowerKeyRect, sf);
 										continue;
 									}
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && !ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().Contains("-") && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j.ToString()))
 									{
-										using (GraphicsPath path6 = ControlCommonFunction.GetRoundRectPath(layoutRectangle4, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path6);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString(j.ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && !ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().Contains("-") && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j.ToString())) ? brush2 : brush3, layoutRectangle4, sf);
+									e.Graphics.DrawString(j.ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && !ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().Contains("-") && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(j.ToString())) ? whiteBrush : textBrush, keyRect, sf);
 								}
 							}
 							else if (DeviceCommon.NormalPanelDeviceTypeList.FangYueFourButtonPanelDeviceType.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.NormalPanelDeviceTypeList.FangYueWithoutGroup8ButtonPanelDeviceType.Contains(PanelBasicTmp.DeviceType))
 							{
 								for (int k = 1; k <= 4; k++)
 								{
-									System.Drawing.Rectangle layoutRectangle7 = new System.Drawing.Rectangle(rect.X + 51 + ((k % 2 == 0) ? 1 : 0) * 102, rect.Y + 56 + ((k <= 2) ? 0 : 1) * 86, 25, 25);
-									System.Drawing.Rectangle layoutRectangle8 = new System.Drawing.Rectangle(rect.X + 45 + ((k % 2 == 0) ? 1 : 0) * 102, rect.Y + 24 + ((k <= 2) ? 0 : 1) * 96, 25, 25);
-									System.Drawing.Rectangle layoutRectangle9 = new System.Drawing.Rectangle(rect.X + 45 + ((k % 2 == 0) ? 1 : 0) * 102, rect.Y + 79 + ((k <= 2) ? 0 : 1) * 96, 25, 25);
+									System.Drawing.Rectangle keyRect = new System.Drawing.Rectangle(rect.X + 51 + ((k % 2 == 0) ? 1 : 0) * 102, rect.Y + 56 + ((k <= 2) ? 0 : 1) * 86, 25, 25);
+									System.Drawing.Rectangle upperKeyRect = new System.Drawing.Rectangle(rect.X + 45 + ((k % 2 == 0) ? 1 : 0) * 102, rect.Y + 24 + ((k <= 2) ? 0 : 1) * 96, 25, 25);
+									System.Drawing.Rectangle lowerKeyRect = new System.Drawing.Rectangle(rect.X + 45 + ((k % 2 == 0) ? 1 : 0) * 102, rect.Y + 79 + ((k <= 2) ? 0 : 1) * 96, 25, 25);
 									if (DeviceCommon.NormalPanelDeviceTypeList.minWithButtonGroupPanelDeviceType.Contains(PanelBasicTmp.DeviceType) && PanelBasicTmp.ButtonCombination.Count > k - 1 && PanelBasicTmp.ButtonCombination[k - 1] == 1)
 									{
 										if (k >= 3)
 										{
-											int y = layoutRectangle8.Y;
-											layoutRectangle8.Y = layoutRectangle9.Y;
-											layoutRectangle9.Y = y;
+											int y = upperKeyRect.Y;
+											upperKeyRect.Y = lowerKeyRect.Y;
+											lowerKeyRect.Y = y;
 										}
 										if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k + "-1"))
 										{
-											using (GraphicsPath path7 = ControlCommonFunction.GetRoundRectPath(layoutRectangle8, 4f))
+											using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(upperKeyRect, 4f))
 											{
-												e.Graphics.FillPath(brush6, path7);
+												e.Graphics.FillPath(selectedBrush, path);
 											}
 										}
-										e.Graphics.DrawString(k + "-1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k + "-1")) ? brush2 : brush3, layoutRectangle8, sf);
+										e.Graphics.DrawString(k + "-1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k + "-1")) ? whiteBrush : textBrush, upperKeyRect, sf);
 										if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k + "-2"))
 										{
-											using (GraphicsPath path8 = ControlCommonFunction.GetRoundRectPath(layoutRectangle9, 4f))
+											using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(lowerKeyRect, 4f))
 											{
-												e.Graphics.FillPath(brush6, path8);
+												e.Graphics.FillPath(selectedBrush, path);
 											}
 										}
-										e.Graphics.DrawString(k + "-2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k + "-2")) ? brush2 : brush3, layoutRectangle9, sf);
+										e.Graphics.DrawString(k + "-2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k + "-2")) ? whiteBrush : textBrush, lowerKeyRect, sf);
 										continue;
 									}
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && !ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().Contains("-") && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k.ToString()))
 									{
-										using (GraphicsPath path9 = ControlCommonFunction.GetRoundRectPath(layoutRectangle7, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path9);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString(k.ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && !ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().Contains("-") && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k.ToString())) ? brush2 : brush3, layoutRectangle7, sf);
+									e.Graphics.DrawString(k.ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && !ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().Contains("-") && ButtonDataGridViewTmp.CurrentRow.Cells[ButtonDataGridViewTmp.clButton.Index].Value.ToString().EndsWith(k.ToString())) ? whiteBrush : textBrush, keyRect, sf);
 								}
 							}
 						}
 						else
 						{
-							int num = 25;
-							int num2 = 25;
+							int keyWidth = 25;
+							int keyHeight = 25;
 							switch (PanelBasicTmp.intMaxValue)
 							{
 							case 2:
 							{
-								int num7 = (rect.Height - PanelBasicTmp.intMaxValue * num2) / 3;
-								int num8 = num7;
+								int keyGap = (rect.Height - PanelBasicTmp.intMaxValue * keyHeight) / 3;
+								int keyTop = keyGap;
 								for (int m = 0; m < PanelBasicTmp.intMaxValue; m++)
 								{
-									System.Drawing.Rectangle layoutRectangle12 = new System.Drawing.Rectangle(rect.X + (rect.Width - num) / 2, rect.Y + num8, num, num2);
-									using (GraphicsPath path12 = ControlCommonFunction.GetRoundRectPath(layoutRectangle12, 7f))
+									System.Drawing.Rectangle keyRect = new System.Drawing.Rectangle(rect.X + (rect.Width - keyWidth) / 2, rect.Y + keyTop, keyWidth, keyHeight);
+									using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 7f))
 									{
-										e.Graphics.DrawPath(pen, path12);
+										e.Graphics.DrawPath(keyBorderPen, path);
 									}
-									using (GraphicsPath path13 = ControlCommonFunction.GetRoundRectPath(layoutRectangle12, 7f))
+									using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 7f))
 									{
-										e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == m) ? brush6 : brush2, path13);
+										e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == m) ? selectedBrush : whiteBrush, path);
 									}
-									e.Graphics.DrawString((m + 1).ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == m) ? brush2 : brush3, layoutRectangle12, sf);
-									num8 += num2 + num7;
+									e.Graphics.DrawString((m + 1).ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == m) ? whiteBrush : textBrush, keyRect, sf);
+									keyTop += keyHeight + keyGap;
 								}
 								break;
 							}
 							case 3:
 							{
-								int num7 = (rect.Height - 2 * num2) / 3;
-								int num8 = num7;
-								System.Drawing.Rectangle layoutRectangle13 = new System.Drawing.Rectangle(rect.X + (rect.Width - num) / 2, rect.Y + num8, num, num2);
-								using (GraphicsPath path14 = ControlCommonFunction.GetRoundRectPath(layoutRectangle13, 7f))
+								int keyGap = (rect.Height - 2 * keyHeight) / 3;
+								int keyTop = keyGap;
+								System.Drawing.Rectangle firstKeyRect = new System.Drawing.Rectangle(rect.X + (rect.Width - keyWidth) / 2, rect.Y + keyTop, keyWidth, keyHeight);
+								using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(firstKeyRect, 7f))
 								{
-									e.Graphics.DrawPath(pen, path14);
+									e.Graphics.DrawPath(keyBorderPen, path);
 								}
-								using (GraphicsPath path15 = ControlCommonFunction.GetRoundRectPath(layoutRectangle13, 7f))
+								using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(firstKeyRect, 7f))
 								{
-									e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? brush6 : brush2, path15);
+									e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? selectedBrush : whiteBrush, path);
 								}
-								e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? brush2 : brush3, layoutRectangle13, sf);
-								num8 = num8 + num2 + num7;
-								num7 = (rect.Width - 2 * num) / 3;
-								int num11 = num7;
+								e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? whiteBrush : textBrush, firstKeyRect, sf);
+								keyTop = keyTop + keyHeight + keyGap;
+								keyGap = (rect.Width - 2 * keyWidth) / 3;
+								int keyLeft = keyGap;
 								for (int n = 2; n <= 3; n++)
 								{
-									System.Drawing.Rectangle layoutRectangle18 = new System.Drawing.Rectangle(rect.X + num11, rect.Y + num8, num, num2);
-									using (GraphicsPath path33 = ControlCommonFunction.GetRoundRectPath(layoutRectangle18, 7f))
+									System.Drawing.Rectangle keyRect = new System.Drawing.Rectangle(rect.X + keyLeft, rect.Y + keyTop, keyWidth, keyHeight);
+									using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 7f))
 									{
-										e.Graphics.DrawPath(pen, path33);
+										e.Graphics.DrawPath(keyBorderPen, path);
 									}
-									using (GraphicsPath path34 = ControlCommonFunction.GetRoundRectPath(layoutRectangle18, 7f))
+									using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 7f))
 									{
-										e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == n - 1) ? brush6 : brush2, path34);
+										e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == n - 1) ? selectedBrush : whiteBrush, path);
 									}
-									e.Graphics.DrawString(n.ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == n - 1) ? brush2 : brush3, layoutRectangle18, sf);
-									num11 = num11 + num + num7;
+									e.Graphics.DrawString(n.ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == n - 1) ? whiteBrush : textBrush, keyRect, sf);
+									keyLeft = keyLeft + keyWidth + keyGap;
 								}
 								break;
 							}
@@ -497,147 +497,147 @@ namespace Buspro_Studio
 							case 6:
 								if (DeviceCommon.NormalPanelDeviceTypeList.mintMetal4ButtonTouchPanelDeviceType.Contains(PanelBasicTmp.DeviceType))
 								{
-									System.Drawing.Rectangle layoutRectangle3 = new System.Drawing.Rectangle(rect.X + 21, rect.Y + 26, 25, 25);
-									System.Drawing.Rectangle layoutRectangle4 = new System.Drawing.Rectangle(rect.X + 171, rect.Y + 26, 25, 25);
-									System.Drawing.Rectangle layoutRectangle5 = new System.Drawing.Rectangle(rect.X + 21, rect.Y + 174, 25, 25);
-									System.Drawing.Rectangle layoutRectangle6 = new System.Drawing.Rectangle(rect.X + 171, rect.Y + 174, 25, 25);
+									System.Drawing.Rectangle key1Rect = new System.Drawing.Rectangle(rect.X + 21, rect.Y + 26, 25, 25);
+									System.Drawing.Rectangle key2Rect = new System.Drawing.Rectangle(rect.X + 171, rect.Y + 26, 25, 25);
+									System.Drawing.Rectangle key3Rect = new System.Drawing.Rectangle(rect.X + 21, rect.Y + 174, 25, 25);
+									System.Drawing.Rectangle key4Rect = new System.Drawing.Rectangle(rect.X + 171, rect.Y + 174, 25, 25);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0)
 									{
-										using (GraphicsPath path16 = ControlCommonFunction.GetRoundRectPath(layoutRectangle3, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key1Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path16);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? brush2 : brush3, layoutRectangle3, sf);
+									e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? whiteBrush : textBrush, key1Rect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1)
 									{
-										using (GraphicsPath path17 = ControlCommonFunction.GetRoundRectPath(layoutRectangle4, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key2Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path17);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1) ? brush2 : brush3, layoutRectangle4, sf);
+									e.Graphics.DrawString("2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1) ? whiteBrush : textBrush, key2Rect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 2)
 									{
-										using (GraphicsPath path18 = ControlCommonFunction.GetRoundRectPath(layoutRectangle5, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key3Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path18);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("3", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 2) ? brush2 : brush3, layoutRectangle5, sf);
+									e.Graphics.DrawString("3", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 2) ? whiteBrush : textBrush, key3Rect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 3)
 									{
-										using (GraphicsPath path19 = ControlCommonFunction.GetRoundRectPath(layoutRectangle6, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key4Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path19);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("4", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 3) ? brush2 : brush3, layoutRectangle6, sf);
-									e.Graphics.DrawString("A", lbFontTmp2.Font, brush2, new System.Drawing.PointF(rect.X + 30, rect.Y + 103));
-									e.Graphics.DrawString("B", lbFontTmp2.Font, brush2, new System.Drawing.PointF(rect.X + 180, rect.Y + 103));
+									e.Graphics.DrawString("4", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 3) ? whiteBrush : textBrush, key4Rect, sf);
+									e.Graphics.DrawString("A", lbFontTmp2.Font, whiteBrush, new System.Drawing.PointF(rect.X + 30, rect.Y + 103));
+									e.Graphics.DrawString("B", lbFontTmp2.Font, whiteBrush, new System.Drawing.PointF(rect.X + 180, rect.Y + 103));
 								}
 								else if (DeviceCommon.NormalPanelDeviceTypeList.mintMetal6ButtonTouchPanelDeviceType.Contains(PanelBasicTmp.DeviceType))
 								{
-									System.Drawing.Rectangle layoutRectangle7 = new System.Drawing.Rectangle(rect.X + 12, rect.Y + 7, 25, 25);
-									System.Drawing.Rectangle layoutRectangle8 = new System.Drawing.Rectangle(rect.X + 151, rect.Y + 7, 25, 25);
-									System.Drawing.Rectangle layoutRectangle9 = new System.Drawing.Rectangle(rect.X + 12, rect.Y + 100, 25, 25);
-									System.Drawing.Rectangle layoutRectangle10 = new System.Drawing.Rectangle(rect.X + 151, rect.Y + 100, 25, 25);
-									System.Drawing.Rectangle layoutRectangle11 = new System.Drawing.Rectangle(rect.X + 12, rect.Y + 198, 25, 25);
-									System.Drawing.Rectangle layoutRectangle12 = new System.Drawing.Rectangle(rect.X + 151, rect.Y + 198, 25, 25);
+									System.Drawing.Rectangle key1Rect = new System.Drawing.Rectangle(rect.X + 12, rect.Y + 7, 25, 25);
+									System.Drawing.Rectangle key2Rect = new System.Drawing.Rectangle(rect.X + 151, rect.Y + 7, 25, 25);
+									System.Drawing.Rectangle key3Rect = new System.Drawing.Rectangle(rect.X + 12, rect.Y + 100, 25, 25);
+									System.Drawing.Rectangle key4Rect = new System.Drawing.Rectangle(rect.X + 151, rect.Y + 100, 25, 25);
+									System.Drawing.Rectangle key5Rect = new System.Drawing.Rectangle(rect.X + 12, rect.Y + 198, 25, 25);
+									System.Drawing.Rectangle key6Rect = new System.Drawing.Rectangle(rect.X + 151, rect.Y + 198, 25, 25);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0)
 									{
-										using (GraphicsPath path20 = ControlCommonFunction.GetRoundRectPath(layoutRectangle7, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key1Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path20);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? brush2 : brush3, layoutRectangle7, sf);
+									e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? whiteBrush : textBrush, key1Rect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1)
 									{
-										using (GraphicsPath path21 = ControlCommonFunction.GetRoundRectPath(layoutRectangle8, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key2Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path21);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1) ? brush2 : brush3, layoutRectangle8, sf);
+									e.Graphics.DrawString("2", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 1) ? whiteBrush : textBrush, key2Rect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 2)
 									{
-										using (GraphicsPath path22 = ControlCommonFunction.GetRoundRectPath(layoutRectangle9, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key3Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path22);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("3", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 2) ? brush2 : brush3, layoutRectangle9, sf);
+									e.Graphics.DrawString("3", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 2) ? whiteBrush : textBrush, key3Rect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 3)
 									{
-										using (GraphicsPath path23 = ControlCommonFunction.GetRoundRectPath(layoutRectangle10, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key4Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path23);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("4", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 3) ? brush2 : brush3, layoutRectangle10, sf);
+									e.Graphics.DrawString("4", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 3) ? whiteBrush : textBrush, key4Rect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 4)
 									{
-										using (GraphicsPath path24 = ControlCommonFunction.GetRoundRectPath(layoutRectangle11, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key5Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path24);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("5", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 4) ? brush2 : brush3, layoutRectangle11, sf);
+									e.Graphics.DrawString("5", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 4) ? whiteBrush : textBrush, key5Rect, sf);
 									if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 5)
 									{
-										using (GraphicsPath path25 = ControlCommonFunction.GetRoundRectPath(layoutRectangle12, 4f))
+										using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(key6Rect, 4f))
 										{
-											e.Graphics.FillPath(brush6, path25);
+											e.Graphics.FillPath(selectedBrush, path);
 										}
 									}
-									e.Graphics.DrawString("6", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 5) ? brush2 : brush3, layoutRectangle12, sf);
-									e.Graphics.DrawString("A", lbFontTmp2.Font, brush2, new System.Drawing.PointF(rect.X + 21, rect.Y + 70));
-									e.Graphics.DrawString("B", lbFontTmp2.Font, brush2, new System.Drawing.PointF(rect.X + 160, rect.Y + 70));
-									e.Graphics.DrawString("C", lbFontTmp2.Font, brush2, new System.Drawing.PointF(rect.X + 21, rect.Y + 163));
-									e.Graphics.DrawString("D", lbFontTmp2.Font, brush2, new System.Drawing.PointF(rect.X + 160, rect.Y + 163));
+									e.Graphics.DrawString("6", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 5) ? whiteBrush : textBrush, key6Rect, sf);
+									e.Graphics.DrawString("A", lbFontTmp2.Font, whiteBrush, new System.Drawing.PointF(rect.X + 21, rect.Y + 70));
+									e.Graphics.DrawString("B", lbFontTmp2.Font, whiteBrush, new System.Drawing.PointF(rect.X + 160, rect.Y + 70));
+									e.Graphics.DrawString("C", lbFontTmp2.Font, whiteBrush, new System.Drawing.PointF(rect.X + 21, rect.Y + 163));
+									e.Graphics.DrawString("D", lbFontTmp2.Font, whiteBrush, new System.Drawing.PointF(rect.X + 160, rect.Y + 163));
 								}
 								else
 								{
-									int num3 = (rect.Height - PanelBasicTmp.intMaxValue / 2 * num2) / (PanelBasicTmp.intMaxValue / 2 + 1);
-									int num4 = (rect.Width - 2 * num) / 3;
-									int num5 = num3;
-									int num6 = num4;
-									for (int l = 0; l < PanelBasicTmp.intMaxValue / 2; l++)
+									int rowGap = (rect.Height - PanelBasicTmp.intMaxValue / 2 * keyHeight) / (PanelBasicTmp.intMaxValue / 2 + 1);
+									int columnGap = (rect.Width - 2 * keyWidth) / 3;
+									int keyTop = rowGap;
+									int keyLeft = columnGap;
+									for (int row = 0; row < PanelBasicTmp.intMaxValue / 2; row++)
 									{
-										num6 = num4;
-										for (int num12 = 0; num12 < 2; num12++)
+										keyLeft = columnGap;
+										for (int column = 0; column < 2; column++)
 										{
-											System.Drawing.Rectangle layoutRectangle10 = new System.Drawing.Rectangle(rect.X + num6, rect.Y + num5, num, num2);
-											using (GraphicsPath path10 = ControlCommonFunction.GetRoundRectPath(layoutRectangle10, 7f))
+											System.Drawing.Rectangle keyRect = new System.Drawing.Rectangle(rect.X + keyLeft, rect.Y + keyTop, keyWidth, keyHeight);
+											using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 7f))
 											{
-												e.Graphics.DrawPath(pen, path10);
+												e.Graphics.DrawPath(keyBorderPen, path);
 											}
-											using (GraphicsPath path11 = ControlCommonFunction.GetRoundRectPath(layoutRectangle10, 7f))
+											using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 7f))
 											{
-												e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == l * 2 + num12) ? brush6 : brush2, path11);
+												e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == row * 2 + column) ? selectedBrush : whiteBrush, path);
 											}
-											e.Graphics.DrawString((l * 2 + num12 + 1).ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == l * 2 + num12) ? brush2 : brush3, layoutRectangle10, sf);
-											num6 = num6 + num + num4;
+											e.Graphics.DrawString((row * 2 + column + 1).ToString(), lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == row * 2 + column) ? whiteBrush : textBrush, keyRect, sf);
+											keyLeft = keyLeft + keyWidth + columnGap;
 										}
-										num5 = num5 + num2 + num3;
+										keyTop = keyTop + keyHeight + rowGap;
 									}
 								}
 								break;
 							case 1:
 							{
-								int num9 = (rect.Height - num2) / 2;
-								int num10 = num9;
-								System.Drawing.Rectangle layoutRectangle = new System.Drawing.Rectangle(rect.X + (rect.Width - num) / 2, rect.Y + num10, num, num2);
-								using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(layoutRectangle, 7f))
+								int keyGap = (rect.Height - keyHeight) / 2;
+								int keyTop = keyGap;
+								System.Drawing.Rectangle keyRect = new System.Drawing.Rectangle(rect.X + (rect.Width - keyWidth) / 2, rect.Y + keyTop, keyWidth, keyHeight);
+								using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 7f))
 								{
-									e.Graphics.DrawPath(pen, path);
+									e.Graphics.DrawPath(keyBorderPen, path);
 								}
-								using (GraphicsPath path2 = ControlCommonFunction.GetRoundRectPath(layoutRectangle, 7f))
+								using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, 7f))
 								{
-									e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? brush6 : brush2, path2);
+									e.Graphics.FillPath((tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? selectedBrush : whiteBrush, path);
 								}
-								e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? brush2 : brush3, layoutRectangle, sf);
+								e.Graphics.DrawString("1", lbFontTmp2.Font, (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp.CurrentRow.Index == 0) ? whiteBrush : textBrush, keyRect, sf);
 								break;
 							}
 							}
@@ -645,85 +645,85 @@ namespace Buspro_Studio
 					}
 					else if (!DeviceCommon.NormalPanelDeviceTypeList.NormalButtonPanelFangZhiSeries.Contains(PanelBasicTmp.DeviceType) && !DeviceCommon.MatalMultiFunctionDeviceTypeList.MatalMutiFunctionFZV11DeviceTypeList.Contains(PanelBasicTmp.DeviceType) && !DeviceCommon.NormalPanelDeviceTypeList.mintPanelWithDecorativeLightDeviceTypeList.Contains(PanelBasicTmp.DeviceType) && !DeviceCommon.NormalPanelDeviceTypeList.mintPanelChameleonSeriesDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
 					{
-						int num13 = (rect.Height - PanelBasicTmp.intMaxValue / 2 * 23 - (PanelBasicTmp.intMaxValue - 1) * 2) / 2;
-						for (int num14 = 1; num14 <= PanelBasicTmp.intMaxValue / 2; num14++)
+						int rowTop = (rect.Height - PanelBasicTmp.intMaxValue / 2 * 23 - (PanelBasicTmp.intMaxValue - 1) * 2) / 2;
+						for (int row = 1; row <= PanelBasicTmp.intMaxValue / 2; row++)
 						{
-							System.Drawing.Rectangle layoutRectangle14 = new System.Drawing.Rectangle(rect.X + 20, rect.Y + num13, rect.Width - 40, 23);
-							using (GraphicsPath path26 = ControlCommonFunction.GetRoundRectPath(layoutRectangle14, 2f))
+							System.Drawing.Rectangle rowRect = new System.Drawing.Rectangle(rect.X + 20, rect.Y + rowTop, rect.Width - 40, 23);
+							using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(rowRect, 2f))
 							{
-								e.Graphics.DrawPath(pen, path26);
+								e.Graphics.DrawPath(keyBorderPen, path);
 							}
-							using (GraphicsPath path27 = ControlCommonFunction.GetRoundRectPath(layoutRectangle14, 2f))
+							using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(rowRect, 2f))
 							{
-								e.Graphics.FillPath(brush2, path27);
+								e.Graphics.FillPath(whiteBrush, path);
 							}
-							string s = (num14 * 2 - 1).ToString();
-							string s2 = (num14 * 2).ToString();
-							bool flag = true;
+							string leftText = (row * 2 - 1).ToString();
+							string rightText = (row * 2).ToString();
+							bool hasRightKey = true;
 							int size = 2;
-							bool flag2 = false;
-							bool flag3 = false;
+							bool rightSelected = false;
+							bool leftSelected = false;
 							if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp[ButtonDataGridViewTmp.clObject.Index, ButtonDataGridViewTmp.CurrentRow.Index].Value != null && ButtonDataGridViewTmp[ButtonDataGridViewTmp.clObject.Index, ButtonDataGridViewTmp.CurrentRow.Index].Value is FunctionBasic)
 							{
 								FunctionBasic functionBasic = (FunctionBasic)ButtonDataGridViewTmp[ButtonDataGridViewTmp.clObject.Index, ButtonDataGridViewTmp.CurrentRow.Index].Value;
 								if (DeviceCommon.NormalPanelDeviceTypeList.NormalButtonPanelSatinSeries.Contains(PanelBasicTmp.DeviceType))
 								{
-									flag2 = (functionBasic.LoopID == num14 + PanelBasicTmp.intMaxValue / 2);
-									flag3 = (functionBasic.LoopID == num14);
+									rightSelected = (functionBasic.LoopID == row + PanelBasicTmp.intMaxValue / 2);
+									leftSelected = (functionBasic.LoopID == row);
 								}
 								else
 								{
-									flag2 = (functionBasic.LoopID == num14 * 2);
-									flag3 = (functionBasic.LoopID == num14 * 2 - 1);
+									rightSelected = (functionBasic.LoopID == row * 2);
+									leftSelected = (functionBasic.LoopID == row * 2 - 1);
 								}
 							}
-							System.Drawing.Rectangle r = new System.Drawing.Rectangle(layoutRectangle14.X, layoutRectangle14.Y, layoutRectangle14.Width / 2, layoutRectangle14.Height);
-							System.Drawing.Rectangle r2 = new System.Drawing.Rectangle(layoutRectangle14.X + layoutRectangle14.Width / 2, layoutRectangle14.Y, layoutRectangle14.Width / 2, layoutRectangle14.Height);
+							System.Drawing.Rectangle leftRect = new System.Drawing.Rectangle(rowRect.X, rowRect.Y, rowRect.Width / 2, rowRect.Height);
+							System.Drawing.Rectangle rightRect = new System.Drawing.Rectangle(rowRect.X + rowRect.Width / 2, rowRect.Y, rowRect.Width / 2, rowRect.Height);
 							if (DeviceCommon.NormalPanelDeviceTypeList.NormalButtonPanelSatinSeries.Contains(PanelBasicTmp.DeviceType))
 							{
-								if (PanelBasicTmp.ButtonCombination.Count > num14 - 1 && PanelBasicTmp.ButtonCombination[num14 - 1] != 1)
+								if (PanelBasicTmp.ButtonCombination.Count > row - 1 && PanelBasicTmp.ButtonCombination[row - 1] != 1)
 								{
-									s = num14.ToString();
+									leftText = row.ToString();
 									size = 4;
-									r = new System.Drawing.Rectangle(layoutRectangle14.X, layoutRectangle14.Y, layoutRectangle14.Width, layoutRectangle14.Height);
-									flag = false;
+									leftRect = new System.Drawing.Rectangle(rowRect.X, rowRect.Y, rowRect.Width, rowRect.Height);
+									hasRightKey = false;
 								}
 								else
 								{
-									s = num14 + "-1";
-									s2 = num14 + "-2";
+									leftText = row + "-1";
+									rightText = row + "-2";
 								}
 							}
-							if (flag3)
+							if (leftSelected)
 							{
-								GraphicsPath graphicsPath5 = new GraphicsPath();
-								graphicsPath5.StartFigure();
-								graphicsPath5.AddArc(r.X, r.Y, 4, 4, 180f, 90f);
-								graphicsPath5.AddArc(r.X + r.Width - size, r.Y, size, size, 270f, 90f);
-								graphicsPath5.AddArc(r.X + r.Width - size, r.Y + r.Height - size, size, size, 0f, 90f);
-								graphicsPath5.AddArc(r.X, r.Y + r.Height - 4, 4, 4, 90f, 90f);
-								graphicsPath5.CloseFigure();
-								e.Graphics.FillPath(brush6, graphicsPath5);
-								graphicsPath5.Dispose();
+								GraphicsPath leftPath = new GraphicsPath();
+								leftPath.StartFigure();
+								leftPath.AddArc(leftRect.X, leftRect.Y, 4, 4, 180f, 90f);
+								leftPath.AddArc(leftRect.X + leftRect.Width - size, leftRect.Y, size, size, 270f, 90f);
+								leftPath.AddArc(leftRect.X + leftRect.Width - size, leftRect.Y + leftRect.Height - size, size, size, 0f, 90f);
+								leftPath.AddArc(leftRect.X, leftRect.Y + leftRect.Height - 4, 4, 4, 90f, 90f);
+								leftPath.CloseFigure();
+								e.Graphics.FillPath(selectedBrush, leftPath);
+								leftPath.Dispose();
 							}
-							e.Graphics.DrawString(s, lbFontTmp2.Font, flag3 ? brush2 : brush3, r, sf);
-							if (flag)
+							e.Graphics.DrawString(leftText, lbFontTmp2.Font, leftSelected ? whiteBrush : textBrush, leftRect, sf);
+							if (hasRightKey)
 							{
-								if (flag2)
+								if (rightSelected)
 								{
-									GraphicsPath graphicsPath6 = new GraphicsPath();
-									graphicsPath6.StartFigure();
-									graphicsPath6.AddArc(r2.X, r2.Y, 2, 2, 180f, 90f);
-									graphicsPath6.AddArc(r2.X + r2.Width - 4, r2.Y, 4, 4, 270f, 90f);
-									graphicsPath6.AddArc(r2.X + r2.Width - 4, r2.Y + r2.Height - 4, 4, 4, 0f, 90f);
-									graphicsPath6.AddArc(r2.X, r2.Y + r2.Height - 2, 2, 2, 90f, 90f);
-									graphicsPath6.CloseFigure();
-									e.Graphics.FillPath(brush6, graphicsPath6);
-									graphicsPath6.Dispose();
+									GraphicsPath rightPath = new GraphicsPath();
+									rightPath.StartFigure();
+									rightPath.AddArc(rightRect.X, rightRect.Y, 2, 2, 180f, 90f);
+									rightPath.AddArc(rightRect.X + rightRect.Width - 4, rightRect.Y, 4, 4, 270f, 90f);
+									rightPath.AddArc(rightRect.X + rightRect.Width - 4, rightRect.Y + rightRect.Height - 4, 4, 4, 0f, 90f);
+									rightPath.AddArc(rightRect.X, rightRect.Y + rightRect.Height - 2, 2, 2, 90f, 90f);
+									rightPath.CloseFigure();
+									e.Graphics.FillPath(selectedBrush, rightPath);
+									rightPath.Dispose();
 								}
-								e.Graphics.DrawString(s2, lbFontTmp2.Font, flag2 ? brush2 : brush3, r2, sf);
+								e.Graphics.DrawString(rightText, lbFontTmp2.Font, rightSelected ? whiteBrush : textBrush, rightRect, sf);
 							}
-							num13 = num13 + 23 + 2;
+							rowTop = rowTop + 23 + 2;
 						}
 					}
 				}
@@ -744,62 +744,62 @@ namespace Buspro_Studio
 						}
 						if (DeviceCommon.DLPPanelDeviceTypeList.minFZDLPDeviceType.Contains(PanelBasicTmp.DeviceType))
 						{
-							e.Graphics.DrawString(ControlCommonCscont.myLanguageList[310].CurrentDisplay + "1", lbFontTmp2.Font, brush3, FZShortCut1.X, FZShortCut1.Y);
-							e.Graphics.DrawString(ControlCommonCscont.myLanguageList[310].CurrentDisplay + "2", lbFontTmp2.Font, brush3, FZShortCut2.X, FZShortCut2.Y);
-							e.Graphics.DrawString(ControlCommonCscont.myLanguageList[310].CurrentDisplay + "3", lbFontTmp2.Font, brush3, FZShortCut3.X, FZShortCut3.Y);
-							e.Graphics.DrawEllipse(pen3, FZButton1);
-							e.Graphics.DrawString("1", lbFontTmp2.Font, brush3, FZButton1, sf);
-							e.Graphics.DrawEllipse(pen3, FZButton2);
-							e.Graphics.DrawString("2", lbFontTmp2.Font, brush3, FZButton2, sf);
-							e.Graphics.DrawEllipse(pen3, FZButton3);
-							e.Graphics.DrawString("3", lbFontTmp2.Font, brush3, FZButton3, sf);
-							e.Graphics.DrawEllipse(pen3, FZButton4);
-							e.Graphics.DrawString("4", lbFontTmp2.Font, brush3, FZButton4, sf);
-							e.Graphics.DrawEllipse(pen3, FZButton5);
-							e.Graphics.DrawString("5", lbFontTmp2.Font, brush3, FZButton5, sf);
-							e.Graphics.DrawEllipse(pen3, FZButton6);
-							e.Graphics.DrawString("6", lbFontTmp2.Font, brush3, FZButton6, sf);
+							e.Graphics.DrawString(ControlCommonCscont.myLanguageList[310].CurrentDisplay + "1", lbFontTmp2.Font, textBrush, FZShortCut1.X, FZShortCut1.Y);
+							e.Graphics.DrawString(ControlCommonCscont.myLanguageList[310].CurrentDisplay + "2", lbFontTmp2.Font, textBrush, FZShortCut2.X, FZShortCut2.Y);
+							e.Graphics.DrawString(ControlCommonCscont.myLanguageList[310].CurrentDisplay + "3", lbFontTmp2.Font, textBrush, FZShortCut3.X, FZShortCut3.Y);
+							e.Graphics.DrawEllipse(grayPen, FZButton1);
+							e.Graphics.DrawString("1", lbFontTmp2.Font, textBrush, FZButton1, sf);
+							e.Graphics.DrawEllipse(grayPen, FZButton2);
+							e.Graphics.DrawString("2", lbFontTmp2.Font, textBrush, FZButton2, sf);
+							e.Graphics.DrawEllipse(grayPen, FZButton3);
+							e.Graphics.DrawString("3", lbFontTmp2.Font, textBrush, FZButton3, sf);
+							e.Graphics.DrawEllipse(grayPen, FZButton4);
+							e.Graphics.DrawString("4", lbFontTmp2.Font, textBrush, FZButton4, sf);
+							e.Graphics.DrawEllipse(grayPen, FZButton5);
+							e.Graphics.DrawString("5", lbFontTmp2.Font, textBrush, FZButton5, sf);
+							e.Graphics.DrawEllipse(grayPen, FZButton6);
+							e.Graphics.DrawString("6", lbFontTmp2.Font, textBrush, FZButton6, sf);
 						}
 						else
 						{
-							for (int num15 = 0; num15 < 8; num15++)
+							for (int key = 0; key < 8; key++)
 							{
-								string s3 = "A";
-								switch (num15)
+								string keyLetter = "A";
+								switch (key)
 								{
 								case 1:
-									s3 = "B";
+									keyLetter = "B";
 									break;
 								case 2:
-									s3 = "C";
+									keyLetter = "C";
 									break;
 								case 3:
-									s3 = "D";
+									keyLetter = "D";
 									break;
 								case 4:
-									s3 = "E";
+									keyLetter = "E";
 									break;
 								case 5:
-									s3 = "F";
+									keyLetter = "F";
 									break;
 								case 6:
-									s3 = "G";
+									keyLetter = "G";
 									break;
 								case 7:
-									s3 = "H";
+									keyLetter = "H";
 									break;
 								}
-								System.Drawing.Rectangle layoutRectangle15 = new System.Drawing.Rectangle(TouchDLPRect3.X + ((num15 % 2 == 0) ? 0 : TouchDLPF5), TouchDLPRect3.Y + num15 / 2 * TouchDLPF6, TouchDLPRect3.Width, TouchDLPRect3.Height);
-								using (GraphicsPath path28 = ControlCommonFunction.GetRoundRectPath(layoutRectangle15, layoutRectangle15.Height / 4))
+								System.Drawing.Rectangle keyRect = new System.Drawing.Rectangle(TouchDLPRect3.X + ((key % 2 == 0) ? 0 : TouchDLPF5), TouchDLPRect3.Y + key / 2 * TouchDLPF6, TouchDLPRect3.Width, TouchDLPRect3.Height);
+								using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, keyRect.Height / 4))
 								{
-									e.Graphics.DrawPath(pen3, path28);
+									e.Graphics.DrawPath(grayPen, path);
 								}
-								e.Graphics.DrawString((num15 + 1).ToString(), lbFontTmp2.Font, brush3, layoutRectangle15, sf);
-								e.Graphics.DrawString(s3, lbFontTmp2.Font, brush2, TouchDLPRect2.X + ((num15 % 2 == 0) ? 0 : TouchDLPF2), TouchDLPRect2.Y + num15 / 2 * TouchDLPF4);
+								e.Graphics.DrawString((key + 1).ToString(), lbFontTmp2.Font, textBrush, keyRect, sf);
+								e.Graphics.DrawString(keyLetter, lbFontTmp2.Font, whiteBrush, TouchDLPRect2.X + ((key % 2 == 0) ? 0 : TouchDLPF2), TouchDLPRect2.Y + key / 2 * TouchDLPF4);
 							}
-							for (int num16 = 0; num16 < 4; num16++)
+							for (int labelIndex = 0; labelIndex < 4; labelIndex++)
 							{
-								e.Graphics.DrawString(ControlCommonCscont.myLanguageList[448].CurrentDisplay + (num16 + 1), lbFontTmp.Font, brush3, TouchDLPRect4.X + num16 * TouchDLPF7, TouchDLPRect4.Y);
+								e.Graphics.DrawString(ControlCommonCscont.myLanguageList[448].CurrentDisplay + (labelIndex + 1), lbFontTmp.Font, textBrush, TouchDLPRect4.X + labelIndex * TouchDLPF7, TouchDLPRect4.Y);
 							}
 						}
 					}
@@ -809,10 +809,10 @@ namespace Buspro_Studio
 						{
 							e.Graphics.DrawImage(picFYOLED_Image, DLPRect2);
 						}
-						e.Graphics.DrawString(ControlCommonCscont.myLanguageList[450].CurrentDisplay, lbFontTmp2.Font, brush3, FYDLPF1, FYDLPF3);
-						e.Graphics.DrawString(ControlCommonCscont.myLanguageList[451].CurrentDisplay, lbFontTmp2.Font, brush3, FYDLPF2, FYDLPF3);
-						e.Graphics.DrawString(ControlCommonCscont.myLanguageList[452].CurrentDisplay, lbFontTmp2.Font, brush3, FYDLPF1, FYDLPF4);
-						e.Graphics.DrawString(ControlCommonCscont.myLanguageList[453].CurrentDisplay, lbFontTmp2.Font, brush3, FYDLPF2, FYDLPF4);
+						e.Graphics.DrawString(ControlCommonCscont.myLanguageList[450].CurrentDisplay, lbFontTmp2.Font, textBrush, FYDLPF1, FYDLPF3);
+						e.Graphics.DrawString(ControlCommonCscont.myLanguageList[451].CurrentDisplay, lbFontTmp2.Font, textBrush, FYDLPF2, FYDLPF3);
+						e.Graphics.DrawString(ControlCommonCscont.myLanguageList[452].CurrentDisplay, lbFontTmp2.Font, textBrush, FYDLPF1, FYDLPF4);
+						e.Graphics.DrawString(ControlCommonCscont.myLanguageList[453].CurrentDisplay, lbFontTmp2.Font, textBrush, FYDLPF2, FYDLPF4);
 					}
 					else
 					{
@@ -822,35 +822,35 @@ namespace Buspro_Studio
 							{
 								e.Graphics.DrawImage(picNormalDLP46_Image, DLPRect1);
 							}
-							for (int num17 = 0; num17 < 8; num17++)
+							for (int key = 0; key < 8; key++)
 							{
-								string s4 = "A";
-								switch (num17)
+								string keyLetter = "A";
+								switch (key)
 								{
 								case 1:
-									s4 = "B";
+									keyLetter = "B";
 									break;
 								case 2:
-									s4 = "C";
+									keyLetter = "C";
 									break;
 								case 3:
-									s4 = "D";
+									keyLetter = "D";
 									break;
 								case 4:
-									s4 = "E";
+									keyLetter = "E";
 									break;
 								case 5:
-									s4 = "F";
+									keyLetter = "F";
 									break;
 								case 6:
-									s4 = "G";
+									keyLetter = "G";
 									break;
 								case 7:
-									s4 = "H";
+									keyLetter = "H";
 									break;
 								}
-								e.Graphics.DrawString(s4, lbFontTmp2.Font, brush3, NormalDLPRect1.X + ((num17 % 2 == 0) ? 0 : NormalDLPF1), NormalDLPRect1.Y + num17 / 2 * NormalDLPF3);
-								e.Graphics.DrawString((num17 + 1).ToString(), lbFontTmp2.Font, brush2, NormalDLPRect2.X + ((num17 % 2 == 0) ? 0 : NormalDLPF2), NormalDLPRect2.Y + num17 / 2 * NormalDLPF4);
+								e.Graphics.DrawString(keyLetter, lbFontTmp2.Font, textBrush, NormalDLPRect1.X + ((key % 2 == 0) ? 0 : NormalDLPF1), NormalDLPRect1.Y + key / 2 * NormalDLPF3);
+								e.Graphics.DrawString((key + 1).ToString(), lbFontTmp2.Font, whiteBrush, NormalDLPRect2.X + ((key % 2 == 0) ? 0 : NormalDLPF2), NormalDLPRect2.Y + key / 2 * NormalDLPF4);
 							}
 						}
 						else if (PanelBasicTmp.strModel.Contains(".48") || PanelBasicTmp.strModel.EndsWith(".18"))
@@ -859,35 +859,35 @@ namespace Buspro_Studio
 							{
 								e.Graphics.DrawImage(picNormalDLP48_Image, DLPRect2);
 							}
-							for (int num18 = 0; num18 < 8; num18++)
+							for (int key = 0; key < 8; key++)
 							{
-								string s5 = "A";
-								switch (num18)
+								string keyLetter = "A";
+								switch (key)
 								{
 								case 1:
-									s5 = "B";
+									keyLetter = "B";
 									break;
 								case 2:
-									s5 = "C";
+									keyLetter = "C";
 									break;
 								case 3:
-									s5 = "D";
+									keyLetter = "D";
 									break;
 								case 4:
-									s5 = "E";
+									keyLetter = "E";
 									break;
 								case 5:
-									s5 = "F";
+									keyLetter = "F";
 									break;
 								case 6:
-									s5 = "G";
+									keyLetter = "G";
 									break;
 								case 7:
-									s5 = "H";
+									keyLetter = "H";
 									break;
 								}
-								e.Graphics.DrawString(s5, lbFontTmp2.Font, brush3, NormalDLPRect1.X + ((num18 % 2 == 0) ? 0 : NormalDLPF1), 141 + num18 / 2 * 26);
-								e.Graphics.DrawString((num18 + 1).ToString(), lbFontTmp2.Font, brush2, 220 + ((num18 % 2 == 0) ? 0 : 32), 137 + num18 / 2 * 28);
+								e.Graphics.DrawString(keyLetter, lbFontTmp2.Font, textBrush, NormalDLPRect1.X + ((key % 2 == 0) ? 0 : NormalDLPF1), 141 + key / 2 * 26);
+								e.Graphics.DrawString((key + 1).ToString(), lbFontTmp2.Font, whiteBrush, 220 + ((key % 2 == 0) ? 0 : 32), 137 + key / 2 * 28);
 							}
 						}
 					}
@@ -898,35 +898,35 @@ namespace Buspro_Studio
 					{
 						if (DeviceCommon.EnviroPanelDeviceTypeList.EnviroNewPanelHKNewVersionDeviceTypeListSupport7First.Contains(PanelBasicTmp.DeviceType))
 						{
-							System.Drawing.RectangleF layoutRectangle16 = new System.Drawing.RectangleF(rect.X, 75f, (float)picMPL43C_46_Image.Width / 4f, (float)picMPL43C_46_Image.Height / 4f);
-							e.Graphics.DrawImage(picMPL43C_46_Image, layoutRectangle16);
+							System.Drawing.RectangleF imageRect = new System.Drawing.RectangleF(rect.X, 75f, (float)picMPL43C_46_Image.Width / 4f, (float)picMPL43C_46_Image.Height / 4f);
+							e.Graphics.DrawImage(picMPL43C_46_Image, imageRect);
 						}
 						else
 						{
-							System.Drawing.Image image2 = null;
-							image2 = DeviceCommon.CommonFunction.GetImageFromFileStream("EnviroPanel\\" + (PanelBasicTmp as DeviceCommon.EnviroPanel).HKVersionPanelStyle + "-1.png");
+							System.Drawing.Image pageImage = null;
+							pageImage = DeviceCommon.CommonFunction.GetImageFromFileStream("EnviroPanel\\" + (PanelBasicTmp as DeviceCommon.EnviroPanel).HKVersionPanelStyle + "-1.png");
 							if ((PanelBasicTmp as DeviceCommon.EnviroPanel).HKVersionPanelStyle == 210 || (PanelBasicTmp as DeviceCommon.EnviroPanel).HKVersionPanelStyle == 211)
 							{
 								if (tabConfig.SelectedTab == tabButton && ButtonDataGridViewTmp.CurrentRow != null && ButtonDataGridViewTmp[ButtonDataGridViewTmp.clObject.Index, ButtonDataGridViewTmp.CurrentRow.Index].Value != null && ButtonDataGridViewTmp[ButtonDataGridViewTmp.clObject.Index, ButtonDataGridViewTmp.CurrentRow.Index].Value is DeviceCommon.ACCommon)
 								{
-									if (image2 != null) image2.Dispose();
-									image2 = DeviceCommon.CommonFunction.GetImageFromFileStream("EnviroPanel\\210-2.png");
+									if (pageImage != null) pageImage.Dispose();
+									pageImage = DeviceCommon.CommonFunction.GetImageFromFileStream("EnviroPanel\\210-2.png");
 								}
 							}
 							if (tabConfig.SelectedTab == tabButton && CurrentSelectedPage >= 2)
 							{
-								if (image2 != null) image2.Dispose();
-								image2 = DeviceCommon.CommonFunction.GetImageFromFileStream("EnviroPanel\\" + (PanelBasicTmp as DeviceCommon.EnviroPanel).HKVersionPanelStyle.ToString() + "-" + CurrentSelectedPage + ".png");
+								if (pageImage != null) pageImage.Dispose();
+								pageImage = DeviceCommon.CommonFunction.GetImageFromFileStream("EnviroPanel\\" + (PanelBasicTmp as DeviceCommon.EnviroPanel).HKVersionPanelStyle.ToString() + "-" + CurrentSelectedPage + ".png");
 							}
-							if (image2 != null)
+							if (pageImage != null)
 							{
-								System.Drawing.RectangleF layoutRectangle17 = new System.Drawing.RectangleF(rect.X, 75f, image2.Width / 1.6f, image2.Height / 1.6f);
-								if (image2.Width == 480)
+								System.Drawing.RectangleF imageRect = new System.Drawing.RectangleF(rect.X, 75f, pageImage.Width / 1.6f, pageImage.Height / 1.6f);
+								if (pageImage.Width == 480)
 								{
-									layoutRectangle17.X = 12f;
+									imageRect.X = 12f;
 								}
-								e.Graphics.DrawImage(image2, layoutRectangle17);
-								image2.Dispose();
+								e.Graphics.DrawImage(pageImage, imageRect);
+								pageImage.Dispose();
 							}
 						}
 					}
@@ -936,14 +936,14 @@ namespace Buspro_Studio
 						{
 							e.Graphics.DrawImage(picEnviro_Image, rect);
 						}
-						for (int num19 = 1; num19 <= 12; num19++)
+						for (int key = 1; key <= 12; key++)
 						{
-							System.Drawing.Rectangle layoutRectangle13 = new System.Drawing.Rectangle(EnviroPanelButtonRect.X + (EnviroDistance1 + EnviroPanelButtonRect.Width) * ((num19 - 1) % 3), EnviroPanelButtonRect.Y + (EnviroDistance2 + EnviroPanelButtonRect.Height) * ((num19 - 1) / 3), EnviroPanelButtonRect.Width, EnviroPanelButtonRect.Height);
-							using (GraphicsPath path32 = ControlCommonFunction.GetRoundRectPath(layoutRectangle13, EnviroPanelButtonRect.Width / 5))
+							System.Drawing.Rectangle keyRect = new System.Drawing.Rectangle(EnviroPanelButtonRect.X + (EnviroDistance1 + EnviroPanelButtonRect.Width) * ((key - 1) % 3), EnviroPanelButtonRect.Y + (EnviroDistance2 + EnviroPanelButtonRect.Height) * ((key - 1) / 3), EnviroPanelButtonRect.Width, EnviroPanelButtonRect.Height);
+							using (GraphicsPath path = ControlCommonFunction.GetRoundRectPath(keyRect, EnviroPanelButtonRect.Width / 5))
 							{
-								e.Graphics.DrawPath(pen4, path32);
+								e.Graphics.DrawPath(whitePen, path);
 							}
-							e.Graphics.DrawString(num19.ToString(), lbFontTmp2.Font, brush2, layoutRectangle13, sf);
+							e.Graphics.DrawString(key.ToString(), lbFontTmp2.Font, whiteBrush, keyRect, sf);
 						}
 					}
 				}
@@ -954,66 +954,66 @@ namespace Buspro_Studio
 					{
 						e.Graphics.DrawImage(picColorACPanel_Image, rect);
 					}
-					e.Graphics.DrawString("ON/OFF", lbFontTmp2.Font, brush5, new System.Drawing.PointF(rect.X + 151, rect.Y + 45));
-					e.Graphics.DrawString("MODE", lbFontTmp2.Font, brush5, new System.Drawing.PointF(rect.X + 156, rect.Y + 83));
-					e.Graphics.DrawString("SPEED", lbFontTmp2.Font, brush5, new System.Drawing.PointF(rect.X + 156, rect.Y + 121));
+					e.Graphics.DrawString("ON/OFF", lbFontTmp2.Font, grayBrush, new System.Drawing.PointF(rect.X + 151, rect.Y + 45));
+					e.Graphics.DrawString("MODE", lbFontTmp2.Font, grayBrush, new System.Drawing.PointF(rect.X + 156, rect.Y + 83));
+					e.Graphics.DrawString("SPEED", lbFontTmp2.Font, grayBrush, new System.Drawing.PointF(rect.X + 156, rect.Y + 121));
 				}
 				else if (DeviceCommon.DoorbellDeviceTypeList.minDoorBellDeviceType.Contains(PanelBasicTmp.DeviceType))
 				{
 					if (picMPTB01RF_Image != null)
 					{
-						System.Drawing.Image image3 = picMPTB01RF_Image;
+						System.Drawing.Image doorbellImage = picMPTB01RF_Image;
 						if (PanelBasicTmp.strModel.Contains("MHB.1010"))
 						{
-							image3 = picMHB_1010_Image;
-							e.Graphics.DrawImage(image3, 30, 70);
+							doorbellImage = picMHB_1010_Image;
+							e.Graphics.DrawImage(doorbellImage, 30, 70);
 						}
 						else if (PanelBasicTmp.strModel.Contains("MHBRF.1010"))
 						{
-							image3 = picMHBRF_1010_Image;
-							e.Graphics.DrawImage(image3, 30, 70);
+							doorbellImage = picMHBRF_1010_Image;
+							e.Graphics.DrawImage(doorbellImage, 30, 70);
 						}
 						else if (DeviceCommon.DoorbellDeviceTypeList.minDoorBellFangyue21DeviceTypeList.Contains(PanelBasicTmp.DeviceType))
 						{
-							image3 = picMPDT1B_Image;
-							e.Graphics.DrawImage(image3, 30, 70, 280, 280);
+							doorbellImage = picMPDT1B_Image;
+							e.Graphics.DrawImage(doorbellImage, 30, 70, 280, 280);
 						}
 						else
 						{
-							e.Graphics.DrawImage(image3, -20, 60);
+							e.Graphics.DrawImage(doorbellImage, -20, 60);
 						}
 					}
 				}
 				else if (DeviceCommon.HotelCardReaderDeviceTypeList.RENVETOCardReaderDeviceType.Contains(PanelBasicTmp.DeviceType) && picMHIC_Image != null)
 				{
-					System.Drawing.Image image5 = picMHIC_Image;
+					System.Drawing.Image cardReaderImage = picMHIC_Image;
 					if (PanelBasicTmp.strModel.Contains("MPTC03.48"))
 					{
-						image5 = picMPTC03_48_Image;
-						e.Graphics.DrawImage(image5, 30, 70);
+						cardReaderImage = picMPTC03_48_Image;
+						e.Graphics.DrawImage(cardReaderImage, 30, 70);
 					}
 					else if (PanelBasicTmp.strModel.Contains("MPTC03.46"))
 					{
-						image5 = picMPTC03_46_Image;
-						e.Graphics.DrawImage(image5, 30, 70);
+						cardReaderImage = picMPTC03_46_Image;
+						e.Graphics.DrawImage(cardReaderImage, 30, 70);
 					}
 					else
 					{
-						e.Graphics.DrawImage(image5, 30, 60);
+						e.Graphics.DrawImage(cardReaderImage, 30, 60);
 					}
 				}
 			}
-			pen.Dispose();
-			pen2.Dispose();
-			pen3.Dispose();
-			pen4.Dispose();
-			brush.Dispose();
-			brush2.Dispose();
-			brush3.Dispose();
-			brush4.Dispose();
-			brush5.Dispose();
-			brush6.Dispose();
-			graphicsPath.Dispose();
+			keyBorderPen.Dispose();
+			blackPen.Dispose();
+			grayPen.Dispose();
+			whitePen.Dispose();
+			redBrush.Dispose();
+			whiteBrush.Dispose();
+			textBrush.Dispose();
+			titleBrush.Dispose();
+			grayBrush.Dispose();
+			selectedBrush.Dispose();
+			backgroundPath.Dispose();
 			e.Graphics.SmoothingMode = SmoothingMode.None;
 		}
 	}
