@@ -42,13 +42,13 @@ namespace Buspro_Studio
                 {
                     myTs.Visible = false;
                     pnlButton1.Visible = false;
-                    int t = (int)GetDownloadOrUploadPageIndex();
+                    int pageIndex = (int)GetDownloadOrUploadPageIndex();
 
                     // The device is read only when it was added as a device in use, when the page
                     // index from GetDownloadOrUploadPageIndex is not yet in ReadedPages, and when
                     // no download is running. Returning to the tab therefore does not read the
                     // device again.
-                    if (PanelBasicTmp.DeviceAddType == DeviceCommon.CommonEnum.DeviceAddType.UsingDevice && !PanelBasicTmp.ReadedPages.Contains(t) && !PanelBasicTmp.Downloading)
+                    if (PanelBasicTmp.DeviceAddType == DeviceCommon.CommonEnum.DeviceAddType.UsingDevice && !PanelBasicTmp.ReadedPages.Contains(pageIndex) && !PanelBasicTmp.Downloading)
                     {
                         UserConfigControlTmp.ReadDeviceConfig(null, UserConfigControl.DownLoadOrUploadEnum.ConfigRead);
                     }
@@ -137,30 +137,30 @@ namespace Buspro_Studio
                 if (dgvColor[e.ColumnIndex, e.RowIndex].Value == null)
                     return;
 
-                string t = dgvColor[e.ColumnIndex, e.RowIndex].Value.ToString(); ;
+                string cellText = dgvColor[e.ColumnIndex, e.RowIndex].Value.ToString(); ;
 
 
 
                 // The row's ButtonColorInfo object is stored as the value of its clColorID cell.
-                ButtonColorInfo currentseleteditem = (ButtonColorInfo)dgvColor[this.clColorID.Index, e.RowIndex].Value;
+                ButtonColorInfo rowColorInfo = (ButtonColorInfo)dgvColor[this.clColorID.Index, e.RowIndex].Value;
 
                 if (e.ColumnIndex == this.clSensitivity.Index)
                 {
-                    string t2 = dgvColor[e.ColumnIndex, e.RowIndex].Value.ToString();
+                    string sensitivityText = dgvColor[e.ColumnIndex, e.RowIndex].Value.ToString();
                     // The row index is also the position in SensitivityList, and rows beyond its
                     // end are not written. The cell text passes through IsNumStringMode with the
                     // bounds 0 and 100 before it becomes a byte.
                     if (PanelBasicTmp.SensitivityList.Count > e.RowIndex)
-                        PanelBasicTmp.SensitivityList[e.RowIndex] = Convert.ToByte(ControlCommonFunction.IsNumStringMode(t2, 0, 100, dgvColor[e.ColumnIndex, e.RowIndex]));
+                        PanelBasicTmp.SensitivityList[e.RowIndex] = Convert.ToByte(ControlCommonFunction.IsNumStringMode(sensitivityText, 0, 100, dgvColor[e.ColumnIndex, e.RowIndex]));
 
                 }
                 else if (e.ColumnIndex == this.clRGB.Index)
                 {
-                    if (currentseleteditem != null)
+                    if (rowColorInfo != null)
                     {
                         // ColorMode is the position of the chosen text in clRGB's item list. For
                         // example, picking the third item stores 2.
-                        currentseleteditem.ColorMode = Convert.ToByte(clRGB.Items.IndexOf(t));
+                        rowColorInfo.ColorMode = Convert.ToByte(clRGB.Items.IndexOf(cellText));
 
                         if (DeviceCommon.NormalPanelDeviceTypeList.PanelFangYue21VersionDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
                         {
@@ -168,15 +168,15 @@ namespace Buspro_Studio
                             // to black. This happens in the ButtonColorInfo and in grid columns 1
                             // and 2, which are the ON and OFF colour cells (see
                             // lbSyncColor_LinkClicked).
-                            if (currentseleteditem.ColorMode == 0 || currentseleteditem.ColorMode == 1)
+                            if (rowColorInfo.ColorMode == 0 || rowColorInfo.ColorMode == 1)
                             {
                                 dgvColor[1, e.RowIndex].Style.BackColor = Color.Black;
                                 dgvColor[2, e.RowIndex].Style.BackColor = Color.Black;
 
                                 dgvColor[1, e.RowIndex].Style.SelectionBackColor = Color.Black;
                                 dgvColor[2, e.RowIndex].Style.SelectionBackColor = Color.Black;
-                                currentseleteditem.ONColor = Color.Black;
-                                currentseleteditem.OFFColor = Color.Black;
+                                rowColorInfo.ONColor = Color.Black;
+                                rowColorInfo.OFFColor = Color.Black;
                             }
                         }
                     }
@@ -184,7 +184,7 @@ namespace Buspro_Studio
                 else if (e.ColumnIndex == this.clLightType.Index)
                 {
                     // ColorType is likewise the item index of the chosen text in clLightType.
-                    currentseleteditem.ColorType = Convert.ToByte(clLightType.Items.IndexOf(t));
+                    rowColorInfo.ColorType = Convert.ToByte(clLightType.Items.IndexOf(cellText));
                 }
             }
             catch (Exception ex)
@@ -666,7 +666,7 @@ namespace Buspro_Studio
             {
                 if (dgvColor[clColorID.Index, 0].Value != null)
                 {
-                    ButtonColorInfo buttoncoloinfo = (ButtonColorInfo)dgvColor[clColorID.Index, 0].Value;
+                    ButtonColorInfo firstRowColorInfo = (ButtonColorInfo)dgvColor[clColorID.Index, 0].Value;
 
                     FrmHint dlg = new FrmHint(ControlCommonCscont.myLanguageList[2936].CurrentDisplay);
                     if (dlg.ShowDialog(ParentForm) == System.Windows.Forms.DialogResult.OK)
@@ -678,13 +678,13 @@ namespace Buspro_Studio
                                 if (dgvColor[clColorID.Index, i].Value is ButtonColorInfo)
                                 {
                                     ButtonColorInfo currentColorInfo = (ButtonColorInfo)dgvColor[clColorID.Index, i].Value;
-                                    currentColorInfo.ONColor = buttoncoloinfo.ONColor;
-                                    currentColorInfo.OFFColor = buttoncoloinfo.OFFColor;
-                                    dgvColor[1, i].Style.BackColor = buttoncoloinfo.ONColor;
-                                    dgvColor[1, i].Style.SelectionBackColor = buttoncoloinfo.ONColor;
+                                    currentColorInfo.ONColor = firstRowColorInfo.ONColor;
+                                    currentColorInfo.OFFColor = firstRowColorInfo.OFFColor;
+                                    dgvColor[1, i].Style.BackColor = firstRowColorInfo.ONColor;
+                                    dgvColor[1, i].Style.SelectionBackColor = firstRowColorInfo.ONColor;
 
-                                    dgvColor[2, i].Style.BackColor = buttoncoloinfo.OFFColor;
-                                    dgvColor[2, i].Style.SelectionBackColor = buttoncoloinfo.OFFColor; ;
+                                    dgvColor[2, i].Style.BackColor = firstRowColorInfo.OFFColor;
+                                    dgvColor[2, i].Style.SelectionBackColor = firstRowColorInfo.OFFColor; ;
                                 }
                             }
                         }
