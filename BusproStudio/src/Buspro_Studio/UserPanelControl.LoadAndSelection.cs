@@ -9,44 +9,44 @@ namespace Buspro_Studio
 {
     public partial class UserPanelControl : CommonUserControl.CustomUserControl
     {
-        private void ShowSelectedButtonTarget(DeviceCommon.ButtonBasic temp, int rowindex)
+        private void ShowSelectedButtonTarget(DeviceCommon.ButtonBasic selectedButton, int rowindex)
         {
-            if (temp != null)
+            if (selectedButton != null)
             {
-                cbType.Visible = DeviceCommon.PanelBasic.MultiStatusModeList.Contains(temp.Mode);
+                cbType.Visible = DeviceCommon.PanelBasic.MultiStatusModeList.Contains(selectedButton.Mode);
                 cbType.Items.Clear();
 
-                if (temp.Mode == 9)
+                if (selectedButton.Mode == 9)
                 {
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[115].CurrentDisplay);
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[114].CurrentDisplay);
                 }
-                else if (temp.Mode == 10)
+                else if (selectedButton.Mode == 10)
                 {
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[350].CurrentDisplay);
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[351].CurrentDisplay);
                 }
-                else if (temp.Mode == 11)
+                else if (selectedButton.Mode == 11)
                 {
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[352].CurrentDisplay);
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[351].CurrentDisplay);
                 }
-                else if (temp.Mode == 14 || temp.Mode == 21)
+                else if (selectedButton.Mode == 14 || selectedButton.Mode == 21)
                 {
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[114].CurrentDisplay);
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[115].CurrentDisplay);
                 }
-                else if (temp.Mode == 16)
+                else if (selectedButton.Mode == 16)
                 {
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[353].CurrentDisplay);
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[354].CurrentDisplay);
                 }
-                else if (temp.Mode == 17)
+                else if (selectedButton.Mode == 17)
                 {
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[353].CurrentDisplay);
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[355].CurrentDisplay);
                 }
-                else if (temp.Mode == 18 || temp.Mode == 19)
+                else if (selectedButton.Mode == 18 || selectedButton.Mode == 19)
                 {
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[356].CurrentDisplay);
                     cbType.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[357].CurrentDisplay);
@@ -58,7 +58,7 @@ namespace Buspro_Studio
                     cbType.SelectedIndex = 0;
 
                 btnRead.Enabled = true;
-                int MaxCount = temp.GetMaxCount(PanelBasicTmp.DeviceType, (cbType.Visible ? 0 : cbType.SelectedIndex));
+                int MaxCount = selectedButton.GetMaxCount(PanelBasicTmp.DeviceType, (cbType.Visible ? 0 : cbType.SelectedIndex));
                 lbHint.Text = string.Format(CommonUserControl.ControlCommonCscont.myLanguageList[349].CurrentDisplay, ButtonDataGridViewTmp[ButtonDataGridViewTmp.clMode.Index, rowindex].Value.ToString(), MaxCount.ToString());
 
                 if (MaxCount >= 1)
@@ -72,7 +72,7 @@ namespace Buspro_Studio
                 }
                 if (num2.Value > num2.MaxNum)
                     num2.Value = num2.MaxNum;
-                TargetDataGridViewTmp.ButtonBasicTmp = temp;
+                TargetDataGridViewTmp.ButtonBasicTmp = selectedButton;
                 TargetDataGridViewTmp.ShowTargets(PanelBasicTmp.DeviceType, (cbType.Visible ? cbType.SelectedIndex : 0));
             }
         }
@@ -197,11 +197,11 @@ namespace Buspro_Studio
             // 面板视图、按键信息、目标面板及目标面板内各控件按 Tag 放置：宽:高:左:上，为 0 的项由尺寸与位置函数设定
             foreach (Control c in new Control[] { pnlPanelView, pnlButton, pnlTarget }.Concat(pnlTarget.Controls.Cast<Control>()))
             {
-                string[] v = c.Tag.ToString().Split(':');
-                if (v[2] != "0") c.Left = Convert.ToInt32(v[2]);
-                if (v[3] != "0") c.Top = Convert.ToInt32(v[3]);
-                if (v[0] != "0") c.Width = Convert.ToInt32(v[0]);
-                if (v[1] != "0") c.Height = Convert.ToInt32(v[1]);
+                string[] tagParts = c.Tag.ToString().Split(':');
+                if (tagParts[2] != "0") c.Left = Convert.ToInt32(tagParts[2]);
+                if (tagParts[3] != "0") c.Top = Convert.ToInt32(tagParts[3]);
+                if (tagParts[0] != "0") c.Width = Convert.ToInt32(tagParts[0]);
+                if (tagParts[1] != "0") c.Height = Convert.ToInt32(tagParts[1]);
             }
             if (DeviceCommon.MatalMultiFunctionDeviceTypeList.AllMatalMultiFunctionDeviceTypeList.Contains(PanelBasicTmp.DeviceType) || DeviceCommon.DLPPanelDeviceTypeList.HDLDLPPanelDeviceTypeList.Contains(PanelBasicTmp.DeviceType))
             {
@@ -209,9 +209,9 @@ namespace Buspro_Studio
             }
 
             cbColorPage.Items.Clear();
-            for (byte l = 1; l <= PanelBasicTmp.FunctionPageCount; l++)
+            for (byte page = 1; page <= PanelBasicTmp.FunctionPageCount; page++)
             {
-                cbColorPage.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[255].CurrentDisplay + l.ToString());
+                cbColorPage.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[255].CurrentDisplay + page.ToString());
             }
             cbColorPage.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[534].CurrentDisplay);
             cbColorPage.Items.Add(CommonUserControl.ControlCommonCscont.myLanguageList[537].CurrentDisplay);
@@ -350,11 +350,11 @@ namespace Buspro_Studio
 
         void UserDryContactLEDControlTmp_LedSelectIndexChanged(object sender, EventArgs e)
         {
-            DeviceCommon.ButtonBasic temp = (PanelBasicTmp as DeviceCommon.Doorbell).myHotelLEDIndicatorStatus.myLEDIndicatorTargets.Where(p => p.LoopID == userDryContactLEDControlTmp.cbIndicator.SelectedIndex + 1).FirstOrDefault();
+            DeviceCommon.ButtonBasic indicatorButton = (PanelBasicTmp as DeviceCommon.Doorbell).myHotelLEDIndicatorStatus.myLEDIndicatorTargets.Where(p => p.LoopID == userDryContactLEDControlTmp.cbIndicator.SelectedIndex + 1).FirstOrDefault();
             byte typeSelect = 0;
             if (userDryContactLEDControlTmp.rbOFF.Checked)
                 typeSelect = 1;
-            DryContactLEDTargets.ButtonBasicTmp = temp;
+            DryContactLEDTargets.ButtonBasicTmp = indicatorButton;
             DryContactLEDTargets.ShowDoorbellLedAddtionTarget(typeSelect);
         }
 
