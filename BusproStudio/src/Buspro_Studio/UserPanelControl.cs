@@ -151,8 +151,8 @@ namespace Buspro_Studio
 								}
 								pnlButton1.Visible = true;
 								ButtonDataGridViewTmpCurrentSelectIndex = 0;
-								int num = (int)GetDownloadOrUploadPageIndex();
-								if (PanelBasicTmp.DeviceAddType == CommonEnum.DeviceAddType.RealDevice && !PanelBasicTmp.Downloading && !PanelBasicTmp.ReadedPages.Contains(num))
+								int pageIndex = (int)GetDownloadOrUploadPageIndex();
+								if (PanelBasicTmp.DeviceAddType == CommonEnum.DeviceAddType.RealDevice && !PanelBasicTmp.Downloading && !PanelBasicTmp.ReadedPages.Contains(pageIndex))
 								{
 									UserConfigControlTmp.ReadDeviceConfig(null, UserConfigControl.DownLoadOrUploadEnum.ConfigRead);
 								}
@@ -435,9 +435,9 @@ namespace Buspro_Studio
 					}
 				}
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				Debug.WriteLine(e2.ToString());
+				Debug.WriteLine(ex.ToString());
 			}
 
 			PanelBasicTmp.isSettingDeviceInfoAndNoChangeStatus = false;
