@@ -16,14 +16,14 @@ namespace Buspro_Studio
             e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-            Brush b = new SolidBrush(Color.White);
-            Brush b3 = new SolidBrush(Color.FromArgb(34,34,34));
-            Brush b2 = new SolidBrush(Color.FromArgb(102,102,102));
-            Brush b4 = new SolidBrush(Color.FromArgb(223,235,255));
-            Brush b5 = new SolidBrush(ControlCommonCscont.SelectedColorBlue);
-            Brush b6 = new SolidBrush(Color.FromArgb(221,221,221));
-            Brush b7 = new SolidBrush(Color.FromArgb(102,102,102));
-            Brush b8 = new SolidBrush(Color.FromArgb(255,107,107));
+            Brush whiteBrush = new SolidBrush(Color.White);
+            Brush projectNameBrush = new SolidBrush(Color.FromArgb(34,34,34));
+            Brush textBrush = new SolidBrush(Color.FromArgb(102,102,102));
+            Brush selectedBrush = new SolidBrush(Color.FromArgb(223,235,255));
+            Brush blueBrush = new SolidBrush(ControlCommonCscont.SelectedColorBlue);
+            Brush lightGrayBrush = new SolidBrush(Color.FromArgb(221,221,221));
+            Brush grayBrush = new SolidBrush(Color.FromArgb(102,102,102));
+            Brush redBrush = new SolidBrush(Color.FromArgb(255,107,107));
 
 
             if(CurrentSelectedProject != null)
@@ -32,10 +32,10 @@ namespace Buspro_Studio
                 {
                     if(CurrentSelectedProject.isProjectDevcieSelected)
                     {
-                        var tmp = ProjectNameRect;
-                        tmp.Offset(-22,0);
-                        tmp.Width = pnlFloor.Width;
-                        e.Graphics.FillRectangle(b4,tmp);
+                        var projectRowRect = ProjectNameRect;
+                        projectRowRect.Offset(-22,0);
+                        projectRowRect.Width = pnlFloor.Width;
+                        e.Graphics.FillRectangle(selectedBrush,projectRowRect);
                     }
 
 
@@ -61,35 +61,35 @@ namespace Buspro_Studio
 
                     projectName = projectName + "(" + connectedCount.ToString() + "/" + deviceCount.ToString() + ")";
 
-                    var str = new RectangleF(ProjectNameRect.X,ProjectNameRect.Y,ProjectNameRect.Width,ProjectNameRect.Height);
+                    var nameRect = new RectangleF(ProjectNameRect.X,ProjectNameRect.Y,ProjectNameRect.Width,ProjectNameRect.Height);
                     if(CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                     {
-                        var str3 = ControlCommonFunction.MeasureString(ControlCommonCscont.myLanguageList[1449].CurrentDisplay,pnlFloor.Font);
-                        str = new RectangleF(ProjectNameRect.X,ProjectNameRect.Y,ProjectNameRect.Width - (int)str3.Width - 8,ProjectNameRect.Height);
+                        var labelSize = ControlCommonFunction.MeasureString(ControlCommonCscont.myLanguageList[1449].CurrentDisplay,pnlFloor.Font);
+                        nameRect = new RectangleF(ProjectNameRect.X,ProjectNameRect.Y,ProjectNameRect.Width - (int)labelSize.Width - 8,ProjectNameRect.Height);
                     }
 
-                    using(var ss = new StringFormat())
+                    using(var format = new StringFormat())
                     {
-                        ss.LineAlignment = StringAlignment.Center;
-                        ss.Alignment = StringAlignment.Near;
-                        e.Graphics.DrawString(projectName,pnlFloor.Font,b3,str,ss);
+                        format.LineAlignment = StringAlignment.Center;
+                        format.Alignment = StringAlignment.Near;
+                        e.Graphics.DrawString(projectName,pnlFloor.Font,projectNameBrush,nameRect,format);
                     }
                     
                     if(SelectedType == PublicEnum.DeviceBoxAndZone.DeviceBox)
                     {
                         if(CurrentSelectedProject.isProjectExtended)
                         {
-                            var selected = CurrentSelectedProject.myDeviceList.Where(p=>p.DeviceAddType != CommonEnum.DeviceAddType.Auto && !CurrentSelectedProject.DeviceChildNodeList.Select(t=>t.DeviceChildNodeGuid).Contains(p.DeviceChildNodeGuid)).ToList();
-                            var tempList = new List<DeviceBasic>();
-                            tempList = selected;
-                            DrawPnlFloorDevice(e.Graphics,CurrentSelectedProject.UnallocatedDeviceChildNode,tempList);
+                            var unallocatedDevices = CurrentSelectedProject.myDeviceList.Where(p=>p.DeviceAddType != CommonEnum.DeviceAddType.Auto && !CurrentSelectedProject.DeviceChildNodeList.Select(t=>t.DeviceChildNodeGuid).Contains(p.DeviceChildNodeGuid)).ToList();
+                            var nodeDevices = new List<DeviceBasic>();
+                            nodeDevices = unallocatedDevices;
+                            DrawPnlFloorDevice(e.Graphics,CurrentSelectedProject.UnallocatedDeviceChildNode,nodeDevices);
 
-                            foreach(DeviceChildNode temp in CurrentSelectedProject.DeviceChildNodeList)
+                            foreach(DeviceChildNode node in CurrentSelectedProject.DeviceChildNodeList)
                             {
-                                if(temp.CurrentRectangele.X > 0)
+                                if(node.CurrentRectangele.X > 0)
                                 {
-                                    tempList = CurrentSelectedProject.myDeviceList.Where(p=>p.DeviceAddType != CommonEnum.DeviceAddType.Auto && p.DeviceChildNodeGuid == temp.DeviceChildNodeGuid).ToList();
-                                    DrawPnlFloorDevice(e.Graphics,temp,tempList);
+                                    nodeDevices = CurrentSelectedProject.myDeviceList.Where(p=>p.DeviceAddType != CommonEnum.DeviceAddType.Auto && p.DeviceChildNodeGuid == node.DeviceChildNodeGuid).ToList();
+                                    DrawPnlFloorDevice(e.Graphics,node,nodeDevices);
                                 }
                             }
                             
@@ -97,61 +97,61 @@ namespace Buspro_Studio
                     }
                     else if(SelectedType == PublicEnum.DeviceBoxAndZone.Zone)
                     {
-                        var tmpRect = new RectangleF(0,0,0,0);
+                        var unallocatedRect = new RectangleF(0,0,0,0);
                         if(CurrentSelectedProject.isZoneUnallocateSelected || (isDoDragFunction && CurrentSelectedProject.isUnallocatedNodeDragOver))
                         {
-                            tmpRect = ZoneUnallocateRect;
+                            unallocatedRect = ZoneUnallocateRect;
                         }
 
                         if(CurrentSelectedProject.isZoneUnallocateSelected || (isDoDragFunction && (CurrentSelectedProject.isHouseAreaDragOver || CurrentSelectedProject.isUnallocatedNodeDragOver)))
                         {
-                            tmpRect.Offset(-10,0);
-                            tmpRect.Width = tmpRect.Width + 10;
-                            e.Graphics.FillRectangle(b4,tmpRect);
+                            unallocatedRect.Offset(-10,0);
+                            unallocatedRect.Width = unallocatedRect.Width + 10;
+                            e.Graphics.FillRectangle(selectedBrush,unallocatedRect);
                         }
-                        e.Graphics.DrawString(ControlCommonCscont.myLanguageList[155].CurrentDisplay,f,b2,	  ZoneUnallocateRect,sf);
-                        var room = CurrentSelectedProject.myBuildingList.Where(p => p.ParentGuid == Guid.Empty || p.roomType == RoomType.RoomInUnit).ToList();
-                        foreach(BuildingStruct tmp in room)
+                        e.Graphics.DrawString(ControlCommonCscont.myLanguageList[155].CurrentDisplay,f,textBrush,	  ZoneUnallocateRect,sf);
+                        var rooms = CurrentSelectedProject.myBuildingList.Where(p => p.ParentGuid == Guid.Empty || p.roomType == RoomType.RoomInUnit).ToList();
+                        foreach(BuildingStruct room in rooms)
                         {
-                            if(tmp.isSelected)
+                            if(room.isSelected)
                             {
-                                var tmp1 = tmp.CurrentRectangle;
-                                tmp1.Offset(-10,0);
-                                tmp1.Width = tmp1.Width + 10;
-                                e.Graphics.FillRectangle(b4,tmp1);
+                                var highlightRect = room.CurrentRectangle;
+                                highlightRect.Offset(-10,0);
+                                highlightRect.Width = highlightRect.Width + 10;
+                                e.Graphics.FillRectangle(selectedBrush,highlightRect);
                             }
 
-                            e.Graphics.DrawString(tmp.Room,	f,	b2,	tmp.CurrentRectangle,	sf);
-                            if(tmp.isLocalZoneForDevice)
+                            e.Graphics.DrawString(room.Room,	f,	textBrush,	room.CurrentRectangle,	sf);
+                            if(room.isLocalZoneForDevice)
                             {
-                                e.Graphics.DrawImage(picOff.Image,new RectangleF(tmp.CurrentRectangle.X-ExtendImageDistance-ExtendImageWidth-picOff.Image.Width,tmp.CurrentRectangle.Y+(tmp.CurrentRectangle.Height-picOff.Image.Height)/2,picOff.Image.Width,picOff.Image.Height));
+                                e.Graphics.DrawImage(picOff.Image,new RectangleF(room.CurrentRectangle.X-ExtendImageDistance-ExtendImageWidth-picOff.Image.Width,room.CurrentRectangle.Y+(room.CurrentRectangle.Height-picOff.Image.Height)/2,picOff.Image.Width,picOff.Image.Height));
                             }
 
-                            var chnList = CurrentSelectedProject.myBuildingList.Where(p => p.ParentGuid == tmp.BuildingGuid).ToList();
+                            var childRooms = CurrentSelectedProject.myBuildingList.Where(p => p.ParentGuid == room.BuildingGuid).ToList();
 
-                            if(chnList.Count>0)
+                            if(childRooms.Count>0)
                             {
-                                e.Graphics.DrawImage(tmp.isExtended ? picTmp4.Image : picTmp3.Image,new RectangleF(tmp.CurrentRectangle.X-ExtendImageDistance-ExtendImageWidth,tmp.CurrentRectangle.Y+(tmp.CurrentRectangle.Height-ExtendImageWidth)/2,ExtendImageWidth,ExtendImageWidth));
+                                e.Graphics.DrawImage(room.isExtended ? picTmp4.Image : picTmp3.Image,new RectangleF(room.CurrentRectangle.X-ExtendImageDistance-ExtendImageWidth,room.CurrentRectangle.Y+(room.CurrentRectangle.Height-ExtendImageWidth)/2,ExtendImageWidth,ExtendImageWidth));
                             }
 
-                            if(tmp.isExtended)
+                            if(room.isExtended)
                             {
-                                foreach(var chn in chnList)
+                                foreach(var childRoom in childRooms)
                                 {
-                                    if(chn.isSelected || (isDoDragFunction && chn.isDragOver))
+                                    if(childRoom.isSelected || (isDoDragFunction && childRoom.isDragOver))
                                     {
-                                        var tmp1 = chn.CurrentRectangle;
-                                        tmp1.Offset(-10,0);
-                                        tmp1.Width = tmp1.Width + 10;
-                                        e.Graphics.FillRectangle(b4,tmp1);
+                                        var highlightRect = childRoom.CurrentRectangle;
+                                        highlightRect.Offset(-10,0);
+                                        highlightRect.Width = highlightRect.Width + 10;
+                                        e.Graphics.FillRectangle(selectedBrush,highlightRect);
                                     }
 
-                                    if(chn.isLocalZoneForDevice)
+                                    if(childRoom.isLocalZoneForDevice)
                                     {
-                                        e.Graphics.DrawImage(picOff.Image,new RectangleF(chn.CurrentRectangle.X-ExtendImageDistance-picOff.Image.Width,chn.CurrentRectangle.Y+(chn.CurrentRectangle.Height-picOff.Image.Height)/2,picOff.Image.Width,picOff.Image.Height));
+                                        e.Graphics.DrawImage(picOff.Image,new RectangleF(childRoom.CurrentRectangle.X-ExtendImageDistance-picOff.Image.Width,childRoom.CurrentRectangle.Y+(childRoom.CurrentRectangle.Height-picOff.Image.Height)/2,picOff.Image.Width,picOff.Image.Height));
                                     }
 
-                                    e.Graphics.DrawString(chn.Room,	f,	b2,	chn.CurrentRectangle,	sf);
+                                    e.Graphics.DrawString(childRoom.Room,	f,	textBrush,	childRoom.CurrentRectangle,	sf);
                                 }
                             }
                         }
@@ -161,15 +161,15 @@ namespace Buspro_Studio
                 
                 if(CompanyProjectTmp.projectType == "RealEstate" || CompanyProjectTmp.projectType == "Hotel")
                 {
-                    var str = ControlCommonFunction.MeasureString(ControlCommonCscont.myLanguageList[1449].CurrentDisplay,pnlFloor.Font);
-                    var r = new Rectangle(pnlFloor.Width - (int)str.Width - 8,0,(int)str.Width + 8,30);
-                    using(ControlCommonFunction.GetRoundRectPath(r,2F))
+                    var labelSize = ControlCommonFunction.MeasureString(ControlCommonCscont.myLanguageList[1449].CurrentDisplay,pnlFloor.Font);
+                    var labelRect = new Rectangle(pnlFloor.Width - (int)labelSize.Width - 8,0,(int)labelSize.Width + 8,30);
+                    using(ControlCommonFunction.GetRoundRectPath(labelRect,2F))
                     {
-                        using(var ss = new StringFormat())
+                        using(var format = new StringFormat())
                         {
-                            ss.LineAlignment = StringAlignment.Center;
-                            ss.Alignment = StringAlignment.Center;
-                            e.Graphics.DrawString(ControlCommonCscont.myLanguageList[1449].CurrentDisplay,pnlFloor.Font,b5,r,ss);
+                            format.LineAlignment = StringAlignment.Center;
+                            format.Alignment = StringAlignment.Center;
+                            e.Graphics.DrawString(ControlCommonCscont.myLanguageList[1449].CurrentDisplay,pnlFloor.Font,blueBrush,labelRect,format);
                         }
                     }
 
@@ -177,70 +177,70 @@ namespace Buspro_Studio
 
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
             }
-            b3.Dispose();
-            b2.Dispose();
-            b4.Dispose();
-            b5.Dispose();
-            b6.Dispose();
-            b7.Dispose();
-            b8.Dispose();
-            b.Dispose();
+            projectNameBrush.Dispose();
+            textBrush.Dispose();
+            selectedBrush.Dispose();
+            blueBrush.Dispose();
+            lightGrayBrush.Dispose();
+            grayBrush.Dispose();
+            redBrush.Dispose();
+            whiteBrush.Dispose();
         }
 
-        private void DrawPnlFloorDevice(Graphics g,DeviceChildNode temp,List<DeviceBasic> listNode)
+        private void DrawPnlFloorDevice(Graphics g,DeviceChildNode node,List<DeviceBasic> nodeDevices)
         {
-            if(temp != null)
+            if(node != null)
             {
-                Brush b = new SolidBrush(Color.White);
-                Brush b2 = new SolidBrush(Color.FromArgb(102,102,102));
-                Brush b3 = new SolidBrush(Color.FromArgb(204,204,204));
-                Brush b4 = new SolidBrush(Color.FromArgb(223,235,255));
-                Brush b5 = new SolidBrush(Color.FromArgb(255,107,107));
-                Brush b6 = new SolidBrush(Color.FromArgb(252,151,65));
+                Brush whiteBrush = new SolidBrush(Color.White);
+                Brush textBrush = new SolidBrush(Color.FromArgb(102,102,102));
+                Brush dimTextBrush = new SolidBrush(Color.FromArgb(204,204,204));
+                Brush selectedBrush = new SolidBrush(Color.FromArgb(223,235,255));
+                Brush redBrush = new SolidBrush(Color.FromArgb(255,107,107));
+                Brush orangeBrush = new SolidBrush(Color.FromArgb(252,151,65));
 
                 
                 Font f2 = new Font(pnlFloor.Font.FontFamily,fsize2,GraphicsUnit.Pixel);
                 
                 int connected = 0;
-                if(listNode.Count > 0)
-                    connected = listNode.Where(p => p.DeviceAddType == CommonEnum.DeviceAddType.Connected).Count();
-                int total = listNode.Count;
+                if(nodeDevices.Count > 0)
+                    connected = nodeDevices.Where(p => p.DeviceAddType == CommonEnum.DeviceAddType.Connected).Count();
+                int total = nodeDevices.Count;
 
 
-                if(temp.isSelected)
+                if(node.isSelected)
                 {
-                    var rect2 = new Rectangle(0,temp.CurrentRectangele.Y,pnlFloor.Width,temp.CurrentRectangele.Height);
-                    g.FillRectangle(b4,rect2);
+                    var selectedRect = new Rectangle(0,node.CurrentRectangele.Y,pnlFloor.Width,node.CurrentRectangele.Height);
+                    g.FillRectangle(selectedBrush,selectedRect);
                 }
 
 
-                if(listNode.Count > 0)
+                if(nodeDevices.Count > 0)
                 {
-                    g.DrawImage(temp.isExtend ? picTmp4.Image : picTmp3.Image,		new RectangleF(temp.CurrentRectangele.X-16,temp.CurrentRectangele.Y+7,16,16));
+                    g.DrawImage(node.isExtend ? picTmp4.Image : picTmp3.Image,		new RectangleF(node.CurrentRectangele.X-16,node.CurrentRectangele.Y+7,16,16));
 
-                    if(temp.isExtend)
+                    if(node.isExtend)
                     {
-                        for(int x = 0;x<temp.DeviceCatalogList.Count;x++)
+                        for(int x = 0;x<node.DeviceCatalogList.Count;x++)
                         {
-                            var catolo = temp.DeviceCatalogList[x];
-                            var catoloList = listNode.Where(p=>p.DeviceCategory == catolo.CatalogName).OrderBy(p=>p.SubnetID).ThenBy(p=>p.DeviceID).ToList();
+                            var catalog = node.DeviceCatalogList[x];
+                            var catalogDevices = nodeDevices.Where(p=>p.DeviceCategory == catalog.CatalogName).OrderBy(p=>p.SubnetID).ThenBy(p=>p.DeviceID).ToList();
                             
-                            var g2 =  catolo.CatalogName;
-                            g2 = g2 + "("+ catoloList.Where(p => p.DeviceAddType == CommonEnum.DeviceAddType.Connected).Count().ToString() + "/" + catoloList.Count.ToString() + ")";
+                            var catalogText =  catalog.CatalogName;
+                            catalogText = catalogText + "("+ catalogDevices.Where(p => p.DeviceAddType == CommonEnum.DeviceAddType.Connected).Count().ToString() + "/" + catalogDevices.Count.ToString() + ")";
 
-                            if(catolo.isSelected)
+                            if(catalog.isSelected)
                             {
-                                var rect2 = new Rectangle(0,catolo.StringRectangleF.Y,pnlFloor.Width,catolo.StringRectangleF.Height);
-                                g.FillRectangle(b4,rect2);
+                                var selectedRect = new Rectangle(0,catalog.StringRectangleF.Y,pnlFloor.Width,catalog.StringRectangleF.Height);
+                                g.FillRectangle(selectedBrush,selectedRect);
                             }
-                            g.DrawString(g2,pnlFloor.Font,b2,catolo.StringRectangleF,sf);
-                            g.DrawImage(catolo.Image,						catolo.ImageRectangleF);
-                            g.DrawImage(catolo.isExtend ? picTmp4.Image : picTmp3.Image,new Rectangle(catolo.StringRectangleF.X-30,catolo.StringRectangleF.Y+7,16,16));
-                            if(catolo.isExtend)
+                            g.DrawString(catalogText,pnlFloor.Font,textBrush,catalog.StringRectangleF,sf);
+                            g.DrawImage(catalog.Image,						catalog.ImageRectangleF);
+                            g.DrawImage(catalog.isExtend ? picTmp4.Image : picTmp3.Image,new Rectangle(catalog.StringRectangleF.X-30,catalog.StringRectangleF.Y+7,16,16));
+                            if(catalog.isExtend)
                             {
-                                foreach(var dt in catoloList)
+                                foreach(var device in catalogDevices)
                                 {
-                                    DrawDevice(dt,g,pnlFloor.Font, b, b2, b3, b4, b5, b6);
+                                    DrawDevice(device,g,pnlFloor.Font, whiteBrush, textBrush, dimTextBrush, selectedBrush, redBrush, orangeBrush);
                                 }
                             }
                         }
@@ -248,35 +248,35 @@ namespace Buspro_Studio
                     
                 }
                 using(var fBold = new Font(pnlFloor.Font.FontFamily,pnlFloor.Font.Size ,FontStyle.Bold,GraphicsUnit.Pixel))
-                    g.DrawString(temp.Name + "(" + connected.ToString() +"/"+ total.ToString() + ")",	fBold,		b2,	temp.CurrentRectangele,	sf);
+                    g.DrawString(node.Name + "(" + connected.ToString() +"/"+ total.ToString() + ")",	fBold,		textBrush,	node.CurrentRectangele,	sf);
 
-                b.Dispose();
-                b2.Dispose();
-                b3.Dispose();
-                b4.Dispose();
-                b5.Dispose();
-                b6.Dispose();
+                whiteBrush.Dispose();
+                textBrush.Dispose();
+                dimTextBrush.Dispose();
+                selectedBrush.Dispose();
+                redBrush.Dispose();
+                orangeBrush.Dispose();
                 f2.Dispose();
             }
         }
 
-        private void DrawDevice(DeviceBasic device,Graphics g,Font f2,Brush bs,Brush bs2,Brush bs3,Brush bs4,Brush bs5,Brush bs6)
+        private void DrawDevice(DeviceBasic device,Graphics g,Font font,Brush whiteBrush,Brush textBrush,Brush dimTextBrush,Brush selectedBrush,Brush redBrush,Brush orangeBrush)
         {
             if (device.isSelected || (isDoDrag && device.isDragOver))
             {
-                var rect4 =new Rectangle(0,device.StringRectangle.Y,pnlFloor.Width,device.StringRectangle.Height);
-                g.FillRectangle(bs4,rect4);
+                var selectedRect =new Rectangle(0,device.StringRectangle.Y,pnlFloor.Width,device.StringRectangle.Height);
+                g.FillRectangle(selectedBrush,selectedRect);
             }
 
             sf.FormatFlags = StringFormatFlags.NoWrap;
-            string a = device.DeviceHint;
-            if(ControlCommonFunction.MeasureString(a,f2).Width > device.StringRectangle.Width)
+            string hintText = device.DeviceHint;
+            if(ControlCommonFunction.MeasureString(hintText,font).Width > device.StringRectangle.Width)
             {
-                a = "";
+                hintText = "";
                 for(int i = 0;i<device.DeviceHint.Length;i++)
                 {
-                    a = device.DeviceHint.Substring(0,i) + "...";
-                    if(ControlCommonFunction.MeasureString(a,f2).Width > device.StringRectangle.Width-20)
+                    hintText = device.DeviceHint.Substring(0,i) + "...";
+                    if(ControlCommonFunction.MeasureString(hintText,font).Width > device.StringRectangle.Width-20)
                     {
                         break;
                     }
@@ -284,51 +284,51 @@ namespace Buspro_Studio
             }
             
             if(device.DeviceAddType == CommonEnum.DeviceAddType.Connected)
-                g.DrawString(a,f2,bs2,device.StringRectangle,sf);
+                g.DrawString(hintText,font,textBrush,device.StringRectangle,sf);
             else
-                g.DrawString(a,f2,bs3,device.StringRectangle,sf);
+                g.DrawString(hintText,font,dimTextBrush,device.StringRectangle,sf);
 
             if(device.DeviceAddType == CommonEnum.DeviceAddType.Connected)
             {
                 if(device.Resetting)
                 {
-                    var bcolor = new SolidBrush(Color.FromArgb(82,121,227));
-                    var wSet = ControlCommonCscont.myLanguageList[981].CurrentDisplay;
+                    var statusBrush = new SolidBrush(Color.FromArgb(82,121,227));
+                    var statusText = ControlCommonCscont.myLanguageList[981].CurrentDisplay;
                     if(device.ResetSuccess)
                     {
-                        wSet = ControlCommonCscont.myLanguageList[982].CurrentDisplay;
-                        bcolor.Dispose();
-                        bcolor = new SolidBrush(ControlCommonCscont.SelectedColorBlue);
+                        statusText = ControlCommonCscont.myLanguageList[982].CurrentDisplay;
+                        statusBrush.Dispose();
+                        statusBrush = new SolidBrush(ControlCommonCscont.SelectedColorBlue);
                     }
                     else if(device.ResetFail)
                     {
-                        wSet = ControlCommonCscont.myLanguageList[983].CurrentDisplay;
-                        bcolor.Dispose();
-                        bcolor = new SolidBrush(ControlCommonCscont.CloseReadColor);
+                        statusText = ControlCommonCscont.myLanguageList[983].CurrentDisplay;
+                        statusBrush.Dispose();
+                        statusBrush = new SolidBrush(ControlCommonCscont.CloseReadColor);
                     }
-                    var size12 = ControlCommonFunction.MeasureString(wSet,f2);
-                    var  r3 = new RectangleF(4,device.StringRectangle.Y,size12.Width+12,device.StringRectangle.Height);
-                    using(var ss = new StringFormat())
+                    var statusSize = ControlCommonFunction.MeasureString(statusText,font);
+                    var  statusRect = new RectangleF(4,device.StringRectangle.Y,statusSize.Width+12,device.StringRectangle.Height);
+                    using(var format = new StringFormat())
                     {
-                        ss.LineAlignment = StringAlignment.Center;
-                        ss.Alignment = StringAlignment.Near;
-                        g.DrawString(wSet,lbFontStatus.Font,bcolor,r3,ss);
+                        format.LineAlignment = StringAlignment.Center;
+                        format.Alignment = StringAlignment.Near;
+                        g.DrawString(statusText,lbFontStatus.Font,statusBrush,statusRect,format);
                     }
 
-                    bcolor.Dispose();
+                    statusBrush.Dispose();
                 }
                 else if(device.Uploading)
                 {
-                    var wSet = ControlCommonCscont.myLanguageList[916].CurrentDisplay;
-                    var size 	= ControlCommonFunction.MeasureString(wSet,f2);
-                    var r		= new RectangleF(4,device.StringRectangle.Y,size.Width+12,device.StringRectangle.Height);
-                    using(var ss = new StringFormat())
+                    var statusText = ControlCommonCscont.myLanguageList[916].CurrentDisplay;
+                    var statusSize 	= ControlCommonFunction.MeasureString(statusText,font);
+                    var statusRect		= new RectangleF(4,device.StringRectangle.Y,statusSize.Width+12,device.StringRectangle.Height);
+                    using(var format = new StringFormat())
                     {
-                        using(Brush bt = new SolidBrush(Color.FromArgb(82,121,227)))
+                        using(Brush statusBrush = new SolidBrush(Color.FromArgb(82,121,227)))
                         {
-                            ss.LineAlignment = StringAlignment.Center;
-                            ss.Alignment = StringAlignment.Near;
-                            g.DrawString(wSet,lbFontStatus.Font,bt,r,ss);
+                            format.LineAlignment = StringAlignment.Center;
+                            format.Alignment = StringAlignment.Near;
+                            g.DrawString(statusText,lbFontStatus.Font,statusBrush,statusRect,format);
                         }
                     }
                 }
@@ -336,16 +336,16 @@ namespace Buspro_Studio
                 {
                     if(device.UploaFail)
                     {
-                        var wSet = ControlCommonCscont.myLanguageList[1445].CurrentDisplay;
-                        var size 	= ControlCommonFunction.MeasureString(wSet,f2);
-                        var r		= new RectangleF(4,device.StringRectangle.Y,size.Width+12,device.StringRectangle.Height);
-                        using(var ss = new StringFormat())
+                        var statusText = ControlCommonCscont.myLanguageList[1445].CurrentDisplay;
+                        var statusSize 	= ControlCommonFunction.MeasureString(statusText,font);
+                        var statusRect		= new RectangleF(4,device.StringRectangle.Y,statusSize.Width+12,device.StringRectangle.Height);
+                        using(var format = new StringFormat())
                         {
-                            using(Brush bt = new SolidBrush(ControlCommonCscont.CloseReadColor))
+                            using(Brush statusBrush = new SolidBrush(ControlCommonCscont.CloseReadColor))
                             {
-                                ss.LineAlignment = StringAlignment.Center;
-                                ss.Alignment = StringAlignment.Near;
-                                g.DrawString(wSet,lbFontStatus.Font,bt,r,ss);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Near;
+                                g.DrawString(statusText,lbFontStatus.Font,statusBrush,statusRect,format);
                             }
                         }
                     }
@@ -353,54 +353,54 @@ namespace Buspro_Studio
                     {
                         if(device.isUploaded && !device.isDeviceInfoChanged)
                         {
-                            var wSet = ControlCommonCscont.myLanguageList[1446].CurrentDisplay;
-                            var size 	= ControlCommonFunction.MeasureString(wSet,f2);
-                            var r		= new RectangleF(4,device.StringRectangle.Y,size.Width+12,device.StringRectangle.Height);
-                            var bt = new SolidBrush(Color.FromArgb(ConfigFunctionDistance,203,163));
-                            using(var ss = new StringFormat())
+                            var statusText = ControlCommonCscont.myLanguageList[1446].CurrentDisplay;
+                            var statusSize 	= ControlCommonFunction.MeasureString(statusText,font);
+                            var statusRect		= new RectangleF(4,device.StringRectangle.Y,statusSize.Width+12,device.StringRectangle.Height);
+                            var statusBrush = new SolidBrush(Color.FromArgb(ConfigFunctionDistance,203,163));
+                            using(var format = new StringFormat())
                             {
-                                ss.LineAlignment = StringAlignment.Center;
-                                ss.Alignment = StringAlignment.Near;
-                                g.DrawString(wSet,lbFontStatus.Font,bt,r,ss);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Near;
+                                g.DrawString(statusText,lbFontStatus.Font,statusBrush,statusRect,format);
                             }
-                            bt.Dispose();
+                            statusBrush.Dispose();
                         }
                         else if(device.isDeviceInfoChanged && !device.Downloading && !device.Uploading)
                         {
-                            var wSet = ControlCommonCscont.myLanguageList[917].CurrentDisplay;
-                            var size 	= ControlCommonFunction.MeasureString(wSet,f2);
-                            var r		= new RectangleF(4,device.StringRectangle.Y,size.Width+12,device.StringRectangle.Height);
-                            using(var ss = new StringFormat())
+                            var statusText = ControlCommonCscont.myLanguageList[917].CurrentDisplay;
+                            var statusSize 	= ControlCommonFunction.MeasureString(statusText,font);
+                            var statusRect		= new RectangleF(4,device.StringRectangle.Y,statusSize.Width+12,device.StringRectangle.Height);
+                            using(var format = new StringFormat())
                             {
-                                using(Brush bt = new SolidBrush(Color.FromArgb(252,151,65)))
+                                using(Brush statusBrush = new SolidBrush(Color.FromArgb(252,151,65)))
                                 {
-                                    ss.LineAlignment = StringAlignment.Center;
-                                    ss.Alignment = StringAlignment.Near;
-                                    g.DrawString(wSet,lbFontStatus.Font,bt,r,ss);
+                                    format.LineAlignment = StringAlignment.Center;
+                                    format.Alignment = StringAlignment.Near;
+                                    g.DrawString(statusText,lbFontStatus.Font,statusBrush,statusRect,format);
                                 }
                             }
                         }
                         else
                         {
-                            var wSet = "";
-                            var bt = new SolidBrush(Color.FromArgb(ConfigFunctionDistance,203,163));
+                            var statusText = "";
+                            var statusBrush = new SolidBrush(Color.FromArgb(ConfigFunctionDistance,203,163));
                             if(device.DeviceOnlineStatus)
-                                wSet = ControlCommonCscont.myLanguageList[338].CurrentDisplay;
+                                statusText = ControlCommonCscont.myLanguageList[338].CurrentDisplay;
                             else
                             {
-                                wSet = ControlCommonCscont.myLanguageList[339].CurrentDisplay;
-                                bt.Dispose();
-                                bt = new SolidBrush(Color.FromArgb(160,165,173));
+                                statusText = ControlCommonCscont.myLanguageList[339].CurrentDisplay;
+                                statusBrush.Dispose();
+                                statusBrush = new SolidBrush(Color.FromArgb(160,165,173));
                             }
-                            var size 	= ControlCommonFunction.MeasureString(wSet,f2);
-                            var r		= new RectangleF(4,device.StringRectangle.Y,size.Width+12,device.StringRectangle.Height);
-                            using(var ss = new StringFormat())
+                            var statusSize 	= ControlCommonFunction.MeasureString(statusText,font);
+                            var statusRect		= new RectangleF(4,device.StringRectangle.Y,statusSize.Width+12,device.StringRectangle.Height);
+                            using(var format = new StringFormat())
                             {
-                                ss.LineAlignment = StringAlignment.Center;
-                                ss.Alignment = StringAlignment.Near;
-                                g.DrawString(wSet,lbFontStatus.Font,bt,r,ss);
+                                format.LineAlignment = StringAlignment.Center;
+                                format.Alignment = StringAlignment.Near;
+                                g.DrawString(statusText,lbFontStatus.Font,statusBrush,statusRect,format);
                             }
-                            bt.Dispose();
+                            statusBrush.Dispose();
                         }
                     }
                     
@@ -408,14 +408,14 @@ namespace Buspro_Studio
             }
             else if(device.DeviceAddType == CommonEnum.DeviceAddType.Manual)
             {
-                var wSet = ControlCommonCscont.myLanguageList[1444].CurrentDisplay;
-                var size 	= ControlCommonFunction.MeasureString(wSet,f2);
-                var r		= new RectangleF(4,device.StringRectangle.Y,size.Width+12,device.StringRectangle.Height);
-                using(var ss = new StringFormat())
+                var statusText = ControlCommonCscont.myLanguageList[1444].CurrentDisplay;
+                var statusSize 	= ControlCommonFunction.MeasureString(statusText,font);
+                var statusRect		= new RectangleF(4,device.StringRectangle.Y,statusSize.Width+12,device.StringRectangle.Height);
+                using(var format = new StringFormat())
                 {
-                    ss.LineAlignment = StringAlignment.Center;
-                    ss.Alignment = StringAlignment.Near;
-                    g.DrawString(wSet,lbFontStatus.Font,bs6,r,ss);
+                    format.LineAlignment = StringAlignment.Center;
+                    format.Alignment = StringAlignment.Near;
+                    g.DrawString(statusText,lbFontStatus.Font,orangeBrush,statusRect,format);
                 }
             }
         }
@@ -424,18 +424,18 @@ namespace Buspro_Studio
         {
             if(CurrentSelectedProject != null)
             {
-                foreach(DeviceBasic device1 in CurrentSelectedProject.myDeviceList)
+                foreach(DeviceBasic device in CurrentSelectedProject.myDeviceList)
                 {
-                    if(device1.Equals(deviceguid))
+                    if(device.Equals(deviceguid))
                     {
                         CompanyProjectTmp.SetAllDeviceChildNodeUnSelected();
 
-                        device1.isSelected = true;
+                        device.isSelected = true;
 
-                        SetOneDeviceCatalogSelected(CurrentSelectedProject,deviceguid,device1.DeviceCategory);
+                        SetOneDeviceCatalogSelected(CurrentSelectedProject,deviceguid,device.DeviceCategory);
                         GetFunctionDeviceCatalogSize();
 
-                        pnlFloor_MouseDown(pnlFloor,new MouseEventArgs(MouseButtons.Left,1,device1.StringRectangle.Left+1,device1.StringRectangle.Top+1,0));
+                        pnlFloor_MouseDown(pnlFloor,new MouseEventArgs(MouseButtons.Left,1,device.StringRectangle.Left+1,device.StringRectangle.Top+1,0));
                         break;
                     }
                 }
