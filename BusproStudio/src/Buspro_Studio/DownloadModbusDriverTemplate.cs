@@ -38,23 +38,23 @@ namespace Buspro_Studio {
                 HttpWebRequest rq1 = WebRequest.Create( ModbusCommonDriverTmp.acDriveTemplateFileUrl) as HttpWebRequest;
                 rq1.Timeout = 200000;
                 response = rq1.GetResponse() as HttpWebResponse;
-                long num = response.ContentLength;
+                long contentLength = response.ContentLength;
                 stream = response.GetResponseStream();
                 byte[] bufData = new byte[10485760];
-                int num2 = stream.Read(bufData, 0, bufData.Length);
-                long downloadBytes = num2;
-                while( num2 > 0) {
-                    fileStream.Write(bufData, 0, num2);
-                    num2 = stream.Read(bufData, 0, bufData.Length);
-                    downloadBytes += num2;
-                    if( num > 0) {
-                        OnProgress((int)((downloadBytes * 80) / num));
+                int bytesRead = stream.Read(bufData, 0, bufData.Length);
+                long downloadBytes = bytesRead;
+                while( bytesRead > 0) {
+                    fileStream.Write(bufData, 0, bytesRead);
+                    bytesRead = stream.Read(bufData, 0, bufData.Length);
+                    downloadBytes += bytesRead;
+                    if( contentLength > 0) {
+                        OnProgress((int)((downloadBytes * 80) / contentLength));
                     }
                 }
                 bufData = null;
                 fileStream.Close();
                 stream.Close();
-                if( num < 0 || downloadBytes == num) {
+                if( contentLength < 0 || downloadBytes == contentLength) {
                     AccountInfo accountInfo = CommonHelper.myAccountInfo.Where(p => p.isSignIned).FirstOrDefault();
                     UploadProjectInfoToClound.SetModbusCommonDriverDownloadTime( ModbusCommonDriverTmp, accountInfo);
                     FileStream GetStreamData = new FileStream( fileName, FileMode.Open);
