@@ -495,13 +495,13 @@ namespace Buspro_Studio
                             {
                                 Stream responseStream = hp.GetResponseStream();
                                 Byte[] bytes = new Byte[1024 * 1024 * 10];
-                                int num1 = responseStream.Read(bytes, 0, bytes.Length);
-                                long fileLength = num1;
-                                while (num1 > 0)
+                                int bytesRead = responseStream.Read(bytes, 0, bytes.Length);
+                                long fileLength = bytesRead;
+                                while (bytesRead > 0)
                                 {
-                                    fileWrite.Write(bytes, 0, num1);
-                                    num1 = responseStream.Read(bytes, 0, bytes.Length);
-                                    fileLength += num1;
+                                    fileWrite.Write(bytes, 0, bytesRead);
+                                    bytesRead = responseStream.Read(bytes, 0, bytes.Length);
+                                    fileLength += bytesRead;
                                 }
                                 bytes = null;
                                 fileWrite.Close();
@@ -590,13 +590,13 @@ namespace Buspro_Studio
                             {
                                 Stream responseStream = hp.GetResponseStream();
                                 Byte[] bytes = new Byte[1024 * 1024 * 10];
-                                int num1 = responseStream.Read(bytes, 0, bytes.Length);
-                                long fileLength = num1;
-                                while (num1 > 0)
+                                int bytesRead = responseStream.Read(bytes, 0, bytes.Length);
+                                long fileLength = bytesRead;
+                                while (bytesRead > 0)
                                 {
-                                    fileWrite.Write(bytes, 0, num1);
-                                    num1 = responseStream.Read(bytes, 0, bytes.Length);
-                                    fileLength += num1;
+                                    fileWrite.Write(bytes, 0, bytesRead);
+                                    bytesRead = responseStream.Read(bytes, 0, bytes.Length);
+                                    fileLength += bytesRead;
                                 }
                                 bytes = null;
                                 responseStream.Close();
@@ -658,13 +658,13 @@ namespace Buspro_Studio
                     {
                         Stream responseStream = hp.GetResponseStream();
                         Byte[] bytes = new Byte[1024 * 1024 * 10];
-                        int num1 = responseStream.Read(bytes, 0, bytes.Length);
-                        long fileLength = num1;
-                        while (num1 > 0)
+                        int bytesRead = responseStream.Read(bytes, 0, bytes.Length);
+                        long fileLength = bytesRead;
+                        while (bytesRead > 0)
                         {
-                            fileWrite.Write(bytes, 0, num1);
-                            num1 = responseStream.Read(bytes, 0, bytes.Length);
-                            fileLength += num1;
+                            fileWrite.Write(bytes, 0, bytesRead);
+                            bytesRead = responseStream.Read(bytes, 0, bytes.Length);
+                            fileLength += bytesRead;
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
                                 OnProgress((int)(fileLength * 50 / FileLength));
                         }
@@ -1194,11 +1194,11 @@ namespace Buspro_Studio
             try
             {
                 gateTmp.myGroupControl.objects.Clear();
-                foreach (var obj in GroupList)
+                foreach (var groupControl in GroupList)
                 {
-                    if (obj != null)
+                    if (groupControl != null)
                     {
-                        gateTmp.myGroupControl.objects.Add(obj);
+                        gateTmp.myGroupControl.objects.Add(groupControl);
                     }
                 }
             }
