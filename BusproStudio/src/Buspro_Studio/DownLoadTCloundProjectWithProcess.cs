@@ -173,11 +173,11 @@ namespace Buspro_Studio
                         if (mainGateWay != null)
                         {
                             //同步楼层和房间
-                            var response2 = UploadProjectInfoToClound.GetRoomListFromClound(temp.homeId, account);
-                            if (response2 != null && response2.list.Count() > 0)
+                            var roomListResponse = UploadProjectInfoToClound.GetRoomListFromClound(temp.homeId, account);
+                            if (roomListResponse != null && roomListResponse.list.Count() > 0)
                             {
                                 temp.myBuildingList.Clear();
-                                var buildingListSort = response2.list.OrderBy(p => p.roomOrder);
+                                var buildingListSort = roomListResponse.list.OrderBy(p => p.roomOrder);
                                 foreach (var dt in buildingListSort)
                                 {
                                     if (dt.roomType == "FLOOR" || dt.roomType == "ROOM")
@@ -222,10 +222,10 @@ namespace Buspro_Studio
                                 OnProgress(65);
                             //同步设备信息
 
-                            var reponse1 = UploadProjectInfoToClound.GetDeviceListFormClound(temp.homeId, account);
-                            if (reponse1 != null)
+                            var deviceList = UploadProjectInfoToClound.GetDeviceListFormClound(temp.homeId, account);
+                            if (deviceList != null)
                             {
-                                foreach (var oid in reponse1)
+                                foreach (var oid in deviceList)
                                 {
                                     if (oid != null)
                                     {
@@ -253,15 +253,15 @@ namespace Buspro_Studio
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
                                 OnProgress(70);
                             //同步功能列表
-                            var response3 = UploadProjectInfoToClound.GetFunctionListFromClound(temp.homeId, gatewayId, account);
+                            var functionListResponse = UploadProjectInfoToClound.GetFunctionListFromClound(temp.homeId, gatewayId, account);
                             if (mainGateWay.Equals(temp.GateWayCommonForMQTTGateway))
                             {
                                 temp.GateWayCommonForMQTTGateway.myHomeBindList.objects.Clear();
                             }
-                            if (response3 != null && response3.list != null && response3.list.Count > 0)
+                            if (functionListResponse != null && functionListResponse.list != null && functionListResponse.list.Count > 0)
                             {
 
-                                foreach (var sid in response3.list)
+                                foreach (var sid in functionListResponse.list)
                                 {
                                     if (sid != null)
                                     {
@@ -368,10 +368,10 @@ namespace Buspro_Studio
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
                                 OnProgress(75);
                             //同步场景联动
-                            var reponse22 = UploadProjectInfoToClound.GetSceneListFormClound(temp.homeId, gatewayId, account);
-                            if (reponse22 != null && reponse22.Count > 0)
+                            var sceneList = UploadProjectInfoToClound.GetSceneListFormClound(temp.homeId, gatewayId, account);
+                            if (sceneList != null && sceneList.Count > 0)
                             {
-                                SysGatewayScene(mainGateWay, reponse22);
+                                SysGatewayScene(mainGateWay, sceneList);
                             }
 
                             //同步逻辑信息
@@ -379,28 +379,28 @@ namespace Buspro_Studio
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
                                 OnProgress(80);
 
-                            var reponse23 = UploadProjectInfoToClound.GetLogicListFormClound(temp.homeId, gatewayId, account);
-                            if (reponse23 != null && reponse23.Count > 0)
+                            var logicList = UploadProjectInfoToClound.GetLogicListFormClound(temp.homeId, gatewayId, account);
+                            if (logicList != null && logicList.Count > 0)
                             {
-                                SysGatewayLogic(mainGateWay, reponse23);
+                                SysGatewayLogic(mainGateWay, logicList);
                             }
 
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
                                 OnProgress(85);
                             //安防联动列表
-                            var reponse24 = UploadProjectInfoToClound.GetSecurityListFormClound(temp.homeId, gatewayId, account);
-                            if (reponse24 != null && reponse24.Count > 0)
+                            var securityList = UploadProjectInfoToClound.GetSecurityListFormClound(temp.homeId, gatewayId, account);
+                            if (securityList != null && securityList.Count > 0)
                             {
-                                SysGatewaySecurity(mainGateWay, reponse24);
+                                SysGatewaySecurity(mainGateWay, securityList);
                             }
 
                             if ((ProjectTmp.projectType == "Home" || ProjectTmp.projectType == "PublicBuilding") || isDownloadOneRoom)
                                 OnProgress(90);
                             //群组联动
-                            var reponse25 = UploadProjectInfoToClound.GetGroupControlListFormClound(temp.homeId, gatewayId, account);
-                            if (reponse25 != null && reponse25.Count > 0)
+                            var groupControlList = UploadProjectInfoToClound.GetGroupControlListFormClound(temp.homeId, gatewayId, account);
+                            if (groupControlList != null && groupControlList.Count > 0)
                             {
-                                SysGroupControlList(mainGateWay, reponse25);
+                                SysGroupControlList(mainGateWay, groupControlList);
                             }
 
 
