@@ -66,9 +66,9 @@ namespace Buspro_Studio
                 // Param3 is the high byte and Param4 the low byte. The top bit is masked off
                 // before formatting. For example, Param3 0x81 and Param4 0x10 give 0x8110, which
                 // becomes 0x0110 (272) after masking.
-                int num = (temp.Param3 * 0x100) + temp.Param4;
-                num &= 0x7fff;
-                strParam3 = CommonFunction.GetStringFromTime(num, ':', false);
+                int time = (temp.Param3 * 0x100) + temp.Param4;
+                time &= 0x7fff;
+                strParam3 = CommonFunction.GetStringFromTime(time, ':', false);
                 // In edit mode the suffixed text built above is overwritten with the bare number.
                 // This step must stay after the suffix is built, or edit mode would show the
                 // suffix.
@@ -170,9 +170,9 @@ namespace Buspro_Studio
                     return p.KeyFunType == 0x65;
                 }).FirstOrDefault<DeviceCommon.TargetControlType>().strCurrent;
                 strParam2 = temp.Param2.ToString();
-                int num2 = (temp.Param3 * 0x100) + temp.Param4;
-                num2 &= 0x7fff;
-                strParam3 = CommonFunction.GetStringFromTime(num2, ':', false);
+                int time = (temp.Param3 * 0x100) + temp.Param4;
+                time &= 0x7fff;
+                strParam3 = CommonFunction.GetStringFromTime(time, ':', false);
             }
             else if (temp.Type == 0x76)
             {
@@ -195,9 +195,9 @@ namespace Buspro_Studio
                 }
                 // The high and low bytes are joined and the top bit is masked off, the same as the
                 // other time-valued codes.
-                int num3 = (temp.Param3 * 0x100) + temp.Param4;
-                num3 &= 0x7fff;
-                strParam3 = CommonFunction.GetStringFromTime(num3, ':', false);
+                int time = (temp.Param3 * 0x100) + temp.Param4;
+                time &= 0x7fff;
+                strParam3 = CommonFunction.GetStringFromTime(time, ':', false);
             }
             else if (temp.Type == 100)
             {
