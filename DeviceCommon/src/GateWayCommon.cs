@@ -57,17 +57,17 @@ namespace DeviceCommon
                                         }
                                         if (beginLength < 0 || iContextLength > int.MaxValue - beginLength)
                                             break;
-                                        int num = beginLength + iContextLength;
+                                        int messageEnd = beginLength + iContextLength;
 
                                         if (intType == 1)
                                         {
-                                            if (gateway.udpByteList.Count >= num)
+                                            if (gateway.udpByteList.Count >= messageEnd)
                                             {
                                                 byte[] dt = new byte[iContextLength];
                                                 Array.Copy(gateway.udpByteList.ToArray(), beginLength, dt, 0, iContextLength);
                                                 Receive(gateway, araryTopic[i], iContextLength, araryTopic[i+2], dt);
-                                                if (gateway.udpByteList.Count >= num)
-                                                    gateway.udpByteList.RemoveRange(0, num);
+                                                if (gateway.udpByteList.Count >= messageEnd)
+                                                    gateway.udpByteList.RemoveRange(0, messageEnd);
 
                                                 if (gateway.udpByteList.Count > 0)
                                                 {
@@ -78,13 +78,13 @@ namespace DeviceCommon
                                         }
                                         else
                                         {
-                                            if (gateway.byteList.Count >= num)
+                                            if (gateway.byteList.Count >= messageEnd)
                                             {
                                                 byte[] dt = new byte[iContextLength];
                                                 Array.Copy(gateway.byteList.ToArray(), beginLength, dt, 0, iContextLength);
                                                 Receive(gateway, araryTopic[i], iContextLength, araryTopic[i+2], dt);
-                                                if (gateway.byteList.Count >= num)
-                                                    gateway.byteList.RemoveRange(0, num);
+                                                if (gateway.byteList.Count >= messageEnd)
+                                                    gateway.byteList.RemoveRange(0, messageEnd);
 
                                                 if (gateway.byteList.Count > 0)
                                                 {
