@@ -208,18 +208,18 @@ namespace DeviceCommon
                 for (int i = GateWayCommonTmp.OidLists.objects.Count - 1; i >= 0; i--)//由于OID数量很多，故采用for，提高数据处理速度
                 {
                     GateWayCommon.oidObject tmp = GateWayCommonTmp.OidLists.objects[i];
-                    bool flag1 = true;
+                    bool shouldCheck = true;
                     if (tmp.src != null && (tmp.src.ToUpper() == "GSE_MIS_INVETER"))
                     {
-                        flag1 = false;// 逆变器Oid地址不检测
+                        shouldCheck = false;// 逆变器Oid地址不检测
                     }
                     else if (GateWayCommonTmp.objects.slaver_list != null && GateWayCommonTmp.objects.slaver_list.Count > 0 &&
                        GateWayCommonTmp.objects.slaver_list.Where(p => p != null && p.oid == tmp.oid).Count() > 0
                        )//网关副协议检测时Oid地址不参与判断（因为前面已经处理）
                     {
-                        flag1 = false;
+                        shouldCheck = false;
                     }
-                    if (flag1)
+                    if (shouldCheck)
                     {
                         if (tmp.addresses != null && tmp.addresses.Length == 4 &&
                             tmp.parentOid == null && tmp.oid != GateWayCommonTmp.objects.oid)
