@@ -23,7 +23,7 @@ namespace Buspro_Studio {
 			VacationTargetDataGridView.Rows.Clear();
 			
             if (dgvAdvanceArming.CurrentRow != null) {
-                SecurityVacationAlarmSetting selectTmp = (SecurityVacationAlarmSetting)((DataGridView)dgvAdvanceArming)[clVacation5.Index, dgvAdvanceArming.CurrentRow.Index].Value;
+                SecurityVacationAlarmSetting selectTmp = (SecurityVacationAlarmSetting)dgvAdvanceArming[clVacation5.Index, dgvAdvanceArming.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (cbVacationTarget.SelectedIndex == 0) {
                         if (selectTmp.OnTarget.Count > 0) {
@@ -48,11 +48,11 @@ namespace Buspro_Studio {
         private void dgvArmingAndDisArming_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
 			if(this.isLoad)return;
 			if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
-			if (((DataGridView)dgvArmingAndDisArming)[e.ColumnIndex, e.RowIndex].Value == null) {
-				((DataGridView)dgvArmingAndDisArming)[e.ColumnIndex, e.RowIndex].Value = "";
+			if (dgvArmingAndDisArming[e.ColumnIndex, e.RowIndex].Value == null) {
+				dgvArmingAndDisArming[e.ColumnIndex, e.RowIndex].Value = "";
 			} else {
-				SecurityArmingSetting Obj = (SecurityArmingSetting)((DataGridView)dgvArmingAndDisArming)[clArmingAndDisarming4.Index, e.RowIndex].Value;
-				string val = ((DataGridView)dgvArmingAndDisArming)[e.ColumnIndex, e.RowIndex].Value.ToString();
+				SecurityArmingSetting Obj = (SecurityArmingSetting)dgvArmingAndDisArming[clArmingAndDisarming4.Index, e.RowIndex].Value;
+				string val = dgvArmingAndDisArming[e.ColumnIndex, e.RowIndex].Value.ToString();
 				if (Obj != null) {
 					if (e.ColumnIndex == clArmingAndDisarming1.Index) {
 						if (val.ToLower() == "true") {
@@ -86,7 +86,7 @@ namespace Buspro_Studio {
             }
 
             if (dgvArmingAndDisArming.CurrentRow != null) {
-                DeviceCommon.SecurityArea.SecurityArmingSetting selectTmp = (DeviceCommon.SecurityArea.SecurityArmingSetting)((DataGridView)dgvArmingAndDisArming)[clArmingAndDisarming4.Index, dgvArmingAndDisArming.CurrentRow.Index].Value;
+                DeviceCommon.SecurityArea.SecurityArmingSetting selectTmp = (DeviceCommon.SecurityArea.SecurityArmingSetting)dgvArmingAndDisArming[clArmingAndDisarming4.Index, dgvArmingAndDisArming.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (delList.Count > 0) {
                         for (int i = delList.Count - 1; i >= 0; i--)
@@ -121,7 +121,7 @@ namespace Buspro_Studio {
             }
 
             if (dgvAdvanceArming.CurrentRow != null) {
-                SecurityVacationAlarmSetting selectTmp = (SecurityVacationAlarmSetting)((DataGridView)dgvAdvanceArming)[clVacation5.Index, dgvAdvanceArming.CurrentRow.Index].Value;
+                SecurityVacationAlarmSetting selectTmp = (SecurityVacationAlarmSetting)dgvAdvanceArming[clVacation5.Index, dgvAdvanceArming.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (delList.Count > 0) {
                         for (int i = delList.Count - 1; i >= 0; i--) {
@@ -139,11 +139,11 @@ namespace Buspro_Studio {
         private void dgvAdvanceArming_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
 			if(this.isLoad)return;
 			if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
-			if (((DataGridView)dgvAdvanceArming)[e.ColumnIndex, e.RowIndex].Value == null) {
-				((DataGridView)dgvAdvanceArming)[e.ColumnIndex, e.RowIndex].Value = "";
+			if (dgvAdvanceArming[e.ColumnIndex, e.RowIndex].Value == null) {
+				dgvAdvanceArming[e.ColumnIndex, e.RowIndex].Value = "";
 			} else {
-				SecurityVacationAlarmSetting Obj = (SecurityVacationAlarmSetting)((DataGridView)dgvAdvanceArming)[clVacation5.Index, e.RowIndex].Value;
-				string val = ((DataGridView)dgvAdvanceArming)[e.ColumnIndex, e.RowIndex].Value.ToString();
+				SecurityVacationAlarmSetting Obj = (SecurityVacationAlarmSetting)dgvAdvanceArming[clVacation5.Index, e.RowIndex].Value;
+				string val = dgvAdvanceArming[e.ColumnIndex, e.RowIndex].Value.ToString();
 				if (Obj != null) {
 					if (e.ColumnIndex == clVacation1.Index) {
 						if (val.ToLower() == "true") {
@@ -153,14 +153,14 @@ namespace Buspro_Studio {
 						}
 					} else if (e.ColumnIndex == clVacation3.Index) {// “Time Start”
 						string tmp = PublicFunction.CheckHourAndMinuteAndSeconds(val);
-						((DataGridView)dgvAdvanceArming)[e.ColumnIndex, e.RowIndex].Value = tmp;
+						dgvAdvanceArming[e.ColumnIndex, e.RowIndex].Value = tmp;
 						string[] str = tmp.Split(':');
 						Obj.StartHour = Convert.ToByte(str[0]);
 						Obj.StartMinute = Convert.ToByte(str[1]);
 						Obj.StartSecond = Convert.ToByte(str[2]);
 					} else if (e.ColumnIndex == clVacation4.Index) {// “Time End”
 						string tmp = PublicFunction.CheckHourAndMinuteAndSeconds(val);
-						((DataGridView)dgvAdvanceArming)[e.ColumnIndex, e.RowIndex].Value = tmp;
+						dgvAdvanceArming[e.ColumnIndex, e.RowIndex].Value = tmp;
 						string[] str = tmp.Split(':');
 						Obj.EndHour = Convert.ToByte(str[0]);
 						Obj.EndMinute = Convert.ToByte(str[1]);
@@ -173,11 +173,11 @@ namespace Buspro_Studio {
         private void dgvAutoDisArming_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
 			if(this.isLoad)return;
 			if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
-			if (((DataGridView)dgvAutoDisArming)[e.ColumnIndex, e.RowIndex].Value == null) {
-				((DataGridView)dgvAutoDisArming)[e.ColumnIndex, e.RowIndex].Value = "";
+			if (dgvAutoDisArming[e.ColumnIndex, e.RowIndex].Value == null) {
+				dgvAutoDisArming[e.ColumnIndex, e.RowIndex].Value = "";
 			} else {
-				SecurityArmingModeParameters Obj = (SecurityArmingModeParameters)((DataGridView)dgvAutoDisArming)[clAutoDisarming8.Index, e.RowIndex].Value;
-				string val = ((DataGridView)dgvAutoDisArming)[e.ColumnIndex, e.RowIndex].Value.ToString();
+				SecurityArmingModeParameters Obj = (SecurityArmingModeParameters)dgvAutoDisArming[clAutoDisarming8.Index, e.RowIndex].Value;
+				string val = dgvAutoDisArming[e.ColumnIndex, e.RowIndex].Value.ToString();
 				if (Obj != null) {
 					if (e.ColumnIndex == clAutoDisarming1.Index) {
 						if (val.ToLower() == "true") {
@@ -187,7 +187,7 @@ namespace Buspro_Studio {
 						}
 					} else if (e.ColumnIndex == clAutoDisarming3.Index) {// “Time Start”
 						string tmp = CommonFunction.CheckHourAndMinute(val);
-						((DataGridView)dgvAutoDisArming)[e.ColumnIndex, e.RowIndex].Value = tmp;
+						dgvAutoDisArming[e.ColumnIndex, e.RowIndex].Value = tmp;
 						string[] str = tmp.Split(':');
 						Obj.Hour = Convert.ToByte(str[0]);
 						Obj.Minute = Convert.ToByte(str[1]);
@@ -223,11 +223,11 @@ namespace Buspro_Studio {
         private void dgvAutoArming_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
 			if(this.isLoad)return;
 			if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
-			if (((DataGridView)dgvAutoArming)[e.ColumnIndex, e.RowIndex].Value == null) {
-				((DataGridView)dgvAutoArming)[e.ColumnIndex, e.RowIndex].Value = "";
+			if (dgvAutoArming[e.ColumnIndex, e.RowIndex].Value == null) {
+				dgvAutoArming[e.ColumnIndex, e.RowIndex].Value = "";
 			} else {
-				SecurityArmingModeParameters Obj = (SecurityArmingModeParameters)((DataGridView)dgvAutoArming)[clArming5.Index, e.RowIndex].Value;
-				string val = ((DataGridView)dgvAutoArming)[e.ColumnIndex, e.RowIndex].Value.ToString();
+				SecurityArmingModeParameters Obj = (SecurityArmingModeParameters)dgvAutoArming[clArming5.Index, e.RowIndex].Value;
+				string val = dgvAutoArming[e.ColumnIndex, e.RowIndex].Value.ToString();
 				if (Obj != null) {
 					if (e.ColumnIndex == clArming1.Index) {
 						if (val.ToLower() == "true") {
@@ -237,7 +237,7 @@ namespace Buspro_Studio {
 						}
 					} else if (e.ColumnIndex == clArming3.Index) {// “Time Start”
 						string tmp = CommonFunction.CheckHourAndMinute(val);
-						((DataGridView)dgvAutoArming)[e.ColumnIndex, e.RowIndex].Value = tmp;
+						dgvAutoArming[e.ColumnIndex, e.RowIndex].Value = tmp;
 						string[] str = tmp.Split(':');
 						Obj.Hour = Convert.ToByte(str[0]);
 						Obj.Minute = Convert.ToByte(str[1]);
@@ -281,7 +281,7 @@ namespace Buspro_Studio {
 			BypassTargetDataGridView.Rows.Clear();
 
             if (dgvBypass.CurrentRow != null) {
-                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
+                AlarmByPassParameters selectTmp = (AlarmByPassParameters)dgvBypass[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (selectTmp.ByPassSensorInfo.Count > 0 && selectTmp.ByPassSensorInfo[0].Enable == 1)
                         rbEnableBypass.Checked = true;
@@ -376,11 +376,11 @@ namespace Buspro_Studio {
         private void dgvBypass_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
 			if(this.isLoad)return;
 			if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
-			if (((DataGridView)dgvBypass)[e.ColumnIndex, e.RowIndex].Value == null) {
-				((DataGridView)dgvBypass)[e.ColumnIndex, e.RowIndex].Value = "";
+			if (dgvBypass[e.ColumnIndex, e.RowIndex].Value == null) {
+				dgvBypass[e.ColumnIndex, e.RowIndex].Value = "";
 			} else {
-				AlarmByPassParameters Obj = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, e.RowIndex].Value;
-				string val = ((DataGridView)dgvBypass)[e.ColumnIndex, e.RowIndex].Value.ToString();
+				AlarmByPassParameters Obj = (AlarmByPassParameters)dgvBypass[clBypass7.Index, e.RowIndex].Value;
+				string val = dgvBypass[e.ColumnIndex, e.RowIndex].Value.ToString();
 				if (Obj != null) {
 					if (e.ColumnIndex == clBypass1.Index) {
 						if (val.ToLower() == "true") {
@@ -395,17 +395,17 @@ namespace Buspro_Studio {
 						if(Obj.ByPassSensorInfo.Count <= 0){
 							Obj.ByPassSensorInfo.Add(new SensorInfo(ProjectStructTmp.ProjectGuid));
 						}
-						Obj.ByPassSensorInfo[0].SubnetID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(val, 0, 255, ((DataGridView)dgvBypass)[e.ColumnIndex, e.RowIndex]));
+						Obj.ByPassSensorInfo[0].SubnetID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(val, 0, 255, dgvBypass[e.ColumnIndex, e.RowIndex]));
 					} else if (e.ColumnIndex == clBypass5.Index) {//“Device”
 						if(Obj.ByPassSensorInfo.Count <= 0){
 							Obj.ByPassSensorInfo.Add(new SensorInfo(ProjectStructTmp.ProjectGuid));
 						}
-						Obj.ByPassSensorInfo[0].DeviceID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(val, 0, 255, ((DataGridView)dgvBypass)[e.ColumnIndex, e.RowIndex]));
+						Obj.ByPassSensorInfo[0].DeviceID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(val, 0, 255, dgvBypass[e.ColumnIndex, e.RowIndex]));
 					} else if (e.ColumnIndex == clBypass6.Index) {//“Channel”
 						if(Obj.ByPassSensorInfo.Count <= 0){
 							Obj.ByPassSensorInfo.Add(new SensorInfo(ProjectStructTmp.ProjectGuid));
 						}
-						Obj.ByPassSensorInfo[0].ChannelID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(val, 0, 255, ((DataGridView)dgvBypass)[e.ColumnIndex, e.RowIndex]));
+						Obj.ByPassSensorInfo[0].ChannelID = Convert.ToByte(ControlCommonFunction.IsNumStringMode(val, 0, 255, dgvBypass[e.ColumnIndex, e.RowIndex]));
 					}
 				}
 			}
@@ -415,7 +415,7 @@ namespace Buspro_Studio {
             if (isLoadBypassParam) return;
 
             if (dgvBypass.CurrentRow != null) {
-                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
+                AlarmByPassParameters selectTmp = (AlarmByPassParameters)dgvBypass[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (selectTmp.ByPassSensorInfo.Count > 0) {
                         if (rbEnableBypass.Checked)
@@ -431,7 +431,7 @@ namespace Buspro_Studio {
             if (isLoadBypassParam) return;
 
             if (dgvBypass.CurrentRow != null) {
-                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
+                AlarmByPassParameters selectTmp = (AlarmByPassParameters)dgvBypass[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     if (rbBypassModeClose.Checked)
                         selectTmp.AlarmByPassTrigger = 1;
@@ -445,7 +445,7 @@ namespace Buspro_Studio {
             if (isLoadBypassParam) return;
 
             if (dgvBypass.CurrentRow != null) {
-                AlarmByPassParameters selectTmp = (AlarmByPassParameters)((DataGridView)dgvBypass)[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
+                AlarmByPassParameters selectTmp = (AlarmByPassParameters)dgvBypass[clBypass7.Index, dgvBypass.CurrentRow.Index].Value;
                 if (selectTmp != null) {
                     SetByPassInfo(selectTmp);
                 }
