@@ -80,9 +80,9 @@ namespace DeviceCommon
             //获取协议映射表
             if (EIBConverterObjLists != null && EIBConverterObjLists.Count > 0)
             {
-                sndBuf = new byte[11];
                 foreach (var item in EIBConverterObjLists)
                 {
+                    sndBuf = new byte[11];
                     sndBuf[0] = (byte)(item.Num - 1);
 
                     string[] Address;

@@ -54,6 +54,22 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void KnxObjectsSavedTogetherEachGoOutWithTheirOwnElevenBytes()
+        {
+            EIBConverter converter = AtStandIn<EIBConverter>(902);
+            converter.Address = "1/1/10";
+            for (int num = 1; num <= 2; num++)
+                converter.EIBConverterObjLists.Add(new EIBConverter.EIBConverterObj { Num = num, GroupAddress = "2/3/" + num, strDevName = "1/20" });
+            Assert.True(converter.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.AllInfo));
+
+            // the stand-in answers the read of object 2 with the payload its write carried
+            byte[] second = new byte[] { 1 };
+            Assert.True(HDLUDP.AddBufToSndList(ref second, 0xC080, BusDeviceFixture.Subnet, BusDeviceFixture.RelayID, false, true, false, "127.0.0.1", null, true, second[0]));
+            Assert.Equal(new byte[] { 1, 2 << 3 | 3, 2 }, second.Skip(25).Take(3));
+            Assert.All(second.Skip(25 + 11).Take(20), b => Assert.Equal(0, b));
+        }
+
+        [Fact]
         public void MusicDhcpSwitchedOnThePageReadsBackOnAFreshPage()
         {
             int type = 0;
