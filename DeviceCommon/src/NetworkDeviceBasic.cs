@@ -1021,21 +1021,21 @@ namespace DeviceCommon
                 if (CustomMQTTServerClientID != null && CustomMQTTServerClientID != "")
                 {
                     Byte[] asci = CommonFunction.StringToByte(CustomMQTTServerClientID);
-                    asci.CopyTo(Buf, 0);
+                    Array.Copy(asci, 0, Buf, 0, Math.Min(asci.Length, 32));
                 }
 
                 //支持的有效信息长度不超过16
                 if (CustomMQTTServerUserName != null && CustomMQTTServerUserName != "")
                 {
                     Byte[] asci = CommonFunction.StringToByte(CustomMQTTServerUserName);
-                    asci.CopyTo(Buf, 32);
+                    Array.Copy(asci, 0, Buf, 32, Math.Min(asci.Length, 16));
                 }
 
                 //支持的有效信息长度不超过16
                 if (CustomMQTTServerPassword != null && CustomMQTTServerPassword != "")
                 {
                     Byte[] asci = CommonFunction.StringToByte(CustomMQTTServerPassword);
-                    asci.CopyTo(Buf, 48);
+                    Array.Copy(asci, 0, Buf, 48, Math.Min(asci.Length, 16));
                 }
 
                 if (HDLUDP.AddBufToSndList(ref Buf, 0x3030, SubnetID, DeviceID, false, true, false, DeviceIP, this))

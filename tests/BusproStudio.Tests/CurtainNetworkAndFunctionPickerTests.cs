@@ -59,6 +59,22 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void CustomMqttLoginTooLongForItsFieldsIsCutToThemAndReadsBack()
+        {
+            NetworkDeviceBasic written = AtStandIn<NetworkDeviceBasic>();
+            written.CustomMQTTServerClientID = "hall-gateway-client-0123456789-abcdef";
+            written.CustomMQTTServerUserName = "installer";
+            written.CustomMQTTServerPassword = "a-password-of-20-chr";
+            Assert.True(written.SaveCustomMQTTClientIdUserNamePasswordInfo(DeviceBasic.DeviceReadPageDefine.All));
+
+            NetworkDeviceBasic read = AtStandIn<NetworkDeviceBasic>();
+            Assert.True(read.ReadCustomMQTTClientIdUserNamePasswordInfo());
+            Assert.Equal("hall-gateway-client-0123456789-a", read.CustomMQTTServerClientID);
+            Assert.Equal("installer", read.CustomMQTTServerUserName);
+            Assert.Equal("a-password-of-20", read.CustomMQTTServerPassword);
+        }
+
+        [Fact]
         public void FunctionPickerListsCurtainChannelsAndTheBusToRS232CommandsOfType88()
         {
             ProjectStruct project = new ProjectStruct();
