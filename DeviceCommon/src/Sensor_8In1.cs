@@ -573,7 +573,7 @@ namespace DeviceCommon
                 #endregion
             }
             OnProcess(6);
-            if (PageIndex == DeviceReadPageDefine.AllInfo || isSaveConstantLux)
+            if ((PageIndex == DeviceReadPageDefine.AllInfo || isSaveConstantLux) && Sensor_8In1DeviceTypeList.RENVETO8in1DeviceTypeWithConstLux.Contains(DeviceType))
             {
                 ReVal = new byte[]{
                     ConstantLuxEnable,

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using DeviceCommon;
 using Xunit;
 
@@ -8,7 +11,8 @@ namespace BusproStudio.Tests
 {
     /// <summary>
     /// The security module, the security area's change reports the security page listens for, the
-    /// timed-arming time check and the micro-motion sensor's unmanned settings.
+    /// timed-arming time check, the micro-motion sensor's unmanned settings and the 8-in-1
+    /// sensor's full save.
     /// </summary>
     [Collection("Bus")]
     public class SensorSecurityTests
@@ -72,6 +76,48 @@ namespace BusproStudio.Tests
         public void TimedArmingTimeIsHeldToHoursAndMinutes(string typed, string stored)
         {
             Assert.Equal(stored, CommonFunction.CheckHourAndMinute(typed));
+        }
+
+        [Fact]
+        public void EightInOneWithoutConstantLuxSavesAllWithoutTheConstantLuxWrite()
+        {
+            // A sensor that answers each request with its own payload, but not the constant lux
+            // write 0x16AB, which a type outside RENVETO8in1DeviceTypeWithConstLux does not know.
+            using (Socket device = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                device.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                int oldPort = CsConst.myDesPort;
+                CsConst.myDesPort = ((IPEndPoint)device.LocalEndPoint).Port;
+                Thread answer = new Thread(() =>
+                {
+                    byte[] data = new byte[2048];
+                    EndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                    try
+                    {
+                        while (true)
+                        {
+                            int count = device.ReceiveFrom(data, ref from);
+                            int command = data[21] * 256 + data[22];
+                            if (command == 0x16AB) continue;
+                            byte[] payload = new byte[40];
+                            Array.Copy(data, 25, payload, 0, Math.Min(count - 27, payload.Length));
+                            device.SendTo(HDLUDP.BuildFrame(payload, command + 1, data[23], data[24], 305, data[17], data[18], false, IPAddress.Loopback), from);
+                        }
+                    }
+                    catch (SocketException) { }
+                    catch (ObjectDisposedException) { }
+                }) { IsBackground = true };
+                answer.Start();
+                try
+                {
+                    Sensor_8In1 sensor = new Sensor_8In1 { DeviceType = 305, SubnetID = 1, DeviceID = 40, DeviceIP = "127.0.0.1" };
+                    Assert.True(sensor.SaveDeviceConfig(DeviceBasic.DeviceReadPageDefine.AllInfo));
+                }
+                finally
+                {
+                    CsConst.myDesPort = oldPort;
+                }
+            }
         }
 
         [Fact]
