@@ -202,6 +202,10 @@ namespace DeviceCommon
             catch (Exception e)
             {
                 Debug.WriteLine(e.ToString());
+                if (intType == 1)
+                    gateway.udpByteList.Clear();
+                else
+                    gateway.byteList.Clear();
             }
             gateway.isCheckbytList = false;
         }

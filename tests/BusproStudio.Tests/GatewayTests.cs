@@ -12,7 +12,8 @@ namespace BusproStudio.Tests
     /// <summary>
     /// The link gateway's topic messages through GateWayCommon's own code: a request goes out on
     /// the gateway's TCP connection, the reply is parsed from the received bytes, matched to the
-    /// request by its id and taken into the gateway's lists. A local TCP listener plays the gateway.
+    /// request by its id and taken into the gateway's lists, also after a message whose length
+    /// cannot be read. A local TCP listener plays the gateway.
     /// </summary>
     public class GatewayTests
     {
@@ -20,6 +21,21 @@ namespace BusproStudio.Tests
 
         [Fact]
         public void GroupControlListIsReadFromTheGatewayReply()
+        {
+            Assert.StartsWith("Topic:/user/" + Mac + "/custom/device/group/control/list\r\nLength:", ReadGroupControlList(null));
+        }
+
+        [Fact]
+        public void AReplyAfterAMessageWithAnUnreadableLengthIsStillRead()
+        {
+            ReadGroupControlList(Encoding.UTF8.GetBytes("Topic:/user/" + Mac + "/custom/device/state\r\nLength:1O\r\n\r\n{\"state\":1}"));
+        }
+
+        /// <summary>
+        /// Reads the group control list from a gateway that sends the bytes before (if any) ahead
+        /// of its reply; returns the request it got.
+        /// </summary>
+        private static string ReadGroupControlList(byte[] before)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -37,17 +53,19 @@ namespace BusproStudio.Tests
                 string frame = Encoding.UTF8.GetString(buf, 0, n);
                 string id = JObject.Parse(frame.Substring(frame.IndexOf("\r\n\r\n") + 4))["id"].ToString();
                 string reply = "{\"id\":\"" + id + "\",\"objects\":[{\"sid\":\"0201036500000000000A0A0001\",\"name\":\"Hall lights\"}]}";
+                if (before != null)
+                    gateway.ReceiveMessageDel(before.Length, before);
                 byte[] bytes = HDLUDP.CreatFinalSendContent("/user/" + Mac + "/custom/device/group/control/list_reply", reply, false, "");
                 gateway.ReceiveMessageDel(bytes.Length, bytes);
                 return frame;
             });
 
             Assert.True(gateway.ReadGatewGroupControlList());
-            Assert.StartsWith("Topic:/user/" + Mac + "/custom/device/group/control/list\r\nLength:", answer.Result);
             Assert.Equal("Hall lights", gateway.myGroupControl.objects.Single().name);
             gatewaySide.Close();
             client.Close();
             listener.Stop();
+            return answer.Result;
         }
     }
 }
