@@ -53,13 +53,16 @@ namespace BusproStudio.Tests
             {
                 frm.ProjectStructTmp = project;
                 frm.Show();
+                // a picture dragged over the icon list before the panels are listed, when it has no rows
+                DataGridView icons = (DataGridView)Field(frm, "dgvIcon");
+                Assert.Equal(0, icons.RowCount);
+                Call(frm, "dgvIcon_DragOver", icons, new DragEventArgs(new DataObject(typeof(Bitmap).FullName, img), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 frm.LoadDeviceList(null);
                 UserDeviceList list = (UserDeviceList)Field(frm, "dgvDevice");
                 Assert.Equal(1, list.MainGrid.RowCount);
                 Assert.Same(panel, list.MainGrid[list.clDeviceOject.Index, 0].Value);
 
                 list.MainGrid.CurrentCell = list.MainGrid[list.clSubID.Index, 0];
-                DataGridView icons = (DataGridView)Field(frm, "dgvIcon");
                 Assert.Equal("40*16", icons[2, 0].Value);
                 Rectangle cell = icons.GetCellDisplayRectangle(3, 0, false);
                 Point at = icons.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));

@@ -372,7 +372,7 @@ namespace Buspro_Studio
 
         private void dgvIcon_DragOver(object sender, DragEventArgs e)
         {
-            if (dgvIcon.RowCount >= 0)
+            if (dgvIcon.RowCount > 0)
             {
                 Point c = dgvIcon.PointToClient(new Point(e.X, e.Y));
                 DataGridView.HitTestInfo info;
