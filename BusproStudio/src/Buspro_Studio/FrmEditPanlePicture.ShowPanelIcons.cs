@@ -331,7 +331,7 @@ namespace Buspro_Studio
                                             {
                                                 if ((PanelBasicTmp as EnviroPanel).LightIDStart <= LightID && LightID <= (PanelBasicTmp as EnviroPanel).LightIDEnd)
                                                 {
-                                                    StartAddress = 1416292 + (LightID - (PanelBasicTmp as EnviroPanel).LightIDEnd) * 4232;
+                                                    StartAddress = 1416292 + (LightID - (PanelBasicTmp as EnviroPanel).LightIDStart) * 4232;
                                                 }
                                             }
                                             else
