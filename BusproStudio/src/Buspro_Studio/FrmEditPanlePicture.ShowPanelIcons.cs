@@ -322,6 +322,7 @@ namespace Buspro_Studio
                                     for (int i = 0; i < p.IConList.Count; i++)
                                     {
                                         imgP = null;
+                                        StartAddress = 0;
 
                                         byte LightID = p.IConList[i];
 
@@ -414,6 +415,7 @@ namespace Buspro_Studio
                                 for (int i = 0; i < p.IConList.Count; i++)
                                 {
                                     imgP = null;
+                                    StartAddress = 0;
 
                                     byte LightID = p.IConList[i];
 
