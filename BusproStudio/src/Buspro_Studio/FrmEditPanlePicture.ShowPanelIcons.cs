@@ -512,10 +512,10 @@ namespace Buspro_Studio
                         int keyTextAddress = pageAddress + 142560;
                         int reservedAddress = keyTextAddress + 2488320;
                         int type7Address = reservedAddress + 1600;
-                        int type8Address = type7Address + 90944;
-                        int type8ExtraAddress = type8Address + 8242;
-                        int reservedAddress2 = type8ExtraAddress + 71456;
-                        int type9Address = reservedAddress2 + 3900;
+                        int type7ExtraAddress = type7Address + 90944;
+                        int type8Address = type7ExtraAddress + 8242;
+                        int type8ExtraAddress = type8Address + 71456;
+                        int type9Address = type8ExtraAddress + 3900;
                         int type10Address = type9Address + 58464;
                         int type11Address = type10Address + 5236;
                         int type11ExtraAddress = type11Address + 24354;
@@ -621,27 +621,27 @@ namespace Buspro_Studio
                                 else if (i == 14)
                                 {
                                     ratio = "27*23";
-                                    StartAddress = type8Address;
+                                    StartAddress = type7ExtraAddress;
                                 }
                                 else if (i == 15)
                                 {
                                     ratio = "42*35";
-                                    StartAddress = type8Address + 1242;
+                                    StartAddress = type7ExtraAddress + 1242;
                                 }
                                 else if (i == 16)
                                 {
                                     ratio = "42*35";
-                                    StartAddress = type8Address + 1242 + 2940;
+                                    StartAddress = type7ExtraAddress + 1242 + 2940;
                                 }
                                 else if (i == 17)
                                 {
                                     ratio = "20*14";
-                                    StartAddress = type8Address + 1242 + 2940 + 2940;
+                                    StartAddress = type7ExtraAddress + 1242 + 2940 + 2940;
                                 }
                                 else if (i == 18)
                                 {
                                     ratio = "20*14";
-                                    StartAddress = type8Address + 1242 + 2940 + 2940 + 560;
+                                    StartAddress = type7ExtraAddress + 1242 + 2940 + 2940 + 560;
                                 }
 
                                 IconInfo icon = null;
@@ -708,7 +708,7 @@ namespace Buspro_Studio
                                 }
                                 else
                                 {
-                                    StartAddress = type8ExtraAddress + 1300 * i;
+                                    StartAddress = type8ExtraAddress + 1300 * (i - 11);
                                 }
 
                                 IconInfo icon = null;
