@@ -861,7 +861,7 @@ namespace Buspro_Studio
                                 else
                                 {
                                     ratio = "31*26";
-                                    StartAddress = type11ExtraAddress + 1612 * i;
+                                    StartAddress = type11ExtraAddress + 1612 * (i - 11);
                                 }
 
                                 IconInfo icon = null;
