@@ -338,6 +338,44 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void GenTwoIRLibraryKeyPressedSendsTheCodesWithTheCodeSetsSlot()
+        {
+            // One TV brand with one code set and a power key in the library tables
+            DataModule.OpenLocalDataConn();
+            DataModule.ExecuteSQLDatabase("insert into defIRDeviceLibrary (ID, DIndex, NoteInChn, NoteInEng) values (1, 7, 'Brand', 'Brand')");
+            DataModule.ExecuteSQLDatabase("insert into defIRDeviceLibraryKey (DeviceID, KeyID, \"Index\", NoteInChn, NoteInEng) values (1, 3, 1, 'Power', 'Power')");
+            DataModule.ExecuteSQLDatabase("insert into defIRDeviceLibraryCode (ID, DIndex, CodeIndex, Remark, Codes) values (1, 7, 1, 'Set 1', '{0A,0B,0C}')");
+            typeof(IRDeviceLibrayTreeView).GetField("CodeTable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            CsConst.myIRDeviceLibraryTable.Clear();
+            CsConst.myIRDeviceLirbraryKeyDefine.Clear();
+            HotelHost hotelHost = AtStandIn<HotelHost>(3600);
+            UserConfigControl config;
+            UserHotelHostControl page = OpenOnTab(hotelHost, "tabAdv", out config);
+            ShowStripItem(page, "tsAdv", 2);
+            config.btnRead.PerformClick();
+            IRDeviceLibrary library = (IRDeviceLibrary)ProjectFilesTests.Field(page, "IRDeviceLibraryTmp");
+            TreeView tree = Find<TreeView>(library, "myView");
+            TreeNode brand = tree.Nodes.Cast<TreeNode>().Single(n => ((IRDeviceLibrary.IRDeviceLibraryreeNode)n).ID == 1).Nodes[0];
+            tree.BeginUpdate();
+            tree.SelectedNode = brand;
+            tree.SelectedNode = brand.Nodes[0];
+            tree.EndUpdate();
+            CustomButton power = Find<CustomButton>(library, "btnKey1");
+            bool sent = false;
+            power.TaskFinishEvent += (s, e) => sent = true;
+            power.PerformClick();
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!sent && sw.ElapsedMilliseconds < 10000) Application.DoEvents();
+            Assert.True(sent);
+
+            // The codes go in the slot the code set's name went to and the key is played from
+            // (0x1E): the stand-in answers the paired read of 0x137A { 0x1E, part 1 } with them.
+            byte[] buf = new byte[] { 0x1E, 0x01 };
+            Assert.True(HDLUDP.AddBufToSndList(ref buf, 0x137A - 2, hotelHost.SubnetID, hotelHost.DeviceID, false, true, false, hotelHost.DeviceIP, hotelHost));
+            Assert.Equal(new byte[] { 0x1E, 0x01, 0x0A, 0x0B, 0x0C }, buf.Skip(HDLUDP.PayloadOffset).Take(5));
+        }
+
+        [Fact]
         public void GenTwoOwnerLogicComesBackWithRead()
         {
             HotelHost hotelHost = AtStandIn<HotelHost>(3600);

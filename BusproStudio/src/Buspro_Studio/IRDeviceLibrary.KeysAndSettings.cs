@@ -64,9 +64,9 @@ namespace Buspro_Studio
                                     {
                                         udpSndBuf = new byte[2 + TempIRDeviceID.Length % 62];
                                         udpSndBuf[0] = 0x1D;
-                                        if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                        if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x0C;
-                                        else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                        else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x1E;
                                         else if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x1E;
@@ -78,9 +78,9 @@ namespace Buspro_Studio
                                     {
                                         udpSndBuf = new byte[2 + 62];
                                         udpSndBuf[0] = 0x1D;
-                                        if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                        if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x0C;
-                                        else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                        else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x1E;
                                         else if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType))
                                             udpSndBuf[0] = 0x1E;
@@ -93,9 +93,9 @@ namespace Buspro_Studio
                                 {
                                     udpSndBuf = new byte[2 + 62];
                                     udpSndBuf[0] = 0x1D;
-                                    if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                    if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType))
                                         udpSndBuf[0] = 0x0C;
-                                    else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType))
+                                    else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                         udpSndBuf[0] = 0x1E;
                                     else if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType))
                                         udpSndBuf[0] = 0x1E;
@@ -117,9 +117,9 @@ namespace Buspro_Studio
                         {
                             udpSndBuf = new byte[2 + TempIRDeviceID.Length];
                             udpSndBuf[0] = 0x1D;
-                            if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
+                            if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType6100.Contains<int>(IRSenderBasicTmp.DeviceType))
                                 udpSndBuf[0] = 0x0C;
-                            else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType))
+                            else if (HDLIRSenderDeviceType.HDLNewIRModuleDevuceType1300.Contains<int>(IRSenderBasicTmp.DeviceType) || HotelHostDeviceTypeList.RENVETOHotelHostGenerationTwoDeviceTypeList.Contains<int>(IRSenderBasicTmp.DeviceType))
                                 udpSndBuf[0] = 0x1E;
                             else if (HDLIRSenderDeviceType.HDLNewIrModuleDeviceTypeListsWith4Channel.Contains<int>(IRSenderBasicTmp.DeviceType))
                                 udpSndBuf[0] = 0x1E;
