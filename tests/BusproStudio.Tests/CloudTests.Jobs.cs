@@ -259,6 +259,35 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void ADriverTemplateWithoutItsFileIsWrittenWhenItsPageCloses()
+        {
+            string folder = Path.Combine(Application.StartupPath, "ModbusCommon");
+            GateWayCommon.ModbusCommonDriver local = new GateWayCommon.ModbusCommonDriver() { driver_name = "RTU " + Guid.NewGuid().ToString("N") };
+            CsConst.ModbusCommonDriverList.Add(local);
+            try
+            {
+                CompanyProject company = new CompanyProject() { CompanyProjectGuid = Guid.NewGuid(), communityName = "Drivers", projectType = "PublicBuilding", protocolType = "BUSPRO", isLoadedFileFromLocal = true };
+                company.ProjectStructList.Add(new ProjectStruct() { ProjectGuid = Guid.NewGuid(), buildNo = "1", unitNo = "1", floorNo = "1", houseNo = "101" });
+                using (FrmMain main = new FrmMain())
+                using (Form window = new Form() { ShowInTaskbar = false, Size = new System.Drawing.Size(1200, 800) })
+                {
+                    main.LoadProjectLabel(company, true, true);
+                    UserMainControl page = main.CurrentShowUserMainControl;
+                    window.Controls.Add(page);
+                    window.Show();
+                    // as Tool › AC Driver Template opens it; its Close saves the local list
+                    page.ShowModbusCommonDriverTemplate();
+                    Click(Field(page, "ModbusCommonDriverTemplateTmp"), "btnClose");
+                    Assert.True(File.Exists(Path.Combine(folder, local.TemplateGuid + ".ModbusTemplate")));
+                }
+            }
+            finally
+            {
+                foreach (string file in Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0]) File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TheGvpSignInRefusesAWrongPasswordAndOpensTheEditorOfTheProjectsGvp()
         {
             CompanyProject building = CloudProject("PublicBuilding");

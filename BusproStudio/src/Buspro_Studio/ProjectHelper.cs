@@ -687,14 +687,14 @@ namespace Buspro_Studio
                     if (File.Exists(strFile))
                     {
                         File.Delete(strFile);
-                        FileStream fs = new FileStream(strFile, FileMode.Create);
-                        string paraFileData = JsonConvert.SerializeObject(temp);
-                        //数据加密
-                        byte[] fsbytes = DesEncrypt.Encrypt(paraFileData);
-                        fs.Write(fsbytes, 0, fsbytes.Length);
-                        fs.Close();
-                        fsbytes = null;
                     }
+                    FileStream fs = new FileStream(strFile, FileMode.Create);
+                    string paraFileData = JsonConvert.SerializeObject(temp);
+                    //数据加密
+                    byte[] fsbytes = DesEncrypt.Encrypt(paraFileData);
+                    fs.Write(fsbytes, 0, fsbytes.Length);
+                    fs.Close();
+                    fsbytes = null;
                 }
 
             }
