@@ -125,5 +125,22 @@ namespace BusproStudio.Tests
                 Assert.Equal("20", Assert.Single(list.MainGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>()).Cells[list.clDevID.Index].Value);
             }
         }
+
+        [Fact]
+        public void UpgradeViewAskedForTheDevicesNeedingUpgradeHidesItsUpgradeColumn()
+        {
+            CommonUserControl.ControlCommonCscont.LanguageID = 0;
+            CommonUserControl.LoadControlsText.LoadLanguageListFormDatabase();
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form() { Size = new System.Drawing.Size(1200, 800) })
+            {
+                Buspro_Studio.UserMainControl main = new Buspro_Studio.UserMainControl() { Dock = System.Windows.Forms.DockStyle.Fill, CompanyProjectTmp = new CompanyProject() };
+                form.Controls.Add(main);
+                form.Show();
+                main.ShowProjectUpgrade(true);
+                object page = typeof(Buspro_Studio.UserMainControl).GetField("ProjectUpgrade", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+                Buspro_Studio.UserDeviceList list = (Buspro_Studio.UserDeviceList)typeof(Buspro_Studio.FrmUpgradeDevice).GetField("UserDeviceListTmp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+                Assert.False(list.MainGrid.Columns[list.clUpgrade.Index].Visible);
+            }
+        }
     }
 }

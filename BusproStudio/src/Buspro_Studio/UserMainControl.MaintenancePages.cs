@@ -146,7 +146,7 @@ namespace Buspro_Studio
                 pnlConfig3.Controls.Add(ProjectUpgrade);
             }
             ProjectUpgrade.ProjectStructTmp = CurrentSelectedProject;
-            ProjectUpgrade.SetNeedUpgrdaeDevice(false);
+            ProjectUpgrade.SetNeedUpgrdaeDevice(isShowNeedUpgrade);
             ProjectUpgrade.Visible = true;
             ProjectUpgrade.BringToFront(); // 确保控件在最上层，避免被遮挡
         }
