@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using Buspro_Studio;
@@ -45,6 +47,24 @@ namespace BusproStudio.Tests
                 Relay back = Assert.IsType<Relay>(Assert.Single(imported));
                 Assert.Equal(new object[] { relay.SubnetID, relay.DeviceID, "Stair relay" }, new object[] { back.SubnetID, back.DeviceID, back.Remark });
                 Assert.Equal("Landing", back.myLightDimmerList.Single(p => p.LoopID == 2).Name);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ADatFileHoldingOtherObjectsThanABackupIsRefused()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+            try
+            {
+                using (FileStream fs = new FileStream(file, FileMode.Create))
+                    new BinaryFormatter().Serialize(fs, new List<string> { "Stair relay" });
+
+                // only the backup's own types are made from the file
+                Assert.Throws<SerializationException>(() => RestoreDevice.ReadBackupFile(file));
             }
             finally
             {

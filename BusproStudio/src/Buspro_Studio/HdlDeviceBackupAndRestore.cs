@@ -1,9 +1,12 @@
 /*
  * One device in a backup file (.dat, a BinaryFormatter list of these): its address, type and
  * remark, and its whole model as the project file writes it (JSON), so that the backup can be
- * written back to the device or imported into a house as a new device.
+ * written back to the device or imported into a house as a new device. A backup file is read
+ * with HdlDeviceBackupBinder, which admits only the types such a file holds.
  */
 using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
 using DeviceCommon;
 using DeviceCommon.DeviceConvert;
 using Newtonsoft.Json;
@@ -55,6 +58,22 @@ namespace Buspro_Studio
                 new ACSlaveInfoConverter(projectGuid),
                 new TemperatureSensorConverter(projectGuid),
                 new LinkGatewayGroupAddressConverter());
+        }
+    }
+
+    /// <summary>
+    /// 备份文件的类型：只还原备份记录的列表，其他类型不还原
+    /// </summary>
+    public class HdlDeviceBackupBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            foreach (Type type in new[] { typeof(List<HdlDeviceBackupAndRestore>), typeof(HdlDeviceBackupAndRestore), typeof(HdlDeviceBackupAndRestore[]) })
+            {
+                // the list names its item's assembly with the version of the build that wrote it
+                if (typeName.Split(',')[0] == type.FullName.Split(',')[0]) return type;
+            }
+            throw new SerializationException("Not a device backup: " + typeName);
         }
     }
 }

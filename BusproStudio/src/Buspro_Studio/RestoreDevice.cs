@@ -62,7 +62,7 @@ namespace Buspro_Studio
         public static List<HdlDeviceBackupAndRestore> ReadBackupFile(string strFile)
         {
             using (FileStream fs = new FileStream(strFile, FileMode.Open))
-                return new BinaryFormatter().Deserialize(fs) as List<HdlDeviceBackupAndRestore>;
+                return new BinaryFormatter() { Binder = new HdlDeviceBackupBinder() }.Deserialize(fs) as List<HdlDeviceBackupAndRestore>;
         }
 
         private void btnBackup_Click(object sender, EventArgs e)

@@ -462,6 +462,7 @@ namespace Buspro_Studio
                 using (FileStream fs = new FileStream(obj.ToString(), FileMode.Open))
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new HdlDeviceBackupBinder();
                     //对象反序列化
                     myDeviceTemp = formatter.Deserialize(fs) as List<HdlDeviceBackupAndRestore>;
                     fs.Close();
