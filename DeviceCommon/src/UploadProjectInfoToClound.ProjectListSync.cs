@@ -642,14 +642,12 @@ namespace DeviceCommon
 
         public static bool EditProjectName(long HomeID, string strProjectName, AccountInfo AccountInfoTmp)
         {
-            // The sign is computed before homeName is assigned, so the new name is not part of the
-            // request state the sign was computed from.
             EditHome send = new EditHome();
             send.homeId = HomeID;
             send.appKey = CommonHttpHlper.APP_KEY;
             send.timestamp = CommonFunction.GetTimestampInt();
-            send.sign = CommonFunction.GetLoginSign(send, "");
             send.homeName = strProjectName;
+            send.sign = CommonFunction.GetLoginSign(send, "");
             var newValue = JsonConvert.SerializeObject(send);
             CloundReceiveDataNew returnData = CommonHttpHlper.GetObjectbyPostURLToCloundNew(strUpdateProject, newValue, true, AccountInfoTmp);
             if (returnData == null || returnData.code != 0)
