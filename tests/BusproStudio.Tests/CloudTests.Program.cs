@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Buspro_Studio;
 using CommonUserControl;
@@ -110,6 +111,36 @@ namespace BusproStudio.Tests
             CsConst.myCompanyProject = new List<CompanyProject>();
             CommonFunction.GetProjectListFromDataBasic();
             Assert.Contains(CsConst.myCompanyProject, p => p.communityName == made.communityName);
+        }
+
+        [Fact]
+        public void ARoomWhoseCloudFileIsNoProjectFailsTheDownload()
+        {
+            LoadControlsText.LoadLanguageListFormDatabase();
+            using (UserLogin login = new UserLogin())
+                SignInThroughTheDialog(login, CloudServerFixture.Password);
+            AccountInfo account = CommonHelper.myAccountInfo.Single();
+            CompanyProject made = new CompanyProject() { communityName = "Villa " + Guid.NewGuid().ToString("N"), projectType = "Home", protocolType = "BUSPRO" };
+            Assert.Equal(0, UploadProjectInfoToClound.AddNewCompanyProject(made, account).code);
+            CompanyProject listed = UploadProjectInfoToClound.GetCompanyProjectListRsp(account).Single(p => p.communityId == made.communityId);
+            UploadProjectInfoToClound.GetAccountClounProject(account, listed);
+            ProjectStruct house = listed.ProjectStructList.Single();
+            string file = Path.Combine(strFolder, "house.room");
+            File.WriteAllText(file, "no project");
+            UploadProjectInfoToClound.FormItemModel item = new UploadProjectInfoToClound.FormItemModel() { Key = "file", FileName = "house.room" };
+            item.FileContent = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            house.configUrl = CommonHttpHlper.PostForm(UploadProjectInfoToClound.strUploadFile, new List<UploadProjectInfoToClound.FormItemModel> { item }, account).data.url;
+            Assert.Equal(0, UploadProjectInfoToClound.UpdateProjectConfigUrlFucntion(house, account));
+
+            string result = null;
+            DownLoadTCloundProjectWithProcess download = new DownLoadTCloundProjectWithProcess(listed);
+            download.Finished += (percent, strParam) => result = "finished";
+            download.Failed += (hint, strParam) => result = "failed";
+            download.Start();
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (result == null && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
+            // the house's file cannot be read as a project, so the download does not end as done
+            Assert.Equal("failed", result);
         }
     }
 }

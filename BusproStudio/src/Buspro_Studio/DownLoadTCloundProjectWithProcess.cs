@@ -705,6 +705,7 @@ namespace Buspro_Studio
                         if (fileWrite != null)
                             fileWrite.Close();
                         hp.Close();
+                        throw;
                     }
                     try
                     {
