@@ -160,6 +160,9 @@ namespace BusproStudio.Tests
             Find<TextBox>(config, "txtGroup2").Text = "7";
             Control.ControlCollection tabs = Find<Control>(config, "tabConfig").Controls;
             ((TabControl)Find<Control>(config, "tabConfig")).SelectedTab = (TabPage)tabs["tabKNX"];
+            // an address of area and line only takes device 0
+            Find<TextBox>(config, "txtPhysical").Text = "1.2";
+            Assert.Equal("1.2.0", music.myMusicModule[0].PhysicalAddress);
             Find<TextBox>(config, "txtPhysical").Text = "1.2.3";
             Find<TextBox>(config, "txtAddress").Text = "2/3/4";
             Find<Button>(config, "btnAddAddress").PerformClick();

@@ -744,7 +744,7 @@ namespace Buspro_Studio
                 }
                 else if (strAry.Length >= 2)
                 {
-                    strNew = ControlCommonFunction.IsNumStringMode(strAry[0], 0, 15, null) + "." + ControlCommonFunction.IsNumStringMode(strAry[1], 0, 15, null) + "/0";
+                    strNew = ControlCommonFunction.IsNumStringMode(strAry[0], 0, 15, null) + "." + ControlCommonFunction.IsNumStringMode(strAry[1], 0, 15, null) + ".0";
                 }
             }
             else
