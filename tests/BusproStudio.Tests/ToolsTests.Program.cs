@@ -99,6 +99,10 @@ namespace BusproStudio.Tests
             Assert.True(icon.isSaveIcon);
             Assert.Equal(8 * 8 / 2, sent.Length);   // DXT1: half a byte a pixel
             Assert.Contains(sent, b => b != 0);
+            // the picture itself is kept for the editor to show
+            Image kept = PublicFunction.BytesToImage(icon.arayImageSource.ToArray());
+            Assert.NotNull(kept);
+            Assert.Equal(img.Size, kept.Size);
 
             Assert.True(RunTask(new DeviceUploadOrDownloadThRead(null, project, panel, null, DeviceBasic.DeviceReadPageDefine.ReadNone,
                 UserConfigControl.DownLoadOrUploadEnum.PanelImageUpload, "", false)));
