@@ -193,6 +193,28 @@ namespace BusproStudio.Tests
         }
 
         [Fact]
+        public void HvacRelayTestStatusAndRelayDelaysCarryOver()
+        {
+            var old = new RENVETO_Buspro_Setup_Tool.HVAC
+            {
+                arayTest = new byte[] { 1, 0, 1 },
+                arayRelayDelay = new byte[] { 0, 5, 0, 6, 1, 2, 0, 7, 0, 8, 0, 9 },
+            };
+            var hvac = new DeviceCommon.HVAC();
+
+            OldDataConvert.ConvertHVACDataFunction(project, old, hvac);
+
+            var function = hvac.myHVACFunction.Single();
+            Assert.Equal(new byte[] { 1, 0, 1 }, function.RelayTestStatus);
+            // each delay is two bytes, high byte first
+            Assert.Equal(new[] { 5, 6, 258, 7, 8, 9 }, function.SpecialRelayDelay);
+
+            var rcu = new DeviceCommon.BusRCU();
+            OldDataConvert.ConvertBusRCUDataFunction(project, new RENVETO_Buspro_Setup_Tool.MHRCU { myHVAC = new RENVETO_Buspro_Setup_Tool.MYHVAC { arayTest = new byte[] { 1, 0, 1 } } }, rcu);
+            Assert.Equal(new byte[] { 1, 0, 1 }, rcu.myHVAC.myHVACFunction[0].RelayTestStatus);
+        }
+
+        [Fact]
         public void Rs232PortSettingsRs485CommandsAndFilterAddressesCarryOver()
         {
             var old = new RENVETO_Buspro_Setup_Tool.RS232

@@ -39,7 +39,7 @@ namespace Buspro_Studio
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    NewFunction.RelayTestStatus.Add(RelayTmp.arayTest[i]);
+                    NewFunction.RelayTestStatus[i] = RelayTmp.arayTest[i];
                 }
             }
 
@@ -72,9 +72,9 @@ namespace Buspro_Studio
 
             if (RelayTmp.arayRelayDelay != null && RelayTmp.arayRelayDelay.Length > 11)
             {
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < 6; i++)
                 {
-                    NewFunction.RelayTestStatus.Add(RelayTmp.arayRelayDelay[i]);
+                    NewFunction.SpecialRelayDelay.Add(RelayTmp.arayRelayDelay[i * 2] * 256 + RelayTmp.arayRelayDelay[1 + i * 2]);
                 }
             }
 

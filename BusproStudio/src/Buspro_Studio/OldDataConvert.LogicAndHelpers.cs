@@ -36,7 +36,7 @@ namespace Buspro_Studio
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    newHVAC.RelayTestStatus.Add(RelayTmp.arayTest[i]);
+                    newHVAC.RelayTestStatus[i] = RelayTmp.arayTest[i];
                 }
             }
             if (RelayTmp.arayTime != null && RelayTmp.arayTime.Length > 3)
