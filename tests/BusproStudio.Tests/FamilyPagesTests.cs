@@ -75,9 +75,17 @@ namespace BusproStudio.Tests
                 Assert.Null(converter.Address);
 
                 page.ShowInfo();
-                ((TextBox)typeof(UserEIBToBusproConverterControl).GetField("txtAddress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Text = "1/2/3";
+                TextBox address = (TextBox)typeof(UserEIBToBusproConverterControl).GetField("txtAddress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                address.Text = "1/2/3";
 
                 Assert.Equal("1/2/3", converter.Address);
+
+                // typed key by key, slashes too, as the user types it
+                address.Clear();
+                foreach (char key in "15/7/200")
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(address, new object[] { Message.Create(address.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+                Assert.Equal("15/7/200", converter.Address);
             }
         }
 

@@ -1210,10 +1210,10 @@ namespace Buspro_Studio
             txtAddress.BorderStyle = BorderStyle.None;
             txtAddress.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             txtAddress.isAddControCV = false;
-            txtAddress.isNumInput = true;
+            txtAddress.isNumInput = false;
             txtAddress.ItemIndex = 0;
             txtAddress.Location = new System.Drawing.Point(8, 4);
-            txtAddress.MaxLength = 3;
+            txtAddress.MaxLength = 9;
             txtAddress.Name = "txtAddress";
             txtAddress.Size = new System.Drawing.Size(93, 16);
             txtAddress.TabIndex = 12;
