@@ -54,17 +54,27 @@ namespace BusproStudio.Tests
             }
         }
 
+        [Serializable]
+        public class MadeWhenRead
+        {
+            public static bool Made;
+
+            [OnDeserialized]
+            private void Read(StreamingContext context) { Made = true; }
+        }
+
         [Fact]
-        public void ADatFileHoldingOtherObjectsThanABackupIsRefused()
+        public void ADatFileHoldingOtherObjectsThanABackupMakesNoneOfThem()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
             try
             {
                 using (FileStream fs = new FileStream(file, FileMode.Create))
-                    new BinaryFormatter().Serialize(fs, new List<string> { "Stair relay" });
+                    new BinaryFormatter().Serialize(fs, new List<object> { "Stair relay", new MadeWhenRead() });
 
-                // only the backup's own types are made from the file
-                Assert.Throws<SerializationException>(() => RestoreDevice.ReadBackupFile(file));
+                // only the backup's own types are made from the file; it reads as no backup
+                Assert.Null(RestoreDevice.ReadBackupFile(file));
+                Assert.False(MadeWhenRead.Made);
             }
             finally
             {

@@ -279,7 +279,7 @@ namespace BusproStudio.Tests
             CompanyProject company = NewProject();
             string path = Path.Combine(strFolder, "other.dat");
             using (FileStream fs = new FileStream(path, FileMode.Create))
-                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new List<string> { "Hall" });
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new List<object> { "Hall", new BatchToolsTests.MadeWhenRead() });
             OnWindowThread(() =>
             {
                 FrmMain main;
@@ -288,6 +288,8 @@ namespace BusproStudio.Tests
                 Call(page, "Frm_TaskEventWithObject", path, null);
                 Assert.Empty(company.ProjectStructList[0].myDeviceList);
             });
+            // the file's objects are not made
+            Assert.False(BatchToolsTests.MadeWhenRead.Made);
         }
 
         private class LogListener : System.Diagnostics.TraceListener

@@ -2,7 +2,7 @@
  * One device in a backup file (.dat, a BinaryFormatter list of these): its address, type and
  * remark, and its whole model as the project file writes it (JSON), so that the backup can be
  * written back to the device or imported into a house as a new device. A backup file is read
- * with HdlDeviceBackupBinder, which admits only the types such a file holds.
+ * with HdlDeviceBackupBinder, which makes only the types such a file holds.
  */
 using System;
 using System.Collections.Generic;
@@ -73,7 +73,17 @@ namespace Buspro_Studio
                 // the list names its item's assembly with the version of the build that wrote it
                 if (typeName.Split(',')[0] == type.FullName.Split(',')[0]) return type;
             }
-            throw new SerializationException("Not a device backup: " + typeName);
+            // any other object of the file is read as a NotABackup, which takes nothing from it, so
+            // the file reads as no backup, as a file of another kind did before
+            return typeof(NotABackup);
+        }
+
+        [Serializable]
+        private class NotABackup : ISerializable
+        {
+            private NotABackup(SerializationInfo info, StreamingContext context) { }
+
+            public void GetObjectData(SerializationInfo info, StreamingContext context) { }
         }
     }
 }
