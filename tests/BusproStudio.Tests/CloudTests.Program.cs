@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -116,6 +117,40 @@ namespace BusproStudio.Tests
         [Fact]
         public void ARoomWhoseCloudFileIsNoProjectFailsTheDownload()
         {
+            // the house's file cannot be read as a project, so the download does not end as done
+            Assert.Equal("failed", DownloadAHouseWithConfigUrl(url => url));
+        }
+
+        [Fact]
+        public void ARoomWhoseSplitCloudFileLosesAPartFailsTheDownload()
+        {
+            // a part's chunked body breaks off after its first chunk, at a chunk size that is no number
+            TcpListener part = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            part.Start();
+            new Thread(() =>
+            {
+                using (TcpClient client = part.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                {
+                    stream.ReadTimeout = 5000;
+                    stream.Read(new byte[4096], 0, 4096);
+                    byte[] reply = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\nConnection: close\r\n\r\nA\r\n{\"myDevice\r\nZZ\r\n");
+                    stream.Write(reply, 0, reply.Length);
+                }
+            }) { IsBackground = true }.Start();
+            string partUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)part.LocalEndpoint).Port + "/part2";
+            try
+            {
+                Assert.Equal("failed", DownloadAHouseWithConfigUrl(url => url + "(urlFileNewSplit)" + partUrl));
+            }
+            finally
+            {
+                part.Stop();
+            }
+        }
+
+        private string DownloadAHouseWithConfigUrl(Func<string, string> configUrl)
+        {
             LoadControlsText.LoadLanguageListFormDatabase();
             using (UserLogin login = new UserLogin())
                 SignInThroughTheDialog(login, CloudServerFixture.Password);
@@ -129,7 +164,7 @@ namespace BusproStudio.Tests
             File.WriteAllText(file, "no project");
             UploadProjectInfoToClound.FormItemModel item = new UploadProjectInfoToClound.FormItemModel() { Key = "file", FileName = "house.room" };
             item.FileContent = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            house.configUrl = CommonHttpHlper.PostForm(UploadProjectInfoToClound.strUploadFile, new List<UploadProjectInfoToClound.FormItemModel> { item }, account).data.url;
+            house.configUrl = configUrl(CommonHttpHlper.PostForm(UploadProjectInfoToClound.strUploadFile, new List<UploadProjectInfoToClound.FormItemModel> { item }, account).data.url);
             Assert.Equal(0, UploadProjectInfoToClound.UpdateProjectConfigUrlFucntion(house, account));
 
             string result = null;
@@ -139,8 +174,7 @@ namespace BusproStudio.Tests
             download.Start();
             DateTime end = DateTime.Now.AddSeconds(60);
             while (result == null && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
-            // the house's file cannot be read as a project, so the download does not end as done
-            Assert.Equal("failed", result);
+            return result;
         }
     }
 }

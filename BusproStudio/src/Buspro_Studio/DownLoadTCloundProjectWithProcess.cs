@@ -611,7 +611,8 @@ namespace Buspro_Studio
                                 OnProgress(i * 50 / DownloadUrlList.Length);
                         }
                         fileWrite.Close();
-                        if (!isPartFailed)
+                        if (isPartFailed)
+                            throw new IOException("A part of the room file was not downloaded: " + temp.ProjectGuid);
                         using (StreamReader file = new StreamReader(path1))
                         using (JsonReader reader = new JsonTextReader(file))
                         {
