@@ -139,5 +139,27 @@ namespace BusproStudio.Tests
             LocalDataModule.SearchDataFunction(tmp, true);
             Assert.Equal(other.ProjectGuid.ToString(), tmp.list.Single()[0].ToString());
         }
+
+        [Fact]
+        public void SynchronizingAHouseReplacesItsDeviceInTheOtherHouse()
+        {
+            CompanyProject company = NewProject();
+            ProjectStruct source = company.ProjectStructList[0];
+            ProjectStruct target = new ProjectStruct() { ProjectGuid = Guid.NewGuid() };
+            company.ProjectStructList.Add(target);
+            // devices of an older file have no guid: one such device stands first in the other house
+            DeviceBasic hall = new DeviceBasic() { DeviceGuid = Guid.Empty, SubnetID = 1, DeviceID = 9 };
+            Relay stair = new Relay() { SubnetID = 1, DeviceID = 30, Remark = "Stair relay" };
+            target.myDeviceList.Add(hall);
+            target.myDeviceList.Add(stair);
+            source.myDeviceList.Add(new Relay() { DeviceGuid = Guid.Empty, SubnetID = 1, DeviceID = 30 });
+
+            Buspro_Studio.Projecthelper.ImportTemplateAndSysProject(company, target, source);
+
+            Assert.Same(hall, target.myDeviceList[0]);
+            Relay synced = Assert.IsType<Relay>(target.myDeviceList[1]);
+            Assert.NotSame(stair, synced);
+            Assert.Equal(new object[] { stair.DeviceGuid, "Stair relay", 2 }, new object[] { synced.DeviceGuid, synced.Remark, target.myDeviceList.Count });
+        }
     }
 }

@@ -187,7 +187,7 @@ namespace Buspro_Studio
                     tmpDevice.DeviceAddType = DeviceAddType.搜索自动离线搜索;
                 if (TargetProject.myDeviceList.Where(p => (temp.DeviceGuid != Guid.Empty && p.DeviceGuid == temp.DeviceGuid) || (p.DeviceType == temp.DeviceType && p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID)).Count() > 0)
                 {
-                    DeviceBasic tmpTargetDevice = TargetProject.myDeviceList.Where(p => p.DeviceGuid == temp.DeviceGuid || (p.DeviceType == temp.DeviceType && p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID)).FirstOrDefault();
+                    DeviceBasic tmpTargetDevice = TargetProject.myDeviceList.Where(p => (temp.DeviceGuid != Guid.Empty && p.DeviceGuid == temp.DeviceGuid) || (p.DeviceType == temp.DeviceType && p.SubnetID == temp.SubnetID && p.DeviceID == temp.DeviceID)).FirstOrDefault();
                     if(tmpTargetDevice is GatewayStruct && tmpDevice is GatewayStruct)
                     {
                         if(GatewayDeviceTypeList.WirelessGatewayWithButtonSetting.Contains(tmpTargetDevice.DeviceType) && GatewayDeviceTypeList.WirelessGatewayWithButtonSetting.Contains(tmpDevice.DeviceType))
